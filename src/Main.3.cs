@@ -1,0 +1,8 @@
+namespace obriTro
+{
+    using DevExpress.XtraBars.Ribbon;
+
+    public partial class Main : RibbonForm
+    {
+    }
+}

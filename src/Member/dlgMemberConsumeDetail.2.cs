@@ -1,0 +1,572 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Data;
+using System.Drawing;
+using System.Windows.Forms;
+using obriTro.Global;
+using DevExpress.Utils;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Repository;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraGrid.Views.Base;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.Grid.ViewInfo;
+using DevExpress.XtraBars;
+using ZalneNex.Dev;
+using System.Data.SQLite;
+using Newtonsoft.Json.Linq;
+using ZalneNex.Interface;
+namespace obriTro.Member
+{
+    public partial class dlgMemberConsumeDetail:DevExpress.XtraEditors.XtraForm,ZalneNex.Interface.IRefresh, ZalneNex.Interface.IPrint, ZalneNex.Interface.IExport
+    {
+        #region 按钮事件的响应
+        /// <summary>
+        /// The date presets change both date editors in a row. GYWqeGN03k is kept off while they
+        /// change and is put back only if it was on at entry. A flag that was already off stays
+        /// off.
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private void comboFilter_SelectedIndexChanged(object sender, EventArgs e)
+
+        {
+
+            DateTime dTime;
+
+            string strDate;
+
+            int nIndex;
+
+            int nQuarterMonth;
+
+            bool bUpdateDate;
+
+            bUpdateDate = GYWqeGN03k;
+
+            if(bUpdateDate)
+
+               GYWqeGN03k = false;
+
+            // The position in this array picks the case below, so the array order must match the
+            // case numbers. The last entry and any unmatched text (-1) hit no case and leave the
+            // dates as they are.
+            string strFilter = (string)qUBeiC18KHNTSSFat8WN(pxFqTGAYdC);
+
+            string[] filters = new string[] { (string)GetString(20874), (string)GetString(20882), (string)GetString(20894), (string)GetString(20902), (string)GetString(20910), (string)GetString(20918), (string)GetString(11352) };
+
+            nIndex = Array.IndexOf(filters, strFilter);
+
+            switch(nIndex)
+
+            {
+
+                case 0:
+
+                // Today, from 00:00:00 to 23:59:59. For 5 March 10:15 the range is 5 March
+                // 00:00:00 to 5 March 23:59:59.
+                dTime=mxFGbX18WVQLhIypXCJD();
+
+                Cw6tWu1i0oRtxrdRrRx4(rMoqU5Ni90,dTime.Date);
+
+                dTime=mxFGbX18WVQLhIypXCJD();
+
+                Cw6tWu1i0oRtxrdRrRx4(IsxqBgvcrk,dTime.Date.AddDays(1).AddSeconds(-1));
+
+                break;
+
+                case 1:
+
+                // The start is 30 days back, cut to midnight, and the end is the last second of
+                // the current day. For 31 May 10:15 the range is 1 May 00:00:00 to 31 May
+                // 23:59:59.
+                dTime=mxFGbX18WVQLhIypXCJD();
+
+                Cw6tWu1i0oRtxrdRrRx4(rMoqU5Ni90,dTime.AddDays(-30).Date);
+
+                dTime=mxFGbX18WVQLhIypXCJD();
+
+                Cw6tWu1i0oRtxrdRrRx4(IsxqBgvcrk,dTime.Date.AddDays(1).AddSeconds(-1));
+
+                break;
+
+                case 2:
+
+                dTime=mxFGbX18WVQLhIypXCJD();
+
+                // The end is read back from rMoqU5Ni90, so the start must be written first. If the
+                // start is 1 March 00:00:00, the end is 31 March 23:59:59.
+                Cw6tWu1i0oRtxrdRrRx4(rMoqU5Ni90,hY0eTq18supZKvpP2GAG(dTime.ToString((string)GetString(20926))).Date);
+
+                Cw6tWu1i0oRtxrdRrRx4(IsxqBgvcrk,((DateTime)pDl6ed18JwSjWS1PcPi1(rMoqU5Ni90)).AddMonths(1).AddSeconds(-1));
+
+                break;
+
+                case 3:
+
+                dTime=mxFGbX18WVQLhIypXCJD();
+
+                // This case formats the value one month earlier before parsing. The end is again
+                // that start plus one month minus one second.
+                Cw6tWu1i0oRtxrdRrRx4(rMoqU5Ni90,hY0eTq18supZKvpP2GAG(dTime.AddMonths(-1).ToString((string)GetString(20926))));
+
+                Cw6tWu1i0oRtxrdRrRx4(IsxqBgvcrk,((DateTime)pDl6ed18JwSjWS1PcPi1(rMoqU5Ni90)).AddMonths(1).AddSeconds(-1));
+
+                break;
+
+                case 4:
+
+                dTime=mxFGbX18WVQLhIypXCJD();
+
+                // This gives the first month of the quarter: months 1-3 give 1, 4-6 give 4, 7-9
+                // give 7 and 10-12 give 10. For August, (8-1)/3 = 2, then 2*3+1 = 7.
+                nQuarterMonth=(dTime.Month-1)/3*3+1;
+
+                dTime=mxFGbX18WVQLhIypXCJD();
+
+                strDate=(string)NpUTxH18flD8Bmb3KGgh(dTime.ToString((string)GetString(20950)),GetString(20974),nQuarterMonth.ToString());
+
+                Cw6tWu1i0oRtxrdRrRx4(rMoqU5Ni90,hY0eTq18supZKvpP2GAG(strDate));
+
+                // Three months minus one second. A start of 1 July 00:00:00 ends at 30 September
+                // 23:59:59.
+                Cw6tWu1i0oRtxrdRrRx4(IsxqBgvcrk,((DateTime)pDl6ed18JwSjWS1PcPi1(rMoqU5Ni90)).AddMonths(3).AddSeconds(-1));
+
+                break;
+
+                case 5:
+
+                Cw6tWu1i0oRtxrdRrRx4(rMoqU5Ni90,hY0eTq18supZKvpP2GAG(mxFGbX18WVQLhIypXCJD().ToString((string)GetString(20982))));
+
+                // One year minus one second. A start of 1 January 00:00:00 ends at 31 December
+                // 23:59:59.
+                Cw6tWu1i0oRtxrdRrRx4(IsxqBgvcrk,((DateTime)pDl6ed18JwSjWS1PcPi1(rMoqU5Ni90)).AddYears(1).AddSeconds(-1));
+
+                break;
+
+            }
+
+            // Both date editors take the result of comparing the combo text with the same last
+            // filter entry that ModifyFilter sets.
+            sEWqrY18XrSgBZliWQwa(rMoqU5Ni90, Hs3T5W189BjAwEpEmXel(qUBeiC18KHNTSSFat8WN(pxFqTGAYdC), GetString(11352)));
+
+            sEWqrY18XrSgBZliWQwa(IsxqBgvcrk, Hs3T5W189BjAwEpEmXel(qUBeiC18KHNTSSFat8WN(pxFqTGAYdC), GetString(11352)));
+
+            if(bUpdateDate)
+
+               GYWqeGN03k = true;
+
+            // This runs after the flag is put back, for every selection, including those that
+            // moved no dates.
+            RefreshTheData(null,System.EventArgs.Empty);
+
+        }
+
+        //刷新
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private void SearchClick(object sender, EventArgs e)
+
+        {
+
+            Filter();
+
+        }
+
+        //查询条件变动
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private void ModifyFilter(object sender, EventArgs e)
+
+        {
+
+            // Everything is reset with the flag off. Unlike the date presets, this method always
+            // turns the flag back on at the end.
+            GYWqeGN03k=false;
+
+            hLmNwy1i9vV0xZjLR1ma(bIrqNE7Kk5,"");
+
+            hLmNwy1i9vV0xZjLR1ma(OKuq2AKj0m,"");
+
+            // The combo is set to the last filter entry. That entry has no date case in
+            // comboFilter_SelectedIndexChanged.
+            kkeAb518VyrlsZctAiWk(pxFqTGAYdC,GetString(11352));
+
+            Cw6tWu1i0oRtxrdRrRx4(tMVqrhK8ok,null);
+
+            Cw6tWu1i0oRtxrdRrRx4(FZhqOn1xAG,null);
+
+            // Both boxes are checked again, which meets the rule kept by the two CheckedChanged
+            // handlers that at least one is checked.
+            qoIUct18rHaqeIR1LAPi(IBtqon0sBK,true);
+
+            qoIUct18rHaqeIR1LAPi(TjKq5Z29NF,true);
+
+            GYWqeGN03k=true;
+
+            RefreshTheData(null,System.EventArgs.Empty);
+
+        }
+
+        //复制当前记录
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private void CopyRow(object sender, EventArgs e)
+
+        {
+            string memo;
+
+            DataRow dr;
+
+            // When no row is focused, an empty string is still passed on instead of skipping the
+            // call.
+            memo="";
+
+            dr=(DataRow)Tbxh051831oJ0Eh87bhE(GTkDVuaG9B);
+
+            if(dr != null)
+
+               memo=waorR318Z3beLYgUP7ZY(dr,GetString(7220)).ToString();
+
+            woXEOq18N9o1BHoXNgNc(lgt3YT1ibNZyqvVQM8Ke(),memo);
+
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private void RefreshMenu_Click(object sender, EventArgs e)
+
+        {
+
+            TOekWN182cZG3D0x1BYQ(lgt3YT1ibNZyqvVQM8Ke());
+
+        }
+
+        #endregion
+        #region 业务相关的函数
+        //打印事件
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public void Print(bool bPreview)
+
+        {
+            guuJst186DF73lAIJoFe(DyqDbJW41m, qUBeiC18KHNTSSFat8WN(this));
+        }
+
+        public void Export()
+
+        {
+            X04W5l18p60UCOhHvWB5(DyqDbJW41m, qUBeiC18KHNTSSFat8WN(this));
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public void InitPopMenu()
+
+        {
+            G9JPWt18b8TPQXFknIbp(XFcDyRkQ1O,new System.EventHandler(RefreshMenu_Click));
+
+            G9JPWt18b8TPQXFknIbp(AgIDmjag9y,new System.EventHandler(CopyRow));
+
+            G9JPWt18b8TPQXFknIbp(gQFDgcR0wb,new System.EventHandler(PrintMenu_Click));
+
+            G9JPWt18b8TPQXFknIbp(dw7Dz9d7lv,new System.EventHandler(ExportMenu_Click));
+
+            G9JPWt18b8TPQXFknIbp(PJxqA8EPsm,new System.EventHandler(DefaultColumnsMenu_Click));
+
+        }
+
+        #endregion
+        #region 菜单响应
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private void DefaultColumnsMenu_Click(object sender, EventArgs e)
+
+        {
+
+            uD0vX118AtUfD3v2gPAA(GTkDVuaG9B);
+
+        }
+
+        //打印，打印的函数
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private void PrintMenu_Click(object sender, EventArgs e)
+
+        {
+
+            Print(true);
+
+        }
+
+        //导出
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private void ExportMenu_Click(object sender, EventArgs e)
+
+        {
+
+            Export();
+
+        }
+
+        #endregion
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private void gridView_CustomDrawCell(object sender, RowCellCustomDrawEventArgs e)
+
+          {
+
+            DataRow dr;
+
+            // Calls that carry -999997 are skipped before any row lookup.
+            if(KVOqgw18HITgyttNSh8H(e) == -999997)
+
+              return;
+
+            dr=(DataRow)PWAEeN18xYalanW0FsgC(GTkDVuaG9B,KVOqgw18HITgyttNSh8H(e));
+
+            if(dr == null)
+
+              return;
+
+            // The unboxing cast needs a boxed long. An int or DBNull in this column throws
+            // InvalidCastException. Only rows whose value is 1 reach the drawing call.
+            if((long)waorR318Z3beLYgUP7ZY(dr,GetString(197424)) != 1)
+
+              return;
+
+            b4rksq18m733YdW2P97A(DeOFLC18d2UoiKlaepCs(e),dx6jsW18Fl5fdJgsaDlV());
+
+          }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private void FirstCheck_CheckedChanged(object sender, EventArgs e)
+
+        {
+
+            // If either box is still checked, the list is filtered. If both are off, the box that
+            // was just cleared is checked again, so the pair never ends with both unchecked.
+            if(IvulMK18jrX0OwYlndtM(IBtqon0sBK))
+
+            {
+
+                Filter();
+
+                return;
+
+            }
+
+            if(IvulMK18jrX0OwYlndtM(TjKq5Z29NF))
+
+            {
+
+                Filter();
+
+                return;
+
+            }
+
+            qoIUct18rHaqeIR1LAPi(IBtqon0sBK,true);
+
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private void SecondCheck_CheckedChanged(object sender, EventArgs e)
+
+        {
+
+            // This mirrors FirstCheck_CheckedChanged, but here the second box is the one checked
+            // again.
+            if(IvulMK18jrX0OwYlndtM(IBtqon0sBK))
+
+            {
+
+                Filter();
+
+                return;
+
+            }
+
+            if(IvulMK18jrX0OwYlndtM(TjKq5Z29NF))
+
+            {
+
+                Filter();
+
+                return;
+
+            }
+
+            qoIUct18rHaqeIR1LAPi(TjKq5Z29NF,true);
+
+        }
+
+        /// <summary>
+        /// These wrappers cast their argument to the stated type. A wrong type throws
+        /// InvalidCastException.
+        /// </summary>
+        internal static void DisposeComponents(object target)
+        {
+            ((System.IDisposable)target).Dispose();
+        }
+
+        internal static void DisposeForm(object target, bool disposing)
+        {
+            ((dlgMemberConsumeDetail)target).Dispose(disposing);
+        }
+
+        internal static void BeginInitObject(object target)
+        {
+            ((System.ComponentModel.ISupportInitialize)target).BeginInit();
+        }
+
+        internal static void SuspendControlLayout(object target)
+        {
+            ((System.Windows.Forms.Control)target).SuspendLayout();
+        }
+
+        internal static object GetComboBoxProperties(object target)
+        {
+            return ((DevExpress.XtraEditors.ComboBoxEdit)target).Properties;
+        }
+
+        internal static object GetTextEditProperties(object target)
+        {
+            return ((DevExpress.XtraEditors.TextEdit)target).Properties;
+        }
+
+        internal static object GetCheckEditProperties(object target)
+        {
+            return ((DevExpress.XtraEditors.CheckEdit)target).Properties;
+        }
+
+        internal static object GetDateEditProperties(object target)
+        {
+            return ((DevExpress.XtraEditors.DateEdit)target).Properties;
+        }
+
+        internal static object GetVistaTimeProperties(object target)
+        {
+            return ((DevExpress.XtraEditors.Repository.RepositoryItemDateEdit)target).VistaTimeProperties;
+        }
+
+        internal static void SuspendFormLayout(object target)
+        {
+            ((DevExpress.XtraEditors.XtraForm)target).SuspendLayout();
+        }
+
+        internal static void SetContextMenuStrip(object target, object value)
+        {
+            ((System.Windows.Forms.Control)target).ContextMenuStrip = (System.Windows.Forms.ContextMenuStrip)value;
+        }
+
+        internal static void SetDock(object target, System.Windows.Forms.DockStyle value)
+        {
+            ((System.Windows.Forms.Control)target).Dock = value;
+        }
+
+        internal static void SetLocation(object target, System.Drawing.Point value)
+        {
+            ((System.Windows.Forms.Control)target).Location = value;
+        }
+
+        internal static void SetMainView(object target, object value)
+        {
+            ((DevExpress.XtraGrid.GridControl)target).MainView = (DevExpress.XtraGrid.Views.Base.BaseView)value;
+        }
+
+        /// <summary>
+        /// Every text id used in this form is looked up through this method.
+        /// </summary>
+        internal static object GetString(int id)
+        {
+            return sESkYBEWshntw7Yheu.pjDmcmepljerU57wPe.Fc58WKhcMqM(id);
+        }
+
+        internal static void SetControlName(object target, object value)
+        {
+            ((System.Windows.Forms.Control)target).Name = (string)value;
+        }
+
+        internal static void SetControlSize(object target, System.Drawing.Size value)
+        {
+            ((System.Windows.Forms.Control)target).Size = value;
+        }
+
+        internal static void SetTabIndex(object target, int value)
+        {
+            ((System.Windows.Forms.Control)target).TabIndex = value;
+        }
+
+        internal static object GetViewCollection(object target)
+        {
+            return ((DevExpress.XtraGrid.GridControl)target).ViewCollection;
+        }
+
+        internal static void AddViews(object target, object value)
+        {
+            ((DevExpress.XtraGrid.Repository.ViewRepositoryCollection)target).AddRange((DevExpress.XtraGrid.Views.Base.BaseView[])value);
+        }
+
+        internal static object GetToolStripItems(object target)
+        {
+            return ((System.Windows.Forms.ToolStrip)target).Items;
+        }
+
+        internal static void AddToolStripItems(object target, object value)
+        {
+            ((System.Windows.Forms.ToolStripItemCollection)target).AddRange((System.Windows.Forms.ToolStripItem[])value);
+        }
+
+        internal static void SetItemName(object target, object value)
+        {
+            ((System.Windows.Forms.ToolStripItem)target).Name = (string)value;
+        }
+
+        internal static void SetItemSize(object target, System.Drawing.Size value)
+        {
+            ((System.Windows.Forms.ToolStripItem)target).Size = value;
+        }
+
+        internal static void SetItemText(object target, object value)
+        {
+            ((System.Windows.Forms.ToolStripItem)target).Text = (string)value;
+        }
+
+        internal static void SetShortcutKeys(object target, System.Windows.Forms.Keys value)
+        {
+            ((System.Windows.Forms.ToolStripMenuItem)target).ShortcutKeys = value;
+        }
+
+        internal static object GetViewColumns(object target)
+        {
+            return ((DevExpress.XtraGrid.Views.Base.ColumnView)target).Columns;
+        }
+
+        internal static void AddColumns(object target, object value)
+        {
+            ((DevExpress.XtraGrid.Columns.GridColumnCollection)target).AddRange((DevExpress.XtraGrid.Columns.GridColumn[])value);
+        }
+
+        internal static void SetViewGridControl(object target, object value)
+        {
+            ((DevExpress.XtraGrid.Views.Base.BaseView)target).GridControl = (DevExpress.XtraGrid.GridControl)value;
+        }
+
+        internal static void SetViewName(object target, object value)
+        {
+            ((DevExpress.XtraGrid.Views.Base.BaseView)target).Name = (string)value;
+        }
+
+        internal static object GetOptionsView(object target)
+        {
+            return ((DevExpress.XtraGrid.Views.Grid.GridView)target).OptionsView;
+        }
+
+        internal static void SetColumnAutoWidth(object target, bool value)
+        {
+            ((DevExpress.XtraGrid.Views.Grid.GridOptionsView)target).ColumnAutoWidth = value;
+        }
+
+        internal static void SetShowFooter(object target, bool value)
+        {
+            ((DevExpress.XtraGrid.Views.Grid.GridOptionsView)target).ShowFooter = value;
+        }
+    }
+}

@@ -1,0 +1,123 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+using DevExpress.Data;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Repository;
+using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraTreeList;
+using ZalneNex;
+using ZalneNex.Entity;
+using ZalneNex.Set;
+using ZalneNex.Win;
+using obriTro.BaseData.ProductInput;
+using obriTro.Entity;
+using obriTro.Properties;
+using obriTro.Repository;
+
+namespace obriTro.Member
+{
+    /// <summary>
+    /// 会员权限折扣设置窗口
+    /// </summary>
+	public partial class dlgMemberDiscountSetup : XtraForm
+	{
+        /// <summary>
+        /// 全选
+        /// </summary>
+		private void chkAll_CheckedChanged(object sender, EventArgs e)
+        {
+            DataTable dt = this.grid.DataSource as DataTable;
+            // Walks the table's default view, so rows hidden by its RowFilter keep their tick.
+            foreach (DataRowView row in dt.DefaultView)
+            {
+                row[ProJxc_xyf7.XF_CHECK] = this.chkAll.Checked;
+            }
+        }
+
+        /// <summary>
+        /// 会员权限折扣更改
+        /// </summary>
+        private void gridView_CellValueChanged(object sender, DevExpress.XtraGrid.Views.Base.CellValueChangedEventArgs e)
+        {
+            // The flag stops re-entry, because writing a cell below raises CellValueChanged again
+            // and would otherwise recurse.
+            if (dataChangeFlag)
+            {
+                return;
+            }
+            dataChangeFlag = true;
+            DataRow dr = this.gridView.GetDataRow(e.RowHandle);
+            double newValue = 0;
+            if (e.Column.FieldName == ProJxc_xyf7.XF_ZK && e.Value is double)
+            {
+                newValue = (double)e.Value;
+                if (newValue <= 0)
+                {
+                    dr[ProJxc_xyf7.CX_XSTHJ] = 100d;
+                }
+                else
+                {
+                    // Rates are kept as whole numbers: 87.6 becomes 88, and Math.Round's default
+                    // banker's rounding turns 86.5 into 86.
+                    dr[ProJxc_xyf7.XF_ZK] = Math.Round(newValue);
+                }
+            }
+            gridView.UpdateCurrentRow();
+            dataChangeFlag = false;
+        }
+
+        /// <summary>
+        /// 保存折扣率设置
+        /// </summary>
+		private void btnBatchSet_Click(object sender, EventArgs e)
+        {
+            DataTable dt = this.grid.DataSource as DataTable;
+
+            // With no products, warn and return before a transaction is opened.
+            if (dt.Rows.Count == 0)
+            {
+                ZalneNex.Win.Tools.ShowWarning("未检测到商品");
+                return;
+            }
+
+            DbHelper.Instance.BeginTransaction();
+            bool success = true;
+            foreach (DataRow picode in dt.Rows)
+            {
+                double discount = (double)picode[ProJxc_xyf7.XF_ZK];
+                // A rate of exactly 100 is saved as having no discount.
+                bool hasDiscount = !(discount == 100d);
+                bool enabled = (bool)picode[ProJxc_xyf7.XF_QY];
+                if (!MemberDiscountRepository.SaveDiscount(picode[ProJxc_xyf7.XF_CXJ].ToString(), discount, hasDiscount, enabled))
+                {
+                    success = false;
+                    // Saving stops at the first failure, and the whole batch is rolled back below
+                    // so no partial set is kept.
+                    break;
+                }
+            }
+
+            if (success)
+            {
+                DbHelper.Instance.Commit();
+                ZalneNex.Win.Tools.ShowInfo("保存成功");
+            }
+            else
+            {
+                DbHelper.Instance.Rollback();
+                ZalneNex.Win.Tools.ShowWarning("保存失败");
+            }
+        }
+
+        /// <summary>
+        /// 启用折扣率输入
+        /// </summary>
+		private void chkZk_CheckedChanged(object sender, EventArgs e)
+        {
+            this.edZkl.Enabled = this.chkZk.Checked;
+        }
+    }
+}

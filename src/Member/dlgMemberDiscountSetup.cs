@@ -1,0 +1,261 @@
+using System;
+using System.Data;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.Grid;
+using ZalneNex.Utility;
+
+namespace obriTro.Member
+{
+    public partial class dlgMemberDiscountSetup : DevExpress.XtraEditors.XtraForm
+    {
+        public dlgMemberDiscountSetup()
+        {
+            InitializeComponent();
+        }
+
+        private void dlgMemberDiscountSetup_Load(object sender, EventArgs e)
+        {
+            dMisc.SetGridViewReadOnly(R7pL4newy9, new GridColumn[0]);
+            R7pL4newy9.OptionsSelection.MultiSelect = true;
+            dMisc.SetGridViewReadOnly(M8tlOO9MZL, new GridColumn[0]);
+            M8tlOO9MZL.OptionsSelection.MultiSelect = true;
+            InitUI();
+            dMisc.UpdateListToListControl(jxhl2FcuHV);
+            dMisc.UpdateListToListControl(oI3liL9aGy);
+            // Refresh and both filters return early until this flag is set, so events raised while
+            // the lists are being filled do nothing.
+            PfulW7Fo8f = true;
+            RefreshTheData(null, EventArgs.Empty);
+        }
+
+        private void InitUI()
+        {
+            helpPb.SetHelpLink(this, HelpType.会员折扣设置);
+            helpPb.SetHelpLink(rUbLmUE4PE, HelpType.会员折扣设置);
+            helpPb.SetHelpLink(PiyLVy51VX, HelpType.会员折扣设置);
+        }
+
+        // 载入数据
+        public void RefreshTheData(object sender, EventArgs e)
+        {
+            if (!PfulW7Fo8f)
+                return;
+            string strSQL = dDAO.DAOController.GetSql(75285);
+            DataTable table = dDAO.GetData(strSQL);
+            KyZLUSZT6G.DataSource = table;
+            // The right table is built from the left table's columns, so ImportRow between the two
+            // keeps every column.
+            kQLlQrXwLx.DataSource = dModel.PriceModel.GetTableColumnSama(table);
+            Filter();
+        }
+
+        // 功能描述:左侧界面过滤
+        protected void Filter()
+        {
+            if (!PfulW7Fo8f)
+                return;
+            string strFilter = "";
+            if (y91LdxhpFQ.EditValue != null && y91LdxhpFQ.Text.Trim() != "")
+                strFilter = strFilter + "and 商品名称 like '%" + y91LdxhpFQ.Text.Trim() + "%'";
+            if (jxhl2FcuHV.Text != "")
+                strFilter = strFilter + "and 会员类型 like '%" + jxhl2FcuHV.Text.Trim() + "%'";
+            // Every clause starts with "and"; dropping the first three characters removes the
+            // leading one, e.g. "and 商品名称 like '%x%'" becomes "商品名称 like '%x%'". An empty filter
+            // shows all rows.
+            if (strFilter.Length > 0)
+                strFilter = strFilter.Substring(3);
+            try
+            {
+                ((DataTable)KyZLUSZT6G.DataSource).DefaultView.RowFilter = strFilter;
+            }
+            catch (Exception ex)
+            {
+                ShowSystemErro(ex, strFilter);
+            }
+        }
+
+        // 功能描述:右侧界面过滤
+        protected void FilterRight()
+        {
+            if (!PfulW7Fo8f)
+                return;
+            string strFilter = "";
+            if (XQLlkTgAOj.EditValue != null && XQLlkTgAOj.Text.Trim() != "")
+                strFilter = strFilter + "and 商品名称 like '%" + XQLlkTgAOj.Text.Trim() + "%'";
+            if (oI3liL9aGy.Text != "")
+                strFilter = strFilter + "and 会员类型 like '%" + oI3liL9aGy.Text.Trim() + "%'";
+            // Same as the left filter: strips the leading "and" of the first clause.
+            if (strFilter.Length > 0)
+                strFilter = strFilter.Substring(3);
+            try
+            {
+                ((DataTable)kQLlQrXwLx.DataSource).DefaultView.RowFilter = strFilter;
+            }
+            catch (Exception ex)
+            {
+                ShowSystemErro(ex, strFilter);
+            }
+        }
+
+        private void Filter(object sender, EventArgs e)
+        {
+            Filter();
+        }
+
+        private void SearchLeftGotFocus(object sender, EventArgs e)
+        {
+            dMisc.SelectAll(y91LdxhpFQ, null);
+        }
+
+        private void FilterRight(object sender, EventArgs e)
+        {
+            FilterRight();
+        }
+
+        private void SearchRightGotFocus(object sender, EventArgs e)
+        {
+            dMisc.SelectAll(XQLlkTgAOj, null);
+        }
+
+        private void LeftTypeChanged(object sender, EventArgs e)
+        {
+            Filter();
+        }
+
+        private void RightTypeChanged(object sender, EventArgs e)
+        {
+            FilterRight();
+        }
+
+        private void CopyFromLeftToRight(object sender, EventArgs e)
+        {
+            // Without the custom discount option the discount stays at 100.
+            double m = 100;
+            bool bNone = MaSlLEl2dI.Checked;
+            if (vj8lldOPxA.Checked)
+            {
+                m = double.Parse(KQoLvydkPi.EditValue.ToString());
+                if (m < 0)
+                {
+                    KQoLvydkPi.ErrorText = "折扣不能小于0";
+                    return;
+                }
+            }
+            // Clears the focused row before ticked rows are removed from the grid's table.
+            R7pL4newy9.FocusedRowHandle = -1;
+            DataTable dt = KyZLUSZT6G.DataSource as DataTable;
+            DataTable dtRight = kQLlQrXwLx.DataSource as DataTable;
+            bool bMoved = false;
+            // Walks the rows backwards because each moved row is removed from the table, which
+            // would shift the indexes of rows not yet visited.
+            for (int i = dt.Rows.Count - 1; i >= 0; i--)
+            {
+                DataRow drowRow = dt.Rows[i];
+                bool bSelected = (bool)drowRow["选择"];
+                if (!bSelected)
+                    continue;
+                // The tick is cleared before copying so the row arrives on the other side unticked
+                // and is not moved straight back.
+                drowRow["选择"] = false;
+                // The discount and the 全无 flag are written into the row itself so they travel with
+                // it to the right table.
+                drowRow["折扣"] = m;
+                drowRow["全无"] = bNone;
+                // The row is imported into the right table before it is removed here, so its
+                // values, including the discount just set, are copied while the row is still
+                // attached.
+                dtRight.ImportRow(drowRow);
+                dt.Rows.Remove(drowRow);
+                bMoved = true;
+            }
+            if (!bMoved)
+                XtraMessageBox.Show("没有勾选的记录");
+        }
+
+        private void CopyFromRightToLeft(object sender, EventArgs e)
+        {
+            // Clears the focused row before ticked rows are removed from the grid's table.
+            M8tlOO9MZL.FocusedRowHandle = -1;
+            DataTable dt = KyZLUSZT6G.DataSource as DataTable;
+            DataTable dtRight = kQLlQrXwLx.DataSource as DataTable;
+            bool bMoved = false;
+            // Backwards for the same reason as the left-to-right move.
+            for (int j = dtRight.Rows.Count - 1; j >= 0; j--)
+            {
+                DataRow drowRow = dtRight.Rows[j];
+                bool bSelected = (bool)drowRow["选择"];
+                if (!bSelected)
+                    continue;
+                drowRow["选择"] = false;
+                dt.ImportRow(drowRow);
+                dtRight.Rows.Remove(drowRow);
+                bMoved = true;
+            }
+            if (!bMoved)
+                XtraMessageBox.Show("没有勾选的记录");
+        }
+
+        private void SelectAll(object sender, EventArgs e)
+        {
+            // The context menu is shared; its source control tells which grid it was opened on.
+            bool flag = SYNL0ODupI.SourceControl == KyZLUSZT6G;
+            SelectCheckBox(true, flag);
+        }
+
+        private void UnSelectAll(object sender, EventArgs e)
+        {
+            bool flag = SYNL0ODupI.SourceControl == KyZLUSZT6G;
+            SelectCheckBox(false, flag);
+        }
+
+        private void SelectCheckBox(bool flag, bool bLeft)
+        {
+            GridView gridView = bLeft ? R7pL4newy9 : M8tlOO9MZL;
+            // Acts on the highlighted rows, not the ticked ones; nothing happens but a message
+            // when none are highlighted.
+            int[] all = gridView.GetSelectedRows();
+            if (all.Length == 0)
+            {
+                XtraMessageBox.Show("请先选择行");
+                return;
+            }
+
+            foreach (int rowId in all)
+            {
+                DataRow dr = gridView.GetDataRow(rowId);
+                dr["选择"] = flag;
+            }
+        }
+
+        private void LeftGridDoubleClick(object sender, EventArgs e)
+        {
+            DataRow dr = R7pL4newy9.GetFocusedDataRow();
+            if (dr == null)
+                return;
+            // The 选择 column must hold a bool; the cast fails on a null value.
+            bool bSelected = (bool)dr["选择"];
+            dr["选择"] = !bSelected;
+        }
+
+        private void RightGridDoubleClick(object sender, EventArgs e)
+        {
+            DataRow dr = M8tlOO9MZL.GetFocusedDataRow();
+            if (dr == null)
+                return;
+            bool bSelected = (bool)dr["选择"];
+            dr["选择"] = !bSelected;
+        }
+
+        private void SelectAllLeftChanged(object sender, EventArgs e)
+        {
+            DataTable dt = KyZLUSZT6G.DataSource as DataTable;
+            // Goes through the DefaultView, so only the rows that pass the current left filter are
+            // ticked or unticked.
+            foreach (DataRowView drv in dt.DefaultView)
+            {
+                drv["选择"] = j2RLqSM6KG.Checked;
+            }
+        }
+    }
+}

@@ -1,0 +1,130 @@
+#region
+
+using System;
+using System.Collections.Generic;
+using System.Data;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Repository;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.Grid;
+using ZalneNex.Interface;
+using ZalneNex.ListExp;
+using ZalneNex.ObjExt;
+using obriTro.Admin;
+using obriTro.Data;
+using obriTro.datasetBillTableAdapters;
+using obriTro.DataSetMemberTableAdapters;
+using obriTro.DataSetPosTableAdapters;
+using obriTro.Finace;
+using obriTro.Properties;
+using t_BillTableAdapter = obriTro.DataSetMemberTableAdapters.t_BillTableAdapter;
+
+#endregion
+
+// ReSharper disable LocalizableElement
+
+namespace obriTro.Member
+{
+    public partial class dlgMemberList : XtraForm, IRefresh, IPrint, IExport
+    {
+        public long GetSelectedMemberID()
+        {
+            var row = (DataRow)tS38LugxJkp.GetFocusedRow();
+            if (row == null)
+            {
+                // 0 means no focused row.
+                return 0;
+            }
+            // The unboxing cast needs ClientID stored as a long; another numeric type throws.
+            return (long)row["ClientID"];
+        }
+
+
+        private void 积分清零ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            //只能管理员积分清零
+            if (!GlobalData.AuthenticationOperator(PowerType.会员管理_积分清零)) return;
+            //选中行 才可以清零
+            if (tS38LugxJkp.SelectedRowsCount == 0)
+            {
+                ExtMessageBox.ShowError("");
+                return;
+            }
+            // The password and confirmation are asked only after a selection exists.
+            if (!GlobalData.Instance().CheckAdminPassword()) return;
+            if (!ExtMessageBox.ShowQuestion("")) return;
+            int[] selected = tS38LugxJkp.GetSelectedRows();
+
+            List<long> listSelectedMemberID = new List<long>();
+            foreach (int rowhandle in selected)
+            {
+                DataRow dataRow = (DataRow)tS38LugxJkp.GetRow(rowhandle);
+                long clientID = (long)dataRow["ClientID"];
+                listSelectedMemberID.Add(clientID);
+
+            }
+            if (listSelectedMemberID.Count == 0) return;
+
+            // All selected members are cleared in one transaction, so a failure rolls back every
+            // clear, not just the last.
+            SqliteHelper.Instance().BeginTransaction();
+            if (DataCRUD.ClearMemberPoint(listSelectedMemberID.ToArray()))
+            {
+                SqliteHelper.Instance().Commit();
+                // Members are reloaded only after the commit, so the reload sees the cleared
+                // points.
+                GlobalData.Instance().ReloadMembers();
+                ExtMessageBox.ShowSuccess("会员积分已清零");
+            }
+            else
+            {
+                SqliteHelper.Instance().Rollback();
+                ExtMessageBox.ShowError("会员积分清零失败");
+            }
+        }
+
+        #region
+
+        private void chkFilterQy_CheckedChanged_1(object sender, EventArgs e)
+        {
+            if (Gpf8LEWSeQK.Checked || yxo8Ln5kt77.Checked)
+            {
+                Filter();
+            }
+            else
+            {
+                // Unchecking the last filter option re-checks this one instead of filtering, so at
+                // least one option always stays checked.
+                Gpf8LEWSeQK.Checked = true;
+            }
+        }
+
+        private void usingWuli_CheckedChanged(object sender, EventArgs e)
+        {
+            if (Gpf8LEWSeQK.Checked || yxo8Ln5kt77.Checked)
+            {
+                Filter();
+            }
+            else
+            {
+                // Same rule as the other option: with both unchecked, this one is checked again
+                // rather than filtering on nothing.
+                yxo8Ln5kt77.Checked = true;
+            }
+        }
+        #endregion
+
+        private void 应收ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            n898LM2xgjF.PerformClick();
+        }
+
+        #region
+
+        private void 客户更改ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            n898LM2xgjF.PerformClick();
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,369 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Windows.Forms;
+using ZalneNex;
+using ZalneNex.Interface;
+using ZalneNex.Lib;
+using ZalneNex.Utility;
+
+namespace obriTro.Member
+{
+    /// <summary>
+    /// 会员卡充值列表
+    /// </summary>
+    public partial class dlgMemberRechargeList : DevExpress.XtraEditors.XtraForm, IRefresh,IPrint,IExport
+    {
+        //  ------------------------------------------------------------------------------------------
+
+        /// <summary>
+        /// 按所选的日期范围设置起止日期，然后刷新数据
+        /// </summary>
+        private void cmbDateRange_SelectedIndexChanged(object e,EventArgs f)
+        {
+            // The flag's value on entry is saved. It is cleared while the dates are rewritten and
+            // set back afterwards only if it was set on entry, so a caller that had it cleared
+            // keeps it cleared.
+            bool bForMinControl  = oSiC8sGlAb ;
+            if ( bForMinControl )
+            {
+                oSiC8sGlAb  = false;
+            }
+            // ------------------------------------------------
+            string e0  = (string)kcvlRIPb8yQVoM3Ioalp(wSdCOcRbwC) ;
+            // If the range text is null or not in the lookup, c stays 0 but the switch is skipped,
+            // so both dates keep their current values.
+            int c=0;
+            if ( e0  != null )
+            {
+                if (a.ag  == null  )
+                {
+                    // Seven entries, built on first use and reused on later calls. The seventh
+                    // entry (index 6) has no case below and leaves the dates untouched. It is the
+                    // same text that lines 100 and 101 compare against.
+                    Dictionary<string, int> ranges = new Dictionary<string, int >(7);
+                    // ------------------------------------------------
+                    ranges.Add((string)CiTBtwPbc1Wy7Wr3kr4g(20874),0);
+                    ranges.Add((string)CiTBtwPbc1Wy7Wr3kr4g(20882),1);
+                    ranges.Add((string)CiTBtwPbc1Wy7Wr3kr4g(20894),2);
+                    ranges.Add((string)CiTBtwPbc1Wy7Wr3kr4g(20902),3);
+                    ranges.Add((string)CiTBtwPbc1Wy7Wr3kr4g(20910),4);
+                    ranges.Add((string)CiTBtwPbc1Wy7Wr3kr4g(20918),5);
+                    ranges.Add((string)CiTBtwPbc1Wy7Wr3kr4g(11352),6);
+                    a.ag = ranges;
+                }
+                // ------------------------------------------------
+                if( a.ag .TryGetValue  ( e0 , out c ) )
+                {
+                    switch ( c )
+                    {
+                        case 0:
+                        {
+                            // Both ends get the same value, so the range is a single day.
+                            object oNow  = (object)lEhfkUPb36HjpaQANcLw() ;
+                            Cy0S3lPbZMCq8u9muxXn(SYVC5aaHBw, oNow);
+                            Cy0S3lPbZMCq8u9muxXn(VGNCNWPADo, oNow);
+                        }
+                        break; 
+                        case 1:
+                        {
+                            // Start is 30 days before the current value and end is the current
+                            // value, so the range covers 31 calendar days.
+                            Cy0S3lPbZMCq8u9muxXn(VGNCNWPADo, (object)lEhfkUPb36HjpaQANcLw().AddDays(-30d));
+                            Cy0S3lPbZMCq8u9muxXn(SYVC5aaHBw, (object)lEhfkUPb36HjpaQANcLw());
+                        }
+                        break; 
+                        case 2: 
+                        {
+                            // The end is computed from the start read back from the control, so
+                            // the start must be set first. A start on the 1st of a 31-day month
+                            // gives an end on the 31st.
+                            Cy0S3lPbZMCq8u9muxXn(VGNCNWPADo, (object)UIPkdpPbAKUIx1mL1pVL(lEhfkUPb36HjpaQANcLw().ToString((string)CiTBtwPbc1Wy7Wr3kr4g(20926))));
+                            Cy0S3lPbZMCq8u9muxXn(SYVC5aaHBw, (object)((DateTime)QGUjm1PbCRfLTVFXFXU8(VGNCNWPADo)).AddMonths(1).AddDays(-1d));
+                        }
+                        break; 
+                        case 3:
+                        {
+                            // This is the same as the case above, but one month earlier. AddMonths
+                            // clamps the day, so taking a month off the 31st of a month lands on
+                            // the last day of the shorter month.
+                            Cy0S3lPbZMCq8u9muxXn(VGNCNWPADo, (object)UIPkdpPbAKUIx1mL1pVL(lEhfkUPb36HjpaQANcLw().AddMonths(-1).ToString((string)CiTBtwPbc1Wy7Wr3kr4g(20926))));
+                            Cy0S3lPbZMCq8u9muxXn(SYVC5aaHBw, (object)((DateTime)QGUjm1PbCRfLTVFXFXU8(VGNCNWPADo)).AddMonths(1).AddDays(-1d));
+                        }
+                        break; 
+                        case 4:
+                        {
+                            System.DateTime dtNow  = lEhfkUPb36HjpaQANcLw() ;
+                            // This gives the first month of the current quarter. Months 1–3 give
+                            // 1, 4–6 give 4, 7–9 give 7 and 10–12 give 10. For example, month 8
+                            // gives (7/3)*3+1 = 7.
+                            int iQuarter  = (dtNow.Month  - 1)/3*3+1 ;
+                            // The quarter's first month is put into the formatted date text before
+                            // it is parsed back into the start date.
+                            string sQuarterStart  = (string)NxhyY2PbHTREWDNposbs(lEhfkUPb36HjpaQANcLw().ToString((string)CiTBtwPbc1Wy7Wr3kr4g(20950)), CiTBtwPbc1Wy7Wr3kr4g(20974), iQuarter.ToString ( ));
+                            Cy0S3lPbZMCq8u9muxXn(VGNCNWPADo, (object)UIPkdpPbAKUIx1mL1pVL(sQuarterStart));
+                            // Three months from the quarter start, minus one day. A start in month
+                            // 7 ends on the last day of month 9.
+                            Cy0S3lPbZMCq8u9muxXn(SYVC5aaHBw, (object)((DateTime)QGUjm1PbCRfLTVFXFXU8(VGNCNWPADo)).AddMonths(3).AddDays(-1d));
+                        }
+                        break; 
+                        case 5:
+                        {
+                            // The end is one year after the start minus a day, again read back
+                            // from the start control.
+                            Cy0S3lPbZMCq8u9muxXn(VGNCNWPADo, (object)UIPkdpPbAKUIx1mL1pVL(lEhfkUPb36HjpaQANcLw().ToString((string)CiTBtwPbc1Wy7Wr3kr4g(20982))));
+                            Cy0S3lPbZMCq8u9muxXn(SYVC5aaHBw, (object)((DateTime)QGUjm1PbCRfLTVFXFXU8(VGNCNWPADo)).AddYears(1).AddDays(-1d));
+                        }
+                        break; 
+                    }
+                }
+            }
+            // -----------------------------
+            zl0kGHPbxbNUynTb1Oct(VGNCNWPADo, qNwqJYPbOWbb4OfHC3sR(kcvlRIPb8yQVoM3Ioalp(wSdCOcRbwC), CiTBtwPbc1Wy7Wr3kr4g(11352)));
+            zl0kGHPbxbNUynTb1Oct(SYVC5aaHBw, qNwqJYPbOWbb4OfHC3sR(kcvlRIPb8yQVoM3Ioalp(wSdCOcRbwC), CiTBtwPbc1Wy7Wr3kr4g(11352)));
+            if ( bForMinControl )
+            {
+                oSiC8sGlAb  = true;
+            }
+            // The data is refreshed once, after both ends of the range are set.
+            RefreshTheData(null, EventArgs.Empty);
+        }
+        //  ------------------------------------------------------------------------------------------
+        /// <summary>
+        /// 过滤数据
+        /// </summary>
+        private void btnFilter_Click(object e, EventArgs f)
+        {
+            Filter();
+        }
+        //  ------------------------------------------------------------------------------------------
+        /// <summary>
+        /// 清空过滤
+        /// </summary>
+        private void btnClearFilter_Click(object e, EventArgs f)
+        {
+            // Unlike the range handler, the flag is set back to true at the end whatever it was
+            // before.
+            oSiC8sGlAb  = false;
+            laHDFYPpMZgbO43pgoFj(JKaCJvyOtp, "");
+            laHDFYPpMZgbO43pgoFj(BHqC2XniLJ, "");
+            Cy0S3lPbZMCq8u9muxXn(C5oCXC92iM, null);
+            hXwr2wPb9iDRjYfbNUC5(pekCCbjw9c, 0);
+            jcmRQRPbdCIZ6HKhQZN6(CyWCV4F9O4, new decimal(0));
+            laHDFYPpMZgbO43pgoFj(acSCft8O4u, "");
+            // The range text is reset to the seventh lookup entry, which leaves the dates as they
+            // are.
+            GKsrvhPbFXlAdxGLPbFP(wSdCOcRbwC, CiTBtwPbc1Wy7Wr3kr4g(11352));
+            oSiC8sGlAb  = true;
+            RefreshTheData(null, EventArgs.Empty);
+        }
+        //  ------------------------------------------------------------------------------------------
+        /// <summary>
+        /// 修改
+        /// </summary>
+        private void tsmiEdit_Click(object e,EventArgs f)
+        {
+            // The rights check comes first, so a user without the right gets no further prompts.
+            if ( !WabKYUPbm2xL7RB6Yp0l(obriTro.Data.PowerType.会员管理_修改充值) )
+            {
+                return;
+            }
+            DataRow drRow  = (DataRow ) NSDMqRPbU2dFKYFHgCfw(r3ZCBqNkGP) ;
+            if ( drRow  == null )
+            {
+                return;
+            }
+            if ( !cU4qJcPbYufyugy3BT7e(Fi3HFCPbnYMVISfqyCjt()) )
+            {
+                return;
+            }
+            // Edit passes the record id with 0 as the second argument, while New passes 0 with the
+            // member id. The argument order selects the mode.
+            long lID  = (long ) wFY0hWPbopcbTlLtYG91(drRow  , CiTBtwPbc1Wy7Wr3kr4g(21388) ) ;
+            // The list is reloaded only when the dialog call reports true.
+            if ( FXU3NsPbQl7FY5jH3T7K(lID, 0L) )
+            {
+                RefreshTheData(null, EventArgs.Empty);
+            }
+        }
+        //  ------------------------------------------------------------------------------------------
+        /// <summary>
+        /// 新增充值
+        /// </summary>
+        private void tsmiNew_Click(object e,EventArgs f)
+        {
+            if ( !WabKYUPbm2xL7RB6Yp0l(obriTro.Data.PowerType.会员管理_会员充值) )
+            {
+                return;
+            }
+            DataRow drRow  = (DataRow ) NSDMqRPbU2dFKYFHgCfw(r3ZCBqNkGP) ;
+            if ( drRow  == null )
+            {
+                // A new top-up needs a focused row to take the member id from. Without one, the
+                // user gets a message and nothing else happens.
+                XUlKRgPbLC5QWsjl1KgE ( CiTBtwPbc1Wy7Wr3kr4g (119358 ) )        ;
+                return;
+            }
+            long lMemberID  = (long ) wFY0hWPbopcbTlLtYG91(drRow  , CiTBtwPbc1Wy7Wr3kr4g(119386) ) ;
+            if ( FXU3NsPbQl7FY5jH3T7K(0L, lMemberID) )
+            {
+                RefreshTheData(null, EventArgs.Empty);
+            }
+        }
+        //  ------------------------------------------------------------------------------------------
+        /// <summary>
+        /// 删除
+        /// </summary>
+        private void tsmiDelete_Click(object e, EventArgs f)
+        {
+            if ( !WabKYUPbm2xL7RB6Yp0l(obriTro.Data.PowerType.会员管理_删除充值) )
+            {
+                return;
+            }
+            if ( BE7jlcPbhFAJ0W2OKRTJ(r3ZCBqNkGP) == 0 )
+            {
+                XUlKRgPbLC5QWsjl1KgE ( CiTBtwPbc1Wy7Wr3kr4g (121100 ) )        ;
+                return ;
+            }
+            if ( !cU4qJcPbYufyugy3BT7e(Fi3HFCPbnYMVISfqyCjt()) )
+            {
+                return;
+            }
+            if ( !GeykrcPbyPLYW9irZZHF(CiTBtwPbc1Wy7Wr3kr4g(121138)) )
+            {
+                return;
+            }
+            bool bOk  = true;
+            // The first selected handle is captured before any deletion, because deleting shifts
+            // the handles.
+            int[] pp  = (int[])EvyOqHPblxPPdH4lS1ij(r3ZCBqNkGP) ;
+            int iFirstHandle  = pp[0] ;
+            // Every deletion runs inside one transaction on this connection.
+            Ob1Ya5PbM8j4fixX9Wrl(NyZZlDPbWuClBsDrhK20());
+            for ( int i  = 0 ; i < pp.Length ; i ++ )
+            {
+                DataRow drRow  = (DataRow)yGLmygPb4EMuDrKos29h(r3ZCBqNkGP, pp[i]) ;
+                long lID  = (long ) wFY0hWPbopcbTlLtYG91(drRow , CiTBtwPbc1Wy7Wr3kr4g(21388));
+
+                // The loop stops at the first failed deletion, and the rows before it are undone
+                // together with it.
+                bOk  = rtBrScPbvHb2rIOTBIKY(lID) ;
+                if ( !bOk )
+                {
+                    break ;
+                }
+            }
+            // --
+            if ( !bOk )
+            {
+                // On failure the transaction is rolled back and the grid is left unchanged.
+                e80l5dPAtXhQgyIrJeNy(NyZZlDPbWuClBsDrhK20());
+                XUlKRgPbLC5QWsjl1KgE ( CiTBtwPbc1Wy7Wr3kr4g (21410 ) )        ;
+                return ;
+            }
+            // Commit happens only after every selected row was deleted.
+            DGjXEwPbzODPhueBZWZT(NyZZlDPbWuClBsDrhK20());
+            uP1BdIPAIN9FQQe6FgYf(Fi3HFCPbnYMVISfqyCjt());
+            // Focus moves to the row just above the first deleted one.
+            YOuDlpPAPm4so6Yn1Wht(r3ZCBqNkGP, iFirstHandle - 1);
+            UX2KOjPA1ZFML5NRQWkX(CiTBtwPbc1Wy7Wr3kr4g(21396));
+        }
+        //  ------------------------------------------------------------------------------------------
+        // 导出
+        public void Export()
+        {
+            fEUQPfPA7UlUb1Mx7ot1(aXLCZnumGW, kcvlRIPb8yQVoM3Ioalp(this));
+        }
+        //  ------------------------------------------------------------------------------------------
+        // ---------------------------------------------------------------------------
+        // 预览
+        private void tsmiPreview_Click(object sender, EventArgs e)
+        {
+            Print(true);
+        }
+        //  ------------------------------------------------------------------------------------------
+        // 打印
+        public void Print(bool bPreview)
+        {
+            qjlXB4PAEN59pcbVPmfP(aXLCZnumGW, kcvlRIPb8yQVoM3Ioalp(this));
+        }
+        //  ------------------------------------------------------------------------------------------
+        // ---------------------------------------------------------------------------
+        // 导出
+        private void tsmiExportToExcel_Click(object sender, EventArgs e)
+        {
+            Export() ;
+        }
+        //  ------------------------------------------------------------------------------------------
+
+        public void InitPopMenu()
+        {
+            // 新增
+            yrtbjYPAc5Be8Zbrqk7u(jVACjH1vt8, new EventHandler(tsmiNew_Click));
+            // 修改
+            yrtbjYPAc5Be8Zbrqk7u(M5KC9E7xGJ, new EventHandler(tsmiEdit_Click));
+            // 删除
+            yrtbjYPAc5Be8Zbrqk7u(IwiCRhIrkY, new EventHandler(tsmiDelete_Click));
+            // 预览
+            yrtbjYPAc5Be8Zbrqk7u(a25CtO8Qob, new EventHandler(tsmiPreview_Click));
+            // 导出
+            yrtbjYPAc5Be8Zbrqk7u(ImmC3NMlOm, new EventHandler(tsmiExportToExcel_Click));
+            yrtbjYPAc5Be8Zbrqk7u(G0nCndRajY, new EventHandler(tsmiGridView_Click));
+            yrtbjYPAc5Be8Zbrqk7u(adOCvx2OOW, new EventHandler(tsmiRecord_Click));
+        }
+        //  ------------------------------------------------------------------------------------------
+        private void tsmiGridView_Click(object sender, EventArgs e)
+        {
+            fp88CgPAK1Z4MP3cZUWw(r3ZCBqNkGP);
+        }
+        //  ------------------------------------------------------------------------------------------
+        private void tsmiRecord_Click(object sender, EventArgs e)
+        {
+            DataRow drRow  = (DataRow ) NSDMqRPbU2dFKYFHgCfw(r3ZCBqNkGP) ;
+            if ( drRow  == null )
+            {
+                return;
+            }
+            long lID  = (long ) wFY0hWPbopcbTlLtYG91(drRow , CiTBtwPbc1Wy7Wr3kr4g(21388));
+            yrkTKlPADbZYkHJ5NgDv(lID);
+        }
+        //  ------------------------------------------------------------------------------------------
+        private void tsmiBlank_Click(object sender, EventArgs e)
+        {
+            DataRow drRow  = (DataRow ) NSDMqRPbU2dFKYFHgCfw(r3ZCBqNkGP) ;
+            if ( drRow  == null )
+            {
+                return;
+            }
+            string sValue  = wFY0hWPbopcbTlLtYG91 (drRow , CiTBtwPbc1Wy7Wr3kr4g(62362) ).ToString ();
+            VkSvaDPAa2gGDZeaTA5m( sValue ) ;
+        }
+        private void tsmiDownloadFile_Click(object sender, EventArgs e)
+        {
+            DataRow drRow  = (DataRow ) NSDMqRPbU2dFKYFHgCfw(r3ZCBqNkGP) ;
+            if ( drRow  == null )
+            {
+                return;
+            }
+            string sValue  = wFY0hWPbopcbTlLtYG91 (drRow , CiTBtwPbc1Wy7Wr3kr4g(62362) ).ToString ();
+            BThp9DPA9dcm0HbOj9jQ( sValue ) ;
+        }
+        //  ------------------------------------------------------------------------------------------
+        private void gridView_DoubleClick(object sender, EventArgs e)
+        {
+            // A double-click goes through the edit menu item, so the edit rights check still
+            // applies.
+            bLLAetPAqJu3O0mZ8dXt(M5KC9E7xGJ);
+        }
+        //  ------------------------------------------------------------------------------------------
+        protected override void Dispose(bool disposing)
+        {
+            // Only managed components are released, and only when disposing is true.
+            if (disposing && (JAWCkmfDhU != null))
+            {
+                JAWCkmfDhU.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+    }
+}

@@ -1,0 +1,4 @@
+namespace obriTro.POS {
+    public partial class dlgPos : DevExpress.XtraEditors.XtraForm {
+    }
+}

@@ -1,0 +1,299 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+
+namespace obriTro.POS
+{
+    public partial class dlgPos : DevExpress.XtraEditors.XtraForm
+    {
+        #region 显示本界面
+        public static void Show()
+        {
+            // The cast is needed because this static Show hides the inherited instance Show.
+            dlgPos fm = new dlgPos();
+            ((Form)fm).Show();
+        }
+        #endregion
+        #region 表 TableGoodsQuery
+        public DataTable TableGoodsQuery
+        {
+            // Queried on first access and cached. RefreshTableGoodsQuery forces a new query.
+            get { if (kVIAFfNbue == null) kVIAFfNbue = QueryGoods(); return kVIAFfNbue; }
+        }
+
+        public void RefreshTableGoodsQuery()
+        {
+            kVIAFfNbue = QueryGoods();
+        }
+        #endregion
+
+        #region 构造函数
+        public dlgPos()
+        {
+            InitializeComponent();
+        }
+        #endregion
+        #region 窗体显示时
+        private void dlgPos_Load(object sender, EventArgs e)
+        {
+            if (Data.SysCfg.m_bIsPos)
+            {
+                this.Text = Data.SystemCfg.GetCfgString(Data.CfgType.POS, 60006) + Application.ProductName;
+                zxrAQJlo2g.Text = this.Text;
+                zxrAQJlo2g.ShowBalloonTip(100, Data.SystemCfg.GetCfgString(Data.CfgType.POS, 60026), Data.SystemCfg.GetCfgString(Data.CfgType.POS, 60034), ToolTipIcon.Info);
+                zxrAQJlo2g.Visible = true;
+                ApplicationEx.MainDockPanel.Hide();
+
+                ZalneNex.Utility.RegisterHotKeyClass.RegisterHotKey(this.Handle, new ZalneNex.Utility.RegisterHotKeyClass.HotKeyPass(JFywpakBuu));
+
+                ((ZalneNex.Utility.Check.CrackHandler)ZalneNex.Utility.Check.CrackHandler.GetInstance()).Init(ZalneNex.Reg.RegInfo.GetInstance(),
+                    new ZalneNex.Utility.Func<bool>(ZalneNex.Reg.RegInfo.GetInstance().DoCheckTrial),
+                    new ZalneNex.Utility.Func<bool>(ZalneNex.Reg.RegInfo.GetInstance().DoCheck));
+            }
+            else
+            {
+                RBTAkZ9p0b.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
+            }
+
+            if (!Data.SysCfg.m_bUseMemberInPos)
+                CloseMemberPanel();
+
+            InitHelp();
+            uY5w99jeKS();
+            Data.ThisPublic.InitOperatorCombo(b1nSqP7lnZ);
+            Data.ThisPublic.InitSalesmanCombo(i4ySGNpUKN);
+
+            Data.ThisPublic.InitGoodsCountPattern(new DevExpress.XtraGrid.Columns.GridColumn[] { sHZSjIJUrL, e7LAlEZWo2 });
+
+            #region 事件
+            this.FormClosing += new FormClosingEventHandler(dlgPos_FormClosing);
+            this.KeyDown += new KeyEventHandler(r6vieEg1Bj);
+            Data.ThisPublic.InitFooterSummary(CEXSJY40Et, new DevExpress.XtraGrid.Columns.GridColumn[] { aowAYT9DWt });
+            CEXSJY40Et.DoubleClick += new EventHandler(oHliVfDd3q);
+            CEXSJY40Et.FocusedRowChanged += new DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventHandler(rRoibWjGPZ);
+            CEXSJY40Et.KeyDown += new KeyEventHandler(uVXi0Z8Mty);
+            Aw6wV41Lm0(CEXSJY40Et);
+            K4sSSBFc9H.Leave += new EventHandler(PaidEdit_Leave);
+            K4sSSBFc9H.EditValueChanging += new DevExpress.XtraEditors.Controls.ChangingEventHandler(ck2isfhPgf);
+            K4sSSBFc9H.Enter += new EventHandler(SvGimEs4rU);
+            K4sSSBFc9H.Click += new EventHandler(e5qiykus3b);
+            K4sSSBFc9H.KeyDown += new KeyEventHandler(PayEdit_KeyDown);
+            QvPSAgv1a6.KeyDown += new KeyEventHandler(PayEdit_KeyDown);
+            // The change box gets both handlers: minus rounds the total and Return settles.
+            QvPSAgv1a6.KeyDown += new KeyEventHandler(ChangeEdit_KeyDown);
+            GhnSiTW0Bh.KeyDown += new KeyEventHandler(MaLingEdit_KeyDown);
+            zcgS849jTZ.Enter += new EventHandler(B6TiaaORNV);
+            zcgS849jTZ.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(ButtonEdit_ButtonClick);
+            #endregion
+
+            #region 语言
+            Print.LangManage.TranLabelControls(dZlS5G3rso, hodSXdShus, lDFArOK2QX, jc7SNwKxKm);
+            if (((Print.LangManage)Print.LangManage.GetInstance()).m_bUseLang)
+                e0CAVXLpyU = ((Print.LangManage)Print.LangManage.GetInstance()).m_taxType;
+            #endregion
+
+            WQnSOTFHCM.Focus();
+            T9DwESaWjg(true);
+            oMLiCclo49();
+            YQ6iD8Xjv5();
+            // The customer display starts with no rounding applied.
+            Print.DisplayHandler.SendData(Print.DisplayHandler.DisplayCommand.ChangeMaling, new object[] { 0d, 0d });
+
+            bool bCanConfig = Data.ThisPublic.IsCanDo(Data.PowerType.其他功能_列配置);
+            // Users without the column-config right get the saved layout but cannot change it.
+            Data.GridViewLayout.GetInstance().InitGridView(CEXSJY40Et, LBNS3VSgjQ, this.Name, bCanConfig, bCanConfig);
+
+            hxKw1RIUFg();
+        }
+        #endregion
+
+        #region 窗体关闭时
+        private void dlgPos_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            // In till mode with close-to-hide set, closing only locks the window unless CmlAKZr4iy
+            // is set.
+            if (Data.SysCfg.m_bIsPos && !CmlAKZr4iy && Data.SysCfg.m_bPosCloseHide)
+            {
+                e.Cancel = true;
+                Lock(false);
+                return;
+            }
+
+            #region 关闭提示
+            // Only closes the user starts are asked about a non-empty cart. Other close reasons go
+            // straight through.
+            if (CEXSJY40Et.RowCount > 0 && e.CloseReason == CloseReason.UserClosing)
+            {
+                Data.ThisPublic.PlayAlarm();
+                if (!MessageBoxEx.ShowConfirm("购物车中还有商品，确定退出POS吗？"))
+                {
+                    e.Cancel = true;
+                    return;
+                }
+            }
+
+            if (Data.SysCfg.m_bIsPos && e.CloseReason == CloseReason.UserClosing)
+            {
+                // With both auto backup and the backup alarm on, the backup dialog replaces the
+                // plain confirm, and Cancel there keeps the window open.
+                if (Data.SysCfg.m_bAutoBackup && Data.SysCfg.m_bAlarmBackup)
+                {
+                    if (Data.BackupHelper.ShowBackupAlarm() == DialogResult.Cancel)
+                    {
+                        e.Cancel = true;
+                        return;
+                    }
+                }
+                else
+                {
+                    if (!MessageBoxEx.ShowConfirm(Data.SystemCfg.GetCfgString(Data.CfgType.POS, 46356) + Application.ProductName))
+                    {
+                        e.Cancel = true;
+                        return;
+                    }
+                    if (Data.SysCfg.m_bAutoBackup)
+                        Data.BackupHelper.Backup(Data.BackupHelper.DefaultPath);
+                }
+
+                // Shows the main panel again, since load hid it in till mode.
+                ApplicationEx.MainDockPanel.Show();
+            }
+            #endregion
+
+            T9DwESaWjg(false);
+            // The tray icon is disposed so it does not stay in the notification area after the
+            // window closes.
+            zxrAQJlo2g.Dispose();
+            // The hotkey is only registered in till mode, so it is only unregistered then.
+            if (Data.SysCfg.m_bIsPos)
+                ZalneNex.Utility.RegisterHotKeyClass.UnRegisterHotKey();
+        }
+        #endregion
+
+        #region WndProc
+        protected override void WndProc(ref System.Windows.Forms.Message m)
+        {
+            if (Data.SysCfg.m_bIsPos)
+            {
+                ZalneNex.Reg.DlgMonitor.DoDogMonitor(this.Handle, ref m);
+            }
+
+            base.WndProc(ref m);
+        }
+        #endregion
+
+        #region 找零 回车结算
+        private void ChangeEdit_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+                TMnS2y1D2Z.PerformClick();
+        }
+        #endregion
+
+        #region 帮助
+        private void InitHelp()
+        {
+            ZalneNex.Utility.HelpHandler.GetInstance().SetFormHelp(this, ZalneNex.Utility.HelpType.收银台);
+            ZalneNex.Utility.HelpHandler.GetInstance().SetItemHelp(RfMSLp6Y6q, ZalneNex.Utility.HelpType.收银台);
+            ZalneNex.Utility.HelpHandler.GetInstance().SetItemHelp(JmaSYgLZTW, ZalneNex.Utility.HelpType.收银台);
+            RfMSLp6Y6q.BringToFront();
+            zcgS849jTZ.BringToFront();
+            TMnS2y1D2Z.BringToFront();
+        }
+        #endregion
+
+        #region 玛零
+        // 玛零修改
+        private void MaLingEdit_KeyDown(object sender, KeyEventArgs e)
+        {
+            Keys ikey = e.KeyCode;
+            if (ikey == Keys.Return)
+            {
+                K4sSSBFc9H.Focus();
+                return;
+            }
+            if (ikey != Keys.Subtract && ikey != Keys.OemMinus)
+                return;
+
+            // This rebuilds the unrounded amount and asks GetMaLing for the next rounding. The
+            // total and display are only refreshed when that rounding differs.
+            double dbSS = Data.SysCfg.RoundEx(lRmAEOSEXQ + m_dbMaLing);
+            double dbMaling = Data.SysCfg.GetMaLing(dbSS, m_dbMaLing);
+            if (dbMaling == m_dbMaLing)
+                return;
+
+            lRmAEOSEXQ = dbSS - dbMaling;
+            m_dbMaLing = dbMaling;
+            oMLiCclo49();
+        }
+
+        // 减号抹零
+        private void PayEdit_KeyDown(object sender, KeyEventArgs e)
+        {
+            Keys ikey = e.KeyCode;
+            if (ikey != Keys.Subtract && ikey != Keys.OemMinus)
+                return;
+
+            double dbSS = 0;
+            if (m_bFirstMaling)
+            {
+                // The minus key alternates between two roundings of the unrounded amount (current
+                // total plus rounding so far). The first press floors to a whole unit and the next
+                // floors to one decimal. With 12.37 due, the first press gives 12 with 0.37
+                // dropped; the second gives 12.3 with 0.07 dropped. Because each press starts from
+                // the unrounded amount, repeated presses toggle and never drop more.
+                dbSS = Math.Floor(lRmAEOSEXQ + m_dbMaLing);
+                m_bFirstMaling = false;
+            }
+            else
+            {
+                dbSS = Math.Floor((lRmAEOSEXQ + m_dbMaLing) * 10) / 10.0;
+                m_bFirstMaling = true;
+            }
+
+            // The flag flips even when the floored value equals the current total, so the next
+            // press then tries the other rounding.
+            if (dbSS != lRmAEOSEXQ)
+            {
+                m_dbMaLing = Data.SysCfg.RoundEx(lRmAEOSEXQ + m_dbMaLing - dbSS);
+                lRmAEOSEXQ = dbSS;
+                oMLiCclo49();
+            }
+        }
+        #endregion
+
+        private void ButtonEdit_ButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
+        {
+            MessageBoxEx.Show(Data.SystemCfg.GetCfgString(Data.CfgType.POS, 60100));
+        }
+
+        #region 实收金额
+        private void PaidEdit_Leave(object sender, EventArgs e)
+        {
+            double dbPaid = 0;
+            // An empty field is filled with the configured default before parsing.
+            if (K4sSSBFc9H.Text.Trim() == "")
+                K4sSSBFc9H.Text = Data.SystemCfg.GetCfgString(Data.CfgType.POS, 60118);
+            // On a failed parse dbPaid stays 0, and the field below is rewritten with that 0.
+            if (!double.TryParse(K4sSSBFc9H.Text.Trim(), out dbPaid))
+                K4sSSBFc9H.ErrorText = Data.SystemCfg.GetCfgString(Data.CfgType.POS, 60124);
+
+            double dbTotal = lRmAEOSEXQ;
+            double dbChange = dbPaid - dbTotal;
+            // Member balance only covers a shortfall. Change is clamped to 0, so the balance never
+            // pays out cash. With 50 paid, 30 balance and 70 due, change is 0. With 10 balance it
+            // stays -10.
+            if (dbPaid < dbTotal && eYrAPcHXAT != null)
+            {
+                // 会员余额抵扣
+                dbChange = dbPaid + eYrAPcHXAT.账户余额 - dbTotal;
+                if (dbChange > 0)
+                    dbChange = 0;
+            }
+
+            K4sSSBFc9H.Text = dbPaid.ToString(Data.SystemCfg.GetCfgString(Data.CfgType.POS, 8552));
+            QvPSAgv1a6.Text = dbChange.ToString(Data.SystemCfg.GetCfgString(Data.CfgType.POS, 8552));
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,279 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using ZalneNex;
+using ZalneNex.Dev;
+using ZalneNex.Dev.DevForm;
+using ZalneNex.Dev.DevGrid;
+using ZalneNex.Dev.Print;
+using ZalneNex.Win32;
+using ZalneNex.XmlLib;
+using ZalneNex.Dev.DevEdit;
+using ZalneNex.Dev.PrintMgr;
+using ZalneNex.Type;
+using ZalneNex.Dev.DevRpt;
+using System.Timers;
+using ZalneNex.Dev.DevCtrl;
+using obriTro.Data.Model;
+using obriTro.Data;
+
+namespace obriTro.POS
+{
+    public partial class dlgPos : DevExpress.XtraEditors.XtraForm
+    {
+        /// <summary>
+        /// 点击确定 
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        void btnOK_Click(object sender, EventArgs e)
+        {
+            // A zero amount is rejected first, because the rate below divides by it.
+            if (this.PZoA0SHEjK == 0){ DevMsg.WarningMessage("未知打折（没有选择打折率）"); return; }
+
+            if (DataUser.CheckPower(PowerType.商品销售_销售打折) == false)
+                return;
+            // Discount as a percentage of the full amount. Example: 200 with 30 off gives 85.
+            double dbZhekou = Base.SubNumber((this.PZoA0SHEjK - this.wXnAuWj6Ld) / this.PZoA0SHEjK * 100);
+            if (dlgZheKou.ShowZheKou(this.PZoA0SHEjK, dbZhekou, false) == false)
+                return;
+            BindFillTotal();
+            this.K4sSSBFc9H.Select();
+            this.K4sSSBFc9H.SelectAll();
+        }
+        /// <summary>
+        /// 保存结账单
+        /// </summary>
+        void btnJiezhang_Click()
+        {
+            DataLocalSys.CheckDb(DataLocalSys.m_dbSqlite);
+            if (DataLocalSys.IsOpen() == false && DataLocalSys.OpenDb(DataLocalSys.m_dbSqlite) == false)
+                return;
+
+            PosInfo xmlSale = this.CreateXmlSale();
+            // The drawer opens before the save is attempted, whenever any net cash or change is
+            // involved, even if the save then fails.
+            if (xmlSale.现金 > 0 || xmlSale.找零 > 0)
+                PosHeper.OpenDrawer(false);
+
+            // 保存数据
+            DataLocalSys.BeginTrans(DataLocalSys.m_sqlHelper);
+            // Both inserts share one transaction, so a failure in either rolls back the whole
+            // sale. The customer display, printing and screen clearing run only after the commit.
+            if (DataPos.AddPos(xmlSale) == false || DataPos.AddGuideSale(this.i4ySGNpUKN.Text.Trim()) == false)
+            {
+                DataLocalSys.Rollback(DataLocalSys.m_sqlHelper);
+                DevMsg.WarningMessage("保存结账数据失败！");
+                this.zcgS849jTZ.Focus();
+                return;
+            }
+            DataLocalSys.Commit(DataLocalSys.m_sqlHelper);
+            obriTro.POS.Print.DisplayHandler.SendData(obriTro.POS.Print.DisplayHandler.DisplayCommand.saleRefreshDisplay, new object[] { xmlSale.实收, xmlSale.找零 });
+            YRjAnv8vlV = xmlSale.流水号;
+            qCXA1P0rvL = xmlSale.ID;
+            // Prints run automatically only when manual printing is off, once per configured copy.
+            // A count of zero prints nothing.
+            if (SysCfg.m_bManualPrint == false)
+            {
+                for (int i = 0; i < SysCfg.m_nPrintCount; i++)
+                {
+                    this.Print(false);
+                }
+            }
+            if (string.IsNullOrEmpty(this.xSrAp9T89k) == false)
+                Sys.PlaySound(this.xSrAp9T89k);
+            PosHeper.ClearDisplay();
+            if (SysCfg.m_bShowPosOK)
+                dlgPosOk.ShowPosOk(xmlSale.实收, xmlSale.找零);
+            this.ClearPos();
+            this.zcgS849jTZ.Focus();
+        }
+        /// <summary>
+        /// 现金付款
+        /// </summary>
+        private void btnCashPay_Click(object sender, EventArgs e)
+        {
+            if (this.CheckPosDataIsOk() == false)
+                return;
+            this.CreatePayHandler();
+            decimal dcCash = 0;
+            // Empty input counts as zero, so the sale can still go through the card, auto pay or
+            // bank card branches.
+            if (this.K4sSSBFc9H.Text.Trim() == "")
+                this.K4sSSBFc9H.Text = "0";
+            if (decimal.TryParse(this.K4sSSBFc9H.Text.Trim(), out dcCash) == false)
+            {
+                this.K4sSSBFc9H.ErrorText = "输入的金额无效";
+                return;
+            }
+            // A negative entry is taken as the same positive amount.
+            dcCash = Math.Abs(dcCash);
+            if (dcCash > DataConst.MAX_COUNT)
+            {
+                this.K4sSSBFc9H.ErrorText = "输入的金额过大";
+                return;
+            }
+            this.K4sSSBFc9H.Text = dcCash.ToString("0.00");
+            this.QvPSAgv1a6.Text = (dcCash - this.rnKAvtyLJQ.dcShoudPay).ToString("0.00");
+            this.rnKAvtyLJQ.dcCash = dcCash;
+            if (this.rnKAvtyLJQ.dcCash < this.rnKAvtyLJQ.dcShoudPay && this.eYrAPcHXAT != null)
+            {  //储值卡支付金额=应收-现金支付额
+                // The stored-value card covers what the cash leaves unpaid, capped at the card
+                // balance. Example: 120 due, 50 cash, balance 40 gives 40 on the card.
+                this.rnKAvtyLJQ.dcStore = this.rnKAvtyLJQ.dcShoudPay - this.rnKAvtyLJQ.dcCash;
+                if (Convert.ToDecimal(this.eYrAPcHXAT.账户余额) < this.rnKAvtyLJQ.dcStore)
+                    this.rnKAvtyLJQ.dcStore = Convert.ToDecimal(this.eYrAPcHXAT.账户余额);
+            }
+            // Change counts the card amount too. A negative result is a shortfall; in the example
+            // above it is 50 + 40 - 120 = -30.
+            this.rnKAvtyLJQ.dcReturn = this.rnKAvtyLJQ.dcCash + this.rnKAvtyLJQ.dcStore - this.rnKAvtyLJQ.dcShoudPay;
+            if (this.rnKAvtyLJQ.dcReturn < 0)
+            {
+                if (SysCfg.m_bAutoPay)
+                {
+                    // Auto pay makes cash cover exactly the rest after the card, so no change is
+                    // given.
+                    this.rnKAvtyLJQ.dcCash = this.rnKAvtyLJQ.dcShoudPay - this.rnKAvtyLJQ.dcStore;
+                    this.rnKAvtyLJQ.dcReturn = 0;
+                    this.K4sSSBFc9H.Text = this.lRmAEOSEXQ.ToString("0.00");
+                }
+                else if (SysCfg.m_bUseUnionPay)
+                {
+                    if (this.ShowUnionPay() == false)
+                        return;
+                }
+                else
+                {
+                    this.K4sSSBFc9H.ErrorText = "付款金额不足";
+                    return;
+                }
+            }
+            this.btnJiezhang_Click();
+        }
+
+        public void UnionPayIndependent()//银行释放卡独立支付方法
+        {
+            // Bank card payment on its own does nothing unless bank card payment is enabled.
+            if (SysCfg.m_bUseUnionPay == false)
+            {
+                return;
+            }
+            if (this.CheckPosDataIsOk() == false)
+                return;
+            this.CreatePayHandler();
+            if (this.ShowUnionPay())
+            {
+                btnJiezhang_Click();
+            }
+        }
+
+        private PayTypeHandler CreatePayHandler()
+        {
+            // A new handler for every payment attempt, so amounts from an earlier attempt never
+            // carry over.
+            this.rnKAvtyLJQ = new PayTypeHandler();
+            this.rnKAvtyLJQ.dcShoudPay = Convert.ToDecimal(this.lRmAEOSEXQ);
+            decimal dcBalance = 0;
+            if (this.eYrAPcHXAT != null)
+                dcBalance = Convert.ToDecimal(this.eYrAPcHXAT.账户余额);
+            this.rnKAvtyLJQ.dcBalance = dcBalance;
+            return this.rnKAvtyLJQ;
+        }
+
+        private bool ShowUnionPay()
+        {
+            dlgUnionPay dlg = new dlgUnionPay(this.rnKAvtyLJQ);
+            return dlg.ShowDialog() == DialogResult.OK;
+        }
+
+        private bool CheckPosDataIsOk()
+        {
+            DataTable dt = this.WQnSOTFHCM.DataSource as DataTable;
+            if (dt.Rows.Count == 0)
+            {
+                this.zcgS849jTZ.ErrorText = "没有销售商品";
+                return false;
+            }
+            if (SysCfg.m_bPosGuideEmptyConfirm && this.i4ySGNpUKN.Text.Trim() == "")
+            {
+                if (DevMsg.AskMessage("没有选择导购员，是否继续？") == false)
+                {
+                    this.i4ySGNpUKN.Focus();
+                    return false;
+                }
+            }
+            return true;
+        }
+
+        private PosInfo CreateXmlSale()
+        {
+            DataTable dt = this.WQnSOTFHCM.DataSource as DataTable;
+            Convert.ToDouble(this.K4sSSBFc9H.Text.Trim());
+            PosInfo xmlSale = new PosInfo();
+            xmlSale.流水号 = this.gORSQb4NRZ.Text;
+            xmlSale.收银员 = DataUser.CurrentUser.姓名;
+            xmlSale.数量 = this.tAeAa1y5Yf;
+            xmlSale.金额 = this.PZoA0SHEjK;
+            xmlSale.折扣额 = this.wXnAuWj6Ld;
+            xmlSale.商品额 = this.zUrAX6Lvu3;
+            xmlSale.计税方式 = this.e0CAVXLpyU;
+            xmlSale.税额 = this.cMZACv84Ta;
+            if (xmlSale.计税方式 != TaxType.不计税)
+                xmlSale.税率 = obriTro.POS.Print.LangManage.Instance.m_dbTax;
+            xmlSale.税后额 = this.ouGAhQfqv1;
+            // Both rounding adjustments are stored together as one amount.
+            xmlSale.抹零 = this.m_dbMaLing + this.m_dbRound;
+            xmlSale.应收 = this.lRmAEOSEXQ;
+            xmlSale.实收 = Convert.ToDouble(this.rnKAvtyLJQ.dcRealPay);
+            // Cash is stored net of change. Example: 100.00 tendered on 86.50 due gives change
+            // 13.50 and stores 86.50 cash.
+            xmlSale.现金 = Convert.ToDouble(this.rnKAvtyLJQ.dcCash - this.rnKAvtyLJQ.dcReturn);
+            xmlSale.储值卡 = Convert.ToDouble(this.rnKAvtyLJQ.dcStore);
+            this.rnKAvtyLJQ.GetCustomPay(xmlSale.CustomPay);
+            xmlSale.付款方式 = GetPayType(xmlSale.现金, xmlSale.储值卡, xmlSale.CustomPay);
+            xmlSale.找零 = Convert.ToDouble(this.rnKAvtyLJQ.dcReturn);
+            xmlSale.利润 = this.DXCAbuQaaT;
+            xmlSale.类型 = PosType.销售;
+            xmlSale.结账方式 = this.b1nSqP7lnZ.Text.Trim();
+            xmlSale.导购员 = this.i4ySGNpUKN.Text.Trim();
+            xmlSale.备注 = this.UqIAf7uBhE;
+            if (this.eYrAPcHXAT != null)
+            {
+                xmlSale.会员ID = this.eYrAPcHXAT.ID;
+                xmlSale.积分 = this.m_dbTotalPoint;
+            }
+            xmlSale.DataPosDetail = dt;
+            return xmlSale;
+        }
+
+        public PayType GetPayType(double dbCash, double dbStore, double[] dbCustomPays)
+        {
+            PayType payType = PayType.现金;
+            int nCount = 0;
+            if (dbCash > 0)
+            {
+                nCount++;
+                payType = PayType.现金;
+            }
+            if (dbStore > 0)
+            {
+                nCount++;
+                payType = PayType.储值卡;
+            }
+            for (int i = 0; i < dbCustomPays.Length; i++)
+            {
+                if (dbCustomPays[i] > 0)
+                {
+                    nCount++;
+                    payType = PayType.其它;
+                }
+            }
+            // Any two or more positive tenders make a combined payment. A single tender returns
+            // its own type, and no tender at all defaults to cash.
+            if (nCount > 1)
+                payType = PayType.联合结账;
+            return payType;
+        }
+    }
+}

@@ -1,0 +1,366 @@
+using System;
+using System.Windows.Forms;
+using System.Data;
+using DevExpress.XtraBars;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Views.Grid;
+
+using obriTro.Data;
+using obriTro.Data.Model;
+using obriTro.POS.Print;
+
+namespace obriTro.POS
+{
+    public partial class dlgPos : DevExpress.XtraEditors.XtraForm
+    {
+        #region 结帐
+
+        void CmdReset()
+        {
+            // Every field a sale carries is cleared here, including any pending point exchange, so
+            // nothing from the previous sale carries over.
+            YQ6iD8Xjv5();
+            wXnAuWj6Ld = 0;
+            m_dbExchangePoint = 0;
+            m_dbExchangeMoney = 0;
+            PlaNQyrU7Cl99TLp8ah(K4sSSBFc9H, "0");
+            PlaNQyrU7Cl99TLp8ah(QvPSAgv1a6, "0");
+            (KuVBPlN2lvbNF9cIM20(WQnSOTFHCM) as DataTable).Rows.Clear();
+            EAswbs54sv();
+            PlaNQyrU7Cl99TLp8ah(nOBSfdqtx5, "");
+            xSrAp9T89k = "";
+            UqIAf7uBhE = "";
+
+            // The guide field is cleared only when the setting asks for it. Otherwise it stays for
+            // the next sale.
+            if (SysCfg.m_bPosGuideAuteClear)
+                PlaNQyrU7Cl99TLp8ah(i4ySGNpUKN, "");
+
+            // The customer display is cleared and shown two zero amounts.
+            DisplayHandler.SendData(DisplayHandler.DisplayCommand.Clear, new object[] { 0d, 0d });
+        }
+        #endregion
+
+
+        #region 会员设置
+        private void cmdMemberInfo_Click(object sender, EventArgs e)
+        {
+            a5AwJxL1E5();
+        }
+
+        private void cmdSearchMember_Click(object sender, EventArgs e)
+        {
+            xLewoyTOXl();
+        }
+
+        private void cmdNewMember_Click(object sender, EventArgs e)
+        {
+            x0aw5HZotw();
+        }
+
+        private void cmdCloseMemberPanel_Click(object sender, EventArgs e)
+        {
+            t0V1lJZmy5e4I7pgtPc();
+            // Nothing changes unless the user confirms. The setting is switched off before the
+            // panel is hidden.
+            if (!e8WQpfZUNJTglTxrTXU(MsgString.Common_SureCloseMemberPanel))
+                return;
+            SysCfg.m_bUseMemberInPos = false;
+            BDsOss2Y0TCbjIyZ7kJ();
+            CloseMemberPanel();
+        }
+
+        private void cmdClearMember_Click(object sender, EventArgs e)
+        {
+            SetMemberInfo(null);
+        }
+
+        public void CloseMemberPanel()
+        {
+            MSpgp0NJDdgXumlCVD4(SWVSCahmtI, false);
+        }
+        #endregion
+
+        #region 刷卡
+        
+        private void txtCard_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (lvLuTBZy57k96u2KvTm(e) == Keys.Return)
+            {
+                GetCard();
+            }
+        }
+
+        private void txtCard_ButtonClick(object sender, ButtonPressedEventArgs e)
+        {
+            // Button 0 does the same lookup as pressing Enter. Any other button looks up with an
+            // empty string and only continues for an ID above zero.
+            if (FNqoEo2Q6VUk8tvV13c(GmSUXh2oqVSogGXlY20(e)) == 0)
+            {
+                GetCard();
+                return;
+            }
+            long lCardID = DPQMGe2L9noondTkS40("");
+            if (lCardID <= 0)
+                return;
+            MemberInfo oMemberInfo = DataCRUD.GetMemberInfo(lCardID);
+            ApplyMemberInfo(oMemberInfo);
+        }
+
+        void GetCard()
+        {
+            long lCardID;
+            string strCard;
+
+            strCard = (string)aSByJiN7twIBIDN55kC(zQDggOZj99ZkrmQS9I8(nOBSfdqtx5));
+            // The cached members are searched first, and the database only on a miss. An ID of
+            // zero or less leaves the result null, which clears the current member.
+            MemberInfo oMemberInfo = (MemberInfo)LeIPFg2hNll1AeeTGsx(strCard);       // 先在已缓存会员查找
+            if (oMemberInfo == null)
+            {    // 在数据库中查找
+                lCardID = DPQMGe2L9noondTkS40(strCard);
+                if (lCardID > 0)
+                {
+                    oMemberInfo = DataCRUD.GetMemberInfo(lCardID);
+                }
+            }
+            ApplyMemberInfo(oMemberInfo);
+        }
+
+        void ApplyMemberInfo(MemberInfo oMemberInfo)
+        {
+            // A member whose 状态 is 1 is refused with a message. The member already set stays
+            // unchanged.
+            if (oMemberInfo != null && (int)oMemberInfo.状态 == 1)
+            {
+                VAj8wKNFvSyO7fVwqSx(N0VSjWVy5GsZy49r5dI(61184));
+                return;
+            }
+            SetMemberInfo(oMemberInfo);
+            if (oMemberInfo != null)
+            {
+                scgUdU2y93NNTKKYc7j();
+            }
+        }
+
+        void ShowMemberInfo()
+        {
+            string strInfo = (string)N0VSjWVy5GsZy49r5dI(61210);
+            if (eYrAPcHXAT != null)
+            {
+                strInfo = (string)hd9Lts2l1EQZ8hll9NC(N0VSjWVy5GsZy49r5dI(61218), eYrAPcHXAT.姓名, dWY578NlANHKPXi8KJF(eYrAPcHXAT.类型) ? "" : o8jXnhZJZ8xjo31f3LT(N0VSjWVy5GsZy49r5dI(61290), eYrAPcHXAT.类型));
+                strInfo = (string)m6CXSS2nXITiwYLphxL(strInfo, o8jXnhZJZ8xjo31f3LT(N0VSjWVy5GsZy49r5dI(61304), eYrAPcHXAT.积分.ToString((string)N0VSjWVy5GsZy49r5dI(58256))));
+                // This line shows the member's points plus the value now in ADJSPrYuGX.
+                strInfo = (string)m6CXSS2nXITiwYLphxL(strInfo, o8jXnhZJZ8xjo31f3LT(N0VSjWVy5GsZy49r5dI(61380), (eYrAPcHXAT.积分 + (double)YCsVoR2D6AR74svRt0w(WxcZsb2Mr0ZwILZ2Bke(ADJSPrYuGX))).ToString((string)N0VSjWVy5GsZy49r5dI(58256))));
+                strInfo = (string)m6CXSS2nXITiwYLphxL(strInfo, o8jXnhZJZ8xjo31f3LT(N0VSjWVy5GsZy49r5dI(61456), eYrAPcHXAT.账户余额.ToString((string)N0VSjWVy5GsZy49r5dI(7634))));
+            }
+            PlaNQyrU7Cl99TLp8ah(vpfSFRfGfv, strInfo);
+            // The card box follows the current member, or is emptied when there is none.
+            PlaNQyrU7Cl99TLp8ah(nOBSfdqtx5, eYrAPcHXAT != null ? eYrAPcHXAT.卡号 : "");
+        }
+
+        private void calcPoint_EditValueChanged(object sender, EventArgs e)
+        {
+            decimal dcPoint;
+
+            if (!zDiWMk24eSruGD4153K(ADJSPrYuGX))
+                return;
+            dcPoint = WxcZsb2Mr0ZwILZ2Bke(ADJSPrYuGX);
+            // When converting the entered value changes it, the converted value is written back
+            // and the handler stops. m_dbTotalPoint is only taken from a value that comes through
+            // the conversion unchanged.
+            dcPoint = GyX9Bu2t68Uf3NtRHDU((double)jJPVr32v15Dpire0kY5((double)YCsVoR2D6AR74svRt0w(dcPoint)));
+            if (aBOLkZ2zJVBmticviCf(dcPoint, WxcZsb2Mr0ZwILZ2Bke(ADJSPrYuGX)))
+            {
+                JPsPCm2U3LqP3wbfpvv(ADJSPrYuGX, dcPoint);
+                return;
+            }
+            m_dbTotalPoint = (double)YCsVoR2D6AR74svRt0w(dcPoint);
+            ShowMemberInfo();
+        }
+        #endregion
+
+        #region 结算
+        private void cmdExchange_Click(object sender, EventArgs e)
+        {
+            DataRow oRow;
+
+            // An exchange needs a member. Without one, the card box gets the message instead.
+            if (eYrAPcHXAT == null)
+            {
+                buOKeDNKBHeWyshiQuS(nOBSfdqtx5, N0VSjWVy5GsZy49r5dI(61530));
+                return;
+            }
+            if (H7aUfu6ISHCUBaVaD8R(m_dbExchangePoint, m_dbExchangeMoney))
+            {
+                // The exchange is stored only when both points and money are nonzero.
+                if (dlgExchangeCalc.m_dbPoint != 0 && dlgExchangeCalc.m_dbMoney != 0)
+                {
+                    m_dbExchangePoint = dlgExchangeCalc.m_dbPoint;
+                    m_dbExchangeMoney = dlgExchangeCalc.m_dbMoney;
+                    iQ2idbqtGP(m_dbExchangeMoney, m_dbExchangePoint);
+                }
+                else
+                {
+                    oRow = (DataRow)lX4F8P28JdZ4Od8lUKw(CEXSJY40Et, 2L);
+                    if (oRow != null)
+                    {
+                        S8twXMG8KZ(false);
+                    }
+                }
+            }
+            DlRZrQN1hYlkAcjb0LR(ADJSPrYuGX);
+        } 
+        #endregion
+
+
+        #region  菜单设置
+
+        private void btnShortcutHelp_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            WKTAWC6PPr5P9pNVxgw(mgVBw8ZMSgV9v91exPR(), this, ZalneNex.Utility.HelpType.快捷键);
+        }
+
+        #endregion
+
+        #region 系统--安全操作
+
+        void ShowCurrentUser()
+        {
+            XxC9hVr9nW9EDlOey3u(TbFA7qJuYw, o8jXnhZJZ8xjo31f3LT(N0VSjWVy5GsZy49r5dI(46304), DataUser.CurrentUser.姓名));
+        }
+
+        private void btnPassword_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            obriTro.SysManage.dlgPassword dlg = new obriTro.SysManage.dlgPassword();
+            ADsnVIZ9M2K8gAytZv8(dlg);
+        }
+
+        private void btnReLogin_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            obriTro.SysManage.dlgReLogin dlg;
+            dlg = new obriTro.SysManage.dlgReLogin();
+            if (ADsnVIZ9M2K8gAytZv8(dlg) != DialogResult.OK)
+            {
+                return;
+            }
+            ShowCurrentUser();
+        }
+
+        private void btnSetting_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            // The form is turned off while settings are edited and turned back on afterwards. The
+            // member panel follows the setting only when the settings call returns true.
+            T9DwESaWjg(false);
+            if (O3gaQN61hI5McVOqjcb())
+            {
+                MSpgp0NJDdgXumlCVD4(SWVSCahmtI, SysCfg.m_bUseMemberInPos);
+            }
+            T9DwESaWjg(true);
+        }
+
+        #endregion
+
+
+        #region 更多窗口
+        public void Lock(bool bShow)
+        {
+            if (bShow)
+            {
+                // When the test on the form passes, it is just maximized and no password is asked.
+                if (NsQQqS6tNlmIsYL9WBa(this))
+                {
+                    DxoZnZZPSNMyprqohrW(this, FormWindowState.Maximized);
+                    return;
+                }
+                if (SysCfg.m_bPosLock == true)
+                {
+                    // With till locking on, a failed check keeps the form hidden.
+                    if (!OooT156ELIuwV0ilVGh(null))
+                    {
+                        return;
+                    }
+                }
+                R8On2g67kW2UgMMM1NG(this, true);
+                return;
+            }
+
+            // The lock tip is shown on the tray icon before the form is hidden.
+            eoOcLMZiXc7WWBvNJdb(zxrAQJlo2g, 100, MsgString.POS_LockInfo, MsgString.POS_LockInfoTip, ToolTipIcon.Info);
+
+            R8On2g67kW2UgMMM1NG(this, false);
+        }
+
+        private void notifyIcon_Click(object sender, EventArgs e)
+        {
+            Lock(true);
+        }
+
+        private void notifyIcon_MouseDoubleClick(object sender, MouseEventArgs e)
+        {
+            Lock(true);
+        }
+
+        #endregion
+
+        #region 根据条码获取商品代码
+        private void lblBarCode_Changed(object sender, EventArgs e)
+        {
+            // CmlAKZr4iy is true only for the length of this call.
+            CmlAKZr4iy = true;
+            yJof0uN8xFomuf1idUb(this);
+            CmlAKZr4iy = false;
+        }
+
+        private void cmdLocateGoods_Click(object sender, EventArgs e)
+        {
+            LocateGoodsByBarCode();
+        }
+
+        void LocateGoodsByBarCode()
+        {
+            bool bResult = false;
+
+            // The saved memo is replaced only when the lookup succeeds and the memo dialog chose
+            // to save. Otherwise UqIAf7uBhE keeps its value.
+            bResult = M6kW3u6cV8gjieZ3lFh(zQDggOZj99ZkrmQS9I8(gORSQb4NRZ), true, UqIAf7uBhE);
+            if (bResult)
+            {
+                if (dlgPosMemo.m_bSaveSalingMemo == false)
+                {
+                    return;
+                }
+                UqIAf7uBhE = dlgPosMemo.m_strInputMemo;
+            }
+        }
+
+        #endregion
+
+        #region 会员优惠设置
+        void SetDiscount(DataRow oRow)   // 设置会员折扣
+        {
+            if (!SMOZ48N37WGFqfVcsFA(oRow))
+                return;
+            // The line is changed only when the check of 原售价 plus 优惠金额 against 售价 passes.
+            if (!Nc7sGDNUkFnqeaWFkKx((double)NX6QpANbt6pnuXq77lN(oRow, "原售价") + (double)NX6QpANbt6pnuXq77lN(oRow, "优惠金额"), (double)NX6QpANbt6pnuXq77lN(oRow, "售价"), true))
+                return;
+
+            // In rate mode 售价 is written, and otherwise 优惠金额. 优惠类型 is set to match the field that
+            // was written.
+            if (SysCfg.m_bUseDiscountRateInPos == true)
+            {
+                X75C7kNZ2Aw2YOjCTHs(oRow, "售价", dlgDisaccount.m_dcDiscount);
+                X75C7kNZ2Aw2YOjCTHs(oRow, "优惠类型", DiscountType.dtDiscountRate);
+            }
+            else
+            {
+                X75C7kNZ2Aw2YOjCTHs(oRow, "优惠金额", dlgDisaccount.m_dcRealMoney);
+                X75C7kNZ2Aw2YOjCTHs(oRow, "优惠类型", DiscountType.dtMoney);
+            }
+            oTSwegg2y9(oRow, true);
+        }
+        #endregion
+    }
+}

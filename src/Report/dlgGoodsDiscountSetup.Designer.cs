@@ -1,0 +1,6 @@
+namespace obriTro.Report
+{
+    partial class dlgGoodsDiscountSetup
+    {
+    }
+}

@@ -1,0 +1,153 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using ZalneNex.Function;
+
+namespace obriTro.Report
+{
+    public partial class dlgPosList : XtraForm, ZalneNex.Interface.IRefresh, ZalneNex.Interface.IPrint, ZalneNex.Interface.IExport
+    {
+        private void OnSecondFilterCheckedChanged(object sender, System.EventArgs e)
+        {
+            // At least one of the two filters stays checked. Unchecking the last one re-checks the
+            // other, which raises that box's handler and runs the filter from there.
+            if (Xsnxv8blp3.Checked || EMixpYSkd7.Checked)
+                Filter();
+            else
+                EMixpYSkd7.Checked = true;
+        }
+        private void EditTicketMemo(object sender, System.EventArgs e)
+        {
+            DataRow row = MjpxVHkDhU.GetFocusedDataRow();
+            if (null == row)
+            {
+                Utility.MessageDlg("销售ID信息已修改。");
+                return;
+            }
+            string ticketId = row["小票ID"].ToString();
+            if (InputMemo(ticketId, false, ""))
+                row["销售备注"] = obriTro.POS.dlgPosMemo.m_strInputMemo;
+        }
+        private void TriggerMenuItem(object sender, System.EventArgs e)
+        {
+            eJkxUHrKoE.PerformClick();
+        }
+        private void ToggleSelectedTickets(object sender, System.EventArgs e)
+        {
+            int[] selectedRows = MjpxVHkDhU.GetSelectedRows();
+            bool ok = true;
+            // An empty selection leaves before any transaction is opened.
+            if (0 == selectedRows.Length)
+                return;
+            string ids = "";
+            foreach (int handle in selectedRows)
+            {
+                DataRow row = MjpxVHkDhU.GetDataRow(handle);
+                if (null == row)
+                    continue;
+                string id = row["小票ID"] as string;
+                // Each id gets a leading comma, so the first character is dropped below, e.g.
+                // ",12,15" becomes "12,15".
+                ids = ids + "," + id;
+                long flag = (long)row["小票ID"];
+                row["小票ID"] = 1L - flag;
+            }
+            // Nothing was collected when every selected handle had no data row.
+            if (0 == ids.Length)
+                return;
+            ids = ids.Remove(0, 1);
+
+            // The update runs inside one transaction, so a failure rolls back all selected tickets
+            // together. The list is reloaded only after a commit.
+            BeginTransaction(GetConnection());
+            ok = UpdateTickets(ids);
+            if (!ok)
+            {
+                RollbackTransaction(GetConnection());
+                ReportUpdateFailure();
+            }
+            else
+            {
+                CommitTransaction(GetConnection());
+                ReloadList();
+            }
+        }
+
+        private void ShowTicketDetail(object sender, EventArgs e)
+        {
+            // Either power is enough. HasPower is tried first, and CheckPower runs only when the
+            // user lacks the own-detail power.
+            if (!HasPower(obriTro.Data.PowerType.商品销售_查看本人明细) && !CheckPower(obriTro.Data.PowerType.商品销售_明细))
+                return;
+            DataRow row = MjpxVHkDhU.GetFocusedDataRow();
+            if (null == row)
+                return;
+            long ticketId = (long)row["小票ID"];
+            // The query is for one ticket, so the date range is passed as MinValue and only the id
+            // is used.
+            dlgPosDetail.ShowDetail(DateTime.MinValue, DateTime.MinValue, obriTro.Data.DetailQueryType.Single,
+                new object[] { ticketId });
+
+        }
+        private void PrintFocusedTicket(object sender, EventArgs e)
+        {
+            if (!CheckPower(obriTro.Data.PowerType.商品销售_打印小票))
+                return;
+            DataRow row = MjpxVHkDhU.GetFocusedDataRow();
+            if (null == row)
+            {
+                Utility.MessageDlg("请选定要删除的购物小票！");
+                return;
+
+            }
+
+            long ticketId = (long)row["小票ID"];
+            PrintTicket(ticketId);
+
+        }
+        /// <summary>
+        /// Mirror of the second-filter handler. Here the first box is the one forced back on.
+        /// </summary>
+        private void OnFirstFilterCheckedChanged(object sender, EventArgs e)
+        {
+            if (Xsnxv8blp3.Checked || EMixpYSkd7.Checked)
+                Filter();
+            else
+                Xsnxv8blp3.Checked = true;
+
+        }
+        private void OnControlClick(object sender, EventArgs e)
+        {
+        }
+        private void OnControlPaint(object sender, PaintEventArgs e)
+        {
+        }
+        private void ConfigTimePeriod_Click(System.Object sender, System.EventArgs e)
+        {
+            // 弹出窗口
+            if (ShowTimeConfig(m_strTimeConfigKey))
+            {
+                m_UsingTimePeriod = dlgTimeConfig.UsingTimePeriod;
+                m_TimeStart = dlgTimeConfig.TimeStart;
+                m_TimeEnd = dlgTimeConfig.TimeEnd;
+            }
+            // The data is refreshed even when the dialog returns false. In that case the previous
+            // period settings stay in effect.
+            RefreshTheData(null, EventArgs.Empty);
+        }
+        private void LoadTimePeriod()
+        {
+            string strKey = m_strTimeConfigKey;
+
+            // If loading fails, the current period fields are left unchanged.
+            if (LoadTimeConfig(strKey))
+            {
+                m_UsingTimePeriod = dlgTimeConfig.UsingTimePeriod;
+                m_TimeStart = dlgTimeConfig.TimeStart;
+                m_TimeEnd = dlgTimeConfig.TimeEnd;
+            }
+        }
+
+    }
+}

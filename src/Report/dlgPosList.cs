@@ -1,0 +1,244 @@
+namespace obriTro.Report
+{
+    using DevExpress.Utils;
+    using DevExpress.XtraBars;
+    using DevExpress.XtraCharts;
+    using DevExpress.XtraEditors;
+    using DevExpress.XtraEditors.Controls;
+    using DevExpress.XtraEditors.Repository;
+    using DevExpress.XtraGrid;
+    using DevExpress.XtraGrid.Columns;
+    using DevExpress.XtraGrid.Views.Base;
+    using DevExpress.XtraGrid.Views.Grid;
+    using DevExpress.XtraGrid.Views.Grid.ViewInfo;
+    using ZalneNex.Dev;
+    using ZalneNex.Dev.DevForm;
+    using ZalneNex.Interface;
+    using ZalneNex.Report;
+    using ZalneNex.Result;
+    using ZalneNex.Utility;
+    using Newtonsoft.Json.Linq;
+    using System;
+    using System.Data;
+    using System.Drawing;
+    using System.Runtime.CompilerServices;
+    using System.Windows.Forms;
+    using obriTro.Data;
+    using obriTro.POS.Print;
+
+    public partial class dlgPosList : DevExpress.XtraEditors.XtraForm, IRefresh, ZalneNex.Interface.IPrint, ZalneNex.Interface.IExport
+    {
+        public dlgPosList()
+        {
+            if (DevHelper.GetFormCfg(this) != null)
+            {
+                DevHelper.ApplyFormCfg(this, new string[0]);
+            }
+            this.InitializeComponent();
+            this.InitData();
+        }
+
+        private void ShowSalesHelp()
+        {
+            DevHelper.Help.ShowHelp(this, HelpType.销售统计);
+            this.S1qxctxIfx.Focus();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void dlgPosList_Load(object sender, EventArgs e)
+        {
+            DevHelper.InitGridView(this.MjpxVHkDhU, true, true, true, new GridColumn[] { this.fBWFiyhQbF });
+            ThisPublic.InitGoodsCountPattern(new GridColumn[] { this.c8gxnLsVDZ });
+            this.MjpxVHkDhU.CustomDrawCell += new RowCellCustomDrawEventHandler(this.gvSaleList_CustomDrawCell);
+            ThisPublic.InitUserNameCombo(this.fiTxiCrnMb);
+            ThisPublic.InitShopCombo(this.QpDxDEVY5j);
+            ThisPublic.InitPayTypeCombo(this.icZFOLYhiU);
+            DevHelper.ClearBaseEditValue(new DevExpress.XtraEditors.BaseEdit[] { this.yayx6VQ4em, this.OWwFNFZqsM, this.fiTxiCrnMb, this.icZFOLYhiU });
+            // This uses the same rights test as the own-sales restriction in RefreshTheData, so
+            // the user filter cannot widen it.
+            if (!PowerHelper.IsHaveThisPower(PowerType.商品销售_统计) && PowerHelper.IsHaveThisPower(PowerType.商品销售_查看本人统计))
+            {
+                this.fiTxiCrnMb.Enabled = false;
+            }
+            this.InitPopMenu();
+            if (!PowerHelper.IsHaveThisPower(PowerType.其他功能_查看成本))
+            {
+                this.MjpxVHkDhU.Columns.Remove(this.oN9FS00ThV);
+            }
+            if (!PowerHelper.IsHaveThisPower(PowerType.其他功能_查看利润))
+            {
+                this.MjpxVHkDhU.Columns.Remove(this.ufcxKgiajh);
+                this.MjpxVHkDhU.Columns.Remove(this.mVDFwOQaNs);
+            }
+            LangManage manage = LangCfg.m_lang;
+            // The tax columns stay only when language settings are in use and a tax type is set.
+            if (!manage.m_bUseLang || (manage.m_taxType == 0))
+            {
+                this.MjpxVHkDhU.Columns.Remove(this.VfEFrgOXFx);
+                this.MjpxVHkDhU.Columns.Remove(this.SoiF2SUsJe);
+            }
+            GridColumn column = null;
+            int usedCount = 0;
+            if (obriTro.Data.SysCfg.m_bUseUnionPay)
+            {
+                int k = 0;
+                while (k < ZalneNex.Dev.DevForm.CustomPayConfig.m_sysConfig.m_list.Length)
+                {
+                    column = this.MjpxVHkDhU.Columns.ColumnByName(string.Format("guLix{0}", k));
+                    if (column != null)
+                    {
+                        column.Tag = ZalneNex.Dev.DevForm.CustomPayConfig.m_sysConfig.m_list[k];
+                    }
+                    k++;
+                }
+                // k ends at the configured list length, so the loop below removes only the custom
+                // pay columns beyond those in use. When union pay is off, k stays 0 and every such
+                // column is removed.
+                usedCount = k;
+            }
+            else
+            {
+                this.MjpxVHkDhU.Columns.Remove(this.idBxmBC2ml);
+            }
+            for (int j = usedCount; j < ZalneNex.Dev.DevForm.CustomPayConfig.MaxPayCount; j++)
+            {
+                column = this.MjpxVHkDhU.Columns.ColumnByName(string.Format("guLix{0}", j));
+                if (column != null)
+                {
+                    this.MjpxVHkDhU.Columns.Remove(column);
+                }
+            }
+            Operate.m_ComCfg.ReadConfig(this.MjpxVHkDhU, this.biaxTsqoSv, base.Name, PowerHelper.IsHaveThisPower(PowerType.其他功能_列配置), PowerHelper.IsHaveThisPower(PowerType.其他功能_列配置));
+            this.InitControlState();
+            // Filter and RefreshTheData return early until this flag is set, so editor events
+            // fired while the combos are filled and cleared above do not query or filter a
+            // half-configured grid.
+            this.rYLFtnIYJ0 = true;
+            this.RefreshTheData(null, EventArgs.Empty);
+            this.ShowSalesHelp();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        protected override void OnLoad(EventArgs e)
+        {
+            base.OnLoad(e);
+            if (DevHelper.GetFormCfg(this) != null)
+            {
+                DevHelper.LoadFormCfg(this);
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void RefreshTheData(object sender, EventArgs e)
+        {
+            if (!this.rYLFtnIYJ0)
+            {
+                return;
+            }
+            DevHelper.ShowWait(this.MjpxVHkDhU);
+            string sqlWhere = string.Format("select * from sales where 1=1", new object[0]);
+            if (!PowerHelper.IsHaveThisPower(PowerType.商品销售_统计) && PowerHelper.IsHaveThisPower(PowerType.商品销售_查看本人统计))
+            {
+                // Operators who may only see their own sales are limited by name at query time.
+                // Single quotes are doubled so a name with an apostrophe stays inside the literal.
+                sqlWhere = sqlWhere + string.Format(" and userName='{0}'", (DataUser.CurrentUser.姓名 ?? "").Replace("'", "''"));
+            }
+            // When this text is "对账" no date range is added, so sales from every date are loaded.
+            if (this.S1qxctxIfx.Text != "对账")
+            {
+                sqlWhere = sqlWhere + string.Format(" and {0}", DevDateEdit.GetSqlBetween(this.XAMxAC7dmm, this.hcExSaGPA6, DevDateEdit.FormatType.DateTime));
+            }
+            if (this.m_UsingTimePeriod)
+            {
+                // The time window applies to the time of day, so it selects the same hours on
+                // every date in the range.
+                sqlWhere = sqlWhere + string.Format(" and time(datetime) between '{0}' and '{1}'", this.m_TimeStart, this.m_TimeEnd);
+            }
+            sqlWhere = sqlWhere + " order by datetime";
+            DataTable table = SQLHelper.Instance.GetTable(sqlWhere);
+            // These are DataTable expression columns, so they are computed and recomputed in
+            // memory, e.g. price 2.5 and numbers 4 give sumMoney 10.
+            table.Columns.Add("sumMoney", typeof(double)).Expression = "price*numbers";
+            table.Columns.Add("sumCost", typeof(double)).Expression = "cbjxs*numbers";
+            this.Pt6xxVKTL1.DataSource = table;
+            this.Filter();
+            DevHelper.CloseWait();
+        }
+
+        private void gvSaleList_CustomDrawCell(object sender, RowCellCustomDrawEventArgs e)
+        {
+            DataRow data = this.MjpxVHkDhU.GetDataRow(e.RowHandle);
+            if (data != null)
+            {
+                // The unboxing casts need isdel and checkState to arrive as Int64; any other
+                // stored type throws InvalidCastException here. Deleted rows return after the
+                // strikeout, so they never also get the checked colour.
+                if ((long) data["isdel"] == 1L)
+                {
+                    e.Appearance.Font = DevHelper.StrikeoutFont;
+                    return;
+                }
+                long checkState = (long) data["checkState"];
+                if (checkState == 1L)
+                {
+                    e.Appearance.ForeColor = Color.FromArgb(255, 128, 255);
+                }
+            }
+        }
+
+        protected void Filter()
+        {
+            if (!this.rYLFtnIYJ0)
+            {
+                return;
+            }
+            string filter = "";
+            if (this.fiTxiCrnMb.Text.Trim() != "")
+            {
+                filter = filter + string.Format(" and userName='{0}'", this.fiTxiCrnMb.Text.Trim().Replace("'", "''"));
+            }
+            if (this.icZFOLYhiU.Text.Trim() != "")
+            {
+                filter = filter + string.Format(" and payType='{0}'", this.icZFOLYhiU.Text.Trim().Replace("'", "''"));
+            }
+            if (this.QpDxDEVY5j.Text.Trim() != "")
+            {
+                filter = filter + string.Format(" and shopName='{0}'", this.QpDxDEVY5j.Text.Trim().Replace("'", "''"));
+            }
+            if (this.yayx6VQ4em.Text.Trim() != "")
+            {
+                filter = filter + string.Format(" and barcode like '%{0}%'", this.yayx6VQ4em.Text.Trim().Replace("'", "''"));
+            }
+            // The deleted-state condition is added only when exactly one of the two boxes is
+            // checked; both checked or both unchecked shows every row.
+            if (this.EMixpYSkd7.Checked && !this.Xsnxv8blp3.Checked)
+            {
+                filter = filter + string.Format(" and isdel={0}", 0L);
+            }
+            else if (!this.EMixpYSkd7.Checked && this.Xsnxv8blp3.Checked)
+            {
+                filter = filter + string.Format(" and isdel={0}", 1L);
+            }
+            if (this.OWwFNFZqsM.Text.Trim() != "")
+            {
+                filter = filter + string.Format(" and retailCustomer like '%{0}%'", this.OWwFNFZqsM.Text.Trim().Replace("'", "''"));
+            }
+            // This strips the leading " and ", e.g. " and payType='Cash'" becomes
+            // "payType='Cash'". An empty filter clears RowFilter and shows all loaded rows.
+            if (filter.Length > 0)
+            {
+                filter = filter.Remove(0, " and ".Length);
+            }
+            // A bad expression is logged and the view keeps its previous filter instead of raising
+            // to the user.
+            try
+            {
+                (this.Pt6xxVKTL1.DataSource as DataTable).DefaultView.RowFilter = filter;
+            }
+            catch (Exception exception)
+            {
+                DevHelper.WriteLog(exception, new string[] { filter });
+            }
+        }
+    }
+}

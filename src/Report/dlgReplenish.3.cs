@@ -1,0 +1,81 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+
+using obriTro.Data;
+
+namespace obriTro.Report
+{
+    public partial class dlgReplenish : DevExpress.XtraEditors.XtraForm
+    {
+        private void PLi8Iq2Qv9t(object sender, System.EventArgs e)
+        {
+            string msg = null;
+            DataTable dt = null;
+            int n = 0;  // 累计补货的记录数计数器
+            bool outok = false; // 判断入库是否成功
+            double qty = 0;
+            string barcode = null;
+            double costprice = 0, taxrate = 0;
+
+            msg = (string)VeHZiJtP2iRJgtcYHtb1(256548);
+            if (!UDZFiftPmXyxbbkV2Wke(msg))
+                return;
+            dt = (DataTable)k8dc6kt1n9p2x83bQgFH(SpTDqwt17tcoR2bKShaf(T0H8reN24sW.DataSource as DataTable));
+            n = 0;
+            // Starts true so an empty list, or one with only zero quantities, still commits and
+            // reports 0.
+            outok = true;
+            yYR94Lt1YKG7NgqE1kqD(J9tqfWtPlrPbWDGRWoJ8());
+            uMjVZut1ptEZCNDXxR7p(J9tqfWtPlrPbWDGRWoJ8());
+            foreach (DataRow dr in dt.Rows)
+            {
+                qty = (double)dr[(string)VeHZiJtP2iRJgtcYHtb1(174970)];
+                // Zero quantities are skipped without being counted.
+                if (qty == 0)
+                    continue;
+                barcode = dr[(string)VeHZiJtP2iRJgtcYHtb1(7220)].ToString();
+                costprice = 0;
+                taxrate = 0;
+                // 取成本价
+                if (!ThisPublic.GetCostPrice(barcode, ref costprice, ref taxrate, -1))
+                    continue;
+                // The row's own cost price replaces the one just looked up, so the lookup only
+                // decides whether the item is booked and supplies the tax rate.
+                costprice = (double)dr[(string)VeHZiJtP2iRJgtcYHtb1(174982)];
+                msg = (string)VeHZiJtP2iRJgtcYHtb1(256644) + qty.ToString((string)VeHZiJtP2iRJgtcYHtb1(21730));
+                // Only positive quantities are booked; a negative row leaves outok as it was and
+                // is still counted.
+                if (qty > 0)
+                    outok = DataCRUD.AddLibIn((long)dr[(string)VeHZiJtP2iRJgtcYHtb1(21388)], barcode, qty,
+                        costprice, taxrate, dr[(string)VeHZiJtP2iRJgtcYHtb1(8720)] as string, msg,
+                        InOutType.InSupply, 0L, new bool[] { true });
+                // Stop at the first failed booking so that nothing from this run is committed.
+                if (!outok)
+                    break;
+                n++;
+            }
+            if (outok)
+            {
+                aGjWQrt1HiY9EHW9fuYI(J9tqfWtPlrPbWDGRWoJ8());
+                msg = (string)VeHZiJtP2iRJgtcYHtb1(256694) + n;
+                kjNGjLt1xQaO4WleQZ5a(msg);
+                vW8Ciwt1ubeKJbNM7Pee(n0b8rht3Ars, false);
+            }
+            else
+            {
+                QJXeK8t1ARIKXJ1ouRYa(J9tqfWtPlrPbWDGRWoJ8());
+                p17iAgt1gDXXvYvRPrQ0(VeHZiJtP2iRJgtcYHtb1(256668));
+            }
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && HAE8IgKxGaY != null)
+            {
+                HAE8IgKxGaY.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+    }
+}
