@@ -19,6 +19,37 @@ namespace obriTro.Data
         public static String DB_BACKUP_FILE_EXT = ".FastB";       // 完全备份的后缀
         public static String DB_PASS = "";
 
+        public const String DATE_FORMAT = "yyyyMMddHHmmss";        // 备份文件名中的时间戳
+        public const String SYS_TIME_FORMAT = "yyyy-MM-dd HH:mm:ss";    // 数据库中的时间格式
+        public static String BACKUP_FILE_FORMAT = "{0}-{1}" + DB_BACKUP_FILE_EXT;   // 操作前备份的文件名: 类型-时间戳.FastB
+        public const String BACKUP_FILE_FORMAT_BEFORE_UPDATE = "升级前";
+        public const String BACKUP_FILE_FORMAT_BEFORE_IMPORT = "导入前";
+        public const String BACKUP_FILE_FORMAT_BEFORE_CHECK = "检查前";
+        public const String BACKUP_FILE_FORMAT_BEFORE_REPAIR = "修复前";
+        public const String BACKUP_FILE_FORMAT_BEFORE_STOCKTAKING = "盘点前";
+        public const String BACKUP_FILE_FORMAT_BEFORE_RESPLENISH = "补货前";
+        public const String BACKUP_FILE_FORMAT_BEFORE_BUILD = "上传前";
+        public const String BACKUP_FILE_FORMAT_BEFORE_INIT = "初始化前";
+        public const String BACKUP_FILE_FORMAT_BEFORE_RESTORE = "还原前";
+
+        public const String TABLE_NAME_SETTLEMENT = "交班结算";        // 交班结算表
+        public const String TABLE_NAME_STOCKTAKING = "盘点单";         // 盘点单表
+        public const String INFO_NAME_STOCKTAKING = "盘点单";
+
+        // 盘点明细行的列名
+        public const String INFO = "商品条码";
+        public const String INFO_NAME_COMMODITY = "商品名称";
+        public const String FIELD_COMMODITY_CODEBAR = "商品ID";
+        public const String FIELD_COMMODITY_SPEC = "规格";
+        public const String FIELD_COMMODITY_COLOR = "颜色";
+        public const String FIELD_COMMODITY_SIZE = "尺码";
+        public const String FIELD_COMMODITY_BUY_PRICE = "购价";
+        public const String FIELD_COMMODITY_RETAIL_PRICE = "售价";
+        public const String FIELD_COMMODITY_NUMBER = "数量合计";
+        public const String FIELD_COMMODITY_NUM = "数量_盘点";
+        public const String FIELD_COMMODITY_AMT = "金额_盘点";
+        public const String FIELD_COMMODITY_KCNUM = "数量_库存";
+
         public static String 操作员 = "仓库管理员";              // 当前的库管理员名称
                                         /// <summary>
                                         /// 账户系统使用的常量

@@ -155,6 +155,9 @@ namespace obriTro.Data
         无 = 0,
         价内税 = 1,
         价外税 = 2,
+        不计税 = 无,
+        不适用 = 无,
+        ttNone = 无,
     }
     //安全设置
     public enum PowerPosType
@@ -192,11 +195,62 @@ namespace obriTro.Data
     //盘点
     public enum StocktakingStatus
     {
-        待盘, 开始盘点, 暂停盘点,查看盘点
+        待盘, 开始盘点, 暂停盘点,查看盘点, 执行盘点, 重新盘点
     }
     public enum StocktakingType
     {
         stComplete, stPause, stAdjusted
+    }
+
+    //商品的配件信息(下拉列表的来源)
+    public enum GoodsPartInfo
+    {
+        类别, 供应商, 规格, 单位, 品牌, 类型, 分类, 名称, 报损
+    }
+    //销售行的折扣方式(存入销售明细)
+    public enum DiscountType
+    {
+        dtNoDiscount, dtDiscountRate, dtDiscountPrice, dtMoney, dtDefault
+    }
+    //出入库单据类型(BillTypeID)，0 为进货
+    public enum InOutType
+    {
+        InSupply, 调库, 盘点, 拆装
+    }
+    public enum DetailQueryType
+    {
+        dqtGoodsType, dqtGoodsNo, dqtGoodsID, dqtPosID, Single, CommGoods, 商品明细
+    }
+    //小数位数，值即位数
+    public enum DecimalCountType
+    {
+        零位, 一位, 二位
+    }
+    public enum DecimalHandleType
+    {
+        四舍五入, 进位, 舍去
+    }
+    //商品件数的显示方式
+    public enum GoodsCountDemacials
+    {
+        gcd_0, gcd_1, gcd_2, gcd_3, gcd_Auto
+    }
+    public enum BirthdayInformType
+    {
+        公历, 农历
+    }
+    public enum AppType
+    {
+        后台, 前台
+    }
+    public enum CfgType
+    {
+        POS
+    }
+    //客显类型，与设置对话框的下拉项同序
+    public enum DisplayType
+    {
+        dt8LED, dtVFD
     }
 
 }//end namespace

@@ -26,6 +26,7 @@ namespace obriTro.Data.Model
         /// undefined enum value.
         /// </summary>
         public IntegralType UsingIntegralType { get { return (IntegralType)参与积分; } set { 参与积分 = (int)value; } }
+        public IntegralType GetIntegralType() { return UsingIntegralType; }
         public long 状态 = 0;
         public long 免税 = 0;
 

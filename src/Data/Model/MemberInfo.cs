@@ -57,6 +57,9 @@ namespace obriTro.Data.Model
             }
         }
 
+        public BirthdayInformType GetBirthdayInformType() { return 生日提醒2; }
+        public MemberStatus GetMemberStatus() { return Status; }
+
         /// <summary>
         /// Strings start empty rather than null. Both dates default to now, so the birthday reads
         /// as today until it is set.

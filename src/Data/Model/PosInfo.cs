@@ -24,6 +24,8 @@ namespace obriTro.Data.Model
             get { return (TaxType)(int)税类型ID; }
             set { 税类型ID = (int)value; }
         }
+        public TaxType TaxType { get { return 税类型; } set { 税类型 = value; } }
+        public TaxType 计税方式 { get { return 税类型; } set { 税类型 = value; } }
         public double 税率;
         public double 税额;
         public double 税后额;
@@ -41,6 +43,8 @@ namespace obriTro.Data.Model
             get { return (PosType)(int)类型ID; }
             set { 类型ID = (int)value; }
         }
+
+        public PosType PosType { get { return 类型; } set { 类型 = value; } }
 
         public long 会员ID;
         public double 积分;

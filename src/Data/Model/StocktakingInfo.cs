@@ -18,6 +18,8 @@ namespace obriTro.Data.Model
 
         public DataTable data;
 
+        public long 收银员Type { get { return 类型; } set { 类型 = value; } }
+
         public StocktakingType 盘点单类型
         {
             get { return (StocktakingType)类型; }

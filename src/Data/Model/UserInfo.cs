@@ -31,6 +31,13 @@ namespace obriTro.Data.Model
             }
         }
         #endregion
+
+        public bool IsInPower(PowerType ptType)
+        {
+            PowerManage power = new PowerManage(权限);
+            power.IsAdmin = IsAdmin;
+            return power.HasPower(ptType);
+        }
         #endregion
 
         #region 构造

@@ -3,7 +3,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 using ZalneNex;
 using ZalneNex.Option;
-using ZalneNex.option;
 using ZalneNex.Utility;
 using System;
 using System.Drawing;

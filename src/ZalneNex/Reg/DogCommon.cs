@@ -1,4 +1,3 @@
-using ZalneNex.Microsoft;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using System.Text;

@@ -58,7 +58,7 @@ namespace ZalneNex.Reg
             }
             catch (System.Exception ex)
             {
-                Utility.ZenvaVik.Log(ex, new string[0]);
+                Utility.DlLog.Log(ex, new string[0]);
                 return false;
             }
             return true;
@@ -311,7 +311,7 @@ namespace ZalneNex.Reg
 			DateTime dtUpdateDate;
 
 			// 将读取的字符串形态转换为 时间类型
-			if (!DateTime.TryParse(strRegeditValue, out dtUpdateDate))
+			if (!DateTime.TryParseExact(strRegeditValue, "yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out dtUpdateDate))
 			{
 				// A start date that cannot be decrypted or parsed ends the trial at once.
 				return 0;
@@ -392,7 +392,7 @@ namespace ZalneNex.Reg
 			DateTime dtUpdateDate;
 
 			// 将读取的字符串形态转换为 时间类型
-			if (!DateTime.TryParse(strRegeditValue, out dtUpdateDate))
+			if (!DateTime.TryParseExact(strRegeditValue, "yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out dtUpdateDate))
 			{
 				return 0;
 			}

@@ -135,6 +135,38 @@ namespace ZalneNex.Utility
             helpStrings.Add(HelpType.技术支持, @"技术支持.htm");
         }
 
+        public static HelpManager GetInstance()
+        {
+            return Instance;
+        }
+
+        /// <summary>
+        /// 窗体上按 F1 显示帮助
+        /// </summary>
+        public void SetFormHelp(Control form, HelpType htType)
+        {
+            Add(form, htType);
+        }
+
+        /// <summary>
+        /// 点击帮助按钮或菜单项显示帮助
+        /// </summary>
+        public void SetItemHelp(object item, HelpType htType)
+        {
+            AddClick(item, htType);
+        }
+
+        /// <summary>
+        /// 控件获得焦点时按 F1 显示帮助
+        /// </summary>
+        public void SetHelp(object obj, HelpType htType)
+        {
+            if (obj is Control)
+            {
+                Add(obj, htType);
+            }
+        }
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void Add(object obj, HelpType htType)
         {

@@ -82,7 +82,8 @@ namespace ZalneNex.Utility
         /// <summary>
         /// Appending after this member keeps all earlier numbers unchanged.
         /// </summary>
-        技术支持
+        技术支持,
+        日志
     }
 
 }

@@ -315,7 +315,7 @@ namespace ZalneNex.MelbeTor.Shortcut
             {
                 // Failures are only logged, so the caller cannot tell whether the hotkey was
                 // registered.
-                ZenvaVik.Log(f1);
+                DlLog.Log(f1);
             }
         }
         /// <summary>
@@ -329,7 +329,7 @@ namespace ZalneNex.MelbeTor.Shortcut
             }
             catch (Exception f1)
             {
-                ZenvaVik.Log(f1);
+                DlLog.Log(f1);
             }
         }
     }
