@@ -319,14 +319,21 @@ namespace DevExpress.XtraBars
         public BarItemLinkCollection ItemLinks { get; } = new BarItemLinkCollection();
         public void BeginInit() { }
         public void EndInit() { }
+        ContextMenuStrip last;
         internal ContextMenuStrip CreateMenu()
         {
             var menu = new ContextMenuStrip();
             BarItemLinkCollection.Fill(menu.Items, LinksPersistInfo.Concat(ItemLinks), false);
-            menu.Closed += (s, e) => menu.BeginInvoke((Action)menu.Dispose);
             return menu;
         }
-        public void ShowPopup(Point screenPoint) { CreateMenu().Show(screenPoint); }
+        public void ShowPopup(Point screenPoint)
+        {
+            var old = last;
+            last = CreateMenu();
+            old?.Dispose();
+            last.Show(screenPoint);
+        }
+        protected override void Dispose(bool disposing) { if (disposing) last?.Dispose(); base.Dispose(disposing); }
     }
 }
 

@@ -93,7 +93,7 @@ namespace DevExpress.XtraEditors
         void MoveNext()
         {
             var form = FindForm();
-            if (form != null) form.SelectNextControl(this, true, true, true, true);
+            if (form != null) form.SelectNextControl(Inner ?? this, true, true, true, true);
         }
         public override bool Focused => base.Focused || Inner != null && Inner.Focused;
         protected override void OnGotFocus(EventArgs e)
@@ -136,6 +136,7 @@ namespace DevExpress.XtraEditors
             set { Box.Text = value ?? ""; }
         }
         public override void SelectAll() { Box.SelectAll(); }
+        public void Select(int start, int length) { Box.Select(start, length); }
         internal bool TextLocked => Properties.ReadOnly || (Properties is RepositoryItemButtonEdit b && b.TextEditStyle != TextEditStyles.Standard);
 
         internal override void OnPropertiesChanged()
@@ -184,7 +185,16 @@ namespace DevExpress.XtraEditors
             if (ParseWhileTyping)
             {
                 Updating = true;
-                try { if (!SetValue(ParseValue(Box.Text))) ShowValueNow(); }
+                try
+                {
+                    string before = FormatValue(EditValue, true);
+                    if (!SetValue(ParseValue(Box.Text)))
+                    {
+                        int caret = Box.SelectionStart - (Box.Text.Length - before.Length);
+                        ShowValueNow();
+                        Box.SelectionStart = Math.Max(0, Math.Min(Box.Text.Length, caret));
+                    }
+                }
                 finally { Updating = false; }
             }
             OnTextChanged(EventArgs.Empty);
@@ -252,6 +262,7 @@ namespace DevExpress.XtraEditors
             Controls.Add(buttons);
             buttons.SendToBack();
             if (DefaultButton != null) Properties.Buttons.Add(new EditorButton(DefaultButton.Value));
+            else OnPropertiesChanged();
             Box.Click += (s, e) => { if (TextLocked && !Properties.ReadOnly) OnTextClick(); };
             Box.KeyDown += (s, e) => OnBoxKey(e);
         }
@@ -310,7 +321,6 @@ namespace DevExpress.XtraEditors
                 default: return "";
             }
         }
-        protected override void Dispose(bool disposing) { base.Dispose(disposing); }
     }
 
     /// <summary>A button editor that drops down a list, calendar or grid under itself.</summary>
@@ -318,6 +328,7 @@ namespace DevExpress.XtraEditors
     {
         ToolStripDropDown drop;
         internal override RepositoryItem CreateProperties() => new RepositoryItemPopupBase();
+        protected override void Dispose(bool disposing) { if (disposing) drop?.Dispose(); base.Dispose(disposing); }
         public new RepositoryItemPopupBase Properties => (RepositoryItemPopupBase)base.Properties;
         internal override ButtonPredefines? DefaultButton => ButtonPredefines.Combo;
         internal virtual Control CreatePopupControl() => null;
@@ -330,15 +341,16 @@ namespace DevExpress.XtraEditors
             if (c == null) return;
             ClosePopup();
             Properties.AppearanceDropDown.ApplyTo(c);
+            var old = drop;
             drop = new ToolStripDropDown { AutoSize = false, Padding = Padding.Empty };
+            old?.Dispose();
             var host = new ToolStripControlHost(c) { AutoSize = false, Margin = Padding.Empty, Padding = Padding.Empty, Size = c.Size };
             drop.Items.Add(host);
             drop.Size = new Size(c.Width + 2, c.Height + 2);
-            drop.Closed += (s, e) => { var d = drop; drop = null; d?.Dispose(); };
             drop.Show(this, new Point(0, Height));
             OnPopupShown(c);
         }
-        public void ClosePopup() { drop?.Close(); }
+        public void ClosePopup() { if (IsPopupOpen) drop.Close(); }
         public bool DoValidate(PopupCloseMode mode) { ClosePopup(); ParseText(); return true; }
         public bool DoValidate() => DoValidate(PopupCloseMode.Normal);
         internal override void OnButton(EditorButton b)

@@ -107,29 +107,23 @@ namespace DevExpress.XtraGrid
             EditMode = DataGridViewEditMode.EditOnKeystrokeOrF2;
             DoubleBuffered = true;
             ClipboardCopyMode = DataGridViewClipboardCopyMode.EnableWithoutHeaderText;
+            BindingContext = new BindingContext();
+        }
+        /// <summary>Enter (not while editing) goes to the KeyDown handlers first, as the suite's grid does.</summary>
+        protected override bool ProcessDialogKey(Keys keyData)
+        {
+            if ((keyData & Keys.KeyCode) == Keys.Enter && !IsCurrentCellInEditMode)
+            {
+                var e = new KeyEventArgs(keyData);
+                OnKeyDown(e);
+                if (!e.Handled) base.ProcessDialogKey(keyData);
+                return true;
+            }
+            return base.ProcessDialogKey(keyData);
         }
         protected override void OnDataError(bool displayErrorDialogIfNoHandler, DataGridViewDataErrorEventArgs e) { e.ThrowException = false; }
     }
 
-    public class ViewRepositoryCollection : List<BaseView>
-    {
-        public void AddRange(BaseView[] views) { base.AddRange(views); }
-    }
-
-    public class NavigatorButton { public bool Visible { get; set; } = true; }
-    public class ControlNavigatorButtons
-    {
-        public NavigatorButton Append { get; } = new NavigatorButton();
-        public NavigatorButton Edit { get; } = new NavigatorButton();
-        public NavigatorButton EndEdit { get; } = new NavigatorButton();
-        public NavigatorButton Remove { get; } = new NavigatorButton();
-    }
-    /// <summary>The record navigator of a grid; it is not shown (the grid has its own scroll bars).</summary>
-    public class ControlNavigator
-    {
-        public ControlNavigatorButtons Buttons { get; } = new ControlNavigatorButtons();
-        public string Name { get; set; }
-    }
 
     public class GridSummaryItem
     {
@@ -214,6 +208,24 @@ namespace DevExpress.XtraGrid
     public class StyleFormatConditionCollection : List<StyleFormatCondition>
     {
         public void AddRange(StyleFormatCondition[] items) { base.AddRange(items); }
+    }
+}
+
+namespace DevExpress.XtraEditors
+{
+    public class NavigatorButton { public bool Visible { get; set; } = true; }
+    public class ControlNavigatorButtons
+    {
+        public NavigatorButton Append { get; } = new NavigatorButton();
+        public NavigatorButton Edit { get; } = new NavigatorButton();
+        public NavigatorButton EndEdit { get; } = new NavigatorButton();
+        public NavigatorButton Remove { get; } = new NavigatorButton();
+    }
+    /// <summary>The record navigator of a grid; it is not shown (the grid has its own scroll bars).</summary>
+    public class ControlNavigator
+    {
+        public ControlNavigatorButtons Buttons { get; } = new ControlNavigatorButtons();
+        public string Name { get; set; }
     }
 }
 
@@ -304,6 +316,11 @@ namespace DevExpress.XtraGrid.Columns
 
 namespace DevExpress.XtraGrid.Repository
 {
+    public class ViewRepositoryCollection : List<BaseView>
+    {
+        public void AddRange(BaseView[] views) { base.AddRange(views); }
+    }
+
     /// <summary>Settings of a look-up editor whose drop-down is a grid of DataSource rows.</summary>
     public class RepositoryItemGridLookUpEdit : RepositoryItemPopupBase
     {
@@ -839,7 +856,7 @@ namespace DevExpress.XtraGrid.Views.Base
             if (a.HasFore) e.CellStyle.ForeColor = a.ForeColor;
             if (a.HasBack) e.CellStyle.BackColor = a.BackColor;
             if (a.HasAlign) e.CellStyle.Alignment = a.GridAlignment(e.CellStyle.Alignment);
-            else if (e.CellStyle.Alignment == DataGridViewContentAlignment.NotSet && IsNumber(GetRowCellValue(e.RowIndex, c)))
+            else if (!c.AppearanceCell.HasAlign && IsNumber(GetRowCellValue(e.RowIndex, c)))
                 e.CellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
         }
         internal static bool IsNumber(object v) => v is decimal || v is double || v is float || v is int || v is long || v is short;

@@ -10,7 +10,6 @@ namespace DevExpress.XtraEditors.ViewInfo { internal static class NamespaceMarke
 namespace DevExpress.XtraExport { internal static class NamespaceMarker { } }
 namespace DevExpress.XtraGrid.Drawing { internal static class NamespaceMarker { } }
 namespace DevExpress.XtraGrid.Registrator { internal static class NamespaceMarker { } }
-namespace DevExpress.XtraGrid.Views { internal static class NamespaceMarker { } }
 namespace DevExpress.XtraGrid.Views.BandedGrid.ViewInfo { internal static class NamespaceMarker { } }
 namespace DevExpress.XtraGrid.Views.Card { internal static class NamespaceMarker { } }
 namespace DevExpress.XtraGrid.Views.Grid.ViewInfo { internal static class NamespaceMarker { } }
@@ -18,7 +17,6 @@ namespace DevExpress.XtraGrid.Views.Layout { internal static class NamespaceMark
 namespace DevExpress.XtraGrid.Views.Layout.ViewInfo { internal static class NamespaceMarker { } }
 namespace DevExpress.XtraGrid.Views.Printing { internal static class NamespaceMarker { } }
 namespace DevExpress.XtraPivotGrid { internal static class NamespaceMarker { } }
-namespace DevExpress.XtraPrinting { internal static class NamespaceMarker { } }
 namespace DevExpress.XtraPrinting.BarCode { internal static class NamespaceMarker { } }
 namespace DevExpress.XtraPrinting.Drawing { internal static class NamespaceMarker { } }
 namespace DevExpress.XtraPrinting.Native { internal static class NamespaceMarker { } }

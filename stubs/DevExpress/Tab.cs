@@ -125,6 +125,7 @@ namespace DevExpress.XtraTabbedMdi
             strip.SelectedIndexChanged += (s, e) =>
             {
                 if (switching || !(strip.SelectedTab?.Tag is XtraMdiTabPage p)) return;
+                p.MdiChild.BringToFront();
                 p.MdiChild.Activate();
             };
             strip.MouseUp += (s, e) =>
@@ -155,6 +156,8 @@ namespace DevExpress.XtraTabbedMdi
                 if (parent == null) return;
                 parent.IsMdiContainer = true;
                 parent.Controls.Add(strip);
+                strip.BringToFront();
+                parent.Controls.OfType<MdiClient>().FirstOrDefault()?.BringToFront();
                 strip.Visible = false;
                 parent.MdiChildActivate += OnChildActivate;
                 foreach (var c in parent.MdiChildren) AddChild(c);

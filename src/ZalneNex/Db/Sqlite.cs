@@ -290,8 +290,9 @@ namespace ZalneNex.Db
         /// 该函数是专用于执行select类型语句，并返回匹配的结果
         /// </summary>
         /// <param name="strSql">执行的语句</param>
+        /// <param name="pars">参数，依次对应语句中的 "?"</param>
         /// <returns>匹配的内容</returns>
-        public virtual DataTable ExecuteForTable(string strSql)
+        public virtual DataTable ExecuteForTable(string strSql, params object[] pars)
         {
             if (!IsOpened)
             {
@@ -302,6 +303,12 @@ namespace ZalneNex.Db
             try
             {
                 SQLiteDataAdapter adp = new SQLiteDataAdapter(strSql, m_instanceConnection);
+                foreach (object objPar in pars)
+                {
+                    SQLiteParameter comPars = new SQLiteParameter();
+                    comPars.Value = objPar;
+                    adp.SelectCommand.Parameters.Add(comPars);
+                }
                 DataTable dTable = null;
 
                 dTable = new DataTable();

@@ -1,4 +1,6 @@
+using System;
 using System.Drawing.Printing;
+using ZalneNex.Utility;
 
 namespace ZalneNex.Print
 {
@@ -12,9 +14,18 @@ namespace ZalneNex.Print
         /// </summary>
         public static string[] GetPrinters()
         {
-            string[] printers = new string[PrinterSettings.InstalledPrinters.Count];
-            PrinterSettings.InstalledPrinters.CopyTo(printers, 0);
-            return printers;
+            try
+            {
+                string[] printers = new string[PrinterSettings.InstalledPrinters.Count];
+                PrinterSettings.InstalledPrinters.CopyTo(printers, 0);
+                return printers;
+            }
+            catch (Exception ex)
+            {
+                // 没有打印服务的系统
+                DlLog.Log(ex);
+                return new string[0];
+            }
         }
 
         /// <summary>
@@ -22,14 +33,22 @@ namespace ZalneNex.Print
         /// </summary>
         public static string GetPrinterEx(string strPort)
         {
-            foreach (string strPrinter in PrinterSettings.InstalledPrinters)
+            foreach (string strPrinter in GetPrinters())
             {
                 if (string.Compare(strPrinter, strPort, true) == 0)
                 {
                     return strPrinter;
                 }
             }
-            return new PrinterSettings().PrinterName;
+            try
+            {
+                return new PrinterSettings().PrinterName;
+            }
+            catch (Exception ex)
+            {
+                DlLog.Log(ex);
+                return strPort;
+            }
         }
     }
 }

@@ -133,6 +133,9 @@ namespace ZalneNex.Utility
             helpStrings.Add(HelpType.其他功能, @"其他功能.htm");
             helpStrings.Add(HelpType.检测更新, @"检测更新.htm");
             helpStrings.Add(HelpType.技术支持, @"技术支持.htm");
+            helpStrings.Add(HelpType.Negative, @"Negative");
+            helpStrings.Add(HelpType.Abbr_MethodPic, @"Abbr_MethodPic");
+            helpStrings.Add(HelpType.Abbr_OptionCheck, @"Abbr_OptionCheck");
         }
 
         public static HelpManager GetInstance()
@@ -194,8 +197,8 @@ namespace ZalneNex.Utility
 
             idMap.Add(obj, helpStrings[htType]);
 
-            // Any object that is neither a Control nor a ToolStripItem is recorded but gets no
-            // click handler.
+            // Any object that is not a Control, a ToolStripItem or a BarItem is recorded but gets
+            // no click handler.
             if (obj is Control)
             {
                 ((Control)obj).Click += new EventHandler(OnShowHelp);
@@ -203,6 +206,11 @@ namespace ZalneNex.Utility
             else if (obj is ToolStripItem)
             {
                 ((ToolStripItem)obj).Click += new EventHandler(OnShowHelp);
+            }
+            else if (obj is DevExpress.XtraBars.BarItem)
+            {
+                // 菜单项点击事件的 sender 不是菜单项本身
+                ((DevExpress.XtraBars.BarItem)obj).ItemClick += delegate { OnShowHelp(obj, EventArgs.Empty); };
             }
         }
 

@@ -83,7 +83,10 @@ namespace ZalneNex.Utility
         /// Appending after this member keeps all earlier numbers unchanged.
         /// </summary>
         技术支持,
-        日志
+        日志,
+        Negative,
+        Abbr_MethodPic,
+        Abbr_OptionCheck
     }
 
 }

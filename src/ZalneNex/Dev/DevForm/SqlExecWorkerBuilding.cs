@@ -12,6 +12,11 @@ namespace ZalneNex.Dev.DevForm
     /// </summary>
     public class SqlExecWorkerBuilding : SqlExecWorkerBase
     {
+        public SqlExecWorkerBuilding(DataTable dtList)
+            : base(dtList)
+        {
+        }
+
         /// <summary>worker加载；耗时缓慢的操作可以放置在这里</summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override void m_worker_DoWork(object sender, DoWorkEventArgs e)

@@ -281,7 +281,7 @@ namespace ZalneNex.MelbeTor.Shortcut
             o.IniWriteInt("ShortcutLock", "ModKey", (int)selectedModKey);
             o.IniWriteInt("ShortcutLock", "Key", (int)selectedKey);
             this.DialogResult = DialogResult.OK;
-            PublicFunc.MsgSuccess("保存成功");
+            Dev.PublicFunc.MsgSuccess("保存成功");
         }
 
         /// <summary>
