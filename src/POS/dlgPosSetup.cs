@@ -5,7 +5,6 @@ using ZalneNex.Utility;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using obriTro.Consts;
 using obriTro.Data;
 using obriTro.POS.Print;
 using obriTro.Properties;
@@ -354,9 +353,10 @@ namespace obriTro.POS
         {
             uint i;
             Ini ini = new Ini();
-            // Missing ini entries fall back to Ctrl and L, which shows as "Ctrl" with "L".
-            RegisterHotKeyClass.MODKEY key = (RegisterHotKeyClass.MODKEY)ini.IniReadInt("Settings", "Modifier", (int)RegisterHotKeyClass.MODKEY.CONTROL);
-            i = (uint)ini.IniReadInt("Settings", "Hotkey", Convert.ToInt32(Keys.L));
+            // Missing ini entries fall back to Ctrl and L, which shows as "Ctrl" with "L". The
+            // section and keys are the ones dlgSetupShortcutLock writes.
+            RegisterHotKeyClass.MODKEY key = (RegisterHotKeyClass.MODKEY)ini.IniReadInt("ShortcutLock", "ModKey", (int)RegisterHotKeyClass.MODKEY.CONTROL);
+            i = (uint)ini.IniReadInt("ShortcutLock", "Key", Convert.ToInt32(Keys.L));
             string mod;
             switch (key)
             {

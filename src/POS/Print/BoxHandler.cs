@@ -162,6 +162,39 @@ namespace obriTro.POS.Print
         }
 
         /// <summary>
+        /// 钱箱弹开指令 ESC p 0 25 250
+        /// </summary>
+        public static readonly byte[] m_cmdOpenBox = new byte[] { 0x1B, 0x70, 0x00, 0x19, 0xFA };
+
+        /// <summary>
+        /// 发送弹开指令：串口、并口直接写端口，驱动和打印到文件经小票打印机的驱动
+        /// </summary>
+        public bool WriteData()
+        {
+            try
+            {
+                switch (m_ctUseCommType)
+                {
+                    case CommType.串口:
+                        return m_serialControl.Write(m_cmdOpenBox);
+                    case CommType.并口:
+                        LPTControl lptControl = LPTControl.Instance(m_strUseComName);
+                        bool bResult = lptControl.Write(m_cmdOpenBox);
+                        lptControl.Close();
+                        return bResult;
+                    case CommType.驱动:
+                    case CommType.文件:
+                        return RawPrinterHelper.SendDataToPrinter(ZalneNex.Print.PublicFunc.GetPrinterEx(SysCfg.m_strPrinterPort), m_cmdOpenBox);
+                }
+            }
+            catch (Exception ex)
+            {
+                DlLog.Log(ex);
+            }
+            return false;
+        }
+
+        /// <summary>
         /// Runs on the caller's thread, without the lock, and ignores m_bUseBox.
         /// </summary>
         public static void OpenBoxTest(string strBoxPort)

@@ -157,6 +157,18 @@ namespace obriTro.POS.Print
             return strKey;
         }
 
+        /// <summary>
+        /// 按双语言设置翻译标签的文字
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static void TranLabelControls(params DevExpress.XtraEditors.LabelControl[] labels)
+        {
+            foreach (DevExpress.XtraEditors.LabelControl label in labels)
+            {
+                label.Text = Instance.FindValue(label.Text);
+            }
+        }
+
         #region 与表格互相转换
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -1,6 +1,5 @@
 using System.Drawing.Printing;
 
-using obriTro.POS.POS;
 
 namespace obriTro.POS.Print
 {

@@ -70,7 +70,7 @@ namespace obriTro.POS.Print
             {
                 LPTControl lptControl = (LPTControl)LPTControl.Instance(this.m_strComName);
                 lptControl.Write(strText);
-                lptControl.Write(hGc8WlHij5U());
+                lptControl.Write(GetAdditionalLines());
                 lptControl.Write(this.GetCutePaper());
                 lptControl.Close();
             }
@@ -78,7 +78,7 @@ namespace obriTro.POS.Print
             {
                 SerialControl serialControl = (SerialControl)SerialControl.Instance(this.m_strComName);
                 serialControl.Write(strText);
-                serialControl.Write(hGc8WlHij5U());
+                serialControl.Write(GetAdditionalLines());
                 serialControl.Write(this.GetCutePaper());
                 serialControl.Close();
             }
@@ -101,7 +101,29 @@ namespace obriTro.POS.Print
             // The target printer is found from SysCfg.m_strPrinterPort, not from this instance's
             // port name.
             String strPrinter = (String)ZalneNex.Print.PublicFunc.GetPrinterEx(SysCfg.m_strPrinterPort);
-            RawPrinterHelper.SendDataToPrinter(strPrinter, hGc8WlHij5U());
+            RawPrinterHelper.SendDataToPrinter(strPrinter, GetAdditionalLines());
+        }
+        /// <summary>
+        /// 小票尾部的走纸：SysCfg.m_nPrintAdditionalLines 行，
+        /// m_nPrintAdditionalLinesCmd 为 0 时发换行符，为 1 时发 ESC d n（走纸 n 行）
+        /// </summary>
+        private static byte[] GetAdditionalLines()
+        {
+            int nLines = SysCfg.m_nPrintAdditionalLines;
+            if (nLines <= 0)
+            {
+                return new byte[0];
+            }
+            if (SysCfg.m_nPrintAdditionalLinesCmd == 1)
+            {
+                return new byte[] { 27, 100, (byte)Math.Min(nLines, 255) };
+            }
+            byte[] buffer = new byte[nLines];
+            for (int i = 0; i < nLines; i++)
+            {
+                buffer[i] = 10;
+            }
+            return buffer;
         }
         #endregion
 

@@ -115,6 +115,14 @@ namespace obriTro.POS.Print
                 return false;
             }
 
+            // Mono's SerialPort never raises DataReceived, so there the port is polled.
+            if (Type.GetType("Mono.Runtime") != null)
+            {
+                threadRead = new Thread(new ThreadStart(ThreadRead));
+                threadRead.IsBackground = true;
+                threadRead.Start();
+            }
+
             // Without a configured request command the scale is only read, and no write thread
             // starts.
             if (Data.SysCfg.m_WeightScale_ProtocolData == null)
@@ -198,9 +206,9 @@ namespace obriTro.POS.Print
                     continue;
                 }
 
-                // Index settings are 1-based positions inside the frame; -1 turns an optional
-                // position off.
-                if (Data.SysCfg.m_WeightScale_IndexLast != -1
+                // Index settings are 1-based positions inside the frame; 0 (as the till settings
+                // store it) turns an optional position off.
+                if (Data.SysCfg.m_WeightScale_IndexLast > 0
                     && strSerialCache[Data.SysCfg.m_WeightScale_IndexLast - 1] != (char)Data.SysCfg.m_WeightScale_DataLast)
                 {
                     strSerialCache = strSerialCache.Substring(1);
@@ -213,7 +221,7 @@ namespace obriTro.POS.Print
                 i = 0;
                 dcReceive = 0;
 
-                if (Data.SysCfg.m_WeightScale_Index1 != -1)
+                if (Data.SysCfg.m_WeightScale_Index1 > 0)
                 {
                     i = CharToInt(strSerialCache[Data.SysCfg.m_WeightScale_Index1 - 1]);
                     if (i == -1)
@@ -225,7 +233,7 @@ namespace obriTro.POS.Print
                     dcReceive = dcReceive + i * 100;
                 }
 
-                if (Data.SysCfg.m_WeightScale_Index2 != -1)
+                if (Data.SysCfg.m_WeightScale_Index2 > 0)
                 {
                     i = CharToInt(strSerialCache[Data.SysCfg.m_WeightScale_Index2 - 1]);
                     if (i == -1)
@@ -265,7 +273,7 @@ namespace obriTro.POS.Print
 
                 dcReceive = dcReceive + i / 100m;
 
-                if (Data.SysCfg.m_WeightScale_Index6 != -1)
+                if (Data.SysCfg.m_WeightScale_Index6 > 0)
                 {
                     i = CharToInt(strSerialCache[Data.SysCfg.m_WeightScale_Index6 - 1]);
                     if (i == -1)
@@ -408,6 +416,33 @@ namespace obriTro.POS.Print
             }
 
             Write(Data.SysCfg.m_WeightScale_ProtocolData);
+        }
+
+        /// <summary>
+        /// 读数据线程（Mono）
+        /// </summary>
+        private Thread threadRead;
+
+        /// <summary>
+        /// 循环读数据（Mono）
+        /// </summary>
+        private void ThreadRead()
+        {
+            while (mySerialPort.IsOpen)
+            {
+                try
+                {
+                    if (Start && mySerialPort.BytesToRead > 0)
+                    {
+                        DataReceived(mySerialPort, null);
+                    }
+                }
+                catch (Exception exp)
+                {
+                    ZalneNex.Utility.DlLog.Log(exp);
+                }
+                Thread.Sleep(50);
+            }
         }
 
         /// <summary>

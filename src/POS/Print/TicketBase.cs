@@ -66,6 +66,19 @@ namespace obriTro.POS.Print
 
         public TicketBase()
         {
+            m_listTitle = new List<string>();
+            m_listFooter = new List<string>();
+            SignLight = '-';
+            SignWeight = '=';
+        }
+
+        /// <summary>
+        /// 按列宽比例和 SysCfg.m_nPrintLenCharCount 设定小票宽度
+        /// </summary>
+        protected void InitWidth(params decimal[] dcCollWidth)
+        {
+            m_dcCollWidth = dcCollWidth;
+            TicketWidth = SysCfg.m_nPrintLenCharCount;
         }
 
         /// <summary>

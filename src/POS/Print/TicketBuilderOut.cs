@@ -1,5 +1,3 @@
-using ZalneNex.Ex;
-using ZalneNex.Net;
 using ZalneNex.Print;
 using System;
 using System.Data;
@@ -12,6 +10,13 @@ namespace obriTro.POS.Print
     public class TicketBuilderOut : TicketBase
     {
         String sunret;
+
+        public TicketBuilderOut(string strIDs)
+        {
+            this.sunret = strIDs;
+            this.InitWidth(0.4m, 0.2m, 0.2m, 0.2m);
+            this.InitHeaderAndFooter();
+        }
 
         private string GetGrid(DataTable v)
         {

@@ -20,6 +20,15 @@ namespace obriTro.POS.Print
     {
     }
 
+    /// <summary>
+    /// 品名、单价、数量、金额四列
+    /// </summary>
+    public TicketBuilderPOS(PosInfo info)
+    {
+      this.m_info = info;
+      this.InitWidth(0.4m, 0.2m, 0.2m, 0.2m);
+    }
+
     [MethodImpl(MethodImplOptions.NoInlining)]
     public override void InitLanguage()
     {

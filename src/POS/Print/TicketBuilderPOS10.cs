@@ -13,6 +13,10 @@ namespace obriTro.POS.Print
 
         }
 
+        public TicketBuilderPOS10(obriTro.Data.Model.PosInfo info) : base(info)
+        {
+        }
+
         protected override string GetContent()
         {
             StringBuilder sb = new StringBuilder();

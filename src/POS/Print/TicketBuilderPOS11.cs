@@ -7,6 +7,10 @@ namespace obriTro.POS.Print
     {
   
         public TicketBuilderPOS11() : base() { }
+
+        public TicketBuilderPOS11(obriTro.Data.Model.PosInfo info) : base(info)
+        {
+        }
         protected override string GetContent()
         {
             StringBuilder content = new StringBuilder();

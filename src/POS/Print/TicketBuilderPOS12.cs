@@ -7,6 +7,10 @@ namespace obriTro.POS.Print {
         /// 格式12
         /// </summary>
         public TicketBuilderPOS12() {}
+
+        public TicketBuilderPOS12(obriTro.Data.Model.PosInfo info) : base(info)
+        {
+        }
         /// <summary>
         /// 单据内容
         /// </summary>

@@ -11,6 +11,10 @@ namespace obriTro.POS.Print
         {
         }
 
+        public TicketBuilderPOS13(obriTro.Data.Model.PosInfo info) : base(info)
+        {
+        }
+
         protected override string GetContent()
         {
             StringBuilder sb = new StringBuilder();

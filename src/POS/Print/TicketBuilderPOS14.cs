@@ -14,6 +14,10 @@ namespace obriTro.POS.Print
         {
         }
 
+        public TicketBuilderPOS14(obriTro.Data.Model.PosInfo info) : base(info)
+        {
+        }
+
         protected override string GetContent()
         {
 

@@ -1,6 +1,5 @@
 using System.Linq;
 using System.Text;
-using LPTPrint.POS;
 using System.Data;
 using obriTro.Data.Model;
 

@@ -1,4 +1,3 @@
-using LPTPrint.POS;
 using obriTro.Data.Model;
 
 namespace obriTro.POS.Print

@@ -16,6 +16,10 @@ namespace obriTro.POS.Print
         {
         }
 
+        public TicketBuilderPOS4(obriTro.Data.Model.PosInfo info) : base(info)
+        {
+        }
+
         /// <summary>
         /// 内容
         /// </summary>
@@ -25,7 +29,7 @@ namespace obriTro.POS.Print
             StringBuilder builder = new StringBuilder();
 
             // 名称 
-            builder.Append(AddBlankChar(LangManage.Instance.FindValue("Fullname"), m_nColCharWidth[0]));
+            builder.Append(AddBlankChar(LangManage.Instance.FindValue("Fullname"), m_nColCharWidth[0], false));
             // 数量
             builder.Append(AddBlankChar(LangManage.Instance.FindValue("Title.Qty"), m_nColCharWidth[1], true));
             // 金额

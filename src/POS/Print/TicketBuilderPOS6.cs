@@ -15,7 +15,7 @@ namespace obriTro.POS.Print
 		
 		}
 		
-		protected TicketBuilderPOS6(PosInfo info)
+		public TicketBuilderPOS6(PosInfo info)
             :
 			base(info)
 		{

@@ -8,6 +8,10 @@ namespace obriTro.POS.Print
         public TicketBuilderPOS8()
         {
         }
+
+        public TicketBuilderPOS8(obriTro.Data.Model.PosInfo info) : base(info)
+        {
+        }
         #region override
         /// <summary>
         /// Item block: heading row, light divider, then per item a full-width label line, a figures

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
-using LPTPrint.POS;
 using obriTro.Data;
 using obriTro.Data.Model;
 
@@ -11,6 +10,13 @@ namespace obriTro.POS.Print
     public class TicketBuilderRecharge:TicketBase
     {
         private long nID;
+
+        public TicketBuilderRecharge(long nID)
+        {
+            this.nID = nID;
+            this.InitWidth(1m);
+            this.InitHeaderAndFooter();
+        }
         protected override string GetContent()
         {
              // Neither lookup result is checked; a null record throws on the first member access.
