@@ -18,14 +18,14 @@ namespace obriTro.POS
         void DetailView_KeyDown(object e, KeyEventArgs f)
         {
             // With no focused row every shortcut is ignored, including Delete.
-            DataRow kk = (DataRow)gcXXaTmnix.GetFocusedDataRow();
+            DataRow kk = (DataRow)gvGoodsList.GetFocusedDataRow();
             if (kk == null) return;
 
             Console.WriteLine(f.KeyCode.ToString());
             Keys key = f.KeyCode;
             if (key == Keys.Delete)
             {
-                this.TVeuqNODEt(true);
+                this.DeleteFocusedRow(true);
                 return;
             }
 
@@ -40,11 +40,11 @@ namespace obriTro.POS
                     break;
                 // The numeric keypad Decimal key removes lines the same way Delete does.
                 case Keys.Decimal:
-                    this.TVeuqNODEt(true);
+                    this.DeleteFocusedRow(true);
                     return;
                 case Keys.Divide:
                 case Keys.OemQuestion:
-                    this.QUyuxb7jSF(kk);
+                    this.SetRowDiscount(kk);
                     return;
                 default:
                     return;
@@ -54,39 +54,39 @@ namespace obriTro.POS
             // the default and returns.
             if (f.KeyCode == Keys.Subtract || f.KeyCode == Keys.OemMinus)
                 num = -1;
-            this.upCuPIP0GA(kk, num);
+            this.AddCount(kk, num);
         }
 
         void Button_Click(object e, EventArgs f)
         {
-            this.c7Uud63t6w();
+            this.DiscountBill();
         }
         void EditButton_Click(object e, ButtonPressedEventArgs f)
         {
-            XtraMessageBox.Show(SystemHelper.GetString(60100));
+            XtraMessageBox.Show(GXLHsZPrCXNaxTUKvL8w(60100));
         }
         void GoodsEdit_KeyDown(object e, KeyEventArgs f)
         {
             Keys key = f.KeyCode;
             if (key == Keys.Escape)
             {
-                CVwXehVH0T.Text = "";
+                text_bh.Text = "";
                 return;
             }
             if (key != Keys.Return)
                 return;
 
-            string cv = CVwXehVH0T.Text.Trim();
+            string cv = text_bh.Text.Trim();
             if (cv == "")
             {
-                XtraMessageBox.Show(SystemHelper.GetString(103392));
+                XtraMessageBox.Show(GXLHsZPrCXNaxTUKvL8w(103392));
                 return;
             }
             // When this call handles the code, the box is cleared. Otherwise the code falls
             // through to a goods search.
-            if (this.i1yuMBTSyr(cv))
+            if (this.ProcessCommand(cv))
             {
-                CVwXehVH0T.Text = "";
+                text_bh.Text = "";
                 return;
             }
             QueryGoods(cv);
@@ -99,43 +99,43 @@ namespace obriTro.POS
             if (!Data.SysCfg.m_bPosQueryImediately)
                 return;
 
-            string key = CVwXehVH0T.Text.Trim();
+            string key = text_bh.Text.Trim();
             if (key == "")
             {
-                DtAblkAeKt.Visible = false;
+                gcQuery.Visible = false;
                 return;
             }
-            DataTable table = (DataTable)vmHSU4Prw4r2lXypVMJ8(TableGoodsQuery, key);
+            DataTable table = (DataTable)DataCRUD.GetGoodsInfo_Pos(TableGoodsQuery, key);
             if (table == null)
             {
-                DtAblkAeKt.Visible = false;
+                gcQuery.Visible = false;
                 return;
             }
             // An empty result leaves the list as it was, visible or not and with its earlier rows.
             // Only a null result hides it.
             if (table.Rows.Count < 1)
                 return;
-            DtAblkAeKt.Visible = true;
-            DtAblkAeKt.DataSource = table;
+            gcQuery.Visible = true;
+            gcQuery.DataSource = table;
         }
         void EditButton2_Click(object e, ButtonPressedEventArgs f)
         {
-            XtraMessageBox.Show(SystemHelper.GetString(60100));
+            XtraMessageBox.Show(GXLHsZPrCXNaxTUKvL8w(60100));
         }
         void BillEdit_KeyDown(object e, KeyEventArgs f)
         {
             if (f.KeyCode == Keys.Escape)
             {
-                BHOXUtOZQF.Text = "";
+                text_fydh.Text = "";
                 return;
             }
             if (f.KeyCode != Keys.Return)
                 return;
 
-            string billNo = BHOXUtOZQF.Text.Trim();
+            string billNo = text_fydh.Text.Trim();
             if (billNo == "")
             {
-                XtraMessageBox.Show(SystemHelper.GetString(103392));
+                XtraMessageBox.Show(GXLHsZPrCXNaxTUKvL8w(103392));
                 return;
             }
             ShowPos_F(billNo);
@@ -143,17 +143,17 @@ namespace obriTro.POS
 
         void ShowPos_F(string key)
         {
-            PosInfo pos = (PosInfo)P5Ch82PrV6SWgayV9rkU(key);
+            PosInfo pos = (PosInfo)DataCRUD.GetPosInfo(key);
             if (pos == null)
             {
                 // The message names the receipt number that was tried, and the box is cleared so
                 // the next scan starts empty.
-                BHOXUtOZQF.ErrorText = string.Format(SystemHelper.GetString(116558), key);
-                BHOXUtOZQF.Text = "";
+                text_fydh.ErrorText = string.Format(GXLHsZPrCXNaxTUKvL8w(116558), key);
+                text_fydh.Text = "";
                 return;
             }
 
-            DataTable dtPosQuery = ExcXZ3aOQN.DataSource as DataTable;
+            DataTable dtPosQuery = gcGoods.DataSource as DataTable;
             int[] copyColumns = { 60544, 7220, 7286, 7378, 7332, 7424, 3946, 21694, 8442, 58268, 21720, 7908, 7624, 8660, 41210, 8540, 8606 };
             int[] positiveColumns = { 8862, 8918, 8976 };
             foreach (DataRow dtDetail in pos.DataPosDetail.Rows)
@@ -161,66 +161,66 @@ namespace obriTro.POS
                 DataRow row = dtPosQuery.NewRow();
                 foreach (int id in copyColumns)
                 {
-                    string col = SystemHelper.GetString(id);
+                    string col = GXLHsZPrCXNaxTUKvL8w(id);
                     row[col] = dtDetail[col];
                 }
                 // This column starts at zero on each return line instead of taking the value from
                 // the sale.
-                row[SystemHelper.GetString(8492)] = 0d;
-                string col8720 = SystemHelper.GetString(8720);
+                row[GXLHsZPrCXNaxTUKvL8w(8492)] = 0d;
+                string col8720 = GXLHsZPrCXNaxTUKvL8w(8720);
                 row[col8720] = dtDetail[col8720];
 
                 // The three columns in positiveColumns are copied only when this value is above
                 // zero. Otherwise they keep the new row's defaults. The cast needs the column to
                 // hold a long.
-                if ((long)dtDetail[SystemHelper.GetString(21744)] > 0L)
+                if ((long)dtDetail[GXLHsZPrCXNaxTUKvL8w(21744)] > 0L)
                 {
                     foreach (int id in positiveColumns)
                     {
-                        string col = SystemHelper.GetString(id);
+                        string col = GXLHsZPrCXNaxTUKvL8w(id);
                         row[col] = dtDetail[col];
                     }
                 }
-                string col9028 = SystemHelper.GetString(9028);
+                string col9028 = GXLHsZPrCXNaxTUKvL8w(9028);
                 row[col9028] = dtDetail[col9028];
-                string col9080 = SystemHelper.GetString(9080);
+                string col9080 = GXLHsZPrCXNaxTUKvL8w(9080);
                 row[col9080] = dtDetail[col9080];
-                row[SystemHelper.GetString(60230)] = DiscountType.dtMoney;
+                row[GXLHsZPrCXNaxTUKvL8w(60230)] = DiscountType.dtMoney;
                 // The row is added before the goods lookup. The price column copied above is then
                 // overwritten with the goods' current 会员价, so the sale's value does not survive.
                 dtPosQuery.Rows.Add(row);
 
-                GoodsInfo gd = (GoodsInfo)hXlJhePrHPDMCy0byqrA(dtDetail[SystemHelper.GetString(7220)].ToString());
-                row[SystemHelper.GetString(8442)] = gd.会员价;
-                this.PGIuFqYQHh(row, false);
+                GoodsInfo gd = (GoodsInfo)DataCRUD.GetGoodsInfo(dtDetail[GXLHsZPrCXNaxTUKvL8w(7220)].ToString());
+                row[GXLHsZPrCXNaxTUKvL8w(8442)] = gd.会员价;
+                this.CalcRow(row, false);
             }
             // These run once, after every line of the sale has been loaded.
-            this.p7vuGj4Fgs();
-            BHOXUtOZQF.Text = "";
-            rwPntWPrF18M6jrfsHbG();
+            this.CalcTotals();
+            text_fydh.Text = "";
+            ZalneNex.PublicFunc.PlayOKSound();
         }
 
         DataRow QueryGoods(string key)
         {
-            DataTable queryret = (DataTable)XEMypgPrm6gA5qpn2BS0(key);
+            DataTable queryret = (DataTable)DataCRUD.GetGoodsInfo_Pos(key);
             if (queryret == null)
             {
-                CVwXehVH0T.ErrorText = string.Format(SystemHelper.GetString(60514), key);
-                CVwXehVH0T.Text = "";
+                text_bh.ErrorText = string.Format(GXLHsZPrCXNaxTUKvL8w(60514), key);
+                text_bh.Text = "";
                 return null;
             }
             // A single match is added straight away without showing the list.
             if (queryret.Rows.Count <= 1)
             {
-                GoodsInfo goods = (GoodsInfo)hBNfaOPrYPnykRfuLejV(queryret.Rows[0]);
-                return this.NvMuHbIYQ2(key, goods);
+                GoodsInfo goods = (GoodsInfo)DataCRUD.GetGoodsInfo(queryret.Rows[0]);
+                return this.PreReturnGoods(key, goods);
             }
             // 查询出的记录数大于1，弹出商品列表
-            DtAblkAeKt.Visible = true;
-            DtAblkAeKt.DataSource = queryret;
-            DtAblkAeKt.Focus();
+            gcQuery.Visible = true;
+            gcQuery.DataSource = queryret;
+            gcQuery.Focus();
             // Focus starts on the first match so the keyboard can move through the list at once.
-            eSsb6TRi64.FocusedRowHandle = 0;
+            gvQuery.FocusedRowHandle = 0;
             return null;
         }
     }

@@ -12,7 +12,7 @@ using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Views.Grid;
 
 using ZalneNex;
-using Newtonsoft.Json.Linq;
+using ZalneNex.Utility;
 using obriTro.Data;
 using obriTro.Data.Model;
 
@@ -60,12 +60,12 @@ namespace obriTro.POS
                         {
                             if (price == 0)
                             {
-                                CVwXehVH0T.Text = "";
+                                text_bh.Text = "";
                                 return null;
                             }
                             // Quantity comes from amount over list price, e.g. 12.50 / 5.00 = 2.5.
                             // A zero price clears the input and adds nothing.
-                            quantity = Math_.Round2Decimal(amount / price);
+                            quantity = DlMath.Round(amount / price);
                             discountType = DiscountType.dtDiscountPrice;
                         }
                     }
@@ -74,12 +74,12 @@ namespace obriTro.POS
                         quantity = scaleQuantity;
                         if (quantity == 0)
                         {
-                            CVwXehVH0T.Text = "";
+                            text_bh.Text = "";
                             return null;
                         }
                         // Unit price comes from amount over weight, e.g. 10.00 / 0.4 = 25.00. A
                         // zero weight clears the input and adds nothing.
-                        salePrice = Math_.Round2Decimal(amount / quantity);
+                        salePrice = DlMath.Round(amount / quantity);
                         if (SysCfg.m_bUseScaleBarPriceAsDetailPrice)
                         {
                             price = salePrice;
@@ -100,7 +100,7 @@ namespace obriTro.POS
                     else
                     {
                         // Quantity is kept to three decimals, e.g. 7.50 / 3.00 = 2.5.
-                        quantity = Math_.Round(amount / salePrice, 3);
+                        quantity = DlMath.Round(amount / salePrice, 3);
                         discountType = DiscountType.dtMoney;
                     }
                 }
@@ -116,7 +116,7 @@ namespace obriTro.POS
                     {
                         quantity = scaleQuantity;
                         // Amount is weight times barcode price, e.g. 0.35 × 20.00 = 7.00.
-                        amount = Math_.Round2Decimal(quantity * salePrice);
+                        amount = DlMath.Round(quantity * salePrice);
                     }
                     else
                     {
@@ -130,20 +130,20 @@ namespace obriTro.POS
                 {
                     quantity = scaleQuantity;
                     // Amount is weight times retail price, rounded to two decimals.
-                    amount = Math_.Round2Decimal(quantity * salePrice);
+                    amount = DlMath.Round(quantity * salePrice);
                 }
                 else
                 {
                     // With no scale field enabled, the barcode cannot be priced, so the input is
                     // cleared and nothing is added.
-                    CVwXehVH0T.Text = "";
+                    text_bh.Text = "";
                     return null;
                 }
 
                 isScaleBar = true;
             }
 
-            DataTable table = ExcXZ3aOQN.DataSource as DataTable;
+            DataTable table = gcGoods.DataSource as DataTable;
             // Scale barcodes and normal scans follow separate merge settings.
             bool combine = isScaleBar ? SysCfg.m_bScaleBarCombine : SysCfg.m_bPosAutoCombineNo;
 
@@ -154,96 +154,96 @@ namespace obriTro.POS
                 {
                     // Rows match on the goods number, not the scanned code, so scale barcodes for
                     // the same goods merge into one line.
-                    if (dr[sf.编号].ToString() != vvGoods.编号)
+                    if (dr["条形码"].ToString() != vvGoods.编号)
                         continue;
 
-                    CVwXehVH0T.Text = "";
-                    yj_irt_default.SetCellValue(dr, sf.数量, (double)dr[sf.数量] + quantity);
+                    text_bh.Text = "";
+                    dr["数量"] = (double)dr["数量"] + quantity;
                     // Only discount-price lines have their amount raised here, by added quantity ×
                     // unit price. Other lines keep the stored amount.
-                    if ((DiscountType)(long)dr[sf.会员种类] == DiscountType.dtDiscountPrice)
-                        yj_irt_default.SetCellValue(dr, sf.金额, (double)dr[sf.金额] + Math_.Round2Decimal(quantity * (double)dr[sf.单价]));
+                    if ((DiscountType)(long)dr["折扣类型"] == DiscountType.dtDiscountPrice)
+                        dr["金额"] = (double)dr["金额"] + DlMath.Round(quantity * (double)dr["单价"]);
 
                     if (SysCfg.m_bUseScannerSound)
                         Console.Beep();
 
                     // A merged row returns at once and never reaches the new-row steps below.
-                    PGIuFqYQHh(dr, true);
+                    CalcRow(dr, true);
                     return dr;
                 }
             }
 
             DataRow newDr = table.NewRow();
 
-            yj_irt_default.SetCellValue(newDr, sf.品名, vvGoods.品名);
+            newDr["品名"] = vvGoods.品名;
 
-            yj_irt_default.SetCellValue(newDr, sf.规格, vvGoods.规格);
+            newDr["规格"] = vvGoods.规格;
 
-            yj_irt_default.SetCellValue(newDr, sf.单位, vvGoods.单位);
+            newDr["单位"] = vvGoods.单位;
 
-            yj_irt_default.SetCellValue(newDr, sf.货号, vvGoods.货号);
+            newDr["货号"] = vvGoods.货号;
 
-            yj_irt_default.SetCellValue(newDr, sf.GoodsID, vvGoods.GoodsID);
+            newDr["GoodsID"] = vvGoods.GoodsID;
 
-            yj_irt_default.SetCellValue(newDr, sf.编号, vvGoods.编号);
+            newDr["条形码"] = vvGoods.编号;
 
-            yj_irt_default.SetCellValue(newDr, sf.数量, quantity);
+            newDr["数量"] = quantity;
 
-            yj_irt_default.SetCellValue(newDr, sf.标价, price);
+            newDr["原价"] = price;
 
-            yj_irt_default.SetCellValue(newDr, sf.单价, salePrice);
+            newDr["单价"] = salePrice;
 
-            yj_irt_default.SetCellValue(newDr, sf.金额, amount);
+            newDr["金额"] = amount;
 
             // The discount rate is a percentage of list price, e.g. 8.00 / 10.00 × 100 = 80.
-            yj_irt_default.SetCellValue(newDr, sf.折扣率, Math_.Round2Decimal(salePrice / price * 100d));
+            newDr["折扣率"] = DlMath.Round(salePrice / price * 100d);
 
-            yj_irt_default.SetCellValue(newDr, sf.会员价, vipPrice);
+            newDr["会员价"] = vipPrice;
 
             // Cost is the stock average price, or the purchase price when that average is zero.
-            yj_irt_default.SetCellValue(newDr, sf.进价, vvGoods.库存均价 == 0 ? vvGoods.进价 : vvGoods.库存均价);
+            newDr["成本价"] = vvGoods.库存均价 == 0 ? vvGoods.进价 : vvGoods.库存均价;
 
-            yj_irt_default.SetCellValue(newDr, sf.积分数量, vvGoods.积分数量);
+            newDr["积分数量"] = vvGoods.积分数量;
 
-            yj_irt_default.SetCellValue(newDr, sf.积分比例, 0d);
+            newDr["积分"] = 0d;
 
-            yj_irt_default.SetCellValue(newDr, sf.积分价格, vvGoods.积分价格);
+            newDr["积分价格"] = vvGoods.积分价格;
 
-            yj_irt_default.SetCellValue(newDr, sf.参与积分, vvGoods.参与积分);
+            newDr["参与积分"] = vvGoods.参与积分;
 
-            yj_irt_default.SetCellValue(newDr, sf.备注, vvGoods.备注);
+            newDr["备注"] = vvGoods.备注;
 
             // Date fields are filled only for goods that use a shelf life.
             if (vvGoods.使用保质期 > 0)
             {
-                yj_irt_default.SetCellValue(newDr, sf.生产日期, vvGoods.生产日期);
+                newDr["生产日期"] = vvGoods.生产日期;
 
-                yj_irt_default.SetCellValue(newDr, sf.保质期, vvGoods.保质期);
+                newDr["保质期"] = vvGoods.保质期;
 
-                yj_irt_default.SetCellValue(newDr, sf.到期日期, vvGoods.到期日期);
+                newDr["到期日期"] = vvGoods.到期日期;
             }
 
-            yj_irt_default.SetCellValue(newDr, sf.供应商, vvGoods.供应商);
+            newDr["供应商"] = vvGoods.供应商;
 
-            yj_irt_default.SetCellValue(newDr, sf.参与打折, vvGoods.参与打折);
+            newDr["参与打折"] = vvGoods.参与打折;
 
-            yj_irt_default.SetCellValue(newDr, sf.生产批号, vvGoods.生产批号);
+            newDr["生产批号"] = vvGoods.生产批号;
 
-            yj_irt_default.SetCellValue(newDr, sf.免税, vvGoods.免税);
+            newDr["免税"] = vvGoods.免税;
 
-            yj_irt_default.SetCellValue(newDr, sf.会员种类, discountType);
+            newDr["折扣类型"] = discountType;
 
             table.Rows.Add(newDr);
-            CVwXehVH0T.Text = "";
+            text_bh.Text = "";
 
             if (SysCfg.m_bUseScannerSound)
                 Console.Beep();
 
             // The new row gets focus after it joins the table, because its handle comes from its
             // index there.
-            gcXXaTmnix.FocusedRowHandle = gcXXaTmnix.GetRowHandle(table.Rows.IndexOf(newDr));
-            YU3upcEgw2(newDr, true);
-            p7vuGj4Fgs();
+            gvGoodsList.FocusedRowHandle = gvGoodsList.GetRowHandle(table.Rows.IndexOf(newDr));
+            ApplyMemberPrice(newDr, true);
+            CalcTotals();
 
             return newDr;
         }
@@ -255,50 +255,50 @@ namespace obriTro.POS
             // With auto-merge on, grid row 1 is reused. Otherwise a new extra line is always
             // created.
             if (SysCfg.m_bPosAutoCombineNo)
-                dr = gcXXaTmnix.GetDataRow(1);
+                dr = gvGoodsList.GetDataRow(1);
 
             if (dr == null)
             {
                 // A fresh line is zeroed first, so the additions below start from zero.
-                dr = z39uRQWUdx("");
-                yj_irt_default.SetCellValue(dr, sf.数量, 0d);
-                yj_irt_default.SetCellValue(dr, sf.标价, 0);
-                yj_irt_default.SetCellValue(dr, sf.折扣率, 100d);
-                yj_irt_default.SetCellValue(dr, sf.会员折扣率, 0d);
-                yj_irt_default.SetCellValue(dr, sf.金额, 0);
-                yj_irt_default.SetCellValue(dr, sf.进价, 0);
-                yj_irt_default.SetCellValue(dr, sf.毛利, 0);
-                yj_irt_default.SetCellValue(dr, sf.参与打折, 0);
-                yj_irt_default.SetCellValue(dr, sf.参与积分, 0);
-                yj_irt_default.SetCellValue(dr, sf.积分价格, 0);
-                yj_irt_default.SetCellValue(dr, sf.积分数量, 0);
-                yj_irt_default.SetCellValue(dr, sf.积分比例, 0);
+                dr = NewDetailRow("");
+                dr["数量"] = 0d;
+                dr["原价"] = 0;
+                dr["折扣率"] = 100d;
+                dr["折扣"] = 0d;
+                dr["金额"] = 0;
+                dr["成本价"] = 0;
+                dr["利润"] = 0;
+                dr["参与打折"] = 0;
+                dr["参与积分"] = 0;
+                dr["积分价格"] = 0;
+                dr["积分数量"] = 0;
+                dr["积分"] = 0;
             }
 
             // Extra lines always show a quantity of one.
-            yj_irt_default.SetCellValue(dr, sf.数量, 1);
+            dr["数量"] = 1;
             // List price, amount, margin and points add onto earlier values, so repeated calls
             // build up one line.
-            yj_irt_default.SetCellValue(dr, sf.标价, (double)dr[sf.标价] + amount);
-            yj_irt_default.SetCellValue(dr, sf.折扣率, 100d);
-            yj_irt_default.SetCellValue(dr, sf.会员折扣率, 0d);
-            yj_irt_default.SetCellValue(dr, sf.金额, (double)dr[sf.金额] + amount);
-            yj_irt_default.SetCellValue(dr, sf.进价, cost);
-            yj_irt_default.SetCellValue(dr, sf.毛利, (double)dr[sf.毛利] + amount - cost);
-            yj_irt_default.SetCellValue(dr, sf.参与打折, 0);
-            yj_irt_default.SetCellValue(dr, sf.参与积分, 0);
-            yj_irt_default.SetCellValue(dr, sf.积分价格, (double)dr[sf.积分价格] + points);
-            yj_irt_default.SetCellValue(dr, sf.积分数量, (double)dr[sf.积分数量] + points);
-            yj_irt_default.SetCellValue(dr, sf.积分比例, (double)dr[sf.积分比例] + points);
+            dr["原价"] = (double)dr["原价"] + amount;
+            dr["折扣率"] = 100d;
+            dr["折扣"] = 0d;
+            dr["金额"] = (double)dr["金额"] + amount;
+            dr["成本价"] = cost;
+            dr["利润"] = (double)dr["利润"] + amount - cost;
+            dr["参与打折"] = 0;
+            dr["参与积分"] = 0;
+            dr["积分价格"] = (double)dr["积分价格"] + points;
+            dr["积分数量"] = (double)dr["积分数量"] + points;
+            dr["积分"] = (double)dr["积分"] + points;
 
-            PGIuFqYQHh(dr, true);
+            CalcRow(dr, true);
         }
 
         private void UpdateTotalLabel()
         {
             // The label shows the total reduction and the discount rate.
-            aioXnw3oxn.Text = string.Format("累计减免：{0} | 折扣率：{1}", gR2X5XXiKE, T7lXS9wpbY);
-            H1Qu19uTOv();
+            lblTotal.Text = string.Format("累计减免：{0} | 折扣率：{1}", m_dbTotalCount, m_dbShouldPay);
+            ShowMemberInfo();
         }
     }
 }

@@ -1,6 +1,7 @@
 using System;
 using System.Data;
-using System.Data.SQLite;
+using obriTro.Data;
+using ZalneNex.Utility;
 using System.Windows.Forms;
 
 namespace obriTro.POS
@@ -19,7 +20,7 @@ namespace obriTro.POS
             if (strCommand.Length > 1)
                 strParam = strCommand.Substring(1);
 
-            DataRow row = gcXXaTmnix.GetFocusedDataRow();
+            DataRow row = gvGoodsList.GetFocusedDataRow();
 
             switch (cmd)
             {
@@ -39,7 +40,7 @@ namespace obriTro.POS
                         if (cmd == '-')
                             dbCount = -dbCount;
 
-                        upCuPIP0GA(row, dbCount);
+                        AddCount(row, dbCount);
                         return true;
                     }
                 case '*':
@@ -53,7 +54,7 @@ namespace obriTro.POS
                             if (!obriTro.Data.SysCfg.m_WeightScale_Use)
                                 return false;
 
-                            qtruDmnphi(row, GMXXtqTKLo);
+                            SetCount(row, m_dbGoodsWeight);
                             return true;
                         }
 
@@ -62,7 +63,7 @@ namespace obriTro.POS
                         // worth n money; n must not be negative.
                         if (strParam == "")
                         {
-                            if (!dlgAddSpecialGoods.ShowDlg(0, 0, 0))
+                            if (!dlgAddSpecialGoods.Show(0, 0, 0))
                                 return false;
                             dbCost = dlgAddSpecialGoods.m_dbCost;
                             dbMoney = dlgAddSpecialGoods.m_dbMoney;
@@ -82,7 +83,7 @@ namespace obriTro.POS
                         if (dbMoney == 0)
                             return false;
 
-                        eTuut5elec(dbCost, dbMoney, dbPoint);
+                        AddOtherDetail(dbCost, dbMoney, dbPoint);
                         return true;
                     }
                 case '/':
@@ -96,7 +97,7 @@ namespace obriTro.POS
 
                         if (strParam == "")
                         {
-                            QUyuxb7jSF(row);
+                            SetRowDiscount(row);
                             return true;
                         }
 
@@ -111,9 +112,9 @@ namespace obriTro.POS
                             if (dbMoney < 0)
                                 return false;
 
-                            row["税前金额"] = dbMoney;
-                            row["折扣率"] = Data.DiscountType.dtMoney;
-                            PGIuFqYQHh(row, true);
+                            row["金额"] = dbMoney;
+                            row["折扣类型"] = Data.DiscountType.dtMoney;
+                            CalcRow(row, true);
                             return true;
                         }
 
@@ -123,9 +124,9 @@ namespace obriTro.POS
                         if (dbRate < 0)
                             return false;
 
-                        row["折扣"] = dbRate;
-                        row["折扣率"] = Data.DiscountType.dtDiscountRate;
-                        PGIuFqYQHh(row, true);
+                        row["折扣率"] = dbRate;
+                        row["折扣类型"] = Data.DiscountType.dtDiscountRate;
+                        CalcRow(row, true);
                         return true;
                     }
             }
@@ -134,22 +135,22 @@ namespace obriTro.POS
 
         private void ApplyDiscount()
         {
-            DataTable dtGoods = ExcXZ3aOQN.DataSource as DataTable;
+            DataTable dtGoods = gcGoods.DataSource as DataTable;
 
             if (Data.SysCfg.m_bUseDiscountRateInPos)
             {
                 foreach (DataRow row in dtGoods.Rows)
                 {
                     // Only rows whose ID is 1 take the discount; every other row keeps its amount.
-                    if ((long)row["ID"] != 1)
+                    if ((long)row["参与打折"] != 1)
                         continue;
 
-                    row["折扣"] = dlgDisaccount.m_dcDiscount;
-                    row["折扣率"] = Data.DiscountType.dtDiscountRate;
-                    PGIuFqYQHh(row, false);
+                    row["折扣率"] = dlgDisaccount.m_dcDiscount;
+                    row["折扣类型"] = Data.DiscountType.dtDiscountRate;
+                    CalcRow(row, false);
                 }
                 // Run once after every row is changed, not once for each row.
-                p7vuGj4Fgs();
+                CalcTotals();
                 return;
             }
 
@@ -159,13 +160,13 @@ namespace obriTro.POS
             foreach (DataRow row in dtGoods.Rows)
             {
                 // Rows with other IDs are summed as fixed money and left out of the rate.
-                if ((long)row["ID"] != 1)
-                    dOtherMoney += (double)row["税前金额"];
+                if ((long)row["参与打折"] != 1)
+                    dOtherMoney += (double)row["金额"];
                 else
                     moneyDiscountRow = row;
             }
 
-            // With no row that can take the discount, nothing changes and p7vuGj4Fgs is not
+            // With no row that can take the discount, nothing changes and CalcTotals is not
             // called.
             if (moneyDiscountRow == null)
                 return;
@@ -173,28 +174,28 @@ namespace obriTro.POS
             // The money-discount row gets whatever is left after the other rows, so the discounted
             // total matches the real money. Example: total 100, other rows 20, real 80 gives rate
             // (80-20)/(100-20)*100 = 75.
-            dRate = Math2.RoundDec((dlgDisaccount.m_dcRealMoney - dOtherMoney) / (dlgDisaccount.m_dcTotalMoney - dOtherMoney) * 100);
+            dRate = DlMath.Round((dlgDisaccount.m_dcRealMoney - dOtherMoney) / (dlgDisaccount.m_dcTotalMoney - dOtherMoney) * 100);
 
             foreach (DataRow row in dtGoods.Rows)
             {
-                if ((long)row["ID"] != 1)
+                if ((long)row["参与打折"] != 1)
                     continue;
 
                 if (row == moneyDiscountRow)
                 {
                     // 最后一行用金额折扣补齐实收金额
-                    row["税前金额"] = Math2.RoundDec(dlgDisaccount.m_dcRealMoney - dOtherMoney - dDiscountMoney);
-                    row["折扣率"] = Data.DiscountType.dtMoney;
+                    row["金额"] = DlMath.Round(dlgDisaccount.m_dcRealMoney - dOtherMoney - dDiscountMoney);
+                    row["折扣类型"] = Data.DiscountType.dtMoney;
                 }
                 else
                 {
-                    row["折扣"] = dRate;
-                    row["折扣率"] = Data.DiscountType.dtDiscountRate;
-                    PGIuFqYQHh(row, false);
+                    row["折扣率"] = dRate;
+                    row["折扣类型"] = Data.DiscountType.dtDiscountRate;
+                    CalcRow(row, false);
                 }
-                dDiscountMoney += (double)row["税前金额"];
+                dDiscountMoney += (double)row["金额"];
             }
-            p7vuGj4Fgs();
+            CalcTotals();
         }
 
         private void btnCheckout_Click(object sender, EventArgs e)
@@ -204,26 +205,26 @@ namespace obriTro.POS
 
             Cursor.Current = Cursors.WaitCursor;
 
-            obriTro.Data.Model.PosInfo posInfo = R0nu4bEYXp();
+            obriTro.Data.Model.PosInfo posInfo = CreatePosInfo();
             // A negative cash or change amount turns off the sale flag before saving.
             if (posInfo.现金 < 0 || posInfo.找零 < 0)
-                dataPOS.SetIsSale(false);
+                posInfo.PosType = obriTro.Data.PosType.退货;
 
             // Saving the return and its guide share one transaction, so if either fails the return
             // is rolled back as a whole.
-            DbHelper.DB.BeginTransaction();
-            if (!dataPOS.Add(posInfo) || !dataPOS.AddGuide(iVqbAqMLdf.Text.Trim()))
+            DataMgr.Instance.BeginTrans();
+            if (!DataCRUD.SavePosInfo(posInfo) || !DataCRUD.SaveSeller(cbxType.Text.Trim()))
             {
-                DbHelper.DB.Rollback();
+                DataMgr.Instance.Rollback();
                 MessageBox.Show("保存退货单失败");
-                CVwXehVH0T.Focus();
+                text_bh.Focus();
                 return;
             }
-            DbHelper.DB.Commit();
+            DataMgr.Instance.Commit();
 
             // The serial number and ID are only kept after the commit succeeds.
-            bjfXA293KC = posInfo.流水号;
-            l7BXLFHaHf = posInfo.ID;
+            mstr_strSerial = posInfo.流水号;
+            mINT_m_ntransID = posInfo.ID;
 
             if (!obriTro.Data.SysCfg.m_bManualPrint)
             {
@@ -237,28 +238,29 @@ namespace obriTro.POS
                 }
             }
 
-            obriTro.Data.SysLog.Write("退货完成");
+            ZalneNex.Utility.DlLog.Log(System.Reflection.MethodBase.GetCurrentMethod(), "退货完成");
             this.DialogResult = DialogResult.OK;
         }
 
         bool CheckBeforeCheckout()
         {
-            DataTable dtGoods = ExcXZ3aOQN.DataSource as DataTable;
+            DataTable dtGoods = gcGoods.DataSource as DataTable;
 
             // An empty list blocks checkout and shows a prompt.
             if (dtGoods.Rows.Count == 0)
             {
-                CVwXehVH0T.Text = LSRight.Language.Get(LanConstEasy.msgPos_GuideEmptyClick);
+                text_bh.Text = "";
+                ZalneNex.Dev.PublicFunc.MsgError("没有退货的商品！");
                 return false;
             }
             // When the setting is on, an empty guide needs a yes before checkout goes on.
             if (obriTro.Data.SysCfg.m_bPosGuideEmptyConfirm == true
-                && iVqbAqMLdf.Text.Trim() == "")
+                && cbxType.Text.Trim() == "")
             {
-                if (MessageBox.Show(LSRight.Language.Get(LanConstEasy.MSGC_POSEASY_NOCRMMODECHECKOUT), "指导", MessageBoxButtons.YesNo,
+                if (MessageBox.Show("没有选择导购员，确定结账吗？", "导购", MessageBoxButtons.YesNo,
                      MessageBoxIcon.Question) == DialogResult.No)
                 {
-                    iVqbAqMLdf.Focus();
+                    cbxType.Focus();
                     return false;
                 }
             }

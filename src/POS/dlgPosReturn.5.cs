@@ -8,7 +8,6 @@ using ZalneNex;
 using obriTro.Data;
 using obriTro.Data.Model;
 using obriTro.POS.Print;
-using static ZalneNex.Common;
 
 namespace obriTro.POS
 {
@@ -21,60 +20,60 @@ namespace obriTro.POS
         private PosInfo CreatePosInfo()
         {
             PosInfo infoPosLocal = new PosInfo();
-            infoPosLocal.流水号 = tool.CreateGUIDNumber();
+            infoPosLocal.流水号 = DataCRUD.GetNewFlowNo();
             // Points are recorded only when a member is attached; an anonymous return leaves them
             // unset.
-            if (AgjXRQHYQp != null)
+            if (m_member != null)
             {
-                infoPosLocal.会员ID = AgjXRQHYQp.ID;
+                infoPosLocal.会员ID = m_member.ID;
                 infoPosLocal.积分 = -m_dbTotalPoint;
             }
-            infoPosLocal.商品额 = -jfQXILuBxc;
-            infoPosLocal.数量 = -gR2X5XXiKE;
-            infoPosLocal.金额 = -aZ2XNRXNqa;
-            infoPosLocal.TaxType = PqIX2p6nHq;
-            infoPosLocal.税额 = -EaqXc5Csus;
-            infoPosLocal.税后额 = -hWSXiq7s26;
-            infoPosLocal.折扣额 = -FmNXwySF1W;
-            infoPosLocal.利润 = -abcXrKEmDJ;
+            infoPosLocal.商品额 = -m_dbTotalMoney;
+            infoPosLocal.数量 = -m_dbTotalCount;
+            infoPosLocal.金额 = -m_dbTotalAmount;
+            infoPosLocal.TaxType = m_taxType;
+            infoPosLocal.税额 = -m_dbTotalTax;
+            infoPosLocal.税后额 = -m_dbTotalAfterTax;
+            infoPosLocal.折扣额 = -m_dbTotalDiscount;
+            infoPosLocal.利润 = -m_dbTotalProfit;
             // Both the drop-change amount and the rounding amount go into this one field, negated
             // together.
             infoPosLocal.抹零 = -(m_dbMaLing + m_dbRound);
             // The amount due and the amount paid are the same, so a refund never records change.
-            infoPosLocal.应收 = -T7lXS9wpbY;
-            infoPosLocal.实收 = -T7lXS9wpbY;
+            infoPosLocal.应收 = -m_dbShouldPay;
+            infoPosLocal.实收 = -m_dbShouldPay;
             // This box is enabled only while a member is loaded, so stored-value refunds always
             // have a member ID.
-            if (bfYbieJBBr.Checked)
+            if (chkStoreCard.Checked)
             {
                 infoPosLocal.付款方式 = PayType.储值卡;
-                infoPosLocal.储值卡 = -T7lXS9wpbY;
+                infoPosLocal.储值卡 = -m_dbShouldPay;
             }
             else
             {
                 infoPosLocal.付款方式 = PayType.现金;
-                infoPosLocal.现金 = -T7lXS9wpbY;
+                infoPosLocal.现金 = -m_dbShouldPay;
             }
             infoPosLocal.收银员 = DataUser.CurrentUser.姓名;
-            infoPosLocal.导购员 = iVqbAqMLdf.Text.Trim();
+            infoPosLocal.导购员 = cbxType.Text.Trim();
             // The tax rate is stored only when a tax type applies.
-            if (infoPosLocal.TaxType != TaxType.ttNone)
+            if (infoPosLocal.TaxType != TaxType.无)
             {
-                infoPosLocal.税率 = ((LangManage)LngManage).m_dbTax;
+                infoPosLocal.税率 = LangManage.Instance.m_dbTax;
             }
-            infoPosLocal.备注 = yE6Xlco8v5;
+            infoPosLocal.备注 = m_strMemo;
             infoPosLocal.PosType = PosType.退货;
             // This negates the grid's own bound table in place, so the grid shows the signed
             // values afterwards. Run it only once per return, because a second call would flip
             // every row back to positive.
-            DataTable dataTable = ExcXZ3aOQN.DataSource as DataTable;
+            DataTable dataTable = gcGoods.DataSource as DataTable;
             foreach (DataRow item in dataTable.Rows)
             {
                 item["数量"] = -(double)item["数量"];
-                item["折扣价"] = -(double)item["折扣价"];
-                item["零售价"] = -(double)item["零售价"];
+                item["单价"] = -(double)item["单价"];
+                item["原价"] = -(double)item["原价"];
                 item["利润"] = -(double)item["利润"];
-                item["分数"] = -(double)item["分数"];
+                item["积分"] = -(double)item["积分"];
             }
             infoPosLocal.DataPosDetail = dataTable;
             return infoPosLocal;
@@ -82,8 +81,8 @@ namespace obriTro.POS
 
         private void btnMaximum_Click(object sender, ItemClickEventArgs e)
         {
-            SetFullScreen(auwXpWvWP0.Checked);
-            auwXpWvWP0.Caption = (auwXpWvWP0.Checked ? "restore_bar_button_item_caption" : "maximize_bar_button_item_caption");
+            SetFullScreen(itemFullScreen.Checked);
+            itemFullScreen.Caption = (itemFullScreen.Checked ? "restore_bar_button_item_caption" : "maximize_bar_button_item_caption");
         }
 
         private void SetFullScreen(bool bFullScreen)
@@ -105,24 +104,24 @@ namespace obriTro.POS
 
         private void btnCheckInMemberCardID_Click(object sender, EventArgs e)
         {
-            CVwXehVH0T.SelectAll();
+            text_bh.SelectAll();
         }
 
         private void btnAddCount_Click(object sender, EventArgs e)
         {
-            DataRow dataRow = gcXXaTmnix.GetFocusedDataRow();
+            DataRow dataRow = gvGoodsList.GetFocusedDataRow();
             if (dataRow != null)
             {
-                AddGoodsCount(dataRow, 1.0);
+                AddCount(dataRow, 1.0);
             }
         }
 
         private void btnMinusCount_Click(object sender, EventArgs e)
         {
-            DataRow dataRow = gcXXaTmnix.GetFocusedDataRow();
+            DataRow dataRow = gvGoodsList.GetFocusedDataRow();
             if (dataRow != null)
             {
-                AddGoodsCount(dataRow, -1.0);
+                AddCount(dataRow, -1.0);
             }
         }
 
@@ -133,7 +132,7 @@ namespace obriTro.POS
 
         private void btnDiscount_Click(object sender, EventArgs e)
         {
-            DataRow dataRow = gcXXaTmnix.GetFocusedDataRow();
+            DataRow dataRow = gvGoodsList.GetFocusedDataRow();
             if (dataRow != null)
             {
                 SetRowDiscount(dataRow);
@@ -142,12 +141,12 @@ namespace obriTro.POS
 
         private void btnQueryInMemberTel_Click(object sender, EventArgs e)
         {
-            BHOXUtOZQF.SelectAll();
+            text_fydh.SelectAll();
         }
 
         protected void Print(bool bManual)
         {
-            if (bjfXA293KC == "")
+            if (mstr_strSerial == "")
             {
                 XtraMessageBox.Show("print_template_not_set");
                 return;
@@ -158,12 +157,12 @@ namespace obriTro.POS
             {
                 return;
             }
-            PosPrinter.PrintPos(l7BXLFHaHf);
+            DoPrintPOS(mINT_m_ntransID);
         }
 
         private void tilePanelMemberBtnClose_Click(object sender, EventArgs e)
         {
-            if (tool.AskQuestion("close_member_panel_question"))
+            if (ZalneNex.Dev.PublicFunc.MsgQuestion("close_member_panel_question"))
             {
                 // Turning the member panel off is saved to the config, not just hidden for this
                 // dialog.
@@ -175,7 +174,7 @@ namespace obriTro.POS
 
         public void CloseMemberPanel()
         {
-            MRDbOx8S6h.Visible = false;
+            panelMember.Visible = false;
         }
 
         private void btnCheckInMemberCardID_KeyDown(object sender, KeyEventArgs e)
@@ -193,13 +192,13 @@ namespace obriTro.POS
 
         private void QueryMember()
         {
-            string text = DSZb5TpyUc.Text.Trim();
+            string text = text_member.Text.Trim();
             // The entered text is tried as a card number first. Only when that finds nothing is it
             // parsed as a phone number, and only a positive result is looked up.
             MemberInfo infoLocal = DataCRUD.GetMemberInfo(text);
             if (infoLocal == null)
             {
-                long num = tool.GetPhoneNum(text);
+                long num = GetPhoneNum(text);
                 if (num > 0)
                 {
                     infoLocal = DataCRUD.GetMemberInfo(num, new string[0]);
@@ -216,35 +215,35 @@ namespace obriTro.POS
         private void ShowMemberInfo()
         {
             string text2 = "member_info";
-            if (AgjXRQHYQp != null)
+            if (m_member != null)
             {
-                text2 = string.Format("member_name_msg", AgjXRQHYQp.姓名);
-                text2 = text2 + string.Format("member_point_msg", AgjXRQHYQp.积分.ToString("zhengshu"));
+                text2 = string.Format("member_name_msg", m_member.姓名);
+                text2 = text2 + string.Format("member_point_msg", m_member.积分.ToString("zhengshu"));
                 // Available points are the member's balance minus the points entered for this
                 // return.
-                text2 = text2 + string.Format("param_can_use_point", (AgjXRQHYQp.积分 - (double)u6UbJibsLZ.Value).ToString("zhengshu"));
-                text2 = text2 + string.Format("member_balance_msg", AgjXRQHYQp.账户余额.ToString("liangweixiaoshu2"));
+                text2 = text2 + string.Format("param_can_use_point", (m_member.积分 - (double)calcEdit1.Value).ToString("zhengshu"));
+                text2 = text2 + string.Format("member_balance_msg", m_member.账户余额.ToString("liangweixiaoshu2"));
             }
-            bfYbieJBBr.Enabled = AgjXRQHYQp != null;
-            Qy1bwyVPs3.Text = text2;
-            DSZb5TpyUc.Text = AgjXRQHYQp != null ? AgjXRQHYQp.卡号 : "";
+            chkStoreCard.Enabled = m_member != null;
+            lblMemberInfo.Text = text2;
+            text_member.Text = m_member != null ? m_member.卡号 : "";
         }
 
         private void calcNeedUsePoint_ValueChanged(object sender, EventArgs e)
         {
             // Only edits made by the user count; changes made by code while the box is unfocused
             // are ignored.
-            if (!u6UbJibsLZ.Focused)
+            if (!calcEdit1.Focused)
             {
                 return;
             }
-            decimal num = u6UbJibsLZ.Value;
+            decimal num = calcEdit1.Value;
             // Fractional points are floored, so 12.7 becomes 12. Setting Value raises this event
             // again while the box still has focus, and that second pass stores the whole number.
             num = (decimal)Math.Floor((double)num);
-            if (num != u6UbJibsLZ.Value)
+            if (num != calcEdit1.Value)
             {
-                u6UbJibsLZ.Value = num;
+                calcEdit1.Value = num;
                 return;
             }
             m_dbTotalPoint = (double)num;
@@ -253,37 +252,37 @@ namespace obriTro.POS
 
         private void btnAddMemo_Click(object sender, EventArgs e)
         {
-            string text = tool.CreateGUIDNumber();
-            bool flag = dlgPosMemo.ShowMemo(text, true, yE6Xlco8v5);
+            string text = DataCRUD.GetNewFlowNo();
+            bool flag = ShowPosMemo(text, true, m_strMemo);
             // The memo is kept only when the dialog is confirmed and its save flag is set.
             if (flag && dlgPosMemo.m_bSaveSalingMemo)
             {
-                yE6Xlco8v5 = dlgPosMemo.m_strInputMemo;
+                m_strMemo = dlgPosMemo.m_strInputMemo;
             }
         }
 
         private void SetRowDiscount(DataRow dataRow_0)
         {
-            if (!dlgDisaccount.ShowDiscount(dataRow_0))
+            if (!ShowDisaccount((double)dataRow_0["原价"] * (double)dataRow_0["数量"], (double)dataRow_0["折扣率"], true))
             {
                 return;
             }
-            if (!tool.IsEqual((double)dataRow_0["零售价"] + (double)dataRow_0["折扣价"], (double)dataRow_0["折扣额"], true))
+            if (!IsEqual((double)dataRow_0["原价"] + (double)dataRow_0["单价"], (double)dataRow_0["折扣"], true))
             {
                 return;
             }
             // The config decides whether the discount is stored as a rate or as a price.
             if (SysCfg.m_bUseDiscountRateInPos)
             {
-                dataRow_0["折扣额"] = dlgDisaccount.m_dcDiscount;
-                dataRow_0["折扣方式"] = DiscountType.dtDiscountRate;
+                dataRow_0["折扣"] = dlgDisaccount.m_dcDiscount;
+                dataRow_0["折扣类型"] = DiscountType.dtDiscountRate;
             }
             else
             {
-                dataRow_0["折扣价"] = dlgDisaccount.m_dcRealMoney;
-                dataRow_0["折扣方式"] = DiscountType.dtMoney;
+                dataRow_0["单价"] = dlgDisaccount.m_dcRealMoney;
+                dataRow_0["折扣类型"] = DiscountType.dtMoney;
             }
-            CalcRowMoney(dataRow_0, true);
+            CalcRow(dataRow_0, true);
         }
     }
 }

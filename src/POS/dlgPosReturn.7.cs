@@ -24,7 +24,7 @@ namespace obriTro.POS
 
         private void DeleteFocusedRow(bool confirm)
         {
-            DataRow row = (DataRow)RYywoSPreAGxyGS629ex(gcXXaTmnix);
+            DataRow row = gvGoodsList.GetFocusedDataRow();
             // With no focused row, nothing is deleted and the totals are left as they are.
             if (row == null)
             {
@@ -33,9 +33,9 @@ namespace obriTro.POS
 
             // Without confirm the row is deleted straight away. With confirm it is deleted only if
             // the user agrees.
-            if (!confirm || H5iFX2P3THMLI2GEwEbM(GXLHsZPrCXNaxTUKvL8w(61610)))
+            if (!confirm || ZalneNex.Dev.PublicFunc.MsgQuestion(GXLHsZPrCXNaxTUKvL8w(61610)))
             {
-                coB15VP3AImYashXCnBm(gcXXaTmnix, Jwt6LbP3bXkmi3HPohv5(gcXXaTmnix));
+                DeleteViewRow(gvGoodsList, GetFocusedRowHandle(gvGoodsList));
                 // Totals are recalculated only when a row was actually removed.
                 CalcTotals();
             }
@@ -49,69 +49,69 @@ namespace obriTro.POS
             // add the rows on top of the previous result.
             this.m_dbMaLing = 0;
             m_dbRound = 0;
-            gR2X5XXiKE = 0;
-            aZ2XNRXNqa = 0;
-            jfQXILuBxc = 0;
-            abcXrKEmDJ = 0;
-            FmNXwySF1W = 0;
+            m_dbTotalCount = 0;
+            m_dbTotalAmount = 0;
+            m_dbTotalMoney = 0;
+            m_dbTotalProfit = 0;
+            m_dbTotalDiscount = 0;
             m_dbTotalPoint = 0;
-            EaqXc5Csus = 0;
+            m_dbTotalTax = 0;
             double dbShareAmount = 0;
-            DataTable table = ExcXZ3aOQN.DataSource as DataTable;
+            DataTable table = gcGoods.DataSource as DataTable;
             // The totals are rebuilt from every row of the grid's table on each call, so a deleted
             // or edited row is reflected the next time this runs.
             foreach (DataRow row in table.Rows)
             {
                 // 统计合计金额
-                gR2X5XXiKE += (double)IA3TpEPrptwPM4doekT6(row, GXLHsZPrCXNaxTUKvL8w(3946));
-                jfQXILuBxc += (double)IA3TpEPrptwPM4doekT6(row, GXLHsZPrCXNaxTUKvL8w(7908));
+                m_dbTotalCount += (double)row[GXLHsZPrCXNaxTUKvL8w(3946)];
+                m_dbTotalMoney += (double)row[GXLHsZPrCXNaxTUKvL8w(7908)];
                 // 统计共优惠了多少金额
-                abcXrKEmDJ += (double)IA3TpEPrptwPM4doekT6(row, GXLHsZPrCXNaxTUKvL8w(4576));
-                FmNXwySF1W += (double)IA3TpEPrptwPM4doekT6(row, GXLHsZPrCXNaxTUKvL8w(60562));
+                m_dbTotalProfit += (double)row[GXLHsZPrCXNaxTUKvL8w(4576)];
+                m_dbTotalDiscount += (double)row[GXLHsZPrCXNaxTUKvL8w(60562)];
                 // 统计积分
-                m_dbTotalPoint += (double)IA3TpEPrptwPM4doekT6(row, GXLHsZPrCXNaxTUKvL8w(8492));
+                m_dbTotalPoint += (double)row[GXLHsZPrCXNaxTUKvL8w(8492)];
 
                 //统计需分摊折扣的商品金额(  ！赠品 , !礼品 , 折扣==1 )
-                if (1 == (int)(long) IA3TpEPrptwPM4doekT6(row, GXLHsZPrCXNaxTUKvL8w(9080)))
-                    dbShareAmount += (double)IA3TpEPrptwPM4doekT6(row, GXLHsZPrCXNaxTUKvL8w(7908));
+                if (1 == (int)(long) row[GXLHsZPrCXNaxTUKvL8w(9080)])
+                    dbShareAmount += (double)row[GXLHsZPrCXNaxTUKvL8w(7908)];
 
 
             }////foreach 
 
-            // Both sums are rounded before they are added together, so aZ2XNRXNqa is built only
+            // Both sums are rounded before they are added together, so m_dbTotalAmount is built only
             // from rounded parts.
-            jfQXILuBxc = JyPJ48PrQan7gTLurhq0(jfQXILuBxc);
-            FmNXwySF1W = JyPJ48PrQan7gTLurhq0(FmNXwySF1W);
-            aZ2XNRXNqa = jfQXILuBxc + FmNXwySF1W;
-            hWSXiq7s26 = jfQXILuBxc;
+            m_dbTotalMoney = GetPosRowMoney(m_dbTotalMoney);
+            m_dbTotalDiscount = GetPosRowMoney(m_dbTotalDiscount);
+            m_dbTotalAmount = m_dbTotalMoney + m_dbTotalDiscount;
+            m_dbTotalAfterTax = m_dbTotalMoney;
 
 
 
-            if (PqIX2p6nHq != default(obriTro.Data.TaxType))
+            if (m_taxType != default(obriTro.Data.TaxType))
             {
-                // Tax is charged only on the amount outside the shared-discount rows: (jfQXILuBxc
+                // Tax is charged only on the amount outside the shared-discount rows: (m_dbTotalMoney
                 // - dbShareAmount) times the language tax rate. For example, 100 total with 30
                 // shared gives 70 × 0.05 = 3.5 with a 5% rate.
-                EaqXc5Csus = JyPJ48PrQan7gTLurhq0((jfQXILuBxc - dbShareAmount) * ((LangManage)cQbyfXPVLhtFLO8JTn5Z()).m_dbTax);
+                m_dbTotalTax = GetPosRowMoney((m_dbTotalMoney - dbShareAmount) * LangManage.Instance.m_dbTax);
 
                 // 如果是外税计算方式
-                if (PqIX2p6nHq == obriTro.Data.TaxType.价外税)
-                    hWSXiq7s26 = jfQXILuBxc + EaqXc5Csus;
+                if (m_taxType == obriTro.Data.TaxType.价外税)
+                    m_dbTotalAfterTax = m_dbTotalMoney + m_dbTotalTax;
             }
 
             // Rounding happens after tax, so any cents that tax adds are covered by the rounding
             // as well.
-            T7lXS9wpbY = g6QTFDP3HSuXPKkPmnad(hWSXiq7s26);
+            m_dbShouldPay = GetPosShoudPay(m_dbTotalAfterTax);
             // m_dbRound keeps the difference removed by rounding, so the payable amount plus
             // m_dbRound always gives back the unrounded amount.
-            m_dbRound = hWSXiq7s26 - T7lXS9wpbY;
+            m_dbRound = m_dbTotalAfterTax - m_dbShouldPay;
 
-            DCgfWnP33ajN9F9EGT8o(u6UbJibsLZ, oqm11TP3V1mUBjjrreD2((double)oN0gg5P3XD3MUVpTl1Ku(m_dbTotalPoint)));
+            SetCalcValue(calcEdit1, DoubleToDecimal((double)GetPosTotalPoint(m_dbTotalPoint)));
             // The point total is read back from the control, so m_dbTotalPoint holds the value as
             // the editor formats it, not the raw sum.
-            m_dbTotalPoint = (double)Gu0RTAP3sKjCQhPkTZ5j(bso4fLP3wiHXJZLGGGIA(u6UbJibsLZ));
+            m_dbTotalPoint = (double)DecimalToDouble(GetCalcValue(calcEdit1));
 
-            xWMu3B8hwc();
+            UpdateTotalLabel();
             return;
         }
 
@@ -119,25 +119,25 @@ namespace obriTro.POS
         private void CreateAccountEditor(GridView view)
         {
             // 初始化账户选择控件
-            MyIXHH3hMt = new DevExpress.XtraEditors.Repository.RepositoryItemComboBox();
+            m_repositoryItem = new DevExpress.XtraEditors.Repository.RepositoryItemComboBox();
 
-            if (wZClPNPrktmQWq82bVr6(VpRjcZPrPAmudUa0c5hp(this), GXLHsZPrCXNaxTUKvL8w(59982)))
+            if (this.Name == GXLHsZPrCXNaxTUKvL8w(59982))
             {
-                hBChESP3d9cMXaDXsoAv(NDfn0DP3x55MeGKPBtKm(MyIXHH3hMt), new System.Drawing.Font(GXLHsZPrCXNaxTUKvL8w(7548), 14f));
-                MtW91XP3mg2VvoWgysTM(AluQUsP3FgxoJKipD1ex(NDfn0DP3x55MeGKPBtKm(MyIXHH3hMt)), true);
+                SetAppearanceFont(GetAppearanceDropDown(m_repositoryItem), new System.Drawing.Font(GXLHsZPrCXNaxTUKvL8w(7548), 14f));
+                SetUseFont(GetAppearanceOptions(GetAppearanceDropDown(m_repositoryItem)), true);
             }
 
-            qC2ALFP3UTv11r5pVj5J(MyIXHH3hMt, false);
-            QsP6coP3nLy8R41HKMG5(MyIXHH3hMt, GXLHsZPrCXNaxTUKvL8w(61632));
+            SetRepositoryAutoHeight(m_repositoryItem, false);
+            SetRepositoryName(m_repositoryItem, GXLHsZPrCXNaxTUKvL8w(61632));
             // 设置控件
-            t8CR9QP3YBueiOfaq1H1(adybhg2Ivk, MyIXHH3hMt);
+            SetColumnEdit(colGoods14, m_repositoryItem);
             // 选择项列表样式
-            m1el4EP3oXnn0deL5agf(MyIXHH3hMt, DevExpress.XtraEditors.Controls.TextEditStyles.HideTextEditor);
+            SetTextEditStyle(m_repositoryItem, DevExpress.XtraEditors.Controls.TextEditStyles.HideTextEditor);
             // 加载列表项
-            J1GrtmP3QhnUjBs51fGM(gcXXaTmnix, new System.EventHandler(OnShownEditor));
+            AddShownEditorHandler(gvGoodsList, new System.EventHandler(OnShownEditor));
 
             // 加载账户修改前的事件
-            keu8E1P3L5cHtruKCMwJ(MyIXHH3hMt, new System.EventHandler(OnAccountChanged));
+            AddSelectedIndexChangedHandler(m_repositoryItem, new System.EventHandler(OnAccountChanged));
         }
 
         /// <summary>
@@ -148,13 +148,13 @@ namespace obriTro.POS
             DevExpress.XtraEditors.ComboBoxEdit co = sender as DevExpress.XtraEditors.ComboBoxEdit;
 
             // 获取账户信息
-            IYVePx9sPayTVRMvko.xMjxMjkKn0qG3Wlj3b account = IOfx6KP3hPcnQpUnL9RD(co) as IYVePx9sPayTVRMvko.xMjxMjkKn0qG3Wlj3b;
+            IYVePx9sPayTVRMvko.xMjxMjkKn0qG3Wlj3b account = GetComboSelectedItem(co) as IYVePx9sPayTVRMvko.xMjxMjkKn0qG3Wlj3b;
 
             // All three account fields are written to the focused row, so the row always matches
             // the picked account as a whole.
-            F5dbTfP3yLT6giCtXwLC(gcXXaTmnix, Jwt6LbP3bXkmi3HPohv5(gcXXaTmnix), GXLHsZPrCXNaxTUKvL8w(8862), account.Xovydnc8ep);
-            F5dbTfP3yLT6giCtXwLC(gcXXaTmnix, Jwt6LbP3bXkmi3HPohv5(gcXXaTmnix), GXLHsZPrCXNaxTUKvL8w(8918), account.xmWyqWSBsa);
-            F5dbTfP3yLT6giCtXwLC(gcXXaTmnix, Jwt6LbP3bXkmi3HPohv5(gcXXaTmnix), GXLHsZPrCXNaxTUKvL8w(8976), account.ikbyDukuTj);
+            SetRowCellValue(gvGoodsList, GetFocusedRowHandle(gvGoodsList), GXLHsZPrCXNaxTUKvL8w(8862), account.Xovydnc8ep);
+            SetRowCellValue(gvGoodsList, GetFocusedRowHandle(gvGoodsList), GXLHsZPrCXNaxTUKvL8w(8918), account.xmWyqWSBsa);
+            SetRowCellValue(gvGoodsList, GetFocusedRowHandle(gvGoodsList), GXLHsZPrCXNaxTUKvL8w(8976), account.ikbyDukuTj);
         }
 
         /// <summary>
@@ -163,33 +163,33 @@ namespace obriTro.POS
         private void OnShownEditor(object sender, EventArgs e)
         {
             GridView co = sender as GridView;
-            if (!wZClPNPrktmQWq82bVr6(nAPhf3P3MqkRhcy88koG(SvtHeBP3lgNs6ti0pm4l(co)), GXLHsZPrCXNaxTUKvL8w(9028)))
+            if ((string)GetFieldName(GetFocusedColumn(co)) != GXLHsZPrCXNaxTUKvL8w(9028))
                 return;
 
-            long v = (long)s5Om14P3vnb44jBtx0xq(WENihqP34B6ojsLju0ph(co, Jwt6LbP3bXkmi3HPohv5(co), GXLHsZPrCXNaxTUKvL8w(60544)), 0L);
+            long v = (long)IsNull(GetRowCellValue(co, GetFocusedRowHandle(co), GXLHsZPrCXNaxTUKvL8w(60544)), 0L);
             // Account values of 2 or below get no account list loaded, so the editor keeps
             // whatever items it already had.
             if (v <= 2)
                 return;
 
-            DevExpress.XtraEditors.ComboBoxEdit combo = (DevExpress.XtraEditors.ComboBoxEdit)hWMwxjP3zpLF4cKTqFnC(co);
+            DevExpress.XtraEditors.ComboBoxEdit combo = (DevExpress.XtraEditors.ComboBoxEdit)GetActiveEditor(co);
             // The list is cleared before loading, so items from the previously edited row never
             // carry over.
             combo.Properties.Items.Clear(); // 清空列表
 
-            DataTable table = (DataTable)Av6u07PZtgoO3i403xDf(v);
+            DataTable table = (DataTable)GetGoodsProductionBatch(v);
             // An empty result leaves the list cleared, so no account can be picked for this row.
-            if (zAevbkPrfHDEYHJPAbx9(tkKggyPrsvltxIyLaJLo(table)) == 0)
+            if (table.Rows.Count == 0)
                 return;
 
             foreach (DataRow r in table.Rows)
             {
                 // 添加支付账户
-                cBoXL4PZEw4QMUssLL3e(D3mldaPZPK7O5Kmn4YXi(o6lADJPZIKL1U6wZS3G6(combo)), new IYVePx9sPayTVRMvko.xMjxMjkKn0qG3Wlj3b(
-                            (DateTime)IA3TpEPrptwPM4doekT6(r, GXLHsZPrCXNaxTUKvL8w(8862)),
-                            (Int64)IA3TpEPrptwPM4doekT6(r, GXLHsZPrCXNaxTUKvL8w(8918)),
-                            (DateTime)IA3TpEPrptwPM4doekT6(r, GXLHsZPrCXNaxTUKvL8w(8976)),
-                            (String)IA3TpEPrptwPM4doekT6(r, GXLHsZPrCXNaxTUKvL8w(9028))));
+                AddComboItem(GetComboItems(GetComboProperties(combo)), new IYVePx9sPayTVRMvko.xMjxMjkKn0qG3Wlj3b(
+                            (DateTime)r[GXLHsZPrCXNaxTUKvL8w(8862)],
+                            (Int64)r[GXLHsZPrCXNaxTUKvL8w(8918)],
+                            (DateTime)r[GXLHsZPrCXNaxTUKvL8w(8976)],
+                            (String)r[GXLHsZPrCXNaxTUKvL8w(9028)]));
             }
         }
 
@@ -201,10 +201,10 @@ namespace obriTro.POS
         {
             // The scale object and its weight handler are created once and reused, so later calls
             // never attach the handler a second time.
-            if (gLHX3SUVTs == null)
+            if (m_serialControl == null)
             {
-                gLHX3SUVTs = new obriTro.POS.Print.SerialControlScale();
-                DtW1DKPZ7p4aKsXvN549(gLHX3SUVTs, new SerialControlScale.DelegateReceiveWeight(OnReceiveWeight));
+                m_serialControl = new obriTro.POS.Print.SerialControlScale();
+                AddReceiveWeightHandler(m_serialControl, new SerialControlScale.DelegateReceiveWeight(OnReceiveWeight));
             }
 
             // 加载电子称
@@ -212,22 +212,22 @@ namespace obriTro.POS
             {
                 // The port is opened only when the scale is enabled in settings and switching on
                 // is requested. A failed open shows a message instead of throwing.
-                if (F61x7tPZc9Yi9c6LKksb(gLHX3SUVTs))
-                    BluuoOPZKy1nxFeqWHpS(gLHX3SUVTs, true);
+                if (OpenScale(m_serialControl))
+                    SetScaleStart(m_serialControl, true);
                 else
                     // 提示
-                    b4jshrP3SKmj6RULUVV3(uWe2Y4P3klx04L3IiFle(GXLHsZPrCXNaxTUKvL8w(61682), NELTroPZ9uU7ZJXE94bC(gLHX3SUVTs)));
+                    ZalneNex.Dev.PublicFunc.MsgError((string)ConcatStrings(GXLHsZPrCXNaxTUKvL8w(61682), GetScaleError(m_serialControl)));
 
                 return;
             }
 
             // 退出是关闭电子秤
-            LGhfRHPZD1JFdP1uiNDZ(gLHX3SUVTs);
+            CloseScale(m_serialControl);
         }
 
         private void OnReceiveWeight(decimal Weight)
         {
-            GMXXtqTKLo =(double)Gu0RTAP3sKjCQhPkTZ5j(Weight);
+            m_dbGoodsWeight =(double)DecimalToDouble(Weight);
         }
 
         /// <summary>
@@ -235,45 +235,45 @@ namespace obriTro.POS
         /// </summary>
         private void InitGoodsQuery()
         {
-            SMcaY6PZaRlsrDiC9r1H(this, new EventHandler(OnFormResize));
-            aQ62ZpPrTxxqpWlPCqDA(DtAblkAeKt, false);
+            AddSizeChangedHandler(this, new EventHandler(OnFormResize));
+            gcQuery.Visible = false;
             // The query list's size is kept at half of the item grid's, and it is updated again on
             // every resize.
-            WhQj26PZSd9awnd6EK2b(DtAblkAeKt, JkRuhhPZqkKUFMYEdeuN(ExcXZ3aOQN) / 2);
+            SetControlHeight(gcQuery, GetControlHeight(gcGoods) / 2);
 
 
 
-            dtovMgPVncqLqYn6tEaV(eSsb6TRi64,  new GridColumn[0]);
+            DevFunc.InitGrid(gvQuery,  new GridColumn[0]);
 
-            gti83YPVYpALxnnS2y3S(eSsb6TRi64, new EventHandler(OnGoodsQueryDoubleClick));
-            YNOxaePVoJMaXaobuKZj(eSsb6TRi64, new KeyEventHandler(OnGoodsQueryKeyDown));
-            Go0mDgPZT8vWvrab1wSe(oJuba2MK1Q, new EventHandler(OnSelectGoodsMenuClick));
+            gvQuery.DoubleClick += new EventHandler(OnGoodsQueryDoubleClick);
+            gvQuery.KeyDown += new KeyEventHandler(OnGoodsQueryKeyDown);
+            AddToolStripClickHandler(menuQuery1, new EventHandler(OnSelectGoodsMenuClick));
 
-            bool bColumnConfig = qFP2oZPVzHg6LyFSyRMq(obriTro.Data.PowerType.其他功能_列配置);
-            CyRCWwPr1r3RSoUv2rsy(JvxyGnPrIYuBEldGRRje(), eSsb6TRi64, durbZ5nAxp, uWe2Y4P3klx04L3IiFle(VpRjcZPrPAmudUa0c5hp(this), GXLHsZPrCXNaxTUKvL8w(61702)),
+            bool bColumnConfig = DataUser.HasPower(obriTro.Data.PowerType.其他功能_列配置);
+            DevColumnConfig.Instance.InitGridColumnConfig(gvQuery, cmsQuery, (string)ConcatStrings(this.Name, GXLHsZPrCXNaxTUKvL8w(61702)),
                 bColumnConfig, bColumnConfig);
 
             if (SysCfg.m_bPosQueryImediately)
             {
-                vmHSU4Prw4r2lXypVMJ8(TableGoodsQuery, "");
+                DataCRUD.GetGoodsInfo_Pos(TableGoodsQuery, "");
             }
             return;
         }//EditGoods()
 
         private void OnFormResize(object sender, EventArgs e)
         {
-            WhQj26PZSd9awnd6EK2b(DtAblkAeKt, JkRuhhPZqkKUFMYEdeuN(ExcXZ3aOQN) / 2);
+            SetControlHeight(gcQuery, GetControlHeight(gcGoods) / 2);
         }
 
         private void OnGoodsQueryKeyDown(object sender, KeyEventArgs e)
         {
-            Keys key = agbJuUPr9QA33C7G5qbB(e);
+            Keys key = e.KeyCode;
             // Backspace hides the query list and gives focus back, so the user can keep editing
             // the search text.
             if (key == Keys.Back)
             {
-                aQ62ZpPrTxxqpWlPCqDA(DtAblkAeKt, false);
-                sN2jfRPrSMWWjCPcbSS9(CVwXehVH0T);
+                gcQuery.Visible = false;
+                text_bh.Focus();
                 return;
             }
 
@@ -289,18 +289,18 @@ namespace obriTro.POS
         //模糊查询商品
         private void SelectQueriedGoods()
         {
-            DataRow r = (DataRow)RYywoSPreAGxyGS629ex(eSsb6TRi64);
+            DataRow r = gvQuery.GetFocusedDataRow();
             if (r == null)
             {
                 return;
             }
-            GoodsInfo good = (GoodsInfo)hBNfaOPrYPnykRfuLejV(r);
+            GoodsInfo good = (GoodsInfo)DataCRUD.GetGoodsInfo(r);
             // After the product is added, the list is hidden and the search text is cleared for
             // the next entry.
-            NvMuHbIYQ2(good.编号, good);
-            aQ62ZpPrTxxqpWlPCqDA(DtAblkAeKt, false);
-            jm2RghPr0tjqu99pWG6M(CVwXehVH0T, "");
-            sN2jfRPrSMWWjCPcbSS9(CVwXehVH0T);
+            PreReturnGoods(good.编号, good);
+            gcQuery.Visible = false;
+            text_bh.Text = "";
+            text_bh.Focus();
             return;
         }
 
@@ -326,9 +326,9 @@ namespace obriTro.POS
         protected override void Dispose(bool disposing)
         {
             // Only the managed resource held here is released, and only on explicit disposal.
-            if (disposing && (xXyXMaHteT != null))
+            if (disposing && (components != null))
             {
-                xXyXMaHteT.Dispose();
+                components.Dispose();
             }
             base.Dispose(disposing);
             return;

@@ -9,8 +9,8 @@ namespace obriTro.POS
         /// </summary>
         static dlgPosReturn()
         {
-            bjfXA293KC = "";
-            l7BXLFHaHf = 0;
+            mstr_strSerial = "";
+            mINT_m_ntransID = 0;
         }
     }
 }

@@ -312,7 +312,7 @@ namespace obriTro.POS
 
 		internal static void DisposeForm(object A_0, bool A_1)
 		{
-			((XtraForm)A_0).Dispose(A_1);
+			((dlgPosReturn)A_0).Dispose(A_1);
 		}
 
 		internal static Type GetTypeFromHandle(RuntimeTypeHandle A_0)

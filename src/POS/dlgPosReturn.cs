@@ -3,12 +3,9 @@ using System.Data;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraBars;
-using obriTro.IBLL;
-using obriTro.DAL;
 using obriTro.Data;
 using ZalneNex.Dev;
 using ZalneNex;
-using ZalneNex.DB;
 using ZalneNex.Utility;
 using obriTro.Data.Model;
 using obriTro.POS.Print;
@@ -46,7 +43,7 @@ namespace obriTro.POS
             {
                 if (m_tableGoodsQuery == null)
                 {
-                    m_tableGoodsQuery = GoodsBiz.GetGoodsTable();
+                    m_tableGoodsQuery = DataCRUD.GetGoodsInfo_Pos();
                 }
 
                 return m_tableGoodsQuery;
@@ -211,47 +208,52 @@ namespace obriTro.POS
             GridStyle.SetEditColumns(gvGoodsList, new DevExpress.XtraGrid.Columns.GridColumn[] { colGoods14 });
 
             gvGoodsList.DoubleClick += new EventHandler(gvGoodsList_DoubleClick);
-            gvGoodsList.KeyDown += new KeyEventHandler(gvGoodsList_KeyDown);
+            gvGoodsList.KeyDown += new KeyEventHandler(DetailView_KeyDown);
 
             SetGridViewStyle(gvGoodsList);
 
-            ComboHelper.Fill(cbxType);
+            ThisPublic.InitComboSellers(cbxType);
 
             // m_taxType is set only when the language service is in use. Otherwise it keeps its
             // default enum value.
-            if (((LangManage)Lang.GetLangService()).m_bUseLang == true)
+            if (LangManage.Instance.m_bUseLang == true)
             {
-                m_taxType = ((LangManage)Lang.GetLangService()).m_taxType;
+                m_taxType = LangManage.Instance.m_taxType;
             }
 
             GridStyle.SetGridStyle(gcGoods);
 
-            text_bh.EditValueChanged += new EventHandler(text_bh_EditValueChanged);
-            text_bh.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(text_bh_ButtonClick);
-            text_bh.KeyDown += new System.Windows.Forms.KeyEventHandler(text_bh_KeyDown);
+            text_bh.EditValueChanged += new EventHandler(GoodsEdit_TextChanged);
+            text_bh.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(EditButton_Click);
+            text_bh.KeyDown += new System.Windows.Forms.KeyEventHandler(GoodsEdit_KeyDown);
 
-            text_member.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(text_member_ButtonClick);
-            text_member.KeyDown += new System.Windows.Forms.KeyEventHandler(text_member_KeyDown);
+            text_member.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(btnMemberCardID_ButtonClick);
+            text_member.KeyDown += new System.Windows.Forms.KeyEventHandler(btnCheckInMemberCardID_KeyDown);
 
             checkEdit1.Checked = true;
             checkEdit2.Visible = false;
 
             // The same right controls both permission flags of the column menu.
-            bool bPower = PowerBiz.HasPower(PowerType.其他功能_列配置);
+            bool bPower = DataUser.HasPower(PowerType.其他功能_列配置);
 
-            GridMenu.Instance.CreatePopupMenu(gvGoodsList, cmsGoods, this.Name, bPower, bPower);
+            DevColumnConfig.Instance.InitGridColumnConfig(gvGoodsList, cmsGoods, this.Name, bPower, bPower);
 
             InitHelp();
+
+            // The goods pick list and the batch editor of the lines are set up here; nothing else
+            // calls them.
+            InitGoodsQuery();
+            CreateAccountEditor(gvGoodsList);
 
             SwitchScale(true);
 
             InitBill();
-            CalcTotal();
+            CalcTotals();
 
-            // Runs after InitBill and CalcTotal, so loading starts from a cleared bill.
+            // Runs after InitBill and CalcTotals, so loading starts from a cleared bill.
             if (m_strFydh != "")
             {
-                LoadFlowBill(m_strFydh);
+                ShowPos_F(m_strFydh);
             }
         }
 
@@ -262,14 +264,14 @@ namespace obriTro.POS
 
         void InitHelp()
         {
-            HelpService.Instance.SetFormHelp(this, HelpType.销售退货);
-            HelpService.Instance.SetItemHelp(lblHelp, HelpType.销售退货);
-            HelpService.Instance.SetItemHelp(menuHelp, HelpType.销售退货);
+            HelpManager.Instance.SetFormHelp(this, HelpType.销售退货);
+            HelpManager.Instance.SetItemHelp(lblHelp, HelpType.销售退货);
+            HelpManager.Instance.SetItemHelp(menuHelp, HelpType.销售退货);
 
-            HelpService.AttachHelpKey(lblHelp);
-            HelpService.AttachHelpKey(text_bh);
-            HelpService.AttachHelpKey(text_member);
-            HelpService.AttachHelpKey(btnOk);
+            HelpManager.Instance.Add(lblHelp, HelpType.销售退货);
+            HelpManager.Instance.Add(text_bh, HelpType.销售退货);
+            HelpManager.Instance.Add(text_member, HelpType.销售退货);
+            HelpManager.Instance.Add(btnOk, HelpType.销售退货);
         }
 
         /// <summary>
@@ -412,12 +414,12 @@ namespace obriTro.POS
             {
                 // Focuses the goods list before editing so the edit acts on its current row.
                 gcGoods.Focus();
-                EditCurrentRow();
+                EditCount();
                 return;
             }
             if (key == Keys.F8)
             {
-                CashDrawer.Open(true);
+                BoxHandler.OpenBox();
                 return;
             }
             // Ctrl+F9 opens print setup, while plain F9 prints.
@@ -425,7 +427,10 @@ namespace obriTro.POS
             {
                 if (e.Control)
                 {
-                    PrintBiz.ShowPrintSetup();
+                    if (HasPowerWithMsg(PowerType.商品销售_选择小票打印))
+                    {
+                        dlgPosPrintList.Show();
+                    }
                 }
                 else
                 {
