@@ -143,7 +143,11 @@ namespace obriTro.POS.Print
 
                 m_com.Parity = Parity.None;		// No Parity
 
-                m_com.ReceivedBytesThreshold = 1;// by 1 byte
+                // 1 is the default; Mono's SerialPort throws NotImplementedException on this setter.
+                if (Type.GetType("Mono.Runtime") == null)
+                {
+                    m_com.ReceivedBytesThreshold = 1;// by 1 byte
+                }
 
                 // The encoding name sits under the "Port" key; an empty value keeps the SerialPort
                 // default encoding, which Write(string) uses.

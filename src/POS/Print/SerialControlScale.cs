@@ -103,7 +103,11 @@ namespace obriTro.POS.Print
                 mySerialPort.DataBits = 8;
                 mySerialPort.StopBits = StopBits.One;
                 mySerialPort.Parity = Parity.None;
-                mySerialPort.ReceivedBytesThreshold = 1;
+                // 1 is the default; Mono's SerialPort throws NotImplementedException on this setter.
+                if (Type.GetType("Mono.Runtime") == null)
+                {
+                    mySerialPort.ReceivedBytesThreshold = 1;
+                }
                 mySerialPort.DataReceived += new SerialDataReceivedEventHandler(DataReceived);
                 mySerialPort.Open();
                 ZalneNex.Utility.DlLog.Log(MethodBase.GetCurrentMethod(), "打开串口失败" + Data.SysCfg.m_WeightScale_Port);
