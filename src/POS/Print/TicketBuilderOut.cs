@@ -85,7 +85,9 @@ namespace obriTro.POS.Print
             System.Data.DataTable dtdata;
             // Quotes are doubled so the sale number stays inside the SQL literal. Returns enter
             // the union with a negated quantity and amount, so sold 3 and returned 1 group to 2.
-            sqlstr = string.Format("Select 品名,单位,sum(数量) as 数量,sum(金额) as 金额 from ((select 品名,单位,数量,单价,金额 from 售货单 union all select 品名,单位,-数量,单价,-金额 from 退货清单) aa  ) where 销售单号='{0}' group by 品名,单位", (this.sunret ?? "").Replace("'", "''"));
+            // The inner selects carry 销售单号 for the filter, and the outer one the columns GetGrid
+            // prints (编码, 规格, 单价 besides the grouped name, unit and sums).
+            sqlstr = string.Format("Select 编码,规格,品名,单位,单价,sum(数量) as 数量,sum(金额) as 金额 from ((select 销售单号,编码,规格,品名,单位,数量,单价,金额 from 售货单 union all select 销售单号,编码,规格,品名,单位,-数量,单价,-金额 from 退货清单) aa  ) where 销售单号='{0}' group by 编码,品名,单位", (this.sunret ?? "").Replace("'", "''"));
             dtdata = DataMgr.Instance.ExecuteForTable(sqlstr);
             StringBuilder mess = new StringBuilder();
             // Sections are appended in print order.
