@@ -37,8 +37,8 @@ namespace obriTro.POS
             // Assigned before the port opens so the callbacks always have a target.
             m_ShowData = ShowTextRawData;
             m_ShowWeight = ShowTextWeight;
-            // Shows "COM" and the port number, then a space and m_WeightScale_Bounds.
-            txtSerialConfig.Text = string.Format("COM{0} {1}", obriTro.Data.SysCfg.m_WeightScale_Port, obriTro.Data.SysCfg.m_WeightScale_Bounds);
+            // Shows the port (stored whole, e.g. "COM1"), then a space and m_WeightScale_Bounds.
+            txtSerialConfig.Text = string.Format("{0} {1}", obriTro.Data.SysCfg.m_WeightScale_Port, obriTro.Data.SysCfg.m_WeightScale_Bounds);
 
             m_SerialScale = new Print.SerialControlScale();
             //打开电子秤的接口
