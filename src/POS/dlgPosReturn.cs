@@ -43,7 +43,7 @@ namespace obriTro.POS
             {
                 if (m_tableGoodsQuery == null)
                 {
-                    m_tableGoodsQuery = DataCRUD.GetGoodsInfo_Pos();
+                    m_tableGoodsQuery = DataCRUD.GetGoodsInfo();
                 }
 
                 return m_tableGoodsQuery;

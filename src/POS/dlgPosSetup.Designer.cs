@@ -155,7 +155,7 @@ namespace obriTro.POS
             // 
             // btnHelp
             // 
-            this.btnHelp.Image = global::obriTro.Properties.Resources.M4uGkmSqaK;
+            this.btnHelp.Image = global::obriTro.Properties.Resources.M4uGkmSqaK();
             this.btnHelp.Location = new System.Drawing.Point(310, 350);
             this.btnHelp.Name = "btnHelp";
             this.btnHelp.Size = new System.Drawing.Size(75, 23);
