@@ -19,7 +19,7 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
     {
         readonly GridBand band;
         internal BandedGridColumnCollection(GridBand band) { this.band = band; }
-        public new void Add(BandedGridColumn column) { column.Band = band; base.Add(column); band.View?.Pane?.Invalidate(); }
+        public new void Add(BandedGridColumn column) { column.Band = band; base.Add(column); band.View?.UpdateOrder(); }
     }
 
     public class GridBand
@@ -49,6 +49,16 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
         public GridBandCollection Bands { get; }
         bool HasBands => Bands.Any(b => b.Visible && b.Caption.Length > 0);
         internal override int HeaderHeight => base.HeaderHeight * (HasBands ? 2 : 1);
+        /// <summary>Columns go band by band, in the order they were added to their band.</summary>
+        internal override int OrderOf(GridColumn c)
+        {
+            for (int b = 0; b < Bands.Count; b++)
+            {
+                int i = Bands[b].Columns.IndexOf(c as BandedGridColumn);
+                if (i >= 0) return b * 10000 + i;
+            }
+            return 1000000 + c.VisibleIndex;
+        }
 
         internal override void OnCellPainting(object sender, DataGridViewCellPaintingEventArgs e)
         {

@@ -419,8 +419,8 @@ namespace DevExpress.XtraBars.Ribbon
         public RibbonPageCollection Pages { get; } = new RibbonPageCollection();
         public BarItems Items { get; } = new BarItems();
         public RibbonQuickAccessToolbar Toolbar { get; } = new RibbonQuickAccessToolbar();
-        public Control ApplicationButtonDropDownControl { get; set; }
-        public PopupMenu ApplicationMenu { get; set; }
+        /// <summary>The menu of the application button (an ApplicationMenu or other PopupMenu).</summary>
+        public object ApplicationButtonDropDownControl { get; set; }
         public string ApplicationButtonText { get; set; } = "≡";
         public int MaxItemId { get; set; }
         public event EventHandler SelectedPageChanged;
@@ -436,7 +436,7 @@ namespace DevExpress.XtraBars.Ribbon
         {
             if (initializing) return;
             header.Items.Clear();
-            var appMenu = ApplicationMenu;
+            var appMenu = ApplicationButtonDropDownControl as PopupMenu;
             if (appMenu != null)
             {
                 var b = new ToolStripDropDownButton(ApplicationButtonText);

@@ -278,6 +278,7 @@ namespace DevExpress.XtraEditors
         internal void PressButton(EditorButton b)
         {
             if (!Enabled || !b.Enabled) return;
+            if (!Box.Focused && Box.CanFocus) Box.Focus();
             ButtonPressed?.Invoke(this, new ButtonPressedEventArgs(b));
             ButtonClick?.Invoke(this, new ButtonPressedEventArgs(b));
             OnButton(b);
@@ -285,13 +286,13 @@ namespace DevExpress.XtraEditors
         internal override void OnPropertiesChanged()
         {
             base.OnPropertiesChanged();
-            buttons.Controls.Clear();
+            foreach (var old in buttons.Controls.Cast<Control>().ToArray()) old.Dispose();
             int w = 0;
             foreach (var b in ShownButtons.Reverse())
             {
                 if (!b.Visible) continue;
                 var eb = b;
-                var c = new Button { Dock = DockStyle.Left, TabStop = false, Width = b.Width > 0 ? b.Width : 18, FlatStyle = FlatStyle.Flat, Enabled = b.Enabled };
+                var c = new PlainButton { Dock = DockStyle.Left, TabStop = false, Width = b.Width > 0 ? b.Width : 18, FlatStyle = FlatStyle.Flat, Enabled = b.Enabled };
                 c.FlatAppearance.BorderColor = SystemColors.ControlDark;
                 c.Text = b.Caption.Length > 0 ? b.Caption : Glyph(b.Kind);
                 if (b.Caption.Length > 0) c.Width = Math.Max(c.Width, TextRenderer.MeasureText(b.Caption, Font).Width + 8);
@@ -305,6 +306,8 @@ namespace DevExpress.XtraEditors
             }
             buttons.Width = w;
         }
+        /// <summary>A button that never takes the focus from the text.</summary>
+        class PlainButton : Button { public PlainButton() { SetStyle(ControlStyles.Selectable, false); } }
         static string Glyph(ButtonPredefines k)
         {
             switch (k)
@@ -326,11 +329,11 @@ namespace DevExpress.XtraEditors
     /// <summary>A button editor that drops down a list, calendar or grid under itself.</summary>
     public class PopupBaseEdit : ButtonEdit
     {
-        ToolStripDropDown drop;
+        PopupHost drop;
         internal override RepositoryItem CreateProperties() => new RepositoryItemPopupBase();
-        protected override void Dispose(bool disposing) { if (disposing) drop?.Dispose(); base.Dispose(disposing); }
         public new RepositoryItemPopupBase Properties => (RepositoryItemPopupBase)base.Properties;
         internal override ButtonPredefines? DefaultButton => ButtonPredefines.Combo;
+        protected override void Dispose(bool disposing) { if (disposing) drop?.Dispose(); base.Dispose(disposing); }
         internal virtual Control CreatePopupControl() => null;
         internal virtual void OnPopupShown(Control c) { }
         public bool IsPopupOpen => drop != null && drop.Visible;
@@ -342,15 +345,18 @@ namespace DevExpress.XtraEditors
             ClosePopup();
             Properties.AppearanceDropDown.ApplyTo(c);
             var old = drop;
-            drop = new ToolStripDropDown { AutoSize = false, Padding = Padding.Empty };
+            drop = new PopupHost(this, c);
             old?.Dispose();
-            var host = new ToolStripControlHost(c) { AutoSize = false, Margin = Padding.Empty, Padding = Padding.Empty, Size = c.Size };
-            drop.Items.Add(host);
-            drop.Size = new Size(c.Width + 2, c.Height + 2);
-            drop.Show(this, new Point(0, Height));
+            drop.Show(FindForm());
             OnPopupShown(c);
         }
-        public void ClosePopup() { if (IsPopupOpen) drop.Close(); }
+        public void ClosePopup()
+        {
+            if (!IsPopupOpen) return;
+            drop.Hide();
+            FindForm()?.Activate();
+            if (Box.CanFocus) Box.Focus();
+        }
         public bool DoValidate(PopupCloseMode mode) { ClosePopup(); ParseText(); return true; }
         public bool DoValidate() => DoValidate(PopupCloseMode.Normal);
         internal override void OnButton(EditorButton b)
@@ -360,8 +366,40 @@ namespace DevExpress.XtraEditors
         internal override void OnTextClick() { ShowPopup(); }
         internal override void OnBoxKey(KeyEventArgs e)
         {
-            if (e.KeyCode == Keys.F4 || e.Alt && e.KeyCode == Keys.Down) { e.Handled = true; ShowPopup(); }
+            if (IsPopupOpen) { OnPopupKey(e); if (e.KeyCode == Keys.Escape) ClosePopup(); e.Handled = e.SuppressKeyPress = true; }
+            else if (e.KeyCode == Keys.F4 || e.Alt && e.KeyCode == Keys.Down) { e.Handled = true; ShowPopup(); }
         }
+        /// <summary>The drop-down window under the editor; it closes when it loses the focus, and its arrow, Enter and Escape keys go to the editor.</summary>
+        class PopupHost : Form
+        {
+            readonly PopupBaseEdit owner;
+            internal PopupHost(PopupBaseEdit owner, Control content)
+            {
+                this.owner = owner;
+                FormBorderStyle = FormBorderStyle.None; ShowInTaskbar = false; StartPosition = FormStartPosition.Manual; KeyPreview = true;
+                var screen = Screen.FromControl(owner).WorkingArea;
+                var at = owner.PointToScreen(new Point(0, owner.Height));
+                if (at.Y + content.Height > screen.Bottom) at.Y = owner.PointToScreen(Point.Empty).Y - content.Height - 2;
+                Location = at;
+                ClientSize = new Size(content.Width + 2, content.Height + 2);
+                Padding = new Padding(1);
+                BackColor = SystemColors.ControlDark;
+                content.Dock = DockStyle.Fill;
+                content.BackColor = SystemColors.Window;
+                Controls.Add(content);
+                Deactivate += (s, e) => { if (Visible) Hide(); };
+            }
+            protected override bool ProcessCmdKey(ref Message m, Keys keyData)
+            {
+                var key = keyData & Keys.KeyCode;
+                if (key != Keys.Down && key != Keys.Up && key != Keys.Enter && key != Keys.Escape) return base.ProcessCmdKey(ref m, keyData);
+                owner.OnPopupKey(new KeyEventArgs(keyData));
+                if (key == Keys.Escape) owner.ClosePopup();
+                return true;
+            }
+        }
+        /// <summary>A key pressed in the text while the drop-down is open: moves in or chooses from the drop-down.</summary>
+        internal virtual void OnPopupKey(KeyEventArgs e) { }
     }
 
     /// <summary>A text editor with a drop-down list of items.</summary>
@@ -423,8 +461,15 @@ namespace DevExpress.XtraEditors
             list.KeyDown += (s, e) => { if (e.KeyCode == Keys.Enter) Choose(list.SelectedIndex); else if (e.KeyCode == Keys.Escape) ClosePopup(); };
             return list;
         }
-        internal override void OnPopupShown(Control c) { c.Focus(); }
+        ListBox list;
+        internal override void OnPopupShown(Control c) { list = (ListBox)c; }
         void Choose(int i) { ClosePopup(); if (i >= 0) SelectedIndex = i; Box.Focus(); }
+        internal override void OnPopupKey(KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Down && list.SelectedIndex < list.Items.Count - 1) list.SelectedIndex++;
+            else if (e.KeyCode == Keys.Up && list.SelectedIndex > 0) list.SelectedIndex--;
+            else if (e.KeyCode == Keys.Enter) Choose(list.SelectedIndex);
+        }
         internal override void OnBoxKey(KeyEventArgs e)
         {
             base.OnBoxKey(e);
@@ -434,21 +479,40 @@ namespace DevExpress.XtraEditors
         }
     }
 
-    /// <summary>A combo whose drop-down has a check box per item; the value lists the checked items.</summary>
+    /// <summary>A combo whose drop-down has a check box per item; EditValue is the checked items' values joined by the separator.</summary>
     public class CheckedComboBoxEdit : PopupBaseEdit
     {
         internal override RepositoryItem CreateProperties() => new RepositoryItemCheckedComboBoxEdit();
         public new RepositoryItemCheckedComboBoxEdit Properties => (RepositoryItemCheckedComboBoxEdit)base.Properties;
         public CheckedComboBoxEdit() { Properties.TextEditStyle = TextEditStyles.DisableTextEditor; }
         string Sep => Properties.SeparatorChar + " ";
+        bool fromItems;
+        IEnumerable<CheckedListBoxItem> Checked => Properties.Items.Where(i => i.CheckState == CheckState.Checked);
+        /// <summary>Sets EditValue from the items' check states.</summary>
+        void ValueFromItems()
+        {
+            fromItems = true;
+            try { SetValue(string.Join(Sep, Checked.Select(i => Convert.ToString(i.Value)))); } finally { fromItems = false; }
+        }
+        internal override void OnPropertiesChanged() { base.OnPropertiesChanged(); ValueFromItems(); }
+        protected override void OnEditValueChanged()
+        {
+            if (fromItems) { base.OnEditValueChanged(); return; }
+            var values = (Convert.ToString(EditValue) ?? "").Split(Properties.SeparatorChar).Select(x => x.Trim()).ToList();
+            foreach (var i in Properties.Items) i.CheckState = values.Contains(Convert.ToString(i.Value)) ? CheckState.Checked : CheckState.Unchecked;
+            base.OnEditValueChanged();
+        }
+        internal override string FormatValue(object value, bool editing) => string.Join(Sep, Checked.Select(i => i.ToString()));
         internal override Control CreatePopupControl()
         {
             var list = new CheckedListBox { CheckOnClick = true, BorderStyle = BorderStyle.None, IntegralHeight = false, Font = Font };
-            var chosen = (Convert.ToString(EditValue) ?? "").Split(Properties.SeparatorChar).Select(x => x.Trim()).ToList();
-            foreach (var item in Properties.Items) list.Items.Add(item, chosen.Contains(Convert.ToString(item)));
+            foreach (var item in Properties.Items) list.Items.Add(item, item.CheckState == CheckState.Checked);
             list.Size = new Size(Math.Max(Width, 120), Math.Max(1, Math.Min(Properties.Items.Count, Properties.DropDownRows)) * list.ItemHeight + 6);
-            list.ItemCheck += (s, e) => BeginInvoke((Action)(() =>
-                EditValue = string.Join(Sep, list.CheckedItems.Cast<object>().Select(x => Convert.ToString(x)))));
+            list.ItemCheck += (s, e) =>
+            {
+                ((CheckedListBoxItem)list.Items[e.Index]).CheckState = e.NewValue;
+                ValueFromItems();
+            };
             return list;
         }
     }
@@ -603,8 +667,16 @@ namespace DevExpress.XtraEditors
         }
         internal override void OnBoxKey(KeyEventArgs e)
         {
+            bool open = IsPopupOpen;
             base.OnBoxKey(e);
-            if (e.KeyCode == Keys.Enter && !Box.ReadOnly) ParseText();
+            if (!open && e.KeyCode == Keys.Enter && !Box.ReadOnly) ParseText();
+        }
+        internal override void OnPopupKey(KeyEventArgs e)
+        {
+            var v = Properties.View;
+            if (e.KeyCode == Keys.Down) v.MoveNext();
+            else if (e.KeyCode == Keys.Up) v.MovePrev();
+            else if (e.KeyCode == Keys.Enter && v.IsValidRowHandle(v.FocusedRowHandle)) v.RowChosen?.Invoke(v.FocusedRowHandle);
         }
         internal override Control CreatePopupControl()
         {
@@ -625,7 +697,6 @@ namespace DevExpress.XtraEditors
             };
             return grid;
         }
-        internal override void OnPopupShown(Control c) { c.Focus(); }
     }
 
     /// <summary>A check box; EditValue is a bool (or ValueChecked/ValueUnchecked); with RadioGroupIndex it acts as a radio button.</summary>

@@ -76,7 +76,6 @@ namespace DevExpress.XtraGrid
         protected override void OnContextMenuStripChanged(EventArgs e) { base.OnContextMenuStripChanged(e); Pane.ContextMenuStrip = ContextMenuStrip; }
         public void BeginInit() { }
         public void EndInit() { mainView?.Attach(); }
-        public void RefreshDataSource() { mainView?.RefreshData(); }
         public void ExportToXls(string filePath) { (mainView as ColumnView)?.ExportToXls(filePath); }
         public void ExportToXlsx(string filePath) { (mainView as ColumnView)?.ExportToXlsx(filePath); }
         public void ShowPrintPreview() { (mainView as ColumnView)?.ShowPrintPreview(); }
@@ -286,7 +285,6 @@ namespace DevExpress.XtraGrid.Columns
         public UnboundColumnType UnboundType { get; set; }
         public string UnboundExpression { get; set; } = "";
         public object Tag { get; set; }
-        public int AbsoluteIndex => View == null ? -1 : View.Columns.IndexOf(this);
         public override string ToString() => CustomizationCaption;
     }
 
@@ -303,7 +301,6 @@ namespace DevExpress.XtraGrid.Columns
         public GridColumn ColumnByName(string name) => List.FirstOrDefault(c => c.Name == name);
         public void Add(GridColumn column) { if (column.View == view) return; List.Add(column); view.ColumnAdded(column); }
         public GridColumn Add() { var c = new GridColumn(); Add(c); return c; }
-        public GridColumn AddField(string fieldName) { var c = new GridColumn { FieldName = fieldName, Caption = fieldName }; Add(c); c.Visible = true; return c; }
         public void AddRange(GridColumn[] columns) { foreach (var c in columns) Add(c); }
         public void Remove(GridColumn column) { if (column != null && List.Remove(column)) view.ColumnRemoved(column); }
         public void Clear() { foreach (var c in List.ToArray()) Remove(c); }
@@ -456,7 +453,7 @@ namespace DevExpress.XtraGrid.Views.Base
     /// <summary>A view of rows and columns: binds the grid's data to the DataGridView and answers row, cell and selection questions.</summary>
     public abstract partial class ColumnView : BaseView
     {
-        bool initializing; int lastFocused = GridControl.InvalidRowHandle; bool attached;
+        bool initializing; int lastFocused = GridControl.InvalidRowHandle; DataGridView attached;
         protected ColumnView()
         {
             Columns = new GridColumnCollection(this);
@@ -471,7 +468,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public event EventHandler ShownEditor;
         public event FocusedRowChangedEventHandler FocusedRowChanged;
         public event KeyEventHandler KeyDown;
-        public event KeyPressEventHandler KeyPress;
 
         internal DataGridView Pane => IsAttached ? GridControl.Pane : null;
         public override void BeginInit() { initializing = true; }
@@ -482,9 +478,10 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             var pane = Pane;
             if (pane == null || initializing) return;
-            if (!attached)
+            if (attached != pane)
             {
-                attached = true;
+                if (attached != null) Unwire(attached);
+                attached = pane;
                 pane.CellFormatting += OnCellFormatting;
                 pane.CurrentCellChanged += OnCurrentCellChanged;
                 pane.DoubleClick += OnPaneDoubleClick;
@@ -492,7 +489,6 @@ namespace DevExpress.XtraGrid.Views.Base
                 pane.CurrentCellDirtyStateChanged += OnDirtyStateChanged;
                 pane.EditingControlShowing += OnEditingControlShowing;
                 pane.KeyDown += OnPaneKeyDown;
-                pane.KeyPress += OnPaneKeyPress;
                 pane.CellMouseDown += OnPaneCellMouseDown;
                 pane.CellClick += OnPaneCellClick;
                 pane.CellPainting += OnCellPainting;
@@ -502,9 +498,16 @@ namespace DevExpress.XtraGrid.Views.Base
         }
         internal override void Detach()
         {
-            var pane = Pane;
-            if (pane == null || !attached) return;
-            attached = false;
+            var pane = attached;
+            if (pane == null) return;
+            Unwire(pane);
+            pane.DataSource = null;
+            pane.Columns.Clear();
+            foreach (var c in Columns) c.GridColumnCell = null;
+        }
+        void Unwire(DataGridView pane)
+        {
+            attached = null;
             pane.CellFormatting -= OnCellFormatting;
             pane.CurrentCellChanged -= OnCurrentCellChanged;
             pane.DoubleClick -= OnPaneDoubleClick;
@@ -512,14 +515,10 @@ namespace DevExpress.XtraGrid.Views.Base
             pane.CurrentCellDirtyStateChanged -= OnDirtyStateChanged;
             pane.EditingControlShowing -= OnEditingControlShowing;
             pane.KeyDown -= OnPaneKeyDown;
-            pane.KeyPress -= OnPaneKeyPress;
             pane.CellMouseDown -= OnPaneCellMouseDown;
             pane.CellClick -= OnPaneCellClick;
             pane.CellPainting -= OnCellPainting;
             pane.DataBindingComplete -= OnBindingComplete;
-            pane.DataSource = null;
-            pane.Columns.Clear();
-            foreach (var c in Columns) c.GridColumnCell = null;
         }
         void Bind()
         {
@@ -637,7 +636,7 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             var pane = Pane;
             if (pane == null) return;
-            var shown = Columns.Where(c => c.Visible && c.GridColumnCell != null).OrderBy(c => c.Fixed == FixedStyle.Left ? 0 : c.Fixed == FixedStyle.Right ? 2 : 1).ThenBy(c => c.VisibleIndex).ToList();
+            var shown = Columns.Where(c => c.Visible && c.GridColumnCell != null).OrderBy(c => c.Fixed == FixedStyle.Left ? 0 : c.Fixed == FixedStyle.Right ? 2 : 1).ThenBy(OrderOf).ToList();
             var hidden = Columns.Where(c => !c.Visible && c.GridColumnCell != null).ToList();
             int i = 0;
             foreach (var c in shown.Concat(hidden))
@@ -650,6 +649,8 @@ namespace DevExpress.XtraGrid.Views.Base
             foreach (var c in shown.Where(c => c.Fixed == FixedStyle.Left)) c.GridColumnCell.Frozen = true;
             GridControl.Footer.Invalidate();
         }
+        /// <summary>Where a visible column goes among the others.</summary>
+        internal virtual int OrderOf(GridColumn c) => c.VisibleIndex;
         internal virtual void ApplyOptions()
         {
             var pane = Pane;
@@ -717,11 +718,6 @@ namespace DevExpress.XtraGrid.Views.Base
             }
             return dataSourceIndex >= 0 && dataSourceIndex < pane.RowCount ? dataSourceIndex : GridControl.InvalidRowHandle;
         }
-        public int GetDataSourceRowIndex(int rowHandle)
-        {
-            var row = GetDataRow(rowHandle);
-            return row != null ? row.Table.Rows.IndexOf(row) : rowHandle;
-        }
         object FieldValue(object item, string field)
         {
             if (item == null || string.IsNullOrEmpty(field)) return null;
@@ -732,7 +728,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public object GetRowCellValue(int rowHandle, GridColumn column) => column == null ? null : GetRowCellValue(rowHandle, column.FieldName);
         public object GetFocusedRowCellValue(string fieldName) => GetRowCellValue(FocusedRowHandle, fieldName);
         public object GetFocusedRowCellValue(GridColumn column) => GetRowCellValue(FocusedRowHandle, column);
-        public string GetRowCellDisplayText(int rowHandle, GridColumn column) => column == null ? "" : DisplayText(column, GetRowCellValue(rowHandle, column));
         public void SetRowCellValue(int rowHandle, string fieldName, object value)
         {
             var item = GetDataRowObject(rowHandle);
@@ -783,11 +778,8 @@ namespace DevExpress.XtraGrid.Views.Base
         public void SelectRow(int rowHandle) { if (IsValidRowHandle(rowHandle)) Pane.Rows[rowHandle].Selected = true; }
         public void UnselectRow(int rowHandle) { if (IsValidRowHandle(rowHandle)) Pane.Rows[rowHandle].Selected = false; }
         public void SelectAll() { Pane?.SelectAll(); }
-        public void ClearSelection() { Pane?.ClearSelection(); }
-        public bool IsRowSelected(int rowHandle) => GetSelectedRows().Contains(rowHandle);
         public bool IsFirstRow => FocusedRowHandle == 0;
         public bool IsLastRow => RowCount > 0 && FocusedRowHandle == RowCount - 1;
-        public void MoveFirst() { FocusedRowHandle = 0; }
         public void MoveLast() { FocusedRowHandle = RowCount - 1; }
         public void MoveNext() { if (FocusedRowHandle < RowCount - 1) FocusedRowHandle = FocusedRowHandle + 1; }
         public void MovePrev() { if (FocusedRowHandle > 0) FocusedRowHandle = FocusedRowHandle - 1; }
@@ -866,7 +858,7 @@ namespace DevExpress.XtraGrid.Views.Base
         void RaiseFocusedIfChanged()
         {
             int now = FocusedRowHandle;
-            if (now == lastFocused) return;
+            if (now == lastFocused || now == GridControl.InvalidRowHandle && RowCount > 0) return;
             int prev = lastFocused;
             lastFocused = now;
             FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(prev, now));
@@ -898,7 +890,6 @@ namespace DevExpress.XtraGrid.Views.Base
             if (e.KeyCode == Keys.Enter && RowChosen != null && IsValidRowHandle(FocusedRowHandle)) { e.Handled = true; RowChosen(FocusedRowHandle); return; }
             KeyDown?.Invoke(this, e);
         }
-        void OnPaneKeyPress(object sender, KeyPressEventArgs e) { KeyPress?.Invoke(this, e); }
         void OnPaneCellMouseDown(object sender, DataGridViewCellMouseEventArgs e)
         {
             if (e.Button == MouseButtons.Right && e.RowIndex >= 0 && e.ColumnIndex >= 0 && !Pane.Rows[e.RowIndex].Selected)

@@ -90,6 +90,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 {
                     float rowH = small.GetHeight(g) + 6, y = area.Top;
                     var widths = cols.Select(c => Math.Max(c.Width, 20) * scale).ToList();
+                    int printing = -1;
                     Action<Func<int, string>, Font, bool> line = (text, f, shade) =>
                     {
                         float x = area.Left;
@@ -102,6 +103,7 @@ namespace DevExpress.XtraGrid.Views.Base
                             string t = text(j) ?? "";
                             var a = cols[j].AppearanceCell;
                             if (a.HasAlign) sf.Alignment = a.TextOptions.HAlignment == DevExpress.Utils.HorzAlignment.Far ? StringAlignment.Far : a.TextOptions.HAlignment == DevExpress.Utils.HorzAlignment.Center ? StringAlignment.Center : StringAlignment.Near;
+                            else if (printing >= 0 && IsNumber(GetRowCellValue(printing, cols[j]))) sf.Alignment = StringAlignment.Far;
                             g.DrawString(t, f, Brushes.Black, RectangleF.Inflate(r, -2, 0), sf);
                             x += widths[j];
                         }
@@ -111,7 +113,9 @@ namespace DevExpress.XtraGrid.Views.Base
                     while (next < RowCount && y + rowH <= area.Bottom)
                     {
                         int h = next++;
+                        printing = h;
                         line(j => DisplayText(cols[j], GetRowCellValue(h, cols[j])), small, false);
+                        printing = -1;
                     }
                     bool footer = HasFooter;
                     if (next >= RowCount && footer && y + rowH <= area.Bottom)

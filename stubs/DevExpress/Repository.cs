@@ -78,6 +78,27 @@ namespace DevExpress.XtraEditors.Controls
         public void AddRange(object[] items) { base.AddRange(items); }
     }
 
+    public class CheckedListBoxItem
+    {
+        public CheckedListBoxItem(object value, string description, CheckState checkState, bool enabled) { Value = value; Description = description; CheckState = checkState; Enabled = enabled; }
+        public object Value { get; set; }
+        public string Description { get; set; }
+        public CheckState CheckState { get; set; }
+        public bool Enabled { get; set; }
+        public override string ToString() => string.IsNullOrEmpty(Description) ? Convert.ToString(Value) : Description;
+    }
+
+    public class CheckedListBoxItemCollection : NotifyCollection<CheckedListBoxItem>
+    {
+        public CheckedListBoxItem Add(object value) => Add(value, null, CheckState.Unchecked, true);
+        public CheckedListBoxItem Add(object value, string description, CheckState checkState, bool enabled)
+        {
+            var i = new CheckedListBoxItem(value, description, checkState, enabled);
+            Add(i);
+            return i;
+        }
+    }
+
     public class RadioGroupItem
     {
         public RadioGroupItem() { }
@@ -133,9 +154,9 @@ namespace DevExpress.XtraEditors.Repository
     /// <summary>Settings of an editor; shared by an editor control and by grid columns (ColumnEdit).</summary>
     public class RepositoryItem : Component, ISupportInitialize
     {
-        bool readOnly; string nullText = "";
+        bool readOnly, initializing; string nullText = "";
         internal event Action Changed;
-        internal void OnChanged() { Changed?.Invoke(); }
+        internal void OnChanged() { if (!initializing) Changed?.Invoke(); }
         public RepositoryItem()
         {
             foreach (var a in new[] { Appearance, AppearanceFocused, AppearanceReadOnly, AppearanceDisabled }) a.Changed += (s, e) => OnChanged();
@@ -153,8 +174,8 @@ namespace DevExpress.XtraEditors.Repository
         public bool AutoHeight { get; set; } = true;
         public string Name { get; set; }
         public BorderStyles BorderStyle { get; set; }
-        public virtual void BeginInit() { }
-        public void EndInit() { OnChanged(); }
+        public virtual void BeginInit() { initializing = true; }
+        public void EndInit() { initializing = false; OnChanged(); }
     }
 
     public class RepositoryItemTextEdit : RepositoryItem
@@ -174,7 +195,7 @@ namespace DevExpress.XtraEditors.Repository
         public EditorButtonCollection Buttons { get; } = new EditorButtonCollection();
         public TextEditStyles TextEditStyle { get { return style; } set { style = value; OnChanged(); } }
         /// <summary>The designer adds the buttons after BeginInit, so the editor's default button goes.</summary>
-        public override void BeginInit() { Buttons.Clear(); }
+        public override void BeginInit() { Buttons.Clear(); base.BeginInit(); }
     }
 
     public class RepositoryItemPopupBase : RepositoryItemButtonEdit
@@ -251,7 +272,7 @@ namespace DevExpress.XtraEditors.Repository
     public class RepositoryItemCheckedComboBoxEdit : RepositoryItemPopupBase
     {
         public RepositoryItemCheckedComboBoxEdit() { Items.Changed = OnChanged; }
-        public ComboBoxItemCollection Items { get; } = new ComboBoxItemCollection();
+        public CheckedListBoxItemCollection Items { get; } = new CheckedListBoxItemCollection();
         public char SeparatorChar { get; set; } = ',';
     }
 

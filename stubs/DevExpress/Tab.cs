@@ -18,7 +18,6 @@ namespace DevExpress.XtraTab
         public XtraTabPage() { Dock = DockStyle.Fill; }
         public SuperToolTip SuperTip { get; set; }
         public Image Image { get; set; }
-        public bool PageVisible { get; set; } = true;
         protected override void OnTextChanged(EventArgs e) { base.OnTextChanged(e); if (Tab != null) Tab.Text = Text; }
     }
 

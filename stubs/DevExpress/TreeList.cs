@@ -42,7 +42,6 @@ namespace DevExpress.XtraTreeList
             {
                 if (e.Action != TreeViewAction.Unknown && e.Node.Tag is TreeListNode n) AfterCheckNode?.Invoke(this, new NodeEventArgs(n));
             };
-            View.AfterSelect += (s, e) => FocusedNodeChanged?.Invoke(this, EventArgs.Empty);
             Size = new Size(200, 200);
         }
         public TreeListColumnCollection Columns { get; } = new TreeListColumnCollection();
@@ -53,12 +52,9 @@ namespace DevExpress.XtraTreeList
         public string KeyFieldName { get; set; } = "ID";
         public string ParentFieldName { get; set; } = "ParentID";
         public event NodeEventHandler AfterCheckNode;
-        public event EventHandler FocusedNodeChanged;
-        public TreeListNode FocusedNode => View.SelectedNode?.Tag as TreeListNode;
         public object DataSource { get { return dataSource; } set { dataSource = value; Fill(); } }
         public void BeginInit() { }
         public void EndInit() { Fill(); }
-        public void ExpandAll() { View.ExpandAll(); }
 
         void Fill()
         {
@@ -147,7 +143,6 @@ namespace DevExpress.XtraTreeList.Nodes
         public TreeListNode ParentNode { get; internal set; }
         public bool HasChildren => Nodes.Count > 0;
         public bool Checked { get { return Item.Checked; } set { Item.Checked = value; } }
-        public bool Expanded { get { return Item.IsExpanded; } set { if (value) Item.Expand(); else Item.Collapse(); } }
         public object GetValue(string fieldName) => Row.Table.Columns.Contains(fieldName) ? Row[fieldName] : null;
         public object GetValue(TreeListColumn column) => GetValue(column.FieldName);
         public void SetValue(string fieldName, object value) { if (Row.Table.Columns.Contains(fieldName)) Row[fieldName] = value ?? DBNull.Value; }
