@@ -16,7 +16,8 @@ namespace obriTro.Data
             string sqlC = "Select * from Stocktaking ";
             string sqlW = "Where ID="+nID;
 
-            DataRow dr = DbHelper.GetData(sqlC, sqlW);
+            DataTable dtRow = DataMgr.Instance.ExecuteForTable(sqlC + sqlW);
+            DataRow dr = dtRow.Rows.Count > 0 ? dtRow.Rows[0] : null;
             if (dr != null)
             {
                 StocktakingInfo item = new StocktakingInfo();
@@ -26,16 +27,16 @@ namespace obriTro.Data
                 // InvalidCastException instead of returning null.
                 item.开始时间 = (DateTime)dr["BeginTime"];
                 item.结束时间 = (DateTime)dr["EndTime"];
-                item.类型 = (long)NumberHelper.GetLongValue(dr["Type"], 0);
+                item.类型 = (long)ZalneNex.PublicFunc.IsNull(dr["Type"], 0L);
                 item.收银员 = dr["Waiter"].ToString();
-                item.盈亏数量 = NumberHelper.GetDoubleValue(dr["CountProfit"], 0);
-                item.盈亏金额 = NumberHelper.GetDoubleValue(dr["MoneyProfit"], 0);
+                item.盈亏数量 = (double)ZalneNex.PublicFunc.IsNull(dr["CountProfit"], 0d);
+                item.盈亏金额 = (double)ZalneNex.PublicFunc.IsNull(dr["MoneyProfit"], 0d);
                 item.备注 = dr["Memo"].ToString();
 
                 // Detail rows are loaded with a second query and attached as a table, so the
                 // returned item carries both header and details.
                 string sql = "SELECT * FROM StocktakingDetail WHERE (StocktakingID = " + nID.ToString() + ")";
-                item.data = DbHelper.GetDataTable(sql);
+                item.data = DataMgr.Instance.ExecuteForTable(sql);
                 return item;
             }
 
@@ -51,7 +52,7 @@ namespace obriTro.Data
             // lower State affects no rows and returns false.
             string sql = "Delete from Stocktaking where ID=" + nID + " and State>1";
 
-            return DbHelper.ExecuteNonQuery(sql) > 0;
+            return DataMgr.Instance.ExecuteNonQuery(sql) > 0;
         }
 
         /// <summary>
@@ -66,8 +67,8 @@ namespace obriTro.Data
             // true.
             if (!IsStocktakingCurrent())//不是当前库存
             {
-                sql = GetSql("QryStocktakingCurrent");
-                dt = DbHelper.GetDataTable(sql);
+                sql = GetSqlStatements("QryStocktakingCurrent");
+                dt = DataMgr.Instance.ExecuteForTable(sql);
                 foreach (DataRow dr in dt.Rows)
                 {
                     if (!bRet)
@@ -75,7 +76,7 @@ namespace obriTro.Data
                     
                     // The check above runs before each delete, so the first failed delete stops
                     // the loop and later records are not tried. An empty result returns true.
-                    if (!DeleteStocktakingInfo(NumberHelper.GetLongValue(dr["ID"])))
+                    if (!DeleteStocktakingInfo((long)ZalneNex.PublicFunc.IsNull(dr["ID"], 0L)))
                         bRet = false;
                 }
             }
@@ -86,8 +87,8 @@ namespace obriTro.Data
         /// </summary>
         public static bool SaveAdjustStocktaking(long nID)
         {
-            string sql = String.Format(GetSql("UpdateStocktakingTime"), nID, 2, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
-            return DbHelper.ExecuteNonQuery(sql) > 0;
+            string sql = String.Format(GetSqlStatements("UpdateStocktakingTime"), nID, 2, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
+            return DataMgr.Instance.ExecuteNonQuery(sql) > 0;
         }
 
         /// <summary>
@@ -120,9 +121,9 @@ namespace obriTro.Data
             item.编号 = strNo;
             item.数量 = dbCount;
             item.进价 = dbPrice;
-            // The amount is always derived and passed through NumberHelper.RoundEx, e.g. 3 × 2.5
+            // The amount is always derived and passed through SysCfg.RoundEx, e.g. 3 × 2.5
             // gives 7.5.
-            item.金额 = NumberHelper.RoundEx(item.进价 * item.数量);
+            item.金额 = SysCfg.RoundEx(item.进价 * item.数量);
             item.零售价 = dbSalePrice;
             item.日期 = DateTime.Now;
             item.备注 = strMemo;
@@ -151,7 +152,7 @@ namespace obriTro.Data
             item.备注 = strMemo;
             item.日期 = DateTime.Now;
 
-            string sql =  GetSql("AddLibIn");
+            string sql =  GetSqlStatements("AddLibIn");
 
             // The array order must match the placeholders of the "AddLibIn" SQL, which the
             // overload below also fills, with two more values.
@@ -166,7 +167,7 @@ namespace obriTro.Data
             ob[6] = item.金额;
             ob[7] = item.备注;
 
-            int nRows = DbHelper.ExecuteNonQuery(sql, ob);
+            int nRows = DataMgr.Instance.ExecuteNonQuery(sql, ob);
 
             return nRows > 0;
         }
@@ -190,7 +191,7 @@ namespace obriTro.Data
             item.RelatedID = nRelatedID;
             item.日期 = DateTime.Now;
 
-            string sql = GetSql("AddLibIn");
+            string sql = GetSqlStatements("AddLibIn");
 
             object[] ob = new object[10];
             ob[0] = item.日期.ToString("yyyy-MM-dd HH:mm:ss");
@@ -204,7 +205,7 @@ namespace obriTro.Data
             ob[8] = item.BillTypeID;
             ob[9] = item.RelatedID;
 
-            int nRows = DbHelper.ExecuteNonQuery(sql, ob);
+            int nRows = DataMgr.Instance.ExecuteNonQuery(sql, ob);
 
             return nRows > 0;
         }
@@ -230,7 +231,7 @@ namespace obriTro.Data
             item.数量 = dbCount;
             item.出库价 = dbPrice;
             // As on goods in, the amount is the rounded product of price and quantity.
-            item.金额 = NumberHelper.RoundEx(item.出库价 * item.数量);
+            item.金额 = SysCfg.RoundEx(item.出库价 * item.数量);
             item.日期 = DateTime.Now;
             item.备注 = strMemo;
             item.BillTypeID = (long)billType;
@@ -243,7 +244,7 @@ namespace obriTro.Data
         {
             // Every UnboxTemp row is removed without a condition, and the result is not checked.
             string sql = "delete from UnboxTemp";
-            DbHelper.ExecuteNonQuery(sql);
+            DataMgr.Instance.ExecuteNonQuery(sql);
         }
 
         /// <summary>
@@ -261,7 +262,7 @@ namespace obriTro.Data
                 sql = "insert into UnboxTemp(BoxGoodsID,EntryGoodsID,EntryPrice,Count,OutMoney) values({0},{1},{2},{3},{4})";
                 sql = string.Format(sql, dr["BoxGoodsID"], dr["EntryGoodsID"], dr["EntryPrice"], dr["Count"], dr["OutMoney"]);
 
-                bRet = DbHelper.ExecuteNonQuery(sql) > 0;
+                bRet = DataMgr.Instance.ExecuteNonQuery(sql) > 0;
                 if (!bRet)
                     break;
             }

@@ -21,7 +21,7 @@ namespace obriTro.Data
         {
            
             String strSql = String.Format("SELECT * FROM T_Box WHERE nPosID={0}",nPosID);
-            DataTable dtUnboxSale = (DataTable)SqliteDB.DefaultDb.ExecuteTable(strSql);
+            DataTable dtUnboxSale = (DataTable)DataMgr.Instance.ExecuteForTable(strSql);
 
             bool bRet = true;
             // No box rows means there is nothing to open, which counts as success.
@@ -47,8 +47,8 @@ namespace obriTro.Data
                 // Rounding to 3 places before Math.Ceiling keeps float noise such as 2.0000001
                 // from costing a whole extra pack. For example, a lack of 5 with nMoneyIn 2 gives
                 // 2.5, so count is 3 and count1 is 6.
-                double count = Math.Ceiling(numUtil.Round(dlack / dunit, 3));
-                double count1 = numUtil.Round(count * dunit, 3);
+                double count = Math.Ceiling(ZalneNex.Utility.DlMath.Round(dlack / dunit, 3));
+                double count1 = ZalneNex.Utility.DlMath.Round(count * dunit, 3);
                 // A row is skipped, not part-opened, when nCountOut cannot cover the whole number
                 // of packs needed.
                 if (dstockout < count)
@@ -58,7 +58,7 @@ namespace obriTro.Data
                 double dmoneyout = Math.Max((double)r["nCount"], (double)r["nCountIn1"]);
                 double dmoneyin = Math.Max((double)r["nCountIn11"], (double)r["nMoneyOut"]);
                 double dprice = (double)r["nPrice"];
-                string strMsg = StringUtil.Format("拆装入库{0}", strFlowNo);
+                string strMsg = string.Format("拆装入库{0}", strFlowNo);
                 bRet = AddLibOut((long)r["F_TypeID"], r["供货商"].ToString(), count, dmoneyout,
                     strMsg, InOutType.拆装, nPosID);
 
@@ -92,7 +92,7 @@ namespace obriTro.Data
         public static double GetUnboxAStock(long nBID)
         {
             String strSql = String.Format("SELECT 扣除预定 FROM T_UnboxTempDetail WHERE nUBooxTempID={0}",nBID);
-            double dRet = (double)IsNull(((Sqlite)SqliteDB.DefaultDb).ExecuteScale(strSql), (object)0.0);
+            double dRet = (double)ZalneNex.PublicFunc.IsNull(DataMgr.Instance.ExecuteScale(strSql), (object)0.0);
             return dRet;
         }
         #region 厂家信息
@@ -114,7 +114,7 @@ namespace obriTro.Data
                 info.邮箱, info.地址, info.QQ, info.备注, info.开户行, info.户名,info.账号 };
                 // last_insert_rowid() returns the new ID as a long. Any other result makes the
                 // method return 0.
-                object objID = ((Sqlite)SqliteDB.DefaultDb).ExecuteScale(strSql, addObjs);
+                object objID = DataMgr.Instance.ExecuteScale(strSql, addObjs);
                 if (objID is long)
                 {
                     return (long)objID;
@@ -129,7 +129,7 @@ namespace obriTro.Data
             info.邮箱, info.地址, info.QQ, info.备注, info.开户行, info.户名,info.账号, info.ID };
             // On update, the return value is the affected row count (0 when ID is not found), not
             // the record ID. ID must stay last to match the WHERE placeholder.
-            nRet = ((Sqlite)SqliteDB.DefaultDb).ExecuteNonQuery(strSql, objs);
+            nRet = DataMgr.Instance.ExecuteNonQuery(strSql, objs);
             return nRet;
             
 
@@ -150,7 +150,7 @@ namespace obriTro.Data
                 return -1;
             }
             CustomerInfo info;
-            if (!SBoxSql.CheckExist("T_CustomerInfo", "供货商", strName))
+            if (!Sqlite.IsExistToAdd("T_CustomerInfo", "供货商", strName))
             {
 
                 info = new CustomerInfo();
@@ -160,7 +160,7 @@ namespace obriTro.Data
                 return -1;
             }
 
-            info.简拼 = (string)PyHelper.TransSpell2(strName);
+            info.简拼 = (string)ZalneNex.Utility.JianPin2.GetJP(strName);
             info.供货商 = strName;
 
             // A fresh CustomerInfo is expected to carry ID <= 0, so this takes the insert branch.
@@ -177,7 +177,7 @@ namespace obriTro.Data
         {
             CustomerInfo info;
             String strWhere = String.Format("ID={0}", nID);
-            DataRow r = ExecuteRow("T_CustomerInfo", strWhere, "");
+            DataRow r = Sqlite.GetRowValue("T_CustomerInfo", strWhere, "");
 
             if (r != null)
             {
@@ -202,7 +202,7 @@ namespace obriTro.Data
         {
             CustomerInfo info = new CustomerInfo();
            
-            info.ID = (long)IsNull(r["ID"], (object)0L);
+            info.ID = (long)ZalneNex.PublicFunc.IsNull(r["ID"], (object)0L);
             // DBNull.ToString() gives an empty string, so null columns become "" rather than null.
             info.类型 = r["类型"].ToString();
             info.供货商 = r["供货商"].ToString();
@@ -229,7 +229,7 @@ namespace obriTro.Data
         public static DataTable GetCustomerInfo()
         {
             String strSql = "SELECT * FROM T_CustomerInfo";
-            DataTable dt = (DataTable)SqliteDB.DefaultDb.ExecuteTable(strSql);
+            DataTable dt = (DataTable)DataMgr.Instance.ExecuteForTable(strSql);
             return dt; 
         }
 
@@ -241,7 +241,7 @@ namespace obriTro.Data
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static DataTable GetCustomerTypeInfo()
         {
-            return CGetDistinctInfo("T_CustomerInfo", "类型", "", "类型 ASC");
+            return Sqlite.GetDistinctValue("T_CustomerInfo", "类型", "", "order by 类型 ASC");
         }
 
         /// <summary>
@@ -252,7 +252,7 @@ namespace obriTro.Data
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static bool DeleteCustomerInfo(long nID)
         {
-            return DelRecordByID("T_CustomerInfo", nID);
+            return Sqlite.DeleteRecordByID("T_CustomerInfo", nID);
         }
 
         #endregion
@@ -276,13 +276,13 @@ namespace obriTro.Data
             }
 
             nRet = 0;
-            strSql = StringUtil.Format("SELECT count(*) FROM t_seller WHERE 销售员='{0}'", EscapeSql(strName));
+            strSql = string.Format("SELECT count(*) FROM t_seller WHERE 销售员='{0}'", EscapeSql(strName));
             // SQLite returns count(*) as a long, hence the double cast.
-            nRet = (int)(long)((Sqlite)SqliteDB.DefaultDb).ExecuteScale(strSql);
+            nRet = (int)(long)DataMgr.Instance.ExecuteScale(strSql);
 
             if (0 == nRet)
             {
-                strSql = StringUtil.Format("INSERT INTO t_seller(销售员) VALUES('{0}')", EscapeSql(strName));
+                strSql = string.Format("INSERT INTO t_seller(销售员) VALUES('{0}')", EscapeSql(strName));
             }
             else
             {
@@ -290,7 +290,7 @@ namespace obriTro.Data
                 return true;
             }
 
-            nRet = ((Sqlite)SqliteDB.DefaultDb).ExecuteNonQuery(strSql);
+            nRet = DataMgr.Instance.ExecuteNonQuery(strSql);
 
             return (nRet > 0);
         }
@@ -310,13 +310,13 @@ namespace obriTro.Data
             // row with the old name and returns false when none matched.
             if (strOldName != strNewName)
             {
-                strSql = StringUtil.Format("UPDATE T_Seller SET 销售员 ='{0}' WHERE 销售员='{1}'", EscapeSql(strNewName), EscapeSql(strOldName));
+                strSql = string.Format("UPDATE T_Seller SET 销售员 ='{0}' WHERE 销售员='{1}'", EscapeSql(strNewName), EscapeSql(strOldName));
             }
             else
             {
                 return true;
             }
-            nRet = (int)((Sqlite)SqliteDB.DefaultDb).ExecuteNonQuery(strSql);
+            nRet = (int)DataMgr.Instance.ExecuteNonQuery(strSql);
             return (nRet > 0);
         }
 
@@ -331,10 +331,10 @@ namespace obriTro.Data
             int nRet = 0;
             String strSql;
 
-            strSql = StringUtil.Format("DELETE FROM T_Seller WHERE 销售员='{0}'", EscapeSql(strName));
+            strSql = string.Format("DELETE FROM T_Seller WHERE 销售员='{0}'", EscapeSql(strName));
 
             // False means no row had this name.
-            nRet = (int)((Sqlite)SqliteDB.DefaultDb).ExecuteNonQuery(strSql);
+            nRet = (int)DataMgr.Instance.ExecuteNonQuery(strSql);
             return (nRet > 0);
         }
 
@@ -346,7 +346,7 @@ namespace obriTro.Data
         public static DataTable GetSeller()
         {
             String strSql = "SELECT * FROM T_Seller";
-            DataTable dt = (DataTable)SqliteDB.DefaultDb.ExecuteTable(strSql);
+            DataTable dt = (DataTable)DataMgr.Instance.ExecuteForTable(strSql);
             return dt; 
         }
         #endregion
@@ -359,9 +359,9 @@ namespace obriTro.Data
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static double GetRemainent(string strNo)
         {
-            String strSql = StringUtil.Format("select nMoney FROM T_Remainent WHERE strNo='{0}'", EscapeSql(strNo));
+            String strSql = string.Format("select nMoney FROM T_Remainent WHERE strNo='{0}'", EscapeSql(strNo));
             // The direct cast requires nMoney to be a REAL value.
-            double dRet = (double)((Sqlite)SqliteDB.DefaultDb).ExecuteScale(strSql);
+            double dRet = (double)DataMgr.Instance.ExecuteScale(strSql);
             return dRet;
         }
         /// <summary>
@@ -374,17 +374,17 @@ namespace obriTro.Data
         public static double GetRemainent(long nID, ref UnboxType utType)
         {
             double ret = 0.0;
-            String strWhere = StringUtil.Format("ID={0}", nID);
-            DataRow r = ExecuteRow("T_Remainent", strWhere, "");
+            String strWhere = string.Format("ID={0}", nID);
+            DataRow r = Sqlite.GetRowValue("T_Remainent", strWhere, "");
             if (r == null)
             {
                 return ret;
             }
 
-            double dMoney = (double)IsNull(r["nMsg"], (object)0.0);
+            double dMoney = (double)ZalneNex.PublicFunc.IsNull(r["nMsg"], (object)0.0);
             // utType is stored as an integer column, read as long, then narrowed to int for the
             // enum. It is left unchanged when no row matches.
-            utType = (UnboxType)(int)(long)IsNull(r["utType"], (object)0L);
+            utType = (UnboxType)(int)(long)ZalneNex.PublicFunc.IsNull(r["utType"], (object)0L);
 
             return ret;
         }

@@ -5,13 +5,9 @@ using System.Data;
 using System.Data.SQLite;
 
 using ZalneNex;
-using ZalneNex.General;
 using ZalneNex.Db;
 using ZalneNex.Interface;
-using ZalneNex.UI;
 
-using obriTro.Comm;
-using obriTro.Model;
 
 namespace obriTro.Data
 {
@@ -75,7 +71,7 @@ namespace obriTro.Data
             }
             catch (Exception ex)
             {
-                LogUtils.WriteLog(ex);
+                ZalneNex.Utility.DlLog.Log(ex);
                 bResult = false;
             }
 
@@ -93,17 +89,17 @@ namespace obriTro.Data
                 ZalneNex.Db.Sqlite.Instance.ExecuteNonQuery(strSQL, new object[0]);
 
                 strSQL = "";
-                DataTable dtGoods = ZalneNex.Db.Sqlite.Instance.ExecuteDataTable(strSQL);
+                DataTable dtGoods = ZalneNex.Db.Sqlite.Instance.ExecuteForTable(strSQL);
                 strSQL = "";
-                DataTable dtSum1 = ZalneNex.Db.Sqlite.Instance.ExecuteDataTable(strSQL);
+                DataTable dtSum1 = ZalneNex.Db.Sqlite.Instance.ExecuteForTable(strSQL);
                 // Rows.Find needs a primary key on the table; without one it throws instead of
                 // returning null.
                 dtSum1.PrimaryKey = new DataColumn[] { dtSum1.Columns["GoodsIDD"] };
                 strSQL = "";
-                DataTable dtSum2 = ZalneNex.Db.Sqlite.Instance.ExecuteDataTable(strSQL);
+                DataTable dtSum2 = ZalneNex.Db.Sqlite.Instance.ExecuteForTable(strSQL);
                 dtSum2.PrimaryKey = new DataColumn[] { dtSum2.Columns["GoodsIDD"] };
                 strSQL = "";
-                DataTable dtSum3 = ZalneNex.Db.Sqlite.Instance.ExecuteDataTable(strSQL);
+                DataTable dtSum3 = ZalneNex.Db.Sqlite.Instance.ExecuteForTable(strSQL);
                 dtSum3.PrimaryKey = new DataColumn[] { dtSum3.Columns["GoodsIDD"] };
 
                 // A product with no matching row in a summary table keeps its current values for
@@ -167,12 +163,12 @@ namespace obriTro.Data
 
                 //---------进货总金额,出货总金额
                 strSQL = "";
-                DataTable dtInfo = ZalneNex.Db.Sqlite.Instance.ExecuteDataTable(strSQL);
+                DataTable dtInfo = ZalneNex.Db.Sqlite.Instance.ExecuteForTable(strSQL);
                 strSQL = "";
-                DataTable dtTotalA = ZalneNex.Db.Sqlite.Instance.ExecuteDataTable(strSQL);
+                DataTable dtTotalA = ZalneNex.Db.Sqlite.Instance.ExecuteForTable(strSQL);
                 dtTotalA.PrimaryKey = new DataColumn[] { dtTotalA.Columns["GoodsIDD"] };
                 strSQL = "";
-                DataTable dtTotalB = ZalneNex.Db.Sqlite.Instance.ExecuteDataTable(strSQL);
+                DataTable dtTotalB = ZalneNex.Db.Sqlite.Instance.ExecuteForTable(strSQL);
                 dtTotalB.PrimaryKey = new DataColumn[] { dtTotalB.Columns["GoodsIDD"] };
 
                 // Unlike the first pass, these columns are adjusted relative to their current
@@ -228,7 +224,7 @@ namespace obriTro.Data
             {
                 // Any exception is logged and shown in a message box, and the method returns
                 // false. Writes already made are not undone here.
-                LogUtils.WriteLog(ex);
+                ZalneNex.Utility.DlLog.Log(ex);
                 MessageBox.Show("");
                 return false;
             }
@@ -250,7 +246,7 @@ namespace obriTro.Data
             }
             catch (Exception ex)
             {
-                LogUtils.WriteLog(ex);
+                ZalneNex.Utility.DlLog.Log(ex);
                 MessageBox.Show("");
                 return false;
             }
@@ -270,17 +266,17 @@ namespace obriTro.Data
                 // Single quotes are doubled so that a goods number containing an apostrophe stays
                 // inside the SQL string literal. A null goods number is passed to the formatter as
                 // null.
-                strSQL = string.Format("", strGoodsNo == null ? null : strGoodsNo.Replace("'", "''"));
+                strSQL = string.Format("编号 = '{0}'", strGoodsNo == null ? null : strGoodsNo.Replace("'", "''"));
             }
             else
             {
                 // A nonzero id takes priority, and the goods number is then ignored.
-                strSQL = string.Format("", nID);
+                strSQL = string.Format("GoodsID = {0}", nID);
             }
 
             // The scalar is cast straight to long, so the query must return an Int64 value.
             // Exceptions are not caught here and go to the caller.
-            long cnt = (long)ZalneNex.Db.Sqlite.Instance.ExecuteScale(string.Concat("", strSQL), new object[0]);
+            long cnt = (long)ZalneNex.Db.Sqlite.Instance.ExecuteScale(string.Concat("select count(*) from T_Goods where 状态 <> 0 and ", strSQL), new object[0]);
             // True only when the count is exactly zero.
             return cnt == 0;
         }

@@ -32,7 +32,7 @@ namespace obriTro.Data
                     "品名=?,简拼=?,货号=?,单位=?,规格=?,类别=?,供应商=?,进价=?,零售价=?,会员价=?,备注=?,参与打折=?," +
                     "参与积分=?,积分价格=?,积分数量=?,使用保质期=?,生产日期=?,保质期=?,库存均价=?,品牌=?,到期日期=?,生产批号=?,库存报警=?,编号=? " +
                     "where GoodsID=? ";
-                retNumber = V3Db().ExecuteNonQuery(cmd, paramList);
+                retNumber = GetDb().ExecuteNonQuery(cmd, paramList);
             }
             else
             {
@@ -41,9 +41,9 @@ namespace obriTro.Data
                     "品名,简拼,货号,单位,规格,类别,供应商,进价,零售价,会员价,备注,参与打折,参与积分," +
                     "积分价格,积分数量,使用保质期,生产日期,保质期,库存均价,品牌,到期日期,生产批号,库存报警,编号) values(" +
                     "?,?,?,?,?,?,?,?,?,?,?,?,?,?," +
-                    "?,?,?,?,?,?,?,?,?,?) ";
+                    "?,?,?,?,?,?,?,?,?,?); select last_insert_rowid()";
                 // The cast needs the scalar to be a boxed long; any other type, or null, throws.
-                retNumber = (long)V3Db().ExecuteScale(cmd, paramList);
+                retNumber = (long)GetDb().ExecuteScale(cmd, paramList);
             }
             return retNumber;
         }
@@ -54,7 +54,7 @@ namespace obriTro.Data
             object[] paramList;
             string cmd;
             // 简拼 is always rebuilt from 品名 here, overwriting whatever the caller set.
-            info.简拼 = (string)GetPinYinCode(info.品名);
+            info.简拼 = (string)ZalneNex.Utility.JianPin2.GetJP(info.品名);
             // GoodsID is left out, so the copy gets a new row and id.
             paramList = new object[]
             {
@@ -70,8 +70,8 @@ namespace obriTro.Data
             "品名,简拼,货号,单位,规格,类别,供应商,进价,零售价,会员价,备注,参与打折,参与积分," +
             "积分价格,积分数量,使用保质期,生产日期,保质期,库存均价,品牌,到期日期,生产批号,库存报警,编号) values(" +
             "?,?,?,?,?,?,?,?,?,?,?,?,?,?," +
-            "?,?,?,?,?,?,?,?,?,?) ";
-            retNumber = (long)V3Db().ExecuteScale(cmd, paramList);
+            "?,?,?,?,?,?,?,?,?,?); select last_insert_rowid()";
+            retNumber = (long)GetDb().ExecuteScale(cmd, paramList);
             return retNumber;
         }
 
@@ -81,11 +81,11 @@ namespace obriTro.Data
             int nRow = 1;
             List<object> objList = null;
             long[] arrGoodsID = null;
-            // When the number is unchanged, nRow stays 1 and the update runs without consulting
-            // IsGoodsNoExists.
+            // When the number is unchanged, nRow stays 1 and the update runs without checking
+            // whether another goods already has the number.
             if (strOldNo != info.编号)
             {
-                nRow = IsGoodsNoExists(info.GoodsID, info.编号) ? 1 : 0;
+                nRow = Sqlite.IsExistToEdit("goods", info.GoodsID, "编号", info.编号) ? 0 : 1;
             }
             if (nRow > 0)
             {
@@ -106,7 +106,7 @@ namespace obriTro.Data
                     "参与积分=?,积分价格=?,积分数量=?,使用保质期=?,生产日期=?,保质期=?, " +
                     "品牌=?,到期日期=?,生产批号=?,库存报警=?,编号=? " +
                     "where GoodsID=? ";
-                nRow = V3Db().ExecuteNonQuery(cmd, objList.ToArray());
+                nRow = GetDb().ExecuteNonQuery(cmd, objList.ToArray());
             }
             // Stock figures are recalculated only after the row was updated. True means both steps
             // succeeded.
@@ -123,13 +123,13 @@ namespace obriTro.Data
         {
             string cmd = "update T_Goods set 编号=? where GoodsID=?";
             // A null number is stored as an empty string. True only when a row was changed.
-            return (V3Db().ExecuteNonQuery(cmd, new object[] { strNewNo ?? "", nGoodsID }) > 0);
+            return (GetDb().ExecuteNonQuery(cmd, new object[] { strNewNo ?? "", nGoodsID }) > 0);
         }
 
         public static double GetMemberPrice(string strGoodsNo)
         {
             string cmd = "select 会员价 from T_Goods where 编号=?";
-            var ret = V3Db().ExecuteScale(cmd, new object[] { strGoodsNo ?? "" });
+            var ret = GetDb().ExecuteScale(cmd, new object[] { strGoodsNo ?? "" });
             // Any result that is not a boxed double gives 0, such as no row, NULL or another
             // numeric type.
             if (ret is double)
@@ -151,18 +151,18 @@ namespace obriTro.Data
             // Quotes are doubled so the value stays inside the literal, e.g. O'Neil becomes
             // O''Neil.
             cmd = string.Format(cmd, EscapeQuotes(strGoodsNo));
-            string strBarcode = GetBarCode(strGoodsNo);
+            string strBarcode = GetScaleBarNo(strGoodsNo);
             // A non-empty barcode result replaces the broad search with an exact number match.
             if (strBarcode != "")
             {
                 cmd = string.Format("select * from T_Goods where 编号='{0}'", EscapeQuotes(strBarcode));
             }
-            table = V3Db().QueryTable(cmd);
+            table = GetDb().ExecuteForTable(cmd);
             // Only the first matching row is returned. With the like matches, which row comes
             // first is not fixed by the query.
             if (table.Rows.Count > 0)
             {
-                GoodsInfo aInfoX = table.Rows[0].ToObject<GoodsInfo>();
+                GoodsInfo aInfoX = GetGoodsInfo(table.Rows[0]);
                 return aInfoX;
             }
             return null;
@@ -173,10 +173,10 @@ namespace obriTro.Data
             DataTable tabGoods = new DataTable();
             string cmd = "select * from T_Goods where 编号='{0}'";
             cmd = string.Format(cmd, EscapeQuotes(strBarcode));
-            tabGoods = V3Db().QueryTable(cmd);
+            tabGoods = GetDb().ExecuteForTable(cmd);
             if (tabGoods.Rows.Count > 0)
             {
-                return tabGoods.Rows[0].ToObject<GoodsInfo>();
+                return GetGoodsInfo(tabGoods.Rows[0]);
             }
             return null;
         }
@@ -185,13 +185,13 @@ namespace obriTro.Data
         {
             // SQLite's nocase folds only ASCII letters, so other characters still sort by their
             // binary value.
-            return V3Db().QueryTable("select * from T_Goods order by 品名 collate nocase");
+            return GetDb().ExecuteForTable("select * from T_Goods order by 品名 collate nocase");
         }
 
         public static DataTable GetGoodsInfo_Pos()
         {
             // No collation here, so names sort by binary value, unlike the list above.
-            return V3Db().QueryTable("select GoodsID,品名,简拼,规格,零售价,编号,积分价格 from T_Goods order by 品名");
+            return GetDb().ExecuteForTable("select GoodsID,品名,简拼,规格,零售价,编号,积分价格 from T_Goods order by 品名");
         }
 
         public static DataTable GetGoodsInfo_Pos(string strGoodsNo)
@@ -199,19 +199,19 @@ namespace obriTro.Data
             DataTable tabGoods = new DataTable();
             string cmd = "select GoodsID,品名,简拼,规格,零售价,编号,积分价格 from T_Goods where 编号='{0}'";
             cmd = string.Format(cmd, EscapeQuotes(strGoodsNo));
-            tabGoods = V3Db().QueryTable(cmd);
+            tabGoods = GetDb().ExecuteForTable(cmd);
             if (tabGoods.Rows.Count > 0)
             {
                 return tabGoods;
             }
             // Lookup order is exact number, then the number from the barcode, then name, 简拼 or 货号.
             // Returns null when all three are empty.
-            string strBarcode = GetBarCode(strGoodsNo);
+            string strBarcode = GetScaleBarNo(strGoodsNo);
             if (strBarcode != "")
             {
                 cmd = "select GoodsID,品名,简拼,规格,零售价,编号,积分价格 from T_Goods where 编号='{0}'";
                 cmd = string.Format(cmd, EscapeQuotes(strBarcode));
-                tabGoods = V3Db().QueryTable(cmd);
+                tabGoods = GetDb().ExecuteForTable(cmd);
                 if (tabGoods.Rows.Count > 0)
                 {
                     return tabGoods;
@@ -219,7 +219,7 @@ namespace obriTro.Data
             }
             cmd = "select GoodsID,品名,简拼,规格,零售价,编号,积分价格 from T_Goods where 品名 like '%{0}%' or 简拼 like '{0}%' or 货号='{0}' ";
             cmd = string.Format(cmd, EscapeQuotes(strGoodsNo));
-            tabGoods = V3Db().QueryTable(cmd);
+            tabGoods = GetDb().ExecuteForTable(cmd);
             if (tabGoods.Rows.Count > 0)
             {
                 return tabGoods;
@@ -238,7 +238,7 @@ namespace obriTro.Data
             {
                 return tabGoods;
             }
-            string strBarcode = GetBarCode(strGoodsNo);
+            string strBarcode = GetScaleBarNo(strGoodsNo);
             if (strBarcode != "")
             {
                 strFilter = string.Format("编号='{0}'", EscapeQuotes(strBarcode));

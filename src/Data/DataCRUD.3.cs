@@ -23,37 +23,37 @@ namespace obriTro.Data
 			info.品牌 = dr["品牌"].ToString();
 			info.货号 = dr["货号"].ToString();
 			info.单位 = dr["单位"].ToString();
-			info.库存数量 = (double)ZalneNex.Object.IIf(dr["库存数量"], 0.0);
-			info.库存金额 = (double)ZalneNex.Object.IIf(dr["库存金额"], 0.0);
-			info.库存均价 = (double)ZalneNex.Object.IIf(dr["库存均价"], 0.0);
-			info.库存报警 = (double)ZalneNex.Object.IIf(dr["库存报警"], 0.0);
-			info.进价 = (double)ZalneNex.Object.IIf(dr["进价"], 0.0);
-			info.零售价 = (double)ZalneNex.Object.IIf(dr["零售价"], 0.0);
-			info.会员价 = (double)ZalneNex.Object.IIf(dr["会员价"], 0.0);
+			info.库存数量 = (double)ZalneNex.PublicFunc.IsNull(dr["库存数量"], 0.0);
+			info.库存金额 = (double)ZalneNex.PublicFunc.IsNull(dr["库存金额"], 0.0);
+			info.库存均价 = (double)ZalneNex.PublicFunc.IsNull(dr["库存均价"], 0.0);
+			info.库存报警 = (double)ZalneNex.PublicFunc.IsNull(dr["库存报警"], 0.0);
+			info.进价 = (double)ZalneNex.PublicFunc.IsNull(dr["进价"], 0.0);
+			info.零售价 = (double)ZalneNex.PublicFunc.IsNull(dr["零售价"], 0.0);
+			info.会员价 = (double)ZalneNex.PublicFunc.IsNull(dr["会员价"], 0.0);
 			info.生产批号 = dr["生产批号"].ToString();
-			info.生产日期 = (DateTime)ZalneNex.Object.IIf(dr["生产日期"], DateTime.Now);
-			info.到期日期 = (DateTime)ZalneNex.Object.IIf(dr["到期日期"], DateTime.Now);
-			info.保质期 = (long)ZalneNex.Object.IIf(dr["保质期"], 0L);
-			info.折扣率 = (double)ZalneNex.Object.IIf(dr["折扣率"], 0.0);
-			info.状态 = (long)ZalneNex.Object.IIf(dr["状态"], 0L);
+			info.生产日期 = (DateTime)ZalneNex.PublicFunc.IsNull(dr["生产日期"], DateTime.Now);
+			info.到期日期 = (DateTime)ZalneNex.PublicFunc.IsNull(dr["到期日期"], DateTime.Now);
+			info.保质期 = (long)ZalneNex.PublicFunc.IsNull(dr["保质期"], 0L);
+			info.折扣率 = (double)ZalneNex.PublicFunc.IsNull(dr["折扣率"], 0.0);
+			info.状态 = (long)ZalneNex.PublicFunc.IsNull(dr["状态"], 0L);
 			info.备注 = dr["备注"].ToString();
 			info.供应商 = dr["供应商"].ToString();
-			info.积分价格 = (double)ZalneNex.Object.IIf(dr["积分价格"], 0.0);
-			info.参与积分 = (long)ZalneNex.Object.IIf(dr["参与积分"], 0L);
-			info.使用保质期 = (long)ZalneNex.Object.IIf(dr["使用保质期"], 0L);
-			info.积分数量 = (double)ZalneNex.Object.IIf(dr["积分数量"], 0.0);
-			info.拆装 = (long)ZalneNex.Object.IIf(dr["拆装"], 0L);
-			info.免税 = (long)ZalneNex.Object.IIf(dr["免税"], 0L);
-			info.参与打折 = (long)ZalneNex.Object.IIf(dr["参与打折"], 0L);
+			info.积分价格 = (double)ZalneNex.PublicFunc.IsNull(dr["积分价格"], 0.0);
+			info.参与积分 = (long)ZalneNex.PublicFunc.IsNull(dr["参与积分"], 0L);
+			info.使用保质期 = (long)ZalneNex.PublicFunc.IsNull(dr["使用保质期"], 0L);
+			info.积分数量 = (double)ZalneNex.PublicFunc.IsNull(dr["积分数量"], 0.0);
+			info.拆装 = (long)ZalneNex.PublicFunc.IsNull(dr["拆装"], 0L);
+			info.免税 = (long)ZalneNex.PublicFunc.IsNull(dr["免税"], 0L);
+			info.参与打折 = (long)ZalneNex.PublicFunc.IsNull(dr["参与打折"], 0L);
 			info.简拼 = dr["简拼"].ToString();
-			info.GoodsID = (long)ZalneNex.Object.IIf(dr["GoodsID"], 0L);
+			info.GoodsID = (long)ZalneNex.PublicFunc.IsNull(dr["GoodsID"], 0L);
             return info;
         }
 		
         public static GoodsInfo GetGoodsInfo(long nID)
         {
             // Looks the goods up by ID and returns null when no row is found.
-            DataRow dr = DataCRUD.GetDbDataRow("物品资料", string.Format("ID={0}", nID), "");
+            DataRow dr = ZalneNex.Db.Sqlite.GetRowValue("物品资料", string.Format("ID={0}", nID), "");
             if (dr != null)
                 return DataCRUD.GetGoodsInfo(dr);
             return null;
@@ -61,7 +61,7 @@ namespace obriTro.Data
 
         public static long GetGoodsID(string strGoodsNo)
         {
-            return DataCRUD.GetDbLong("物品资料", "编号", strGoodsNo);
+            return ZalneNex.Db.Sqlite.GetRecordID("物品资料", "编号", strGoodsNo);
         }
 
         public static bool IsGoodsExistStartAs(string strPrefix)
@@ -186,7 +186,7 @@ namespace obriTro.Data
         {
             // Rows are distinct batch and expiry pairs, so one batch with two expiry dates appears
             // twice.
-            return ((ZalneNex.Db.Sqlite)DataCRUD.GetDb()).ExecuteDataTable(string.Format("select distinct 生产批号,到期日期 from [物品购入信息]  where 物品ID = {0}", nGoodsID));
+            return ((ZalneNex.Db.Sqlite)DataCRUD.GetDb()).ExecuteForTable(string.Format("select distinct 生产批号,到期日期 from [物品购入信息]  where 物品ID = {0}", nGoodsID));
         }
         #endregion
 

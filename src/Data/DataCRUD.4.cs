@@ -3,15 +3,10 @@ using System.Data;
 using ZalneNex;
 using ZalneNex.Db;
 using System.Windows.Forms;
-using obriTro.Forms;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
-using obriTro.Forms.Report;
-using obriTro.Forms.Report.Normal;
-using obriTro.Forms.Report.ex;
 using obriTro.Data.Model;
-using obriTro.PosForm;
 
 namespace obriTro.Data
 {
@@ -22,34 +17,34 @@ namespace obriTro.Data
             // The left join keeps the out line even when its goods row is gone; the goods columns
             // then come back null.
             string sql = $"select t.*,g.拼音 as 简拼,g.品名,g.货号,g.规格,g.类别,g.单位,g.金额 as 库存金额,g.数量 as 库存数量,g.到期日期,g.生产批号 from tb_GoodsOutDetail t left join tb_GoodsInfo g on g.ID = t.GoodsID where t.ID = {nID}";
-            DataTable dtDetail = Db.Current.Table(sql);
+            DataTable dtDetail = DataMgr.Instance.ExecuteForTable(sql);
             if (dtDetail.Rows.Count > 0)
             {
                 GoodsOutInfo stockDetail = new GoodsOutInfo();
                 DataRow dr = dtDetail.Rows[0];
-                stockDetail.GoodsID = dr["GoodsID"].ToLong();
-                stockDetail.ID = dr["ID"].ToLong();
+                stockDetail.GoodsID = (long)ZalneNex.PublicFunc.IsNull(dr["GoodsID"], 0L);
+                stockDetail.ID = (long)ZalneNex.PublicFunc.IsNull(dr["ID"], 0L);
                 stockDetail.品名 = dr["品名"].ToString();
                 stockDetail.简拼 = dr["简拼"].ToString();
                 stockDetail.规格 = dr["规格"].ToString();
                 stockDetail.类别 = dr["类别"].ToString();
-                stockDetail.生产日期 = dr["生产日期"].ToDateTime();
-                stockDetail.保质期 = dr["保质期"].ToLong();
-                stockDetail.数量 = dr["数量"].ToDouble();
-                stockDetail.出库价 = dr["出库价"].ToDouble();
+                stockDetail.生产日期 = (DateTime)ZalneNex.PublicFunc.IsNull(dr["生产日期"], ZalneNex.Model.Local.NullDateTime);
+                stockDetail.保质期 = (long)ZalneNex.PublicFunc.IsNull(dr["保质期"], 0L);
+                stockDetail.数量 = (double)ZalneNex.PublicFunc.IsNull(dr["数量"], 0d);
+                stockDetail.出库价 = (double)ZalneNex.PublicFunc.IsNull(dr["出库价"], 0d);
                 // 日期 is cast directly, so a null date in the row throws here, unlike the
-                // ToDateTime conversions.
+                // null-tolerant reads.
                 stockDetail.日期 = (DateTime)dr["日期"];
                 stockDetail.货号 = dr["货号"].ToString();
-                stockDetail.金额 = dr["金额"].ToDouble();
-                stockDetail.库存金额 = dr["库存金额"].ToDouble();
-                stockDetail.库存数量 = dr["库存数量"].ToDouble();
+                stockDetail.金额 = (double)ZalneNex.PublicFunc.IsNull(dr["金额"], 0d);
+                stockDetail.库存金额 = (double)ZalneNex.PublicFunc.IsNull(dr["库存金额"], 0d);
+                stockDetail.库存数量 = (double)ZalneNex.PublicFunc.IsNull(dr["库存数量"], 0d);
                 stockDetail.编号 = dr["编号"].ToString();
                 stockDetail.备注 = dr["备注"].ToString();
                 stockDetail.供应商 = dr["供应商"].ToString();
-                stockDetail.使用保质期 = dr["使用保质期"].ToLong();
+                stockDetail.使用保质期 = (long)ZalneNex.PublicFunc.IsNull(dr["使用保质期"], 0L);
                 stockDetail.生产批号 = dr["生产批号"].ToString();
-                stockDetail.到期日期 = dr["到期日期"].ToDateTime();
+                stockDetail.到期日期 = (DateTime)ZalneNex.PublicFunc.IsNull(dr["到期日期"], ZalneNex.Model.Local.NullDateTime);
                 return stockDetail;
             }
 
@@ -61,12 +56,12 @@ namespace obriTro.Data
             string _sql = $"select GoodsID from tb_GoodsOutDetail where ID={nID}";
             // The cast to long assumes the row exists; a missing ID makes the scalar null and the
             // cast throws rather than returning false.
-            long GoodsID = (long)Db.Current.ExecuteScale(_sql);
+            long GoodsID = (long)DataMgr.Instance.ExecuteScale(_sql);
             if (GoodsID <= 0)
                 return false;
             _sql = $"delete from tb_GoodsOutDetail where ID = {nID}";
             // Stock totals for the goods are recomputed only after the line is actually removed.
-            if (Db.Current.ExecuteNonQuery(_sql) > 0)
+            if (DataMgr.Instance.ExecuteNonQuery(_sql) > 0)
             {
                 long[] gs = new long[1];
                 gs[0] = GoodsID;
@@ -80,9 +75,9 @@ namespace obriTro.Data
             int rt = 0;
             // A duplicate 流水号 is replaced with a fresh one before insert, and the caller sees the
             // new number through info.
-            if (IsExists("tb_posinfo", "流水号", info.流水号))
+            if (Sqlite.IsExistToAdd("tb_posinfo", "流水号", info.流水号))
             {
-                info.流水号 = GetNewPosNo();
+                info.流水号 = GetNewFlowNo();
             }
             string sql = "insert into tb_posinfo(日期,流水号,收银员,数量,金额,利润,折扣额,商品额," +
                 "税类型ID,税率,税额,税后额,抹零,应收,实收,找零,现金,储值卡,CustomPay1,CustomPay2,CustomPay3,CustomPay4,CustomPay5," +
@@ -135,7 +130,7 @@ namespace obriTro.Data
             parms[33] = info.类型ID;
             parms[34] = info.备注;
             long jfid = 0;
-            jfid = Db.Current.ExecuteNonQuery(sql, parms);
+            jfid = DataMgr.Instance.ExecuteNonQuery(sql, parms);
             // Exactly one row must be inserted; anything else aborts before any detail is written.
             if (jfid != 1)
             {
@@ -143,7 +138,7 @@ namespace obriTro.Data
             }
             // The new receipt ID is read right after the insert; any statement run in between on
             // the same connection could change which ID comes back.
-            jfid = ID();
+            jfid = Sqlite.GetLastInsertRowID();
             if (jfid <= 0)
             {
                 return false;
@@ -187,13 +182,13 @@ namespace obriTro.Data
                 detailParms[16] = detailDataRow["生产批号"];
                 detailParms[17] = detailDataRow["供应商"];
 
-                rt = Db.Current.ExecuteNonQuery(detailSql, detailParms);
+                rt = DataMgr.Instance.ExecuteNonQuery(detailSql, detailParms);
                 if (rt > 0)
                 {
                     // Each inserted line is booked against stock as a sale before the next line; a
                     // failure returns false at once, leaving the receipt header and earlier lines
                     // already written, since no transaction wraps these statements.
-                    if (!UpdateGoodsAccount(OperationType.otSale,
+                    if (!RecalcGoodsAccount(OperationType.otSale,
                         (long)detailDataRow["GoodsID"],
                         (double)detailDataRow["数量"],
                         (double)detailDataRow["金额"],
@@ -215,7 +210,7 @@ namespace obriTro.Data
                 // comma-joined "会员ID,积分,应收,储值卡" string; rt > 0 here only if at least one detail
                 // line was inserted, so an empty detail table skips this step.
                 string sql1 = $"update tb_groupInfo set 联系人电话='{info.会员ID},{info.积分},{info.应收},{info.储值卡}' where ID={info.会员ID}";
-                if (Db.Current.ExecuteNonQuery(sql1) <= 0)
+                if (DataMgr.Instance.ExecuteNonQuery(sql1) <= 0)
                 {
                     return false;
                 }

@@ -3,11 +3,9 @@ using System.Linq;
 using ZalneNex;
 using ZalneNex.Db;
 using obriTro.Data.Model;
-using obriTro.Cah;
 using System.Data;
 using System.Data.SQLite;
 using System.Runtime.CompilerServices;
-using obriTro.Data.Base;
 
 namespace obriTro.Data
 {
@@ -30,7 +28,7 @@ namespace obriTro.Data
             // The bill under this flow number is deleted first, so saving again replaces it
             // instead of duplicating it.
             strSql = CahSql.PosBillDelSql(info.流水号);
-            store.ExecuteNonQuery(strSql);
+            DataMgr.Instance.ExecuteNonQuery(strSql);
 
             // The order of these 13 values must match the placeholders in PosBillSaveSql.
             object[] plist = new object[13];
@@ -51,12 +49,12 @@ namespace obriTro.Data
             parms = plist;
 
             strSql = CahSql.PosBillSaveSql(info.流水号);
-            iRet = store.ExecuteNonQuery(strSql, parms);
+            iRet = DataMgr.Instance.ExecuteNonQuery(strSql, parms);
             if (iRet > 0)
             {
                 // The new bill row ID becomes plist[0] of every detail row, linking the items to
                 // this bill.
-                iId = store.GetLastInsertRowId();
+                iId = Sqlite.GetLastInsertRowID();
             }
             else
             {
@@ -108,7 +106,7 @@ namespace obriTro.Data
 
                 parms = plist;
                 strSql = CahSql.PosBillDetailSaveSql(info.流水号);
-                iRet = store.ExecuteNonQuery(strSql, parms);
+                iRet = DataMgr.Instance.ExecuteNonQuery(strSql, parms);
                 // The first detail that fails to insert stops the loop and returns false. Later
                 // rows are not attempted.
                 if (iRet <= 0)
@@ -131,30 +129,30 @@ namespace obriTro.Data
 
             strSql = CahSql.PosBillSql(1, strFlowNo);
 
-            dts = (DataTable)store.Select(strSql);
+            dts = (DataTable)DataMgr.Instance.ExecuteForTable(strSql);
             if (dts.Rows.Count > 0)
             {
                 info = new PosInfo();
-                info.ID = (long)DataConvert.DataToData(dts.Rows[0]["ID"], (long)0);
+                info.ID = (long)ZalneNex.PublicFunc.IsNull(dts.Rows[0]["ID"], (long)0);
                 // The date is cast directly, so this column must hold a DateTime. Numeric columns
                 // fall back to 0, and a missing 备注 becomes null.
                 info.日期 = (DateTime)dts.Rows[0]["交易日期"];
                 info.流水号 = dts.Rows[0]["交易流水号"].ToString();
                 info.收银员 = dts.Rows[0]["收银员"].ToString();
                 info.导购员 = dts.Rows[0]["导购员"].ToString();
-                info.数量 = (double)DataConvert.DataToData(dts.Rows[0]["合计数量"], (double)0d);
-                info.金额 = (double)DataConvert.DataToData(dts.Rows[0]["合计金额"], (double)0d);
-                info.折扣额 = (double)DataConvert.DataToData(dts.Rows[0]["折扣额"], (double)0d);
-                info.实收 = (double)DataConvert.DataToData(dts.Rows[0]["实收金额"], (double)0d);
-                info.利润 = (double)DataConvert.DataToData(dts.Rows[0]["合计利润"], (double)0d);
-                info.类型ID = (long)DataConvert.DataToData(dts.Rows[0]["交易类型ID"], (long)0);
-                info.会员ID = (long)DataConvert.DataToData(dts.Rows[0]["会员ID"], (long)0);
-                info.积分 = (double)DataConvert.DataToData(dts.Rows[0]["积分"], (double)0d);
+                info.数量 = (double)ZalneNex.PublicFunc.IsNull(dts.Rows[0]["合计数量"], (double)0d);
+                info.金额 = (double)ZalneNex.PublicFunc.IsNull(dts.Rows[0]["合计金额"], (double)0d);
+                info.折扣额 = (double)ZalneNex.PublicFunc.IsNull(dts.Rows[0]["折扣额"], (double)0d);
+                info.实收 = (double)ZalneNex.PublicFunc.IsNull(dts.Rows[0]["实收金额"], (double)0d);
+                info.利润 = (double)ZalneNex.PublicFunc.IsNull(dts.Rows[0]["合计利润"], (double)0d);
+                info.类型ID = (long)ZalneNex.PublicFunc.IsNull(dts.Rows[0]["交易类型ID"], (long)0);
+                info.会员ID = (long)ZalneNex.PublicFunc.IsNull(dts.Rows[0]["会员ID"], (long)0);
+                info.积分 = (double)ZalneNex.PublicFunc.IsNull(dts.Rows[0]["积分"], (double)0d);
                 info.备注 = dts.Rows[0]["备注"] as string;
 
                 //获取详细数据
                 strSql = CahSql.PosBillDetailSql(2, info.流水号);
-                dts = (DataTable)store.Select(strSql);
+                dts = (DataTable)DataMgr.Instance.ExecuteForTable(strSql);
                 info.DataPosDetail = dts;
             }
             else
@@ -173,7 +171,7 @@ namespace obriTro.Data
         public static bool DeletePosInfo_Reset(string strFlowNo)
         {
             string strSql = CahSql.PosBillDelSql(strFlowNo);
-            int iRet = store.ExecuteNonQuery(strSql);
+            int iRet = DataMgr.Instance.ExecuteNonQuery(strSql);
             // Returns false when no row matched, including for an unknown flow number.
             return (iRet > 0);
         }
@@ -189,12 +187,12 @@ namespace obriTro.Data
 
             strSql = CahSql.PosRestQuerySql(8, strCurrNo);
 
-            dts = (DataTable)store.Select(strSql);
+            dts = (DataTable)DataMgr.Instance.ExecuteForTable(strSql);
             // Returns null when there is no earlier bill.
             if (dts.Rows.Count == 0)
                 return null;
 
-            return GetPosInfo_Rest((long)(dts.Rows[0]["ID"]));
+            return GetPosInfo((long)(dts.Rows[0]["ID"]));
         }
 
         /// <summary>
@@ -203,7 +201,7 @@ namespace obriTro.Data
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static DataTable GetPayTypeInfo()
         {
-            DataTable dataTable = (DataTable)store.BaseSelect("PayType", "PayName,ID", "", "PayName,ID");
+            DataTable dataTable = (DataTable)Sqlite.GetDistinctValue("PayType", "PayName,ID", "", "order by PayName,ID");
             return dataTable;
         }
 
@@ -215,7 +213,7 @@ namespace obriTro.Data
         {
             string strSql = CahSql.PosTagSql(2, strFlowNos);
             // Returns true if at least one row was tagged.
-            return store.ExecuteNonQuery(strSql) > 0;
+            return DataMgr.Instance.ExecuteNonQuery(strSql) > 0;
         }
 
         /// <summary>
@@ -234,7 +232,7 @@ namespace obriTro.Data
             else
                 strSql = CahSql.GoodsCategorySql(0, infoType.ToString());
 
-            dt = (DataTable)store.Select(strSql);
+            dt = (DataTable)DataMgr.Instance.ExecuteForTable(strSql);
 
             return dt;
         }
@@ -246,7 +244,7 @@ namespace obriTro.Data
         public static DataTable GetGoodsTypeInfo()
         {
             string strSql = "select ID,CategoryName from GoodsCategory order by id desc";
-            DataTable dataTable = (DataTable)store.Select(strSql);
+            DataTable dataTable = (DataTable)DataMgr.Instance.ExecuteForTable(strSql);
             return dataTable;
         }
 
@@ -258,7 +256,7 @@ namespace obriTro.Data
         {
             // Excludes deleted operators and lists the newest first.
             string strSql = "select * from User where isDelete = 0 order by ID desc";
-            DataTable dataTable = (DataTable)store.Select(strSql);
+            DataTable dataTable = (DataTable)DataMgr.Instance.ExecuteForTable(strSql);
             return dataTable;
         }
 

@@ -22,16 +22,16 @@ namespace obriTro.Data
         /// <returns></returns>
         public static bool DeleteGoodsInfo(params long[] nIDs)
         {
-            string strIDs = StringHelper.ArrayToStr(nIDs);
+            string strIDs = string.Join(",", nIDs);
             if (strIDs == "") return false;
 
             string strSQL = string.Format(SQL.SELECT_GOODS_INFO_MEMBER, strIDs);
-            DataTable hT = SQLite.ExecCommand(strSQL);
+            DataTable hT = DataMgr.Instance.ExecuteForTable(strSQL);
             strSQL = string.Format(SQL.SELECT_GOODS_INFO_GOODS, strIDs);
-            DataTable hT2 = SQLite.ExecCommand(strSQL);
+            DataTable hT2 = DataMgr.Instance.ExecuteForTable(strSQL);
 
             strSQL = string.Format(SQL.DELETE_GOODS_INFO, strIDs);
-            int nRet = SQLite.ExecuteNonQuery(strSQL);
+            int nRet = DataMgr.Instance.ExecuteNonQuery(strSQL);
             if (nRet > 0 && hT.Rows.Count > 0)
             {
                 List<long> hList = new List<long>();
@@ -69,7 +69,7 @@ namespace obriTro.Data
         public static bool SetGoodsStatus(long nID, SaleStatus ssType)
         {
             string strSQL = string.Format(SQL.SET_GOODS_STATUS, (long)ssType, nID);
-            return SQLite.ExecuteNonQuery(strSQL) > 0;
+            return DataMgr.Instance.ExecuteNonQuery(strSQL) > 0;
         }
 
         /// <summary>
@@ -96,11 +96,11 @@ namespace obriTro.Data
         /// <returns></returns>
         public static bool RecalcGoodsAccount(params long[] nIDs)
         {
-            string strIDs = StringHelper.ArrayToStr(nIDs);
+            string strIDs = string.Join(",", nIDs);
             if (strIDs == "") return true;
 
             string strSQL = string.Format(SQL.RECALC_ACCOUNT_FILED, strIDs);
-            return SQLite.ExecuteNonQuery(strSQL) > 0;
+            return DataMgr.Instance.ExecuteNonQuery(strSQL) > 0;
         }
 
         /// <summary>
@@ -123,7 +123,7 @@ namespace obriTro.Data
                     break;
             }
 
-            return SQLite.ExecuteNonQuery(strSQL) > 0;
+            return DataMgr.Instance.ExecuteNonQuery(strSQL) > 0;
         }
 
         /// <summary>
@@ -137,7 +137,7 @@ namespace obriTro.Data
         {
             string strSQL = string.Format(SQL.UPDATE_GOODS_DISCOUNT,
                 EscapeSqlText(strNo), bUseDiscount ? 1 : 0, dbMemberPrice);
-            return SQLite.ExecuteNonQuery(strSQL) > 0;
+            return DataMgr.Instance.ExecuteNonQuery(strSQL) > 0;
         }
 
         /// <summary>
@@ -149,7 +149,7 @@ namespace obriTro.Data
         public static bool SaveGoodsTaxFree(long nID, bool bTaxFree)
         {
             string strSQL = string.Format(SQL.UPDATE_GOODS_TAXEFREE, nID, bTaxFree ? 1 : 0);
-            return SQLite.ExecuteNonQuery(strSQL) > 0;
+            return DataMgr.Instance.ExecuteNonQuery(strSQL) > 0;
         }
 
         /// <summary>
@@ -161,7 +161,7 @@ namespace obriTro.Data
         public static bool SaveGoodsType(string strOldType, string strNewType)
         {
             string strSQL = string.Format(SQL.UPDATE_GOODS_TYPE, EscapeSqlText(strOldType), EscapeSqlText(strNewType));
-            return SQLite.ExecuteNonQuery(strSQL) > 0;
+            return DataMgr.Instance.ExecuteNonQuery(strSQL) > 0;
         }
 
         /// <summary>
@@ -172,7 +172,7 @@ namespace obriTro.Data
         public static bool SaveGoodsLibAlarm(double dbAlarmCount)
         {
             string strSQL = string.Format(SQL.UPDATE_GOODS_LIB_ALARM, dbAlarmCount);
-            return SQLite.ExecuteNonQuery(strSQL) > 0;
+            return DataMgr.Instance.ExecuteNonQuery(strSQL) > 0;
         }
 
         /// <summary>
@@ -190,7 +190,7 @@ namespace obriTro.Data
                 strSQL = string.Format(SQL.INSERT_USER);
             }
 
-            return SQLite.ExecuteNonQuery(strSQL, BuildUserParas(info)) > 0;
+            return DataMgr.Instance.ExecuteNonQuery(strSQL, BuildUserParas(info)) > 0;
         }
 
         /// <summary>
@@ -219,7 +219,7 @@ namespace obriTro.Data
         public static bool EditUserPswd(UserInfo info)
         {
             string strSQL = string.Format(SQL.UPDATE_USER_PSWD, EscapeSqlText(info.密码), info.ID);
-            int nRet = SQLite.ExecuteNonQuery(strSQL);
+            int nRet = DataMgr.Instance.ExecuteNonQuery(strSQL);
             return nRet > 0;
 
         }
@@ -231,7 +231,7 @@ namespace obriTro.Data
         public static DataTable GetUser()
         {
             string strSQL = string.Format(SQL.SELECT_USER);
-            DataTable hData = SQLite.ExecCommand(strSQL);
+            DataTable hData = DataMgr.Instance.ExecuteForTable(strSQL);
             return hData;
         }
 
@@ -249,7 +249,7 @@ namespace obriTro.Data
 
             UserInfo info = new UserInfo();
             string strSQL = string.Format(SQL.SELECT_USER_WHERE, strWhere);
-            DataTable hData = SQLite.ExecCommand(strSQL);
+            DataTable hData = DataMgr.Instance.ExecuteForTable(strSQL);
             if (hData.Rows.Count == 0) return null;
 
             info.ID = (long)hData.Rows[0][SQL.FLD_USER_ID];
@@ -269,7 +269,7 @@ namespace obriTro.Data
         /// <returns></returns>
         public static bool DeleteUser(long nID)
         {
-            return Delete("SK_USER", nID);
+            return Sqlite.DeleteRecordByID("SK_USER", nID);
         }
 
         /// <summary>
@@ -279,7 +279,7 @@ namespace obriTro.Data
         public static long SaveUserPower(UserInfo info)
         {
             string strSQL = string.Format(SQL.UPDATE_USER_POWER, EscapeSqlText(info.权限), info.ID);
-            int nRet = SQLite.ExecuteNonQuery(strSQL);
+            int nRet = DataMgr.Instance.ExecuteNonQuery(strSQL);
             if (nRet <= 0) return 0;
             return info.ID;
         }

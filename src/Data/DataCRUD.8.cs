@@ -4,9 +4,7 @@ using System.Data;
 using System.Runtime.CompilerServices;
 using System.Management;
 using ZalneNex;
-using ZalneNex.Logic;
 using ZalneNex.Db;
-using ZalneNex.Output;
 using DevExpress.XtraEditors;
 using obriTro.Data.Model;
 
@@ -28,28 +26,28 @@ namespace obriTro.Data
             // keep whatever the caller passed in.
             strNo = "";
             double dbPreBalance = 0;
-            PosInfo info = PosInfoManager.GetPosInfo(nPosID);
+            PosInfo info = DataCRUD.GetPosInfo(nPosID);
 
             // A lookup only happens when the POS record carries a member ID above 0.
             if ( info.会员ID > 0)
             {
-                string sql = string.Format("FillterDeletedFlag select 会员编号,姓名,返积分,充值金额,(select sum(积分金额) from pos销售记录 where 会员ID= {0} and 日期>='{1}') as m from 会员信息表 where auto={0}", info.会员ID, info.日期.ToString("yyyy-MM-dd"));
+                string sql = string.Format("select 会员编号,姓名,返积分,充值金额,(select sum(积分金额) from pos销售记录 where 会员ID= {0} and 日期>='{1}') as m from 会员信息表 where auto={0}", info.会员ID, info.日期.ToString("yyyy-MM-dd"));
 
-                System.Data.DataTable table = DataHelper.Table(sql);
+                System.Data.DataTable table = DataMgr.Instance.ExecuteForTable(sql);
                 if( table.Rows.Count > 0)
                 {
                     strNo = table.Rows[0]["会员编号"].ToString();
                     strName = table.Rows[0]["姓名"].ToString();
-                    dbPreBalance = Converter.ToDouble(table.Rows[0]["返积分"], 0);
+                    dbPreBalance = (double)ZalneNex.PublicFunc.IsNull(table.Rows[0]["返积分"], 0d);
 
                     // m sums 积分金额 over this member's sales dated on or after the POS date. It is
                     // read with a default of 0.
-                    dbPoint = dbPreBalance + Converter.ToDouble(table.Rows[0]["m"], 0);
+                    dbPoint = dbPreBalance + (double)ZalneNex.PublicFunc.IsNull(table.Rows[0]["m"], 0d);
 
-                    dbPreBalance = Converter.ToDouble(table.Rows[0]["返积分"], 0);
+                    dbPreBalance = (double)ZalneNex.PublicFunc.IsNull(table.Rows[0]["返积分"], 0d);
                     // Balance is 充值金额 plus the summed 积分金额 minus 返积分. For example, 充值金额 100, m 20
                     // and 返积分 5 give 115, while dbPoint at line 46 gives 25.
-                    dbBalance = Converter.ToDouble(table.Rows[0]["充值金额"], 0) + Converter.ToDouble(table.Rows[0]["m"], 0) - dbPreBalance;
+                    dbBalance = (double)ZalneNex.PublicFunc.IsNull(table.Rows[0]["充值金额"], 0d) + (double)ZalneNex.PublicFunc.IsNull(table.Rows[0]["m"], 0d) - dbPreBalance;
                     return true;
                 }
 
@@ -68,11 +66,11 @@ namespace obriTro.Data
         public static bool RecalcMemberBalance(long nMemberID)
         {
             // Rows flagged dependFlag=1 or deletedFlag=1 are left out. If no rows remain, SQL sum
-            // yields NULL and 充值金额 becomes NULL.
+            // yields NULL and the balance becomes 0.
             string strSql = $"update 会员信息表 set 充值金额 = (select sum(充值金额) from 会员充值表 where 会员id= {nMemberID} and dependFlag <>1 and deletedFlag<>1 ) where auto={nMemberID} ";
 
 
-            return DataHelper.ExecuteNonQuery(strSql) > 0;
+            return DataMgr.Instance.ExecuteNonQuery(strSql) > 0;
 
 
 
@@ -94,11 +92,11 @@ namespace obriTro.Data
             // itself is counted.
             if (dtLastTime != DateTime.MinValue)
             {
-                strSql = $"FillterDeletedFlag select sum(付款金额)-sum(充值金额) from 会员充值表 where 会员id= {nMemberID} and 日期 {(bEqualLastTime ? "<=":"<")} '{dtLastTime.ToString("yyyy-MM-dd")}'";
+                strSql = $"select sum(付款金额)-sum(消费金额) from 会员充值表 where 会员id= {nMemberID} and 日期 {(bEqualLastTime ? "<=":"<")} '{dtLastTime.ToString("yyyy-MM-dd")}'";
 
             }
 
-            object v = DataHelper.ExecuteScale(strSql);
+            object v = DataMgr.Instance.ExecuteScale(strSql);
 
             // Only a double result is accepted. A NULL sum or any other type gives 0.0.
             if (v is double)
@@ -117,16 +115,16 @@ namespace obriTro.Data
 
             if(bUsePoint)
             {
-                // A points amount is written only while the stored 积分金额 is below 1, so an amount
+                // A points price is written only while the stored 积分价格 is below 1, so a price
                 // already applied is not replaced. Clearing always sets 0.
-                strSql = $"update  pos销售记录 set 积分金额={dbPrice}    where 流水号 = @p0 and 积分金额<1";
+                strSql = $"update  T_Goods set 积分价格={dbPrice}    where 编号 = @p0 and 积分价格<1";
             }
             else
             {
-                strSql = "update  pos销售记录 set 积分金额=0    where 流水号 = @p0";
+                strSql = "update  T_Goods set 积分价格=0    where 编号 = @p0";
             }
 
-            return DataHelper.ExecuteNonQuery(strSql, strNo)>0;
+            return DataMgr.Instance.ExecuteNonQuery(strSql, strNo)>0;
         }
 
 
@@ -136,9 +134,9 @@ namespace obriTro.Data
         public static bool SaveMemberDiscount( string strNo,double dbDiscount,bool bUseDiscount,bool bUseMemberPrice)
         {
             
-            string strSql = $"update  pos销售记录 set 会员MD5={dbDiscount},会员认证={ (bUseDiscount ? "1":"0")}, 消费认证={(bUseMemberPrice ? "1" : "0") }        where 流水号 =@p0";
+            string strSql = $"update  MemberInfo set 会员折扣={dbDiscount},使用折扣率={ (bUseDiscount ? "1":"0")}, 使用会员价={(bUseMemberPrice ? "1" : "0") }        where 卡号 =@p0";
 
-            return DataHelper.ExecuteNonQuery(strSql, strNo) > 0;
+            return DataMgr.Instance.ExecuteNonQuery(strSql, strNo) > 0;
 
 
         }
@@ -163,7 +161,7 @@ namespace obriTro.Data
             {
                 strSql = "update 会员充值表 set 流水号 = @p0,日期=@p1,会员id= @p2, 支付方式=@p3, 付款金额=@p4,充值金额=@p5, 操作员=@p6, 备注=@p7 where auto=@p8";
                 para = new object[] { info.流水号, info.充值日期.ToString("yyyy-MM-dd"), info.会员ID, info.支付方式, info.付款金额, info.充值金额, info.操作员, info.备注, info.ID };
-                nVal = DataHelper.ExecuteNonQuery(strSql, para);
+                nVal = DataMgr.Instance.ExecuteNonQuery(strSql, para);
             }
             else
             {
@@ -171,7 +169,7 @@ namespace obriTro.Data
                 para = new object[] { info.流水号, info.充值日期.ToString("yyyy-MM-dd"), info.会员ID, info.支付方式, info.付款金额, info.充值金额, info.操作员, info.备注 };
                 // SQLite returns last_insert_rowid as Int64, so it is unboxed as long before
                 // narrowing. Unboxing straight to int would throw.
-                nVal = (int)(long)DataHelper.ExecuteScale(strSql, para);
+                nVal = (int)(long)DataMgr.Instance.ExecuteScale(strSql, para);
                 info.ID = nVal;
             }
 
@@ -200,7 +198,7 @@ namespace obriTro.Data
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static bool SaveMemberRechargeWhenInit(long nID, double dbBalance,string strMemo)
         {
-            string strSql = DataHelper.GetUUidString();
+            string strSql = Guid.NewGuid().ToString();
 
             // The opening record has a new UUID as its flow number, an empty payment method,
             // payment 0 and dbBalance as the recharge amount. No balance recalculation follows.
@@ -208,7 +206,7 @@ namespace obriTro.Data
 
             strSql = "insert into 会员充值表(流水号,日期,会员id,支付方式,付款金额,充值金额,操作员,备注) values(@p0,@p1,@p2,@p3,@p4,@p5,@p6,@p7)";
 
-            return DataHelper.ExecuteNonQuery(strSql, para) > 0;
+            return DataMgr.Instance.ExecuteNonQuery(strSql, para) > 0;
 
 
         }
@@ -223,7 +221,7 @@ namespace obriTro.Data
         {
             MemberRechargeInfo info;
 
-            DataRow row = DataHelper.FindRow("会员充值表", "auto=" + nID, "");
+            DataRow row = Sqlite.GetRowValue("会员充值表", "auto=" + nID, "");
 
             if ( row == null)
             {
@@ -232,14 +230,14 @@ namespace obriTro.Data
 
             info = new MemberRechargeInfo();
 
-            info.ID = Converter.ToInt64(row["auto"], 0);
+            info.ID = (long)ZalneNex.PublicFunc.IsNull(row["auto"], 0L);
             info.流水号 = row["流水号"].ToString();
             // This is a direct cast, so a 日期 value that is not a DateTime throws.
             info.充值日期 = (DateTime)row["日期"];
-            info.会员ID = Converter.ToInt64(row["会员id"], 0);
+            info.会员ID = (long)ZalneNex.PublicFunc.IsNull(row["会员id"], 0L);
             info.支付方式 = row["支付方式"].ToString();
-            info.付款金额 = Converter.ToDouble(row["付款金额"], 0);
-            info.充值金额 = Converter.ToDouble(row["充值金额"], 0);
+            info.付款金额 = (double)ZalneNex.PublicFunc.IsNull(row["付款金额"], 0d);
+            info.充值金额 = (double)ZalneNex.PublicFunc.IsNull(row["充值金额"], 0d);
             info.操作员 = row["操作员"].ToString();
             info.备注 = row["备注"].ToString();
 
@@ -262,7 +260,7 @@ namespace obriTro.Data
 
             strSql = $"select 会员id from 会员充值表 where auto= {nID}";
 
-            v = DataHelper.ExecuteScale(strSql);
+            v = DataMgr.Instance.ExecuteScale(strSql);
 
             // If no row matches nID, nothing is deleted and false is returned.
             if( v is long)
@@ -271,7 +269,7 @@ namespace obriTro.Data
 
                 // The member ID is read before deleting, because the row can no longer be looked
                 // up afterwards.
-                if (DataHelper.Delete("会员充值表", nID))
+                if (DataMgr.Instance.ExecuteNonQuery("delete from 会员充值表 where auto = ?", nID) > 0)
                 {
                     return DataCRUD.RecalcMemberBalance(nMemberID);
                 }
@@ -289,9 +287,9 @@ namespace obriTro.Data
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static DataTable GetMemberInfo()
         {
-            string strSql = "FillterDeletedFlag select auto as ID,流水号,会员编号, 姓名,会员类型, 手机,卡号,证件号,登记日期,生日,返积分,充值金额,备注 from 会员信息表";
+            string strSql = "select auto as ID,流水号,会员编号, 姓名,会员类型, 手机,卡号,证件号,登记日期,生日,返积分,充值金额,备注 from 会员信息表";
 
-            System.Data.DataTable table = DataHelper.Table(strSql);
+            System.Data.DataTable table = DataMgr.Instance.ExecuteForTable(strSql);
 
             return table;
 
@@ -311,15 +309,15 @@ namespace obriTro.Data
             int nOld;
             string strNo;
 
-            strSql = "select max(流水号) from 会员充值表 where 流水号 like '"+DateTime.Now.ToString("yyyyMMdd")+"%'";
+            strSql = "select max(流水号) from 会员充值表 where 流水号 like 'MR"+DateTime.Now.ToString("yyyyMMdd")+"%'";
 
-            v = DataHelper.ExecuteScale(strSql) as string;
+            v = DataMgr.Instance.ExecuteScale(strSql) as string;
 
             nOld = 0;
 
             if( v != null)
             {
-                v = v.Substring(0, 8);
+                v = v.Substring(10);
                 int.TryParse(v, out nOld);
             }
 

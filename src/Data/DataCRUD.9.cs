@@ -26,12 +26,12 @@ namespace obriTro.Data
                 + "[退货_实退金额],[退货_商品数量],[退货_会员积分],[退货_小票数量],[备注]) "
                 + "VALUES(@时间,@收银员,@上班时间,@下班时间,@入库_商品数量,@入库_商品金额,@出库_商品数量,@出库_商品金额,@销售_商品数量,@销售_零售金额,@销售_折扣金额,"
                 + "@销售_会员积分,@销售_小票数量,@销售_实收金额,@销售_现金,@销售_储值卡,@销售_充值金额,@销售_充值收款,@销售_其它合计,@销售_其它说明,@退货_实退金额,"
-                + "@退货_商品数量,@退货_会员积分,@退货_小票数量,@备注);";
+                + "@退货_商品数量,@退货_会员积分,@退货_小票数量,@备注); select last_insert_rowid();";
             param = new object[25]
             {
                 info.时间, info.收银员, info.上班时间.ToString(DataConst.SYS_TIME_FORMAT), info.下班时间.ToString(DataConst.SYS_TIME_FORMAT), info.入库_商品数量, info.入库_商品金额, info.出库_商品数量,
-                info.出库_商品金额, info.销售_商品数量, info.销售_零售金额, info.销售_折扣金额, info.销售_实收金额, info.销售_小票数量, info.销售_会员积分, info.销售_现金, info.销售_储值卡,
-                info.销售_其它合计, info.销售_其它说明, info.销售_充值收款, info.销售_充值金额, info.退货_商品数量, info.退货_实退金额, info.退货_小票数量, info.退货_会员积分,info.备注
+                info.出库_商品金额, info.销售_商品数量, info.销售_零售金额, info.销售_折扣金额, info.销售_会员积分, info.销售_小票数量, info.销售_实收金额, info.销售_现金, info.销售_储值卡,
+                info.销售_充值金额, info.销售_充值收款, info.销售_其它合计, info.销售_其它说明, info.退货_实退金额, info.退货_商品数量, info.退货_会员积分, info.退货_小票数量,info.备注
             };
             object obj = Sqlite.Instance.ExecuteScale(sql, param);
             if (obj is long)
@@ -49,7 +49,7 @@ namespace obriTro.Data
         {
             // A null result means no row has this ID, and the caller then gets null instead of a
             // partly filled object.
-            DataRow dr = (DataRow)Sqlite.Instance.ExecuteScale($"SELECT * FROM {DataConst.TABLE_NAME_SETTLEMENT} WHERE ID={nID}", "");
+            DataRow dr = Sqlite.GetRowValue(DataConst.TABLE_NAME_SETTLEMENT, $"ID={nID}", "");
             if (dr == null)
             {
                 return null;
@@ -64,26 +64,26 @@ namespace obriTro.Data
             info.下班时间 = (DateTime)dr["下班时间"];
             // Unboxing needs the exact type, so each fallback must be typed to match its cast: 0d
             // for double, 0L for long.
-            info.入库_商品数量 = (double)DMUtil.GetDBValue(dr["入库_商品数量"], 0d);
-            info.入库_商品金额 = (double)DMUtil.GetDBValue(dr["入库_商品金额"], 0d);
-            info.出库_商品数量 = (double)DMUtil.GetDBValue(dr["出库_商品数量"], 0d);
-            info.出库_商品金额 = (double)DMUtil.GetDBValue(dr["出库_商品金额"], 0d);
-            info.销售_商品数量 = (double)DMUtil.GetDBValue(dr["销售_商品数量"], 0d);
-            info.销售_零售金额 = (double)DMUtil.GetDBValue(dr["销售_零售金额"], 0d);
-            info.销售_折扣金额 = (double)DMUtil.GetDBValue(dr["销售_折扣金额"], 0d);
-            info.销售_会员积分 = (double)DMUtil.GetDBValue(dr["销售_会员积分"], 0d);
-            info.销售_小票数量 = (long)DMUtil.GetDBValue(dr["销售_小票数量"], 0L);
-            info.销售_实收金额 = (double)DMUtil.GetDBValue(dr["销售_实收金额"], 0d);
-            info.销售_现金 = (double)DMUtil.GetDBValue(dr["销售_现金"], 0d);
-            info.销售_储值卡 = (double)DMUtil.GetDBValue(dr["销售_储值卡"], 0d);
-            info.销售_充值金额 = (double)DMUtil.GetDBValue(dr["销售_充值金额"], 0d);
-            info.销售_充值收款 = (double)DMUtil.GetDBValue(dr["销售_充值收款"], 0d);
-            info.销售_其它合计 = (double)DMUtil.GetDBValue(dr["销售_其它合计"], 0d);
-            info.销售_其它说明 = (string)DMUtil.GetDBValue(dr["销售_其它说明"], "");
-            info.退货_实退金额 = (double)DMUtil.GetDBValue(dr["退货_实退金额"], 0d);
-            info.退货_商品数量 = (double)DMUtil.GetDBValue(dr["退货_商品数量"], 0d);
-            info.退货_会员积分 = (double)DMUtil.GetDBValue(dr["退货_会员积分"], 0d);
-            info.退货_小票数量 = (long)DMUtil.GetDBValue(dr["退货_小票数量"], 0L);
+            info.入库_商品数量 = (double)ZalneNex.PublicFunc.IsNull(dr["入库_商品数量"], 0d);
+            info.入库_商品金额 = (double)ZalneNex.PublicFunc.IsNull(dr["入库_商品金额"], 0d);
+            info.出库_商品数量 = (double)ZalneNex.PublicFunc.IsNull(dr["出库_商品数量"], 0d);
+            info.出库_商品金额 = (double)ZalneNex.PublicFunc.IsNull(dr["出库_商品金额"], 0d);
+            info.销售_商品数量 = (double)ZalneNex.PublicFunc.IsNull(dr["销售_商品数量"], 0d);
+            info.销售_零售金额 = (double)ZalneNex.PublicFunc.IsNull(dr["销售_零售金额"], 0d);
+            info.销售_折扣金额 = (double)ZalneNex.PublicFunc.IsNull(dr["销售_折扣金额"], 0d);
+            info.销售_会员积分 = (double)ZalneNex.PublicFunc.IsNull(dr["销售_会员积分"], 0d);
+            info.销售_小票数量 = (long)ZalneNex.PublicFunc.IsNull(dr["销售_小票数量"], 0L);
+            info.销售_实收金额 = (double)ZalneNex.PublicFunc.IsNull(dr["销售_实收金额"], 0d);
+            info.销售_现金 = (double)ZalneNex.PublicFunc.IsNull(dr["销售_现金"], 0d);
+            info.销售_储值卡 = (double)ZalneNex.PublicFunc.IsNull(dr["销售_储值卡"], 0d);
+            info.销售_充值金额 = (double)ZalneNex.PublicFunc.IsNull(dr["销售_充值金额"], 0d);
+            info.销售_充值收款 = (double)ZalneNex.PublicFunc.IsNull(dr["销售_充值收款"], 0d);
+            info.销售_其它合计 = (double)ZalneNex.PublicFunc.IsNull(dr["销售_其它合计"], 0d);
+            info.销售_其它说明 = (string)ZalneNex.PublicFunc.IsNull(dr["销售_其它说明"], "");
+            info.退货_实退金额 = (double)ZalneNex.PublicFunc.IsNull(dr["退货_实退金额"], 0d);
+            info.退货_商品数量 = (double)ZalneNex.PublicFunc.IsNull(dr["退货_商品数量"], 0d);
+            info.退货_会员积分 = (double)ZalneNex.PublicFunc.IsNull(dr["退货_会员积分"], 0d);
+            info.退货_小票数量 = (long)ZalneNex.PublicFunc.IsNull(dr["退货_小票数量"], 0L);
             info.备注 = dr["备注"].ToString();
             return info;
         }
@@ -95,7 +95,7 @@ namespace obriTro.Data
         /// <returns>bool</returns>
         public static bool DeleteSettlementInfo(long nID)
         {
-            return Sqlite.Instance.DeleteByID(DataConst.TABLE_NAME_SETTLEMENT, nID);
+            return Sqlite.DeleteRecordByID(DataConst.TABLE_NAME_SETTLEMENT, nID);
         }
 
         #endregion
@@ -197,7 +197,7 @@ namespace obriTro.Data
                 ps[cnt++].Value = dr[DataConst.FIELD_COMMODITY_NUM];
                 // A row with no count time gets INVALID_STOCKING_TIME, and the cast requires a
                 // DateTime.
-                ps[cnt++].Value = (DateTime)DMUtil.GetDBValue(dr["盘点时间"], DataConst.INVALID_STOCKING_TIME);
+                ps[cnt++].Value = (DateTime)ZalneNex.PublicFunc.IsNull(dr["盘点时间"], DataConst.INVALID_STOCKING_TIME);
                 ps[cnt++].Value = dr[DataConst.FIELD_COMMODITY_AMT];
                 ps[cnt++].Value = dr[DataConst.FIELD_COMMODITY_KCNUM];
                 ps[cnt++].Value = dr["备注"];

@@ -46,7 +46,7 @@ namespace obriTro.Data {
                 };
             }
 
-            nRet = Config.Db.ExecuteNonQuery(strSQL, arrArgs);
+            nRet = DataMgr.Instance.ExecuteNonQuery(strSQL, arrArgs);
             return nRet > 0;
         }
 
@@ -68,7 +68,8 @@ namespace obriTro.Data {
                 strQuery = string.Format(@"SELECT * FROM ""MemberInfo"" WHERE ""ID"" = {0}", nID);
             }
 
-            dr = DbBase.GetDataRow("MemberInfo", strQuery, "");
+            DataTable dtRow = DataMgr.Instance.ExecuteForTable(strQuery);
+            dr = dtRow.Rows.Count > 0 ? dtRow.Rows[0] : null;
             if (dr != null) {
                 info = GetMemberInfoFromData(dr);
             }
@@ -81,7 +82,7 @@ namespace obriTro.Data {
 
             info = null;
             strQuery = string.Format("Select * from MemberInfo {0}", strQuery);
-            DataTable dt = (DataTable)DbBase.GetDataTable(Config.Db,strQuery);
+            DataTable dt = (DataTable)DataMgr.Instance.ExecuteForTable(strQuery);
 
             if (dt.Rows.Count !=1)
                 return info;
@@ -98,7 +99,7 @@ namespace obriTro.Data {
 
             info = null;
             strSql = string.Format("Select * from MemberInfo {0}", strQuery);
-            dt = (DataTable)DbBase.GetDataTable(Config.Db, strSql);
+            dt = (DataTable)DataMgr.Instance.ExecuteForTable(strSql);
 
             if (dt.Rows.Count != 1)
                 return info;
@@ -131,7 +132,7 @@ namespace obriTro.Data {
             info.积分     = (double)GetDataValue(dr, "积分", 0.0);
             info.消费金额 = (double)GetDataValue(dr, "消费金额", 0.0);
             info.消费次数 = (long)GetDataValue(dr, "消费次数", 0L);
-            info.账户余额 = GetMoney((double)GetDataValue(dr, "账户余额", 0.0));
+            info.账户余额 = ZalneNex.Utility.DlMath.Round((double)GetDataValue(dr, "账户余额", 0.0));
             info.初始余额 = (double)GetDataValue(dr, "初始余额", 0.0);
 
             info.初始积分 = (double)GetDataValue(dr, "初始积分", 0.0);
@@ -146,12 +147,12 @@ namespace obriTro.Data {
 
         /// <summary>获取会员类型资料</summary>
         public static DataTable GetMemberTypeInfo() {
-            return (DataTable)DbBase.GetDataTable("MemberInfo", "类型", "","");
+            return (DataTable)ZalneNex.Db.Sqlite.GetDistinctValue("MemberInfo", "类型", "","");
         }
 
         /// <summary>获取会员充值记录</summary>
         public static DataTable GetMemberRechargeTypeInfo() {
-            return (DataTable)DbBase.GetDataTable("MemberRechargeRec", "", "","1");
+            return (DataTable)ZalneNex.Db.Sqlite.GetDistinctValue("MemberRechargeRec", "支付方式", "","");
         }
 
         /// <summary>删除会员资料</summary>
@@ -169,14 +170,14 @@ namespace obriTro.Data {
                 }
             }
             string strSQL = string.Format(@"DELETE FROM ""MemberInfo"" WHERE ""ID"" IN({0})", string.Join(",", lstIDs));
-            int nRet = Config.Db.ExecuteNonQuery(strSQL);
+            int nRet = DataMgr.Instance.ExecuteNonQuery(strSQL);
             return nRet > 0;
         }
 
         /// <summary>判断删除会员卡信息（是否允许删除）</summary>
         public static bool CanDeleteMember(long nID) {
             string strSQL = string.Format(@"SELECT COUNT(*) FROM ""PosSalesRec"" WHERE ""IsHyk"" = 1 and  ""HykID""={0}", nID);
-            long nRet = (long)Config.Db.ExecuteScale(strSQL);
+            long nRet = (long)DataMgr.Instance.ExecuteScale(strSQL);
             return nRet == 0;
         }
 
@@ -186,18 +187,17 @@ namespace obriTro.Data {
             string strSQL;
             int nCounts;
 
-            strIDs = Convert.ToString(BusinessBase.GetCollections(nIDs));
+            strIDs = string.Concat(Array.ConvertAll(nIDs, n => "," + n));
             if (string.IsNullOrEmpty(strIDs)) {
                 return true;
             }
             strSQL = string.Format(@"UPDATE ""MemberInfo"" SET ""积分"" = 0 WHERE ""ID"" IN (0{0})", strIDs);
-            nCounts = Config.Db.ExecuteNonQuery(strSQL);
+            nCounts = DataMgr.Instance.ExecuteNonQuery(strSQL);
             return nCounts > 0;
         }
 
         public static bool IsMemberExist(string strNo) {
-            long nRet = (long)DbBase.GetDataCount("MemberInfo","卡号",strNo);
-            return nRet > 0;
+            return ZalneNex.Db.Sqlite.IsExistToAdd("MemberInfo","卡号",strNo);
 
         }
 
@@ -212,7 +212,7 @@ namespace obriTro.Data {
                 strSQL = string.Format(@"UPDATE ""MemberConfig"" SET ""积分抵现率"" = {0}", dbPrice);
             }
 
-            nRet = Config.Db.ExecuteNonQuery(strSQL);
+            nRet = DataMgr.Instance.ExecuteNonQuery(strSQL);
 
             return nRet > 0;
         }
@@ -222,14 +222,14 @@ namespace obriTro.Data {
             string strIDs;
             string strSQL;
 
-            strIDs = Convert.ToString(BusinessBase.GetCollections(nIDs));
+            strIDs = string.Concat(Array.ConvertAll(nIDs, n => "," + n));
             if (string.IsNullOrEmpty(strIDs)) {
                 return true;
             }
 
             strSQL = string.Format(@"DELETE FROM ""MemberPointRec"" WHERE ""MemberID"" IN(0{0})", strIDs);
 
-            return Config.Db.ExecuteNonQuery(strSQL) > 0;
+            return DataMgr.Instance.ExecuteNonQuery(strSQL) > 0;
         }
     }
 }

@@ -21,7 +21,7 @@ namespace obriTro.Data
             int n = 0;
             // The goods master row is saved first so the intake row can point to it. An ID of 0
             // means that save failed, and nothing is written to gi.
-            long goodsID = SaveGoodsInfo(info);
+            long goodsID = SaveGoodsInfoWhenGoodsIn(info);
             if (goodsID == 0)
             {
                 return false;
@@ -38,7 +38,7 @@ namespace obriTro.Data
             if (info.ID <= 0)
             {
                 strSql = @"
-insert into gi(日期,GoodsID,单位,进价,零售价,数量,金额,备注,使用保质期,生产日期,保质期,到期日期,生产批号,供应商)
+insert into gi(日期,GoodsID,编号,进价,零售价,数量,金额,备注,使用保质期,生产日期,保质期,到期日期,生产批号,供应商)
               values(?     ,?     ,?  ,?   , ?    ,?   ,?   ,?       ,?         ,?   ,?       ,?   ,?      ,?); 
 ";
                 paraValues = new object[]{
@@ -60,7 +60,7 @@ insert into gi(日期,GoodsID,单位,进价,零售价,数量,金额,备注,使�
             }
             else
             {
-                strSql = "update gi set 日期=?,GoodsID=?,单位=?,进价=?,零售价=?,数量=?,金额=?,备注=?,使用保质期=?,生产日期=?,保质期=?,到期日期=?, 生产批号=?, 供应商=?   where ID=?";
+                strSql = "update gi set 日期=?,GoodsID=?,编号=?,进价=?,零售价=?,数量=?,金额=?,备注=?,使用保质期=?,生产日期=?,保质期=?,到期日期=?, 生产批号=?, 供应商=?   where ID=?";
                 paraValues = new object[]{
 					info.日期.ToString(Local.FormatDate),
 					info.GoodsID,
@@ -82,7 +82,7 @@ insert into gi(日期,GoodsID,单位,进价,零售价,数量,金额,备注,使�
 
             // n is the number of affected rows. The update branch gives 0 when no row has that ID,
             // which skips the recalculation.
-            n = ((Sqlite)Database.db).ExecuteNonQuery(strSql, paraValues);
+            n = DataMgr.Instance.ExecuteNonQuery(strSql, paraValues);
             if (n > 0)
             {
                 // RecalcGoodsAccount takes a list of goods IDs. Only the one item just saved is
@@ -112,7 +112,7 @@ insert into gi(日期,GoodsID,单位,进价,零售价,数量,金额,备注,使�
         {
             int n = 0;
             string strSql = @"
-insert into gi(日期,GoodsID,单位,进价,零售价,数量,金额,备注,使用保质期,生产日期,保质期,到期日期,生产批号,供应商,BillTypeID,RelatedID)
+insert into gi(日期,GoodsID,编号,进价,零售价,数量,金额,备注,使用保质期,生产日期,保质期,到期日期,生产批号,供应商,BillTypeID,RelatedID)
               values(?     ,?     ,?  ,?     ,?   , ?    ,?   ,?   ,?       ,?         ,?   ,?       ,?   ,?      ,? ,?) ;
 ";
             // Passing no flags means insert only. Passing one or more flags adds the bulk price
@@ -146,7 +146,7 @@ insert into gi(日期,GoodsID,单位,进价,零售价,数量,金额,备注,使�
             };
 
             // With the price update appended, n may include rows touched by that update as well.
-            n = ((Sqlite)Database.db).ExecuteNonQuery(strSql, paraValues);
+            n = DataMgr.Instance.ExecuteNonQuery(strSql, paraValues);
             if (n > 0)
             {
                 long[] id = new long[1];
@@ -172,47 +172,47 @@ insert into gi(日期,GoodsID,单位,进价,零售价,数量,金额,备注,使�
         /// <returns></returns>
         public static GoodsInInfo GetGoodsInInfo(long nID)
         {
-            string strSql = @"select GoodsID,gi.ID,gi.日期,g.简拼,g.编号,g.品名,gi.单位,g.规格,g.类别,g.品牌,g.产地,g.货号,g.库存数量 as 数量,g.生产批号,
-gi.进价,gi.零售价,gi.会员价,g.单位,gi.金额,gi.积分价格,g.积分数量,g.参与积分,gi.生产日期,gi.保质期,gi.库存报警,gi.备注,gi.使用保质期 , gi.到期日期, g.供应商, g.参与打折  from gi left join g on gi.GoodsID=g.ID where gi.id={0}";
+            string strSql = @"select GoodsID,gi.ID,gi.日期,g.简拼,g.编号,g.品名,g.单位,g.规格,g.类别,g.品牌,g.产地,g.货号,g.库存数量 as 数量,g.生产批号,
+gi.进价,gi.零售价,g.会员价,g.单位,gi.金额,g.积分价格,g.积分数量,g.参与积分,gi.生产日期,gi.保质期,g.库存报警,gi.备注,gi.使用保质期 , gi.到期日期, g.供应商, g.参与打折  from gi left join g on gi.GoodsID=g.ID where gi.id={0}";
             // nID is a long, so formatting it into the SQL yields a plain number.
             strSql = string.Format(strSql, nID);
-            DataTable dt = Database.db.QueryTable(strSql);
+            DataTable dt = DataMgr.Instance.ExecuteForTable(strSql);
             GoodsInInfo info = null;
             // Returns null when no intake row has that ID.
             if (dt.Rows.Count > 0)
             {
                 info = new GoodsInInfo();
-                info.ID = (long)dt.Rows[0].TryReadValue("id", 0L);
-                info.日期 = (DateTime)dt.Rows[0].TryReadValue("日期");
-                info.简拼 = dt.Rows[0].TryReadValue("简拼").ToString();
-                info.GoodsID = (long)dt.Rows[0].TryReadValue("GoodsID", 0L);
-                info.编号 = dt.Rows[0].TryReadValue("编号").ToString();
-                info.品名 = dt.Rows[0].TryReadValue("品名").ToString();
-                info.规格 = dt.Rows[0].TryReadValue("规格").ToString();
-                info.类别 = dt.Rows[0].TryReadValue("类别").ToString();
-                info.品牌 = dt.Rows[0].TryReadValue("品牌").ToString();
-                info.货号 = dt.Rows[0].TryReadValue("货号").ToString();
+                info.ID = (long)GetDataValue(dt.Rows[0], "id", 0L);
+                info.日期 = (DateTime)GetDataValue(dt.Rows[0], "日期");
+                info.简拼 = GetDataValue(dt.Rows[0], "简拼").ToString();
+                info.GoodsID = (long)GetDataValue(dt.Rows[0], "GoodsID", 0L);
+                info.编号 = GetDataValue(dt.Rows[0], "编号").ToString();
+                info.品名 = GetDataValue(dt.Rows[0], "品名").ToString();
+                info.规格 = GetDataValue(dt.Rows[0], "规格").ToString();
+                info.类别 = GetDataValue(dt.Rows[0], "类别").ToString();
+                info.品牌 = GetDataValue(dt.Rows[0], "品牌").ToString();
+                info.货号 = GetDataValue(dt.Rows[0], "货号").ToString();
                 // Both 数量 and 库存数量 come from g.库存数量, which the query renames to 数量. The intake
                 // row's own quantity is never loaded here, so 数量 holds current stock.
-                info.数量 = (Double)dt.Rows[0].TryReadValue("数量", 0.00);
-                info.库存数量 = (Double)dt.Rows[0].TryReadValue("数量", 0.00);
-                info.生产批号 = dt.Rows[0].TryReadValue("生产批号").ToString();
-                info.单位 = dt.Rows[0].TryReadValue("单位").ToString();
-                info.进价 = (Double)dt.Rows[0].TryReadValue("进价", 0.00);
-                info.零售价 = (Double)dt.Rows[0].TryReadValue("零售价", 0.00);
-                info.会员价 = (Double)dt.Rows[0].TryReadValue("会员价", 0.00);
-                info.金额 = (Double)dt.Rows[0].TryReadValue("金额", 0.00);
-                info.生产日期 = (DateTime)dt.Rows[0].TryReadValue("生产日期", Local.NullDateTime);
-                info.保质期 = (Int64)dt.Rows[0].TryReadValue("保质期", 0L);
-                info.库存报警 = (Double)dt.Rows[0].TryReadValue("库存报警", 0.00);
-                info.积分价格 = (Double)dt.Rows[0].TryReadValue("积分价格", 0.00);
-                info.积分数量 = (Double)dt.Rows[0].TryReadValue("积分数量", 0.00);
-                info.参与积分 = (Int64)dt.Rows[0].TryReadValue("参与积分", 0L);
-                info.备注 = dt.Rows[0].TryReadValue("备注").ToString();
-                info.使用保质期 = (Int64)dt.Rows[0].TryReadValue("使用保质期", 0L);
-                info.到期日期 = (DateTime)dt.Rows[0].TryReadValue("到期日期", Local.NullDateTime);
-                info.供应商 = dt.Rows[0].TryReadValue("供应商").ToString();
-                info.参与打折 = (Int64)dt.Rows[0].TryReadValue("参与打折", 0L);
+                info.数量 = (Double)GetDataValue(dt.Rows[0], "数量", 0.00);
+                info.库存数量 = (Double)GetDataValue(dt.Rows[0], "数量", 0.00);
+                info.生产批号 = GetDataValue(dt.Rows[0], "生产批号").ToString();
+                info.单位 = GetDataValue(dt.Rows[0], "单位").ToString();
+                info.进价 = (Double)GetDataValue(dt.Rows[0], "进价", 0.00);
+                info.零售价 = (Double)GetDataValue(dt.Rows[0], "零售价", 0.00);
+                info.会员价 = (Double)GetDataValue(dt.Rows[0], "会员价", 0.00);
+                info.金额 = (Double)GetDataValue(dt.Rows[0], "金额", 0.00);
+                info.生产日期 = (DateTime)GetDataValue(dt.Rows[0], "生产日期", Local.NullDateTime);
+                info.保质期 = (Int64)GetDataValue(dt.Rows[0], "保质期", 0L);
+                info.库存报警 = (Double)GetDataValue(dt.Rows[0], "库存报警", 0.00);
+                info.积分价格 = (Double)GetDataValue(dt.Rows[0], "积分价格", 0.00);
+                info.积分数量 = (Double)GetDataValue(dt.Rows[0], "积分数量", 0.00);
+                info.参与积分 = (Int64)GetDataValue(dt.Rows[0], "参与积分", 0L);
+                info.备注 = GetDataValue(dt.Rows[0], "备注").ToString();
+                info.使用保质期 = (Int64)GetDataValue(dt.Rows[0], "使用保质期", 0L);
+                info.到期日期 = (DateTime)GetDataValue(dt.Rows[0], "到期日期", Local.NullDateTime);
+                info.供应商 = GetDataValue(dt.Rows[0], "供应商").ToString();
+                info.参与打折 = (Int64)GetDataValue(dt.Rows[0], "参与打折", 0L);
             }
             return info;
         }
@@ -225,7 +225,7 @@ gi.进价,gi.零售价,gi.会员价,g.单位,gi.金额,gi.积分价格,g.积分�
             string strSql = @"select count(*) from gi where 编号='{0}' ";
             // A null number is searched as an empty string, so it matches rows whose 编号 is empty.
             strSql = string.Format(strSql, (strNo ?? "").Replace("'", "''"));
-            object obj = ((Sqlite)Database.db).ExecuteScale(strSql, new object[0]);
+            object obj = DataMgr.Instance.ExecuteScale(strSql, new object[0]);
             // SQLite returns count(*) as Int64. Any other result, such as null, is treated as not
             // found.
             if (obj is Int64)
@@ -248,7 +248,7 @@ gi.进价,gi.零售价,gi.会员价,g.单位,gi.金额,gi.积分价格,g.积分�
             // the number therefore never counts as a duplicate.
             string strSql = @"select count(*) from gi where 编号='{0}' and 编号!='{1}'";
             strSql = string.Format(strSql, strNo.Replace("'", "''"), strOldNo.Replace("'", "''"));
-            object obj = ((Sqlite)Database.db).ExecuteScale(strSql, new object[0]);
+            object obj = DataMgr.Instance.ExecuteScale(strSql, new object[0]);
             if (obj is Int64)
             {
                 if ((Int64)obj > 0)

@@ -3,7 +3,6 @@ using System.Reflection;
 
 using ZalneNex.Utility;
 
-using obriTro.cData;
 
 namespace obriTro.Data
 {
@@ -82,7 +81,7 @@ namespace obriTro.Data
         {
             // Writes whatever the field holds, so set it to the last sent record ID first;
             // otherwise the next count repeats or skips records.
-            ZalneNex.Db.Ini.WriteValueInt("BuildID", SysCfg.m_nLastBuildID);
+            ZalneNex.Db.Ini.IniDbWriteInt("BuildID", SysCfg.m_nLastBuildID);
         }
 
         /// <summary>

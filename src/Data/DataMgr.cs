@@ -1,6 +1,9 @@
 using System;
 using System.Data;
 using System.IO;
+using System.Collections.Generic;
+using System.Data.SQLite;
+using System.Text.RegularExpressions;
 using ZalneNex.Utility;
 using DevExpress.XtraEditors;
 using System.Windows.Forms;
@@ -15,10 +18,68 @@ namespace obriTro.Data
             get
             {
                 if (null == m_Instance)
-                    new DataMgr();
+                    m_Instance = new DataMgr();
 
                 return m_Instance;
             }
+        }
+
+        /// <summary>
+        /// 按位置给出的值依次绑定到语句中的 @名称 参数
+        /// </summary>
+        static object[] NameParameters(string strSql, object[] pars)
+        {
+            if (pars == null || pars.Length == 0 || pars[0] is SQLiteParameter || strSql.IndexOf('?') >= 0)
+                return pars;
+
+            List<string> listNames = new List<string>();
+            foreach (Match match in Regex.Matches(Regex.Replace(strSql, "'[^']*'", ""), @"[@:$][\p{L}\p{N}_]+"))
+            {
+                if (!listNames.Contains(match.Value))
+                    listNames.Add(match.Value);
+            }
+            if (listNames.Count != pars.Length)
+                return pars;
+
+            object[] named = new object[pars.Length];
+            for (int i = 0; i < pars.Length; i++)
+                named[i] = new SQLiteParameter(listNames[i], pars[i]);
+            return named;
+        }
+
+        /// <summary>
+        /// 连接上累计改动的行数，含触发器所改的行
+        /// </summary>
+        long TotalChanges()
+        {
+            object obj = base.ExecuteScale("select total_changes()");
+            return obj is long ? (long)obj : 0;
+        }
+
+        /// <summary>
+        /// 写入视图的行由触发器改在表上，语句本身不计行数，这时返回触发器改动的行数
+        /// </summary>
+        public override int ExecuteNonQuery(string strSql, params object[] pars)
+        {
+            long nBefore = TotalChanges();
+            int nRow = base.ExecuteNonQuery(strSql, NameParameters(strSql, pars));
+            if (nRow == 0)
+                nRow = (int)(TotalChanges() - nBefore);
+            return nRow;
+        }
+
+        public override int ExecuteNonQueryEx(string strSql, params object[] pars)
+        {
+            long nBefore = TotalChanges();
+            int nRow = base.ExecuteNonQueryEx(strSql, NameParameters(strSql, pars));
+            if (nRow == 0)
+                nRow = (int)(TotalChanges() - nBefore);
+            return nRow;
+        }
+
+        public override object ExecuteScale(string strSql, params object[] pars)
+        {
+            return base.ExecuteScale(strSql, NameParameters(strSql, pars));
         }
 
         public virtual bool OpenDb()
@@ -38,7 +99,7 @@ namespace obriTro.Data
 
         public string GetBackupFile()
         {
-            string strFile = "backup." + DateTime.Now.ToString(DataConst.DATE_FORMAT) + ".db";
+            string strFile = "backup." + DateTime.Now.ToString(DataConst.DATE_FORMAT) + DataConst.DB_BACKUP_FILE_EXT;
 
             return strFile;
         }
@@ -149,7 +210,7 @@ namespace obriTro.Data
         {
             try
             {
-                string[] strFiles = Directory.GetFiles(SysCfg.m_strBackupPath, "*." + DataConst.DB_BACKUP_FILE_EXT);
+                string[] strFiles = Directory.GetFiles(SysCfg.m_strBackupPath, "*" + DataConst.DB_BACKUP_FILE_EXT);
                 foreach(string file in strFiles)
                 {
                     string strFile = Path.GetFileName(file);
@@ -245,8 +306,8 @@ namespace obriTro.Data
 
             if (bResult)
             {
-                bResult = DataCRUD.RecalcGoodsAccount("");
-                bResult = DataCRUD.RecalcGoodsAccount("");
+                long[] nGoodsIDs = Array.ConvertAll(ExecuteForTable("select GoodsID from T_Goods").Select(), dr => (long)dr["GoodsID"]);
+                bResult = DataCRUD.RecalcGoodsAccount(nGoodsIDs);
             }
             
             if (!bResult)

@@ -28,11 +28,10 @@ create table GoodsCategory (ID integer primary key autoincrement, CategoryName t
 
 -- 入库(进货、调库、盘点、拆装的入库行；BillTypeID 为 InOutType)
 create table gi (
-    ID integer primary key autoincrement, 日期 datetime, GoodsID integer not null default 0, 编号 text default '', 单位 text default '',
-    进价 real default 0, 零售价 real default 0, 会员价 real default 0, 数量 real default 0, 金额 real default 0,
+    ID integer primary key autoincrement, 日期 datetime, GoodsID integer not null default 0, 编号 text default '',
+    进价 real default 0, 零售价 real default 0, 数量 real default 0, 金额 real default 0,
     备注 text default '', 使用保质期 integer default 0, 生产日期 datetime, 保质期 integer default 0, 到期日期 datetime,
-    生产批号 text default '', 供应商 text default '', 积分价格 real default 0, 库存报警 real default 0,
-    BillTypeID integer default 0, RelatedID integer default 0
+    生产批号 text default '', 供应商 text default '', BillTypeID integer default 0, RelatedID integer default 0
 );
 create index gi_GoodsID on gi (GoodsID);
 
@@ -181,17 +180,22 @@ create trigger goods_update instead of update on goods begin
     where GoodsID = old.ID;
 end;
 create view 物品资料 as select GoodsID as ID, * from T_Goods;
-create view g as select GoodsID as ID, * from T_Goods;
+create view g as select GoodsID as ID, 编号, 条码, 品名, 简拼, 货号, 单位, 规格, 类别, 品牌, 供应商, 产地, 备注, 进价, 零售价, 会员价,
+    折扣率, 库存均价, 库存数量, 库存金额, 库存报警, 使用保质期, 生产日期, 保质期, 到期日期, 生产批号, 参与积分, 积分价格, 积分数量,
+    参与打折, 拆装, 状态, 免税 from T_Goods;
 create view t_GOODS_INFO as select GoodsID as ID, 编号 as 编码, * from T_Goods;
 create view 商品表 as select GoodsID as ID, *, 0 as 是否删除, 状态 as 是否禁用, 0 as 商铺ID from T_Goods;
 create view 商铺货品视图 as select GoodsID as ID, *, 0 as 商品是否删除, 状态 as 商品是否禁用, 0 as 商铺ID from T_Goods;
 create view tb_GoodsInfo as select GoodsID as ID, 简拼 as 拼音, 编号, 品名, 货号, 规格, 类别, 单位,
     库存金额 as 金额, 库存数量 as 数量, 到期日期, 生产批号 from T_Goods;
-create view serv_goodsinfo as select GoodsID as ID, 编号 as 编码, 品名, 进价 as 最近进价, 库存均价 as 平均进价, 零售价 as 预售价 from T_Goods;
+-- 最近进价: 最后一次进货(BillTypeID 0)的进价
+create view serv_goodsinfo as select GoodsID as ID, 编号 as 编码, 品名,
+    ifnull((select gi.进价 from gi where gi.GoodsID = T_Goods.GoodsID and gi.BillTypeID = 0 order by gi.ID desc limit 1), 进价) as 最近进价,
+    库存均价 as 平均进价, 零售价 as 预售价 from T_Goods;
 -- 剩余数(售后留底)即库存
-create view T_Remainent as select GoodsID as ID, 编号 as strNo, 库存数量 as nMoney, 备注 as nMsg, 拆装 as utType from T_Goods;
+create view T_Remainent as select GoodsID as ID, 编号 as strNo, 库存数量 as nMoney, 库存金额 as nMsg, 拆装 as utType from T_Goods;
 -- 连锁上传队列: 按商品 ID 顺序
-create view tb_hlBuildRecords as select GoodsID as ID, GoodsID as id, 货号 as item, 类别 as type, 规格 as spec, 编号 as barcode,
+create view tb_hlBuildRecords as select GoodsID as ID, 货号 as item, 类别 as type, 规格 as spec, 编号 as barcode,
     品名 as name, 品牌 as brand, 单位 as unit, 进价 as cost, 零售价 as price from T_Goods;
 -- 网络商品资料的条码对照
 create view concord as select GoodsID as id, 编号 as code, 备注 as memo, 生产日期 as lrsj, 生产批号 as rkls, 零售价 as sales,
@@ -225,7 +229,7 @@ create trigger goodsin_insert instead of insert on goodsin begin
 end;
 create view 物品购入信息 as select GoodsID as 物品ID, * from gi;
 create trigger 物品购入信息_delete instead of delete on 物品购入信息 begin delete from gi where ID = old.ID; end;
-create view tb_GoodsLibOut as select GoodsID as ProxyID, * from tb_GoodsOutDetail;
+create view tb_GoodsLibOut as select RelatedID as ProxyID, * from tb_GoodsOutDetail;
 
 -- 销售的其它名称
 create view Pos as select ID, 类型ID as TypeID, 商品额 as Amount, 税后额 as AftTax, 利润 as Profit, 导购员 as Sluice,

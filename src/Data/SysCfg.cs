@@ -199,7 +199,7 @@ namespace obriTro.Data
         #endregion
 
         #region 备份
-        public static string m_strBackupPath = Ini.IniAppPath() + "Backup" + System.IO.Path.DirectorySeparatorChar;
+        public static string m_strBackupPath = Ini.IniAppPath();               // 备份目录，末尾带分隔符
         public static bool m_bAutoBackup = true;
         public static bool m_bAlarmBackup = true;
         public static bool m_bUseBackupTiming = false;

@@ -26,7 +26,7 @@ namespace obriTro.Data
     /// </summary>
     
     
-    public class   ThisPublic
+    public partial class   ThisPublic
     {
         #region 控件初始化相关
         
@@ -178,53 +178,6 @@ namespace obriTro.Data
         #endregion
         
         
-        /// 复制GridControl的内容到剪贴板
-        public static void Copy(GridView grid)
-        {
-            // The permission check runs first and shows its own message. The CanUse check follows
-            // it.
-            if (!DataUser.HasPowerWithMsg(PowerType.其他功能_复制)) return;
-            if (!Main.Instance.CanUse())
-                return;
-
-            try
-            {
-                grid.CopyToClipboard();
-                PublicFunc.PlayOKSound();
-            }
-            catch (Exception x)
-            {
-                // A copy failure is logged and signalled by a sound and is not rethrown to the
-                // caller.
-                DlLog.Log(x);
-                PublicFunc.PlayErrorSound();
-            }
-        }
-
-        
-        /// 打印表格内容
-        public static void Print(GridControl grid,string strTitle)
-        {
-            if (!DataUser.HasPowerWithMsg(PowerType.其他功能_打印)) return;
-            if (!Main.Instance.CanUse())
-                return;
-
-            DevPrint.Print(grid,strTitle,"制表员:" +DataUser.CurrentUser.姓名 ,true);
-            
-        }
-        
-        
-        /// 导出到Excel
-        public static void Export(GridControl grid,string strTitle)
-        {
-            if (!DataUser.HasPowerWithMsg(PowerType.其他功能_导出)) return;
-            if (!Main.Instance.CanUse())
-                return;
-
-            DevFunc.ExportExcel2(grid,strTitle);
-        }
-        
-        
         /// 获取成本单价
         public static double GetCostPrice(double 最近进价,double 平均进价)
         {
@@ -363,8 +316,8 @@ namespace obriTro.Data
 
             decimal dc=(decimal)dbValue;
             decimal dcInt=Math.Truncate(dc);
-            // One-place 进位 checks only the second decimal digit: 12.341 becomes 12.4, but 12.301
-            // stays 12.3. Whole-number 进位 checks only the first digit, so 12.05 stays 12.
+            // Amounts carry two decimals. One-place 进位 checks the second decimal digit: 12.31 becomes
+            // 12.4. Whole-number 进位 checks both digits, so 12.05 becomes 13.
             decimal dcFirst=Math.Truncate((dc*10)%10);
             decimal dcSecond=Math.Truncate((dc*100)%10);
             switch (handleType)
@@ -381,7 +334,7 @@ namespace obriTro.Data
                     }
                     else
                     {
-                        if (dcFirst>0)
+                        if (dcFirst>0||dcSecond>0)
                             dcInt++;
                         dc=dcInt;
                     }
@@ -459,7 +412,7 @@ namespace obriTro.Data
         public static void PlayScannerSound()
         {
             if (SysCfg.m_bUseScannerSound)
-                PublicFunc.PlayOKSound();
+                ZalneNex.PublicFunc.PlayOKSound();
         }
     }
 }

@@ -84,7 +84,7 @@ namespace obriTro.Data.Model
             会员姓名 = "";
             备注 = "";
             // One slot per custom payment type. An index at MAX_COUNT or above throws.
-            CustomPay = new double[DevForm.CustomPayConfig.MAX_COUNT];
+            CustomPay = new double[ZalneNex.Dev.DevForm.CustomPayConfig.MAX_COUNT];
         }
     }
 }
