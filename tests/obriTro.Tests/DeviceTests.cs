@@ -1,0 +1,206 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Reflection;
+using System.Runtime.InteropServices;
+using System.Text;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+using obriTro.Data;
+using obriTro.Data.Model;
+using obriTro.POS;
+using obriTro.POS.Print;
+
+namespace obriTro.Tests
+{
+    /// <summary>
+    /// The till's devices (drawer, display, printer, scale) on pseudo-terminals: the port setting
+    /// names the terminal, the program's own port code writes to it, the test holds the other side.
+    /// Mono opens a terminal as a serial port only with stubs/SerialLines preloaded (the test
+    /// project does that).
+    /// </summary>
+    public class DeviceTests : IDisposable
+    {
+        readonly string m_strDir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+        readonly string m_strOldDir = Environment.CurrentDirectory;
+
+        public DeviceTests()
+        {
+            Directory.CreateDirectory(m_strDir);
+            Environment.CurrentDirectory = m_strDir;
+            // A fresh database made from Jxc.sql, as DataTests do.
+            string strSqlFile = AppDomain.CurrentDomain.BaseDirectory;
+            while (!File.Exists(Path.Combine(strSqlFile, "src", "Data", "Jxc.sql")))
+                strSqlFile = Path.GetDirectoryName(strSqlFile.TrimEnd(Path.DirectorySeparatorChar));
+            File.Delete(DataConst.DbFilePath);
+            Assert.True(DataMgr.Instance.OpenDb());
+            ZalneNex.Db.Sqlite.SetInstance(DataMgr.Instance);
+            DataMgr.Instance.ExecuteNonQuery(File.ReadAllText(Path.Combine(strSqlFile, "src", "Data", "Jxc.sql")));
+            DataUser.SetCurrentUser(DataCRUD.GetUserInfo(0, "admin"));
+        }
+
+        public void Dispose()
+        {
+            Environment.CurrentDirectory = m_strOldDir;
+            DataMgr.Instance.CloseDb();
+            File.Delete(DataConst.DbFilePath);
+            Directory.Delete(m_strDir, true);
+        }
+
+        [Fact]
+        public void DrawerAndDisplayGetTheirCommandsOnTheirPorts()
+        {
+            using (PseudoTerminal box = new PseudoTerminal())
+            using (PseudoTerminal display = new PseudoTerminal())
+            {
+                // The drawer's port is a wired one ("有线…"): the name is opened as given.
+                box.LinkAs("有线COM1");
+                SysCfg.m_bUseBox = true;
+                SysCfg.m_strBoxPort = "有线COM1";
+                BoxHandler.OpenBox();
+                Assert.Equal(new byte[] { 0x1B, 0x70, 0x00, 0x19, 0xFA }, box.Read(5));
+
+                SysCfg.m_bUseDisplay = true;
+                SysCfg.m_dtDisplayType = DisplayType.dt8LED;
+                SysCfg.m_strDisplayPort = display.SlavePath;
+                DisplayHandler.SendData(DisplayHandler.DisplayCommand.PriceAndTotal, 3.5d, 12.5d);
+                Assert.Equal("\x1bs2\x1bQA00012.50\r", Encoding.ASCII.GetString(display.Read(15)));
+                SerialControl.Instance(display.SlavePath).Close();
+
+                SysCfg.m_bUseDisplay = false;
+                Assert.False(DisplayHandler.SendData(DisplayHandler.DisplayCommand.Clear, 0d, 0d));
+            }
+        }
+
+        [Fact]
+        public void ScaleFramesBecomeWeightsAndUnusedPositionsAreSkipped()
+        {
+            using (PseudoTerminal scale = new PseudoTerminal())
+            {
+                SysCfg.m_WeightScale_Port = scale.SlavePath;
+                SysCfg.m_WeightScale_Bounds = 9600;
+                SysCfg.m_WeightScale_DataFirst = 0x02;
+                SysCfg.m_WeightScale_DataLast = 0x03;
+                SysCfg.m_WeightScale_Index1 = 2;
+                SysCfg.m_WeightScale_Index2 = 3;
+                SysCfg.m_WeightScale_Index3 = 4;
+                SysCfg.m_WeightScale_Index4 = 5;
+                SysCfg.m_WeightScale_Index5 = 6;
+                SysCfg.m_WeightScale_Index6 = 7;
+                SysCfg.m_WeightScale_IndexLast = 8;
+                SysCfg.m_WeightScale_DataLength = 8;
+                SerialControlScale serial = new SerialControlScale();
+                decimal dcWeight = -1;
+                serial.eReceiveWeight += w => dcWeight = w;
+                Assert.True(serial.Open(), serial.Error);
+                serial.Start = true;
+
+                // Noise before the start marker is skipped; digits 0,0,1,2,3,4 give 1.234.
+                scale.Write(Encoding.ASCII.GetBytes("x\x02" + "001234\x03"));
+                Assert.True(WaitFor(() => dcWeight == 1.234m));
+
+                // 0 (as the till settings store it) leaves a position out: no hundreds, no end marker.
+                SysCfg.m_WeightScale_Index1 = 0;
+                SysCfg.m_WeightScale_IndexLast = 0;
+                SysCfg.m_WeightScale_DataLength = 7;
+                scale.Write(Encoding.ASCII.GetBytes("\x02 25500"));
+                Assert.True(WaitFor(() => dcWeight == 25.5m));
+                serial.Close();
+            }
+        }
+
+        static bool WaitFor(Func<bool> condition)
+        {
+            for (int i = 0; i < 100 && !condition(); i++)
+            {
+                Thread.Sleep(50);
+            }
+            return condition();
+        }
+
+        static T Field<T>(object obj, string name)
+        {
+            return (T)obj.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(obj);
+        }
+
+        static object Call(object obj, string name, params object[] args)
+        {
+            return obj.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(obj, args);
+        }
+    }
+
+    /// <summary>
+    /// A pseudo-terminal: SlavePath is what a port setting names, the test reads and writes the
+    /// master side.
+    /// </summary>
+    sealed class PseudoTerminal : IDisposable
+    {
+        [DllImport("libc", SetLastError = true)] static extern int posix_openpt(int flags);
+        [DllImport("libc")] static extern int grantpt(int fd);
+        [DllImport("libc")] static extern int unlockpt(int fd);
+        [DllImport("libc")] static extern IntPtr ptsname(int fd);
+        [DllImport("libc", SetLastError = true)] static extern IntPtr read(int fd, byte[] buf, IntPtr count);
+        [DllImport("libc", SetLastError = true)] static extern IntPtr write(int fd, byte[] buf, IntPtr count);
+        [DllImport("libc")] static extern int fcntl(int fd, int cmd, int arg);
+        [DllImport("libc")] static extern int close(int fd);
+        [DllImport("libc")] static extern int symlink(string target, string linkpath);
+
+        const int O_RDWR = 2, O_NOCTTY = 0x100, O_NONBLOCK = 0x800, F_SETFL = 4;
+        readonly int m_fd;
+        public readonly string SlavePath;
+
+        public PseudoTerminal()
+        {
+            m_fd = posix_openpt(O_RDWR | O_NOCTTY);
+            grantpt(m_fd);
+            unlockpt(m_fd);
+            SlavePath = Marshal.PtrToStringAnsi(ptsname(m_fd));
+            fcntl(m_fd, F_SETFL, O_NONBLOCK);
+        }
+
+        /// <summary>
+        /// A port name in the current folder (e.g. USB001) that opens this terminal.
+        /// </summary>
+        public void LinkAs(string strName)
+        {
+            symlink(SlavePath, Path.Combine(Environment.CurrentDirectory, strName));
+        }
+
+        public byte[] Read(int nCount)
+        {
+            MemoryStream ms = new MemoryStream();
+            byte[] buffer = new byte[4096];
+            for (int i = 0; i < 200 && ms.Length < nCount; i++)
+            {
+                long n = (long)read(m_fd, buffer, (IntPtr)buffer.Length);
+                if (n > 0) ms.Write(buffer, 0, (int)n); else Thread.Sleep(25);
+            }
+            return ms.ToArray();
+        }
+
+        public byte[] ReadUntil(byte[] tail)
+        {
+            MemoryStream ms = new MemoryStream();
+            byte[] buffer = new byte[4096];
+            for (int i = 0; i < 200; i++)
+            {
+                long n = (long)read(m_fd, buffer, (IntPtr)buffer.Length);
+                if (n > 0) ms.Write(buffer, 0, (int)n); else Thread.Sleep(25);
+                byte[] got = ms.ToArray();
+                if (got.Length >= tail.Length && got[got.Length - 2] == tail[0] && got[got.Length - 1] == tail[1]) break;
+            }
+            return ms.ToArray();
+        }
+
+        public void Write(byte[] data)
+        {
+            write(m_fd, data, (IntPtr)data.Length);
+        }
+
+        public void Dispose()
+        {
+            close(m_fd);
+        }
+    }
+}
