@@ -43,20 +43,20 @@ namespace obriTro.POS
         {
             DataTable table = new DataTable();
             table.Columns.Add("GoodsID", typeof(long));
-            table.Columns.Add("条形码", typeof(string));
+            table.Columns.Add("编号", typeof(string));
             table.Columns.Add("品名", typeof(string));
             table.Columns.Add("规格", typeof(string));
             table.Columns.Add("单位", typeof(string));
             table.Columns.Add("货号", typeof(string));
             table.Columns.Add("数量", typeof(double));
-            table.Columns.Add("原价", typeof(double));
+            table.Columns.Add("出库价", typeof(double));
             table.Columns.Add("单价", typeof(double));
             table.Columns.Add("会员价", typeof(double));
-            table.Columns.Add("折扣率", typeof(double));
+            table.Columns.Add("折扣", typeof(double));
             table.Columns.Add("成本价", typeof(double));
             table.Columns.Add("金额", typeof(double));
             table.Columns.Add("利润", typeof(double));
-            table.Columns.Add("折扣", typeof(double));
+            table.Columns.Add("折扣额", typeof(double));
             table.Columns.Add("参与打折", typeof(long));
             table.Columns.Add("参与积分", typeof(long));
             table.Columns.Add("积分价格", typeof(double));
@@ -93,7 +93,7 @@ namespace obriTro.POS
         {
             DataTable table = gcGoods.DataSource as DataTable;
             DataRow row = table.NewRow();
-            row["条形码"] = strGoodsNo;
+            row["编号"] = strGoodsNo;
             row["折扣类型"] = DiscountType.dtNoDiscount;
             table.Rows.Add(row);
             return row;

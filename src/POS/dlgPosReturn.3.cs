@@ -154,7 +154,7 @@ namespace obriTro.POS
                 {
                     // Rows match on the goods number, not the scanned code, so scale barcodes for
                     // the same goods merge into one line.
-                    if (dr["条形码"].ToString() != vvGoods.编号)
+                    if (dr["编号"].ToString() != vvGoods.编号)
                         continue;
 
                     text_bh.Text = "";
@@ -185,18 +185,18 @@ namespace obriTro.POS
 
             newDr["GoodsID"] = vvGoods.GoodsID;
 
-            newDr["条形码"] = vvGoods.编号;
+            newDr["编号"] = vvGoods.编号;
 
             newDr["数量"] = quantity;
 
-            newDr["原价"] = price;
+            newDr["出库价"] = price;
 
             newDr["单价"] = salePrice;
 
             newDr["金额"] = amount;
 
             // The discount rate is a percentage of list price, e.g. 8.00 / 10.00 × 100 = 80.
-            newDr["折扣率"] = DlMath.Round(salePrice / price * 100d);
+            newDr["折扣"] = DlMath.Round(salePrice / price * 100d);
 
             newDr["会员价"] = vipPrice;
 
@@ -262,9 +262,9 @@ namespace obriTro.POS
                 // A fresh line is zeroed first, so the additions below start from zero.
                 dr = NewDetailRow("");
                 dr["数量"] = 0d;
-                dr["原价"] = 0;
-                dr["折扣率"] = 100d;
-                dr["折扣"] = 0d;
+                dr["出库价"] = 0;
+                dr["折扣"] = 100d;
+                dr["折扣额"] = 0d;
                 dr["金额"] = 0;
                 dr["成本价"] = 0;
                 dr["利润"] = 0;
@@ -279,9 +279,9 @@ namespace obriTro.POS
             dr["数量"] = 1;
             // List price, amount, margin and points add onto earlier values, so repeated calls
             // build up one line.
-            dr["原价"] = (double)dr["原价"] + amount;
-            dr["折扣率"] = 100d;
-            dr["折扣"] = 0d;
+            dr["出库价"] = (double)dr["出库价"] + amount;
+            dr["折扣"] = 100d;
+            dr["折扣额"] = 0d;
             dr["金额"] = (double)dr["金额"] + amount;
             dr["成本价"] = cost;
             dr["利润"] = (double)dr["利润"] + amount - cost;

@@ -124,7 +124,7 @@ namespace obriTro.POS
                         if (dbRate < 0)
                             return false;
 
-                        row["折扣率"] = dbRate;
+                        row["折扣"] = dbRate;
                         row["折扣类型"] = Data.DiscountType.dtDiscountRate;
                         CalcRow(row, true);
                         return true;
@@ -145,7 +145,7 @@ namespace obriTro.POS
                     if ((long)row["参与打折"] != 1)
                         continue;
 
-                    row["折扣率"] = dlgDisaccount.m_dcDiscount;
+                    row["折扣"] = dlgDisaccount.m_dcDiscount;
                     row["折扣类型"] = Data.DiscountType.dtDiscountRate;
                     CalcRow(row, false);
                 }
@@ -189,7 +189,7 @@ namespace obriTro.POS
                 }
                 else
                 {
-                    row["折扣率"] = dRate;
+                    row["折扣"] = dRate;
                     row["折扣类型"] = Data.DiscountType.dtDiscountRate;
                     CalcRow(row, false);
                 }

@@ -71,7 +71,7 @@ namespace obriTro.POS
             {
                 item["数量"] = -(double)item["数量"];
                 item["单价"] = -(double)item["单价"];
-                item["原价"] = -(double)item["原价"];
+                item["出库价"] = -(double)item["出库价"];
                 item["利润"] = -(double)item["利润"];
                 item["积分"] = -(double)item["积分"];
             }
@@ -263,18 +263,18 @@ namespace obriTro.POS
 
         private void SetRowDiscount(DataRow dataRow_0)
         {
-            if (!ShowDisaccount((double)dataRow_0["原价"] * (double)dataRow_0["数量"], (double)dataRow_0["折扣率"], true))
+            if (!ShowDisaccount((double)dataRow_0["出库价"] * (double)dataRow_0["数量"], (double)dataRow_0["折扣"], true))
             {
                 return;
             }
-            if (!IsEqual((double)dataRow_0["原价"] + (double)dataRow_0["单价"], (double)dataRow_0["折扣"], true))
+            if (!IsEqual((double)dataRow_0["出库价"] + (double)dataRow_0["单价"], (double)dataRow_0["折扣额"], true))
             {
                 return;
             }
             // The config decides whether the discount is stored as a rate or as a price.
             if (SysCfg.m_bUseDiscountRateInPos)
             {
-                dataRow_0["折扣"] = dlgDisaccount.m_dcDiscount;
+                dataRow_0["折扣额"] = dlgDisaccount.m_dcDiscount;
                 dataRow_0["折扣类型"] = DiscountType.dtDiscountRate;
             }
             else

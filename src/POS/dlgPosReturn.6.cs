@@ -19,16 +19,16 @@ namespace obriTro.POS
                 case DiscountType.dtDiscountPrice:
                     // discountPrice is stored as a percentage of cost. For example, costRate 8
                     // against cost 10 gives 80.
-                    row["折扣率"] = DlMath.Round((double)row["单价"] / (double)row["原价"] * 100d);
+                    row["折扣"] = DlMath.Round((double)row["单价"] / (double)row["出库价"] * 100d);
                     row["金额"] = DlMath.Round((double)row["单价"] * counts);
                     break;
                 case DiscountType.dtNoDiscount:
-                    row["单价"] = row["原价"];
-                    row["折扣率"] = 100.0d;
+                    row["单价"] = row["出库价"];
+                    row["折扣"] = 100.0d;
                     row["金额"] = DlMath.Round((double)row["单价"] * counts);
                     break;
                 case DiscountType.dtDiscountRate:
-                    row["单价"] = DlMath.Round((double)row["原价"] * (double)row["折扣率"] / 100d);
+                    row["单价"] = DlMath.Round((double)row["出库价"] * (double)row["折扣"] / 100d);
                     row["金额"] = DlMath.Round((double)row["单价"] * counts);
                     break;
                 case DiscountType.dtMoney:
@@ -36,14 +36,14 @@ namespace obriTro.POS
                     // and rate are derived from it. A counts value of zero would divide by zero
                     // here, which is why the count setters reject non-positive values.
                     row["单价"] = DlMath.Round((double)row["金额"] / counts);
-                    row["折扣率"] = DlMath.Round((double)row["单价"] / (double)row["原价"] * 100d);
+                    row["折扣"] = DlMath.Round((double)row["单价"] / (double)row["出库价"] * 100d);
                     break;
             }
             row["金额"] = GetPosRowMoney((double)row["金额"]);
             // discountMoney is the full list amount (cost × counts, rounded) minus the final
             // price, so it includes any rounding done by RoundPrice. For example, cost 12.50,
             // counts 2 and price 22.00 give 3.00.
-            row["折扣"] = DlMath.Round((double)row["原价"] * counts) - (double)row["金额"];
+            row["折扣额"] = DlMath.Round((double)row["出库价"] * counts) - (double)row["金额"];
             // memberPrice holds the line margin: the sale price minus the purchase cost inPrice ×
             // counts.
             row["利润"] = DlMath.Round((double)row["金额"] - DlMath.Round((double)row["成本价"] * counts));
@@ -151,7 +151,7 @@ namespace obriTro.POS
         private void ApplyMemberPrice(DataRow row, bool keepDiscount)
         {
             DiscountType discountType;
-            double cost = (double)row["原价"];
+            double cost = (double)row["出库价"];
             double price = cost;
             double discount = 100.0d;
             bool usePrice = (long)row["参与打折"] == 1L;
@@ -214,11 +214,11 @@ namespace obriTro.POS
             switch (discountType)
             {
                 case DiscountType.dtNoDiscount:
-                    row["折扣率"] = 100.0d;
+                    row["折扣"] = 100.0d;
                     row["单价"] = cost;
                     break;
                 case DiscountType.dtDiscountRate:
-                    row["折扣率"] = discount;
+                    row["折扣"] = discount;
                     break;
                 case DiscountType.dtDiscountPrice:
                     // In price mode CalcRow derives the rate from costRate. In rate mode it

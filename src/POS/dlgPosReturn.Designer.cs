@@ -204,7 +204,7 @@ namespace obriTro.POS
             this.gvGoodsList.GridControl = this.gcGoods;
             this.gvGoodsList.Name = "gvGoodsList";
             this.colGoods1.Caption = "条形码";
-            this.colGoods1.FieldName = "条形码";
+            this.colGoods1.FieldName = "编号";
             this.colGoods1.Name = "colGoods1";
             this.colGoods1.Visible = true;
             this.colGoods1.VisibleIndex = 0;
@@ -246,13 +246,13 @@ namespace obriTro.POS
             this.colGoods7.VisibleIndex = 6;
             this.colGoods7.Width = 80;
             this.colGoods8.Caption = "原价";
-            this.colGoods8.FieldName = "原价";
+            this.colGoods8.FieldName = "出库价";
             this.colGoods8.Name = "colGoods8";
             this.colGoods8.Visible = true;
             this.colGoods8.VisibleIndex = 7;
             this.colGoods8.Width = 70;
             this.colGoods9.Caption = "折扣率";
-            this.colGoods9.FieldName = "折扣率";
+            this.colGoods9.FieldName = "折扣";
             this.colGoods9.Name = "colGoods9";
             this.colGoods9.Visible = true;
             this.colGoods9.VisibleIndex = 8;
@@ -264,7 +264,7 @@ namespace obriTro.POS
             this.colGoods10.VisibleIndex = 9;
             this.colGoods10.Width = 70;
             this.colGoods11.Caption = "优惠";
-            this.colGoods11.FieldName = "折扣";
+            this.colGoods11.FieldName = "折扣额";
             this.colGoods11.Name = "colGoods11";
             this.colGoods11.Visible = true;
             this.colGoods11.VisibleIndex = 10;
