@@ -13,6 +13,11 @@ namespace obriTro.Basic
 {
     public partial class dlgCustomer : Temp.dlgBaseAddEdit
     {
+        public dlgCustomer()
+        {
+            InitializeComponent();
+        }
+
         public static bool Show(long nEditID, params bool[] bShow)
         {
             dlgCustomer dlg = new dlgCustomer();

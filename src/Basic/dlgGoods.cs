@@ -4,12 +4,9 @@ using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
-using PubClass;
-using obriTro.Basic.Help;
+using ZalneNex.Utility;
 using obriTro.Data;
 using obriTro.Data.Model;
-using obriTro.Data.Method;
-using obriTro.Temp;
 namespace obriTro.Basic
 {
     public partial class dlgGoods : obriTro.Temp.dlgBaseAddEdit
@@ -158,8 +155,8 @@ namespace obriTro.Basic
         {
             // The current software date is only a default; the stored dates replace it further
             // down.
-            this.dtPackGoodsTime.EditValue = WareHandle.SoftDate();
-            this.dtPackGoodsTime2.EditValue = WareHandle.SoftDate();
+            this.dtPackGoodsTime.EditValue = DateTime.Now;
+            this.dtPackGoodsTime2.EditValue = DateTime.Now;
 
             // KeyPreview lets the form see Enter and PageUp/PageDown before the focused editor
             // does.
@@ -168,30 +165,30 @@ namespace obriTro.Basic
 
             // These handlers are attached before the prices are assigned, so the assignments
             // further down already raise TextChanged.
-            this.edtPriceInput.TextChanged += new EventHandler(edtPriceInput_TextChanged);
-            this.edtPriceOutput.TextChanged += new EventHandler(edtPriceOutput_TextChanged);
+            this.edtPriceInput.TextChanged += new EventHandler(secalIn_ValueChanged);
+            this.edtPriceOutput.TextChanged += new EventHandler(seRetailPrice_ValueChanged);
 
             GetHelp();
 
             //===下载得到一个此大项
-            GoodsPartInfo.GetList(edtEditUnits1, GoodsPartInfo.规格);
-            GoodsPartInfo.GetList(edtEditSupplier, GoodsPartInfo.供应商);
-            GoodsPartInfo.GetList(edtEditPart1, GoodsPartInfo.类别);
-            GoodsPartInfo.GetList(edtEditDW, GoodsPartInfo.单位);
-            GoodsPartInfo.GetList(edtEditPart2, GoodsPartInfo.品牌);
+            ThisPublic.InitGoodsPartInfo(edtEditUnits1, GoodsPartInfo.规格);
+            ThisPublic.InitGoodsPartInfo(edtEditSupplier, GoodsPartInfo.供应商);
+            ThisPublic.InitGoodsPartInfo(edtEditPart1, GoodsPartInfo.类别);
+            ThisPublic.InitGoodsPartInfo(edtEditDW, GoodsPartInfo.单位);
+            ThisPublic.InitGoodsPartInfo(edtEditPart2, GoodsPartInfo.品牌);
 
             // The date handler is run once by hand with the default date, before the item's own
             // dates are assigned.
-            dtPackGoodsTime_EditValueChanged(this.dtPackGoodsTime, EventArgs.Empty);
+            dot_dateEdit(this.dtPackGoodsTime, EventArgs.Empty);
 
             //--------
-            if (!ZalneNex.Utility.GetPowerToInt(obriTro.Data.PowerType.其他功能_查看成本))
+            if (!DataUser.HasPower(obriTro.Data.PowerType.其他功能_查看成本))
             {
                 this.edtPriceInput.Properties.ReadOnly = true;
                 this.edtPriceInput.Properties.PasswordChar = '*';
             }
             // Without the profit right the profit field is masked and cannot be edited.
-            if (!ZalneNex.Utility.GetPowerToInt(obriTro.Data.PowerType.其他功能_查看利润))
+            if (!DataUser.HasPower(obriTro.Data.PowerType.其他功能_查看利润))
             {
                 this.edtProfit.Properties.ReadOnly = true;
                 this.edtProfit.Properties.PasswordChar = '*';
@@ -199,7 +196,8 @@ namespace obriTro.Basic
 
             // The fields below are read from the result without a null check, so sStartNo must
             // name an existing item.
-            mFromData = (GoodsInfo)CRUDGoodsInfo.GetGoods(sStartNo);
+            mFromData = DataCRUD.GetGoodsInfo(sStartNo);
+            EditID = mFromData.GoodsID;
 
             //----------基本数据
             {
@@ -221,9 +219,9 @@ namespace obriTro.Basic
                 edtEditComment.Text = m.备注;
 
                 // 积分类型
-                this.ckNoJiFen.Checked = (WareHandle.GetJiFenType(m) == IntegralType.itNone);
-                this.ckSingleJiFen2.Checked = (WareHandle.GetJiFenType(m) == IntegralType.itPrice);
-                this.ckInputJiFen2.Checked = (WareHandle.GetJiFenType(m) == IntegralType.itCount);
+                this.ckNoJiFen.Checked = (m.UsingIntegralType == IntegralType.itNone);
+                this.ckSingleJiFen2.Checked = (m.UsingIntegralType == IntegralType.itPrice);
+                this.ckInputJiFen2.Checked = (m.UsingIntegralType == IntegralType.itCount);
 
                 edtIntegralPrice.Value = Convert.ToDecimal((double)m.积分价格);
                 edtIntegralCount.Value = Convert.ToDecimal((double)m.积分数量);
@@ -239,17 +237,15 @@ namespace obriTro.Basic
 
                 edtSaleAlarmQuantity.Value = Convert.ToDecimal((double)m.库存报警);// 销售报警
 
-                // The quantity is looked up by the code just placed in the edit box, not by
-                // sStartNo.
-                labQuantity.Text = Convert.ToDecimal(CRUDGoodsInfo.GetQuantity(edtEditCode.Text)).ToString("");
+                labQuantity.Text = Convert.ToDecimal(m.库存数量).ToString("");
 
                 // An item already in use keeps its code fixed and is always shown as not taking
                 // part in discount, whatever the stored value set just above.
-                if (CRUDGoodsInfo.IsUsed(m.编号))
+                if (DataCRUD.IsGoodsUsed(m.编号))
                 {
                     // Inside this branch IsUsed is true, so the code field always ends up
                     // read-only here.
-                    edtEditCode.Properties.ReadOnly = CRUDGoodsInfo.IsUsed(m.编号);
+                    edtEditCode.Properties.ReadOnly = DataCRUD.IsGoodsUsed(m.编号);
                     ckDiscount.Checked = false;
                     ckDiscount.Enabled = false;
                 }
@@ -263,8 +259,8 @@ namespace obriTro.Basic
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void GetHelp()
         {
-            obriTro.Temp.ManageHelp.GetInstance().GetForm(this, ZalneNex.Utility.HelpType.商品浏览);
-            obriTro.Temp.ManageHelp.GetInstance().GetControl(this.labPartTitle, ZalneNex.Utility.HelpType.商品浏览);
+            HelpManager.Instance.Add(this, ZalneNex.Utility.HelpType.商品浏览);
+            HelpManager.Instance.AddClick(this.labPartTitle, ZalneNex.Utility.HelpType.商品浏览);
         }
 
         //键盘处理

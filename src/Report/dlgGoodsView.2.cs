@@ -6,7 +6,6 @@ using System.Collections.Generic;
 using DevExpress.XtraEditors;
 using DevExpress.XtraBars;
 using DevExpress.Utils;
-using ServerModule;
 using System.Data.SQLite;
 namespace obriTro.Report
 {
@@ -20,42 +19,42 @@ namespace obriTro.Report
         string customFilter()
         {
             string s = "";
-            if (comboBigClass.Text.Trim() != "")
+            if (comboBoxEdit1.Text.Trim() != "")
             {
                 // Single quotes are doubled so typed text cannot end the literal early. The text
                 // is used as a like pattern, so any wildcards the user types are kept.
-                s = s + string.Format(" and 类别 like '{0}'", comboBigClass.Text.Trim().Replace("'", "''"));
+                s = s + string.Format(" and 类别 like '{0}'", comboBoxEdit1.Text.Trim().Replace("'", "''"));
             }
-            if (txtUnit.Text.Trim() != "")
+            if (textEdit2.Text.Trim() != "")
             {
-                s = s + string.Format(" and 单位 like '{0}'", txtUnit.Text.Trim().Replace("'", "''"));
+                s = s + string.Format(" and 单位 like '{0}'", textEdit2.Text.Trim().Replace("'", "''"));
             }
-            if (comboTime.Text.Trim() != "")
+            if (textEdit3.Text.Trim() != "")
             {
-                s = s + string.Format(" and 原仓库='{0}'", comboTime.Text.Trim().Replace("'", "''"));
+                s = s + string.Format(" and 编号='{0}'", textEdit3.Text.Trim().Replace("'", "''"));
             }
             // Applied only when the customer editor holds a value and its text is not blank.
-            if (textCustom.EditValue != null)
+            if (comboBoxEdit3.EditValue != null)
             {
-                if (textCustom.Text.Trim() != "")
+                if (comboBoxEdit3.Text.Trim() != "")
                 {
-                    s = s + string.Format(" and 客户 like '{0}'", textCustom.Text.Trim().Replace("'", "''"));
+                    s = s + string.Format(" and 供应商 like '{0}'", comboBoxEdit3.Text.Trim().Replace("'", "''"));
                 }
             }
-            if (txtGoods.Text.Trim() != "")
+            if (textEdit1.Text.Trim() != "")
             {
-                s = s + string.Format(" and 商品名称 like '{0}'", txtGoods.Text.Trim().Replace("'", "''"));
+                s = s + string.Format(" and 品名 like '{0}'", textEdit1.Text.Trim().Replace("'", "''"));
             }
-            if (comboSmallClass.Text.Trim() != "")
+            if (textEdit4.Text.Trim() != "")
             {
-                s = s + string.Format(" and 单据属性 like '{0}'", comboSmallClass.Text.Trim().Replace("'", "''"));
+                s = s + string.Format(" and 品牌 like '{0}'", textEdit4.Text.Trim().Replace("'", "''"));
             }
-            if (txtFormat.Text.Trim() != "")
+            if (comboBoxEdit2.Text.Trim() != "")
             {
-                s = s + string.Format(" and 规格型号 like '{0}'", txtFormat.Text.Trim().Replace("'", "''"));
+                s = s + string.Format(" and 规格 like '{0}'", comboBoxEdit2.Text.Trim().Replace("'", "''"));
             }
 
-            string sType = comboType.EditValue as string;
+            string sType = checkedComboBoxEdit1.EditValue as string;
             if (!string.IsNullOrEmpty(sType))
             {
                 // Only one of the two document types narrows the rows. When both or neither are
@@ -107,22 +106,22 @@ namespace obriTro.Report
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void custemRefreshCombo()
         {
-            dateStart.EditValue = DateTime.Now;
-            dateEnd.EditValue = DateTime.Now;
-            dateStart.EditValueChanged += new System.EventHandler(RefreshTheData);
-            dateEnd.EditValueChanged += new System.EventHandler(RefreshTheData);
-            comboStore.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.HideTextEditor;
-            comboStore.Properties.Items.Add("当天");
-            comboStore.Properties.Items.Add("近30天");
-            comboStore.Properties.Items.Add("本月");
-            comboStore.Properties.Items.Add("上个月");
-            comboStore.Properties.Items.Add("本季度");
-            comboStore.Properties.Items.Add("今年");
-            comboStore.Properties.Items.Add("自定义");
-            comboStore.SelectedIndexChanged += new System.EventHandler(comboTime_SelectedIndexChanged);
+            dateEdit1.EditValue = DateTime.Now;
+            dateEdit2.EditValue = DateTime.Now;
+            dateEdit1.EditValueChanged += new System.EventHandler(RefreshTheData);
+            dateEdit2.EditValueChanged += new System.EventHandler(RefreshTheData);
+            comboBoxEdit4.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.HideTextEditor;
+            comboBoxEdit4.Properties.Items.Add("当天");
+            comboBoxEdit4.Properties.Items.Add("近30天");
+            comboBoxEdit4.Properties.Items.Add("本月");
+            comboBoxEdit4.Properties.Items.Add("上个月");
+            comboBoxEdit4.Properties.Items.Add("本季度");
+            comboBoxEdit4.Properties.Items.Add("今年");
+            comboBoxEdit4.Properties.Items.Add("自定义");
+            comboBoxEdit4.SelectedIndexChanged += new System.EventHandler(comboTime_SelectedIndexChanged);
             // Index 6 is "自定义", the last item added. It is set after the handler is attached so
             // the handler runs once, unlocks the date editors and refreshes.
-            comboStore.SelectedIndex = 6;
+            comboBoxEdit4.SelectedIndex = 6;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -132,11 +131,11 @@ namespace obriTro.Report
             // setting the editors.
             if (dt1 == DateTime.MinValue)
             {
-                comboStore.SelectedIndex = 6;
+                comboBoxEdit4.SelectedIndex = 6;
                 return;
             }
-            dateStart.EditValue = dt1;
-            dateEnd.EditValue = dt2;
+            dateEdit1.EditValue = dt1;
+            dateEdit2.EditValue = dt2;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -150,29 +149,29 @@ namespace obriTro.Report
                 bLoading = false;
             }
 
-            switch (comboStore.Text)
+            switch (comboBoxEdit4.Text)
             {
                 case "当天":
-                    dateStart.EditValue = System.DateTime.Now.Date;
+                    dateEdit1.EditValue = System.DateTime.Now.Date;
                     // The end is the last second of the day, so rows later today still fall inside
                     // the range.
-                    dateEnd.EditValue = System.DateTime.Now.Date.AddDays(1).AddSeconds(-1);
+                    dateEdit2.EditValue = System.DateTime.Now.Date.AddDays(1).AddSeconds(-1);
                     break;
                 case "近30天":
                     // The start is midnight 30 days ago, and the end is the end of today.
-                    dateStart.EditValue = DateTime.Now.AddDays(-30).Date;
-                    dateEnd.EditValue = System.DateTime.Now.Date.AddDays(1).AddSeconds(-1);
+                    dateEdit1.EditValue = DateTime.Now.AddDays(-30).Date;
+                    dateEdit2.EditValue = System.DateTime.Now.Date.AddDays(1).AddSeconds(-1);
                     break;
                 case "本月":
                     //设置起始时间
-                    dateStart.EditValue = Convert.ToDateTime(DateTime.Now.ToString("yyyy-MM-01")).Date;
+                    dateEdit1.EditValue = Convert.ToDateTime(DateTime.Now.ToString("yyyy-MM-01")).Date;
                     // Each period ends one second before the next period begins, so the last day
                     // is fully covered.
-                    dateEnd.EditValue = ((DateTime)(dateStart.EditValue)).AddMonths(1).AddSeconds(-1);
+                    dateEdit2.EditValue = ((DateTime)(dateEdit1.EditValue)).AddMonths(1).AddSeconds(-1);
                     break;
                 case "上个月":
-                    dateStart.EditValue = Convert.ToDateTime(DateTime.Now.AddMonths(-1).ToString("yyyy-MM-01"));
-                    dateEnd.EditValue = ((DateTime)(dateStart.EditValue)).AddMonths(1).AddSeconds(-1);
+                    dateEdit1.EditValue = Convert.ToDateTime(DateTime.Now.AddMonths(-1).ToString("yyyy-MM-01"));
+                    dateEdit2.EditValue = ((DateTime)(dateEdit1.EditValue)).AddMonths(1).AddSeconds(-1);
                     break;
                 case "本季度":
                     // This gives the first month of the quarter. For example, month 8 gives
@@ -181,18 +180,18 @@ namespace obriTro.Report
                     // "QQ" passes through ToString unchanged and is then replaced by the month
                     // number, which gives yyyy-7-01.
                     string sQuarterStart = DateTime.Now.ToString("yyyy-QQ-01").Replace("QQ", sel_period.ToString());
-                    dateStart.EditValue = Convert.ToDateTime(sQuarterStart);
-                    dateEnd.EditValue = ((DateTime)(dateStart.EditValue)).AddMonths(3).AddSeconds(-1);
+                    dateEdit1.EditValue = Convert.ToDateTime(sQuarterStart);
+                    dateEdit2.EditValue = ((DateTime)(dateEdit1.EditValue)).AddMonths(3).AddSeconds(-1);
                     break;
                 case "今年":
-                    dateStart.EditValue = Convert.ToDateTime(DateTime.Now.ToString("yyyy-01-01"));
-                    dateEnd.EditValue = ((DateTime)(dateStart.EditValue)).AddYears(1).AddSeconds(-1);
+                    dateEdit1.EditValue = Convert.ToDateTime(DateTime.Now.ToString("yyyy-01-01"));
+                    dateEdit2.EditValue = ((DateTime)(dateEdit1.EditValue)).AddYears(1).AddSeconds(-1);
                     break;
             }
 
             // The dates can be edited only in custom mode; presets keep them fixed.
-            dateStart.Properties.ReadOnly = comboStore.Text != "自定义";
-            dateEnd.Properties.ReadOnly = comboStore.Text != "自定义";
+            dateEdit1.Properties.ReadOnly = comboBoxEdit4.Text != "自定义";
+            dateEdit2.Properties.ReadOnly = comboBoxEdit4.Text != "自定义";
 
             if (bWasLoading)
             {
@@ -207,16 +206,16 @@ namespace obriTro.Report
             // bLoading stays false while the editors are reset, and the data is refreshed once at
             // the end.
             bLoading = false;
-            comboBigClass.Text = "";
-            comboTime.Text = "";
-            comboSmallClass.Text = "";
-            txtUnit.Text = "";
-            txtGoods.Text = "";
-            textCustom.EditValue = null;
-            comboStore.Text = "自定义";
-            txtFormat.Text = "";
+            comboBoxEdit1.Text = "";
+            textEdit3.Text = "";
+            textEdit4.Text = "";
+            textEdit2.Text = "";
+            textEdit1.Text = "";
+            comboBoxEdit3.EditValue = null;
+            comboBoxEdit4.Text = "自定义";
+            comboBoxEdit2.Text = "";
             // An empty type string makes sType empty, so no type clauses are added.
-            comboType.EditValue = "";
+            checkedComboBoxEdit1.EditValue = "";
             bLoading = true;
             RefreshTheData(null, EventArgs.Empty);
         }
@@ -225,37 +224,6 @@ namespace obriTro.Report
         private void comboBigClass_SelectedIndexChanged(object sender, System.EventArgs e)
         {
             Filter();
-        }
-
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void menuViewBill_Click(object sender, System.EventArgs e)
-        {
-            // If no row has focus, an empty document number is passed to BillCenter.
-            string sDanHao = "";
-            System.Data.DataRow dr = (System.Data.DataRow)bandedGridView1.GetFocusedDataRow();
-            if (dr != null)
-            {
-                sDanHao = dr[obriTro.Data.Const.C_sMode].ToString();
-            }
-            ServerModule.BillCenter.GetInstance().ShowBill(sDanHao);
-        }
-
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void menuEditBill_Click(object sender, System.EventArgs e)
-        {
-            string sDanHao = "";
-            System.Data.DataRow dr = (System.Data.DataRow)bandedGridView1.GetFocusedDataRow();
-            if (dr != null)
-            {
-                sDanHao = dr[obriTro.Data.Const.C_sMode].ToString();
-            }
-            ServerModule.BillCenter.GetInstance().EditBill(sDanHao);
-        }
-
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void menuBillList_Click(object sender, System.EventArgs e)
-        {
-            ServerModule.BillCenter.GetInstance().ShowList();
         }
     }
 }

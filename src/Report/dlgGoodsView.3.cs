@@ -1,5 +1,6 @@
 using System;
 using System.Windows.Forms;
+using ZalneNex.Utility;
 
 namespace obriTro.Report
 {
@@ -8,6 +9,9 @@ namespace obriTro.Report
     /// </summary>
     public partial class dlgGoodsView : DevExpress.XtraEditors.XtraForm, ZalneNex.Interface.IRefresh, ZalneNex.Interface.IPrint, ZalneNex.Interface.IExport
     {
+        private bool bLoading = false;
+        private bool m_bShowAll = false;
+
         #region 筛选
         /// <summary>
         /// 按条件筛选
@@ -16,27 +20,27 @@ namespace obriTro.Report
         /// <param name="e"></param>
         private void SetBottomDisplay(object sender, EventArgs e)
         {
-            if (!bDpPAA9SfHlmWUAlyH4()) return;
+            if (!bLoading) return;
 
-            var sql = KJK8oseTWQ();
-            // A blank first condition is not joined with " and ", so the filter never starts with
-            // a dangling conjunction.
-            if (sql.Trim() != "")
+            var sql = customFilter();
+            var query = (string)GetQueryFilter();
+            // The two parts are joined with " and " only when both hold a condition, so the filter
+            // never starts or ends with a dangling conjunction.
+            if (sql.Trim() != "" && query != "")
             {
                 sql += " and ";
             }
-            sql += FVsL2K9TrTKV34YKXL7();
+            sql += query;
 
-            // DataView.RowFilter throws on a malformed expression; the catch hands the exception
-            // and the combined filter text to zvN7XiKRWPPmks3os5l instead of letting the handler
-            // fail.
+            // DataView.RowFilter throws on a malformed expression; the catch logs the exception
+            // and the combined filter text instead of letting the handler fail.
             try
             {
-                (fgh8Y0WcaT.DataSource as System.Data.DataTable).DefaultView.RowFilter = sql;
+                (gridControl1.DataSource as System.Data.DataTable).DefaultView.RowFilter = sql;
             }
             catch (Exception ex)
             {
-                zvN7XiKRWPPmks3os5l(ex, new string[] { sql });
+                DlLog.Log(ex, new string[] { sql });
             }
 
         }
@@ -51,7 +55,7 @@ namespace obriTro.Report
         /// <param name="e"></param>
         private void Filter_ValueChanged(object sender, EventArgs e)
         {
-            var colName = nytkstA0OX.EditValue as string;
+            var colName = checkedComboBoxEdit1.EditValue as string;
 
             // A null or empty EditValue counts as not "All", as does any value other than the
             // exact, case-sensitive "All".
@@ -60,9 +64,9 @@ namespace obriTro.Report
 
             // Column colours are reapplied only when the mode actually changes, while Filter()
             // runs on every value change.
-            if (xiXQrBgrx1 != isAll)
+            if (m_bShowAll != isAll)
             {
-                xiXQrBgrx1 = isAll;
+                m_bShowAll = isAll;
                 CheckColsComold(isAll);
             }
 
@@ -78,17 +82,17 @@ namespace obriTro.Report
         {
             var columns = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn[]
             {
-                Xpu8fSHvv8,
-                GB48KYGTtv,
-                XU9k45h2IX,
-                e34kp8IBlS,
-                KpBkPbvIwo,
-                Rc2kdeDLpH,
-                eEfkDjpsRM,
-                DiW8EuiUxr,
-                knF8nsUO4h,
-                jtJ81fWhQO,
-                TxG8Fi2DNS
+                col16,
+                col24,
+                col30,
+                col17,
+                col18,
+                col19,
+                col20,
+                col11,
+                col10,
+                col13,
+                col14
             };
             foreach (var column in columns)
             {
@@ -125,15 +129,15 @@ namespace obriTro.Report
         {
             // A double-click with no focused data row, such as on a header or a group row, does
             // nothing.
-            var row = OlW8ZMnd9e.GetFocusedDataRow();
+            var row = bandedGridView1.GetFocusedDataRow();
             if (row == null) return;
 
-            if (!sEQphUKmJVCZpKkh0rK(aVAYOtKpCx9RnfDQwhe())) return;
+            if (!CanUseMain(Main.Instance)) return;
 
             // The item code is passed on as text; a DBNull code becomes an empty string.
-            var sql = row["Item_Code"].ToString();
+            var sql = row[FLD_GOODS_NAME].ToString();
 
-            BliIwq9KpuE2vDIGvL0(aVAYOtKpCx9RnfDQwhe(), sql);
+            EditGoods(Main.Instance, sql);
         }
         #endregion
     }

@@ -271,21 +271,21 @@ namespace obriTro.Report {
 			this.menuItem9.Name = GetString(6728);
 			this.menuItem9.Size = new System.Drawing.Size(168, 22);
 			this.menuItem9.Text = GetString(6746);
-			this.menuItem9.Click += new System.EventHandler(this.menuItem9_Click);
+			this.menuItem9.Click += new System.EventHandler(this.tsmiSale_Click);
 			// 
 			// menuItem10
 			// 
 			this.menuItem10.Name = GetString(6766);
 			this.menuItem10.Size = new System.Drawing.Size(168, 22);
 			this.menuItem10.Text = GetString(6784);
-			this.menuItem10.Click += new System.EventHandler(this.menuItem10_Click);
+			this.menuItem10.Click += new System.EventHandler(this.tsmiOutStock_Click);
 			// 
 			// menuItem11
 			// 
 			this.menuItem11.Name = GetString(6804);
 			this.menuItem11.Size = new System.Drawing.Size(168, 22);
 			this.menuItem11.Text = GetString(6822);
-			this.menuItem11.Click += new System.EventHandler(this.menuItem11_Click);
+			this.menuItem11.Click += new System.EventHandler(this.toolStripMenuItem3_Click);
 			// 
 			// separator3
 			// 
@@ -378,7 +378,7 @@ namespace obriTro.Report {
 			this.bandedGridView1.OptionsView.ColumnAutoWidth = false;
 			this.bandedGridView1.OptionsView.ShowFooter = true;
 			this.bandedGridView1.OptionsView.ShowGroupPanel = false;
-			this.bandedGridView1.DoubleClick += new System.EventHandler(this.bandedGridView1_DoubleClick);
+			this.bandedGridView1.DoubleClick += new System.EventHandler(this.FoucsRowViewDoubleClick);
 			// 
 			// gridBand1
 			// 
@@ -1009,7 +1009,7 @@ namespace obriTro.Report {
 			this.checkedComboBoxEdit1.Properties.DropDownRows = 20;
 			this.checkedComboBoxEdit1.Size = new System.Drawing.Size(118, 21);
 			this.checkedComboBoxEdit1.TabIndex = 34;
-			this.checkedComboBoxEdit1.EditValueChanged += new System.EventHandler(this.checkedComboBoxEdit1_EditValueChanged);
+			this.checkedComboBoxEdit1.EditValueChanged += new System.EventHandler(this.Filter_ValueChanged);
 			// 
 			// simpleButton6
 			// 
@@ -1021,7 +1021,7 @@ namespace obriTro.Report {
 			this.simpleButton6.SuperTip = superToolTip1;
 			this.simpleButton6.TabIndex = 30;
 			this.simpleButton6.Text = GetString(6942);
-			this.simpleButton6.Click += new System.EventHandler(this.simpleButton6_Click);
+			this.simpleButton6.Click += new System.EventHandler(this.barBtnExportExcel_ItemClick);
 			// 
 			// simpleButton5
 			// 
@@ -1033,7 +1033,7 @@ namespace obriTro.Report {
 			this.simpleButton5.SuperTip = superToolTip2;
 			this.simpleButton5.TabIndex = 29;
 			this.simpleButton5.Text = GetString(3196);
-			this.simpleButton5.Click += new System.EventHandler(this.simpleButton5_Click);
+			this.simpleButton5.Click += new System.EventHandler(this.barBtnPrint_ItemClick);
 			// 
 			// simpleButton9
 			// 
@@ -1046,7 +1046,7 @@ namespace obriTro.Report {
 			this.simpleButton9.SuperTip = superToolTip3;
 			this.simpleButton9.TabIndex = 33;
 			this.simpleButton9.Text = GetString(7014);
-			this.simpleButton9.Click += new System.EventHandler(this.simpleButton9_Click);
+			this.simpleButton9.Click += new System.EventHandler(this.toolStripMenuItem5_Click);
 			// 
 			// simpleButton3
 			// 
@@ -1058,7 +1058,7 @@ namespace obriTro.Report {
 			this.simpleButton3.SuperTip = superToolTip4;
 			this.simpleButton3.TabIndex = 27;
 			this.simpleButton3.Text = GetString(6670);
-			this.simpleButton3.Click += new System.EventHandler(this.simpleButton3_Click);
+			this.simpleButton3.Click += new System.EventHandler(this.barBtnDelete_ItemClick);
 			// 
 			// simpleButton7
 			// 
@@ -1070,7 +1070,7 @@ namespace obriTro.Report {
 			this.simpleButton7.SuperTip = superToolTip5;
 			this.simpleButton7.TabIndex = 31;
 			this.simpleButton7.Text = GetString(9566);
-			this.simpleButton7.Click += new System.EventHandler(this.simpleButton7_Click);
+			this.simpleButton7.Click += new System.EventHandler(this.RefreshTheData);
 			// 
 			// simpleButton10
 			// 
@@ -1082,7 +1082,7 @@ namespace obriTro.Report {
 			this.simpleButton10.SuperTip = superToolTip6;
 			this.simpleButton10.TabIndex = 24;
 			this.simpleButton10.Text = GetString(9672);
-			this.simpleButton10.Click += new System.EventHandler(this.simpleButton10_Click);
+			this.simpleButton10.Click += new System.EventHandler(this.tsmiColumns_Click);
 			// 
 			// simpleButton2
 			// 
@@ -1094,7 +1094,7 @@ namespace obriTro.Report {
 			this.simpleButton2.SuperTip = superToolTip7;
 			this.simpleButton2.TabIndex = 26;
 			this.simpleButton2.Text = GetString(6640);
-			this.simpleButton2.Click += new System.EventHandler(this.simpleButton2_Click);
+			this.simpleButton2.Click += new System.EventHandler(this.tsmiAdvQuery_Click);
 			// 
 			// simpleButton8
 			// 
@@ -1106,7 +1106,7 @@ namespace obriTro.Report {
 			this.simpleButton8.SuperTip = superToolTip8;
 			this.simpleButton8.TabIndex = 32;
 			this.simpleButton8.Text = GetString(6572);
-			this.simpleButton8.Click += new System.EventHandler(this.simpleButton8_Click);
+			this.simpleButton8.Click += new System.EventHandler(this.tsmiQuery_Click);
 			// 
 			// simpleButton1
 			// 
@@ -1118,7 +1118,7 @@ namespace obriTro.Report {
 			this.simpleButton1.SuperTip = superToolTip9;
 			this.simpleButton1.TabIndex = 25;
 			this.simpleButton1.Text = GetString(6542);
-			this.simpleButton1.Click += new System.EventHandler(this.simpleButton1_Click);
+			this.simpleButton1.Click += new System.EventHandler(this.tsmiCopyNew_Click);
 			// 
 			// simpleButton4
 			// 
@@ -1130,7 +1130,7 @@ namespace obriTro.Report {
 			this.simpleButton4.SuperTip = superToolTip10;
 			this.simpleButton4.TabIndex = 28;
 			this.simpleButton4.Text = GetString(9842);
-			this.simpleButton4.Click += new System.EventHandler(this.simpleButton4_Click);
+			this.simpleButton4.Click += new System.EventHandler(this.btnClear_Click);
 			// 
 			// comboBoxEdit4
 			// 
@@ -1159,7 +1159,7 @@ namespace obriTro.Report {
 			superToolTip12.Items.Add(toolTipItem12);
 			this.comboBoxEdit3.SuperTip = superToolTip12;
 			this.comboBoxEdit3.TabIndex = 11;
-			this.comboBoxEdit3.EditValueChanged += new System.EventHandler(this.Filter_EditValueChanged);
+			this.comboBoxEdit3.EditValueChanged += new System.EventHandler(this.comboBigClass_SelectedIndexChanged);
 			// 
 			// labelControl7
 			// 
@@ -1182,7 +1182,7 @@ namespace obriTro.Report {
 			superToolTip13.Items.Add(toolTipItem13);
 			this.comboBoxEdit1.SuperTip = superToolTip13;
 			this.comboBoxEdit1.TabIndex = 1;
-			this.comboBoxEdit1.EditValueChanged += new System.EventHandler(this.Filter_EditValueChanged);
+			this.comboBoxEdit1.EditValueChanged += new System.EventHandler(this.comboBigClass_SelectedIndexChanged);
 			// 
 			// labelControl1
 			// 
@@ -1245,7 +1245,7 @@ namespace obriTro.Report {
 			superToolTip16.Items.Add(toolTipItem16);
 			this.comboBoxEdit2.SuperTip = superToolTip16;
 			this.comboBoxEdit2.TabIndex = 5;
-			this.comboBoxEdit2.EditValueChanged += new System.EventHandler(this.Filter_EditValueChanged);
+			this.comboBoxEdit2.EditValueChanged += new System.EventHandler(this.comboBigClass_SelectedIndexChanged);
 			// 
 			// labelControl4
 			// 
@@ -1274,7 +1274,7 @@ namespace obriTro.Report {
 			superToolTip17.Items.Add(toolTipItem17);
 			this.textEdit2.SuperTip = superToolTip17;
 			this.textEdit2.TabIndex = 7;
-			this.textEdit2.EditValueChanged += new System.EventHandler(this.Filter_EditValueChanged);
+			this.textEdit2.EditValueChanged += new System.EventHandler(this.comboBigClass_SelectedIndexChanged);
 			// 
 			// labelControl10
 			// 
@@ -1294,7 +1294,7 @@ namespace obriTro.Report {
 			superToolTip18.Items.Add(toolTipItem18);
 			this.textEdit4.SuperTip = superToolTip18;
 			this.textEdit4.TabIndex = 18;
-			this.textEdit4.EditValueChanged += new System.EventHandler(this.Filter_EditValueChanged);
+			this.textEdit4.EditValueChanged += new System.EventHandler(this.comboBigClass_SelectedIndexChanged);
 			// 
 			// textEdit3
 			// 
@@ -1306,7 +1306,7 @@ namespace obriTro.Report {
 			superToolTip19.Items.Add(toolTipItem19);
 			this.textEdit3.SuperTip = superToolTip19;
 			this.textEdit3.TabIndex = 9;
-			this.textEdit3.EditValueChanged += new System.EventHandler(this.Filter_EditValueChanged);
+			this.textEdit3.EditValueChanged += new System.EventHandler(this.comboBigClass_SelectedIndexChanged);
 			// 
 			// labelControl9
 			// 
@@ -1350,7 +1350,7 @@ namespace obriTro.Report {
 			superToolTip20.Items.Add(toolTipItem20);
 			this.textEdit1.SuperTip = superToolTip20;
 			this.textEdit1.TabIndex = 3;
-			this.textEdit1.EditValueChanged += new System.EventHandler(this.Filter_EditValueChanged);
+			this.textEdit1.EditValueChanged += new System.EventHandler(this.comboBigClass_SelectedIndexChanged);
 			// 
 			// labelControl2
 			// 
@@ -1391,6 +1391,43 @@ namespace obriTro.Report {
 			((System.ComponentModel.ISupportInitialize)(this.textEdit1.Properties)).EndInit();
 			this.ResumeLayout(false);
 		}
+
+		private System.ComponentModel.IContainer components = null;
+
+		protected override void Dispose(bool disposing) {
+			if (disposing && (components != null)) {
+				components.Dispose();
+			}
+			base.Dispose(disposing);
+		}
+
+		private static string GetString(int id) {
+			return (string)sESkYBEWshntw7Yheu.pjDmcmepljerU57wPe.Fc58WKhcMqM(id);
+		}
+
+		private static System.Drawing.Image GetButtonImage() {
+			return global::obriTro.Properties.Resources.help;
+		}
+
+		private DevExpress.XtraGrid.GridControl gridControl1;
+		private System.Windows.Forms.ContextMenuStrip contextMenuStrip1;
+		private System.Windows.Forms.ToolStripMenuItem menuItem1, menuItem2, menuItem3, menuItem4, menuItem5, menuItem6, menuItem7, menuItem8,
+			menuItem9, menuItem10, menuItem11, menuItem12, menuItem13, menuItem14, menuItem15;
+		private System.Windows.Forms.ToolStripSeparator separator1, separator2, separator3, separator4;
+		private DevExpress.XtraGrid.Views.BandedGrid.BandedGridView bandedGridView1;
+		private DevExpress.XtraGrid.Views.BandedGrid.GridBand gridBand1, gridBand2, gridBand3, gridBand4, gridBand5, gridBand6;
+		private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn col1, col2, col3, col4, col5, col6, col7, col8, col9, col10,
+			col11, col12, col13, col14, col15, col16, col17, col18, col19, col20, col21, col22, col23, col24, col25, col26, col27, col28,
+			col29, col30, col31, col32, col33, col34, col35, col36, col37, col38, col39, col40;
+		private DevExpress.XtraEditors.GroupControl groupControl1;
+		private DevExpress.XtraEditors.CheckedComboBoxEdit checkedComboBoxEdit1;
+		private DevExpress.XtraEditors.SimpleButton simpleButton1, simpleButton2, simpleButton3, simpleButton4, simpleButton5, simpleButton6,
+			simpleButton7, simpleButton8, simpleButton9, simpleButton10;
+		private DevExpress.XtraEditors.ComboBoxEdit comboBoxEdit1, comboBoxEdit2, comboBoxEdit3, comboBoxEdit4;
+		private DevExpress.XtraEditors.LabelControl labelControl1, labelControl2, labelControl3, labelControl4, labelControl5, labelControl6,
+			labelControl7, labelControl8, labelControl9, labelControl10;
+		private DevExpress.XtraEditors.DateEdit dateEdit1, dateEdit2;
+		private DevExpress.XtraEditors.TextEdit textEdit1, textEdit2, textEdit3, textEdit4;
 
 		#endregion
 	}

@@ -6,6 +6,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using obriTro.Data;
+using ZalneNex.Utility;
 
 namespace obriTro.Report
 {
@@ -17,7 +18,6 @@ namespace obriTro.Report
         {
             ThisPublic.SetLanguage(this, new string[0]);
             InitializeComponent();
-            v5B85xExxq();
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -30,71 +30,71 @@ namespace obriTro.Report
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void dlgGoodsView_Load(object sender, EventArgs e)
         {
-            ThisPublic.InitGridView(OlW8ZMnd9e, true, true, true, new GridColumn[1] { iGSkGFlNZQ });
-            OlW8ZMnd9e.CustomDrawCell += new RowCellCustomDrawEventHandler(gridView_CustomDrawCell);
-            ThisPublic.InitGoodsPartCombo(Ek3k7evLRv, GoodsPartInfo.供应商);
-            ThisPublic.InitGoodsPartCombo(Ugx8pTn1DO, GoodsPartInfo.规格);
-            ThisPublic.InitGoodsPartCombo(RND8goqN0b, GoodsPartInfo.类别);
+            ZalneNex.Dev.DevFunc.InitGrid(bandedGridView1, new GridColumn[1] { col39 });
+            bandedGridView1.CustomDrawCell += new RowCellCustomDrawEventHandler(gridView_CustomDrawCell);
+            ThisPublic.InitGoodsPartInfo(comboBoxEdit3, GoodsPartInfo.供应商);
+            ThisPublic.InitGoodsPartInfo(comboBoxEdit2, GoodsPartInfo.规格);
+            ThisPublic.InitGoodsPartInfo(comboBoxEdit1, GoodsPartInfo.类别);
             ThisPublic.InitGoodsCountPattern(new GridColumn[5]
             {
-                Xpu8fSHvv8,
-                EYO8V16xkM,
-                DiW8EuiUxr,
-                QoskEkxgAw,
-                QZxkxlGhX0
+                col16,
+                col8,
+                col11,
+                col31,
+                col38
             });
             ThisPublic.InitEdits(new BaseEdit[7]
             {
-                lRo8mi3o4r,
-                Q5Q8d2jX5n,
-                j0r8DJ8aUh,
-                lTyk06XjGx,
-                RND8goqN0b,
-                Ugx8pTn1DO,
-                Ek3k7evLRv
+                textEdit1,
+                textEdit2,
+                textEdit3,
+                textEdit4,
+                comboBoxEdit1,
+                comboBoxEdit2,
+                comboBoxEdit3
             });
-            OlW8ZMnd9e.Columns.Remove(XU9k45h2IX);
-            OlW8ZMnd9e.Columns.Remove(GB48KYGTtv);
+            bandedGridView1.Columns.Remove(col30);
+            bandedGridView1.Columns.Remove(col24);
             // Without the cost right all cost columns go. Otherwise the cost settlement type
             // decides which pair of cost columns is removed.
-            if (!ThisPublic.HasPower(PowerType.其他功能_查看成本))
+            if (!DataUser.HasPower(PowerType.其他功能_查看成本))
             {
-                OlW8ZMnd9e.Columns.Remove(cBe8CQ1qwn);
-                OlW8ZMnd9e.Columns.Remove(bBv8hKRwB2);
-                OlW8ZMnd9e.Columns.Remove(KpBkPbvIwo);
-                OlW8ZMnd9e.Columns.Remove(Rc2kdeDLpH);
-                OlW8ZMnd9e.Columns.Remove(e34kp8IBlS);
-                OlW8ZMnd9e.Columns.Remove(eEfkDjpsRM);
-                OlW8ZMnd9e.Columns.Remove(kL3knt6OMs);
+                bandedGridView1.Columns.Remove(col21);
+                bandedGridView1.Columns.Remove(col28);
+                bandedGridView1.Columns.Remove(col18);
+                bandedGridView1.Columns.Remove(col19);
+                bandedGridView1.Columns.Remove(col17);
+                bandedGridView1.Columns.Remove(col20);
+                bandedGridView1.Columns.Remove(col9);
             }
             else if (SysCfg.m_nCostSettleType != 0)
             {
-                OlW8ZMnd9e.Columns.Remove(e34kp8IBlS);
-                OlW8ZMnd9e.Columns.Remove(eEfkDjpsRM);
+                bandedGridView1.Columns.Remove(col17);
+                bandedGridView1.Columns.Remove(col20);
             }
             else
             {
-                OlW8ZMnd9e.Columns.Remove(KpBkPbvIwo);
-                OlW8ZMnd9e.Columns.Remove(Rc2kdeDLpH);
+                bandedGridView1.Columns.Remove(col18);
+                bandedGridView1.Columns.Remove(col19);
             }
-            if (!ThisPublic.HasPower(PowerType.其他功能_查看利润))
+            if (!DataUser.HasPower(PowerType.其他功能_查看利润))
             {
-                OlW8ZMnd9e.Columns.Remove(TxG8Fi2DNS);
-                OlW8ZMnd9e.Columns.Remove(QoXkq5Q0dD);
+                bandedGridView1.Columns.Remove(col14);
+                bandedGridView1.Columns.Remove(col15);
             }
             // Items 1, 2 and 5 start checked.
-            nytkstA0OX.Properties.Items.Add(1, "Item 1", CheckState.Checked, true);
-            nytkstA0OX.Properties.Items.Add(2, "Item 2", CheckState.Checked, true);
-            nytkstA0OX.Properties.Items.Add(3, "Item 3", CheckState.Unchecked, true);
-            nytkstA0OX.Properties.Items.Add(4, "Item 4", CheckState.Unchecked, true);
-            nytkstA0OX.Properties.Items.Add(5, "Item 5", CheckState.Checked, true);
-            nytkstA0OX.Properties.Items.Add(6, "Item 6", CheckState.Unchecked, true);
-            nytkstA0OX.Properties.Items.Add(7, "Item 7", CheckState.Unchecked, true);
+            checkedComboBoxEdit1.Properties.Items.Add(1, "Item 1", CheckState.Checked, true);
+            checkedComboBoxEdit1.Properties.Items.Add(2, "Item 2", CheckState.Checked, true);
+            checkedComboBoxEdit1.Properties.Items.Add(3, "Item 3", CheckState.Unchecked, true);
+            checkedComboBoxEdit1.Properties.Items.Add(4, "Item 4", CheckState.Unchecked, true);
+            checkedComboBoxEdit1.Properties.Items.Add(5, "Item 5", CheckState.Checked, true);
+            checkedComboBoxEdit1.Properties.Items.Add(6, "Item 6", CheckState.Unchecked, true);
+            checkedComboBoxEdit1.Properties.Items.Add(7, "Item 7", CheckState.Unchecked, true);
             InitPopMenu();
             InitHelpAndDateRange();
-            ThisPublic.GridCfg.Init(OlW8ZMnd9e, eIBki4vtFL, Name, ThisPublic.HasPower(PowerType.其他功能_列配置), ThisPublic.HasPower(PowerType.其他功能_列配置));
+            ThisPublic.GridCfg.Init(bandedGridView1, contextMenuStrip1, Name, DataUser.HasPower(PowerType.其他功能_列配置), DataUser.HasPower(PowerType.其他功能_列配置));
             // Set before the first refresh, otherwise that call would return at once.
-            GrDQInxuW5 = true;
+            bLoading = true;
             RefreshTheData(null, EventArgs.Empty);
         }
 
@@ -102,7 +102,7 @@ namespace obriTro.Report
         private void InitHelpAndDateRange()
         {
             ZalneNex.Utility.HelpManager.Instance.SetHelp(this, ZalneNex.Utility.HelpType.商品浏览);
-            ThisPublic.InitDateRangeCombo(ulrkOKdrER);
+            custemRefreshCombo();
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -114,7 +114,7 @@ namespace obriTro.Report
                 return;
             }
 
-            m = OlW8ZMnd9e.GetDataRow(f.RowHandle);
+            m = bandedGridView1.GetDataRow(f.RowHandle);
             // GetDataRow gives null for rows with no data row behind them, such as group rows.
             if (m == null)
             {
@@ -137,15 +137,15 @@ namespace obriTro.Report
             DataTable data;
             // The flag is set only at the end of the Load handler, so refreshes and filters raised
             // while controls are still being set up do nothing.
-            if (!GrDQInxuW5)
+            if (!bLoading)
             {
                 return;
             }
             // Commits any open cell editor before the grid gets a new data source.
-            OlW8ZMnd9e.CloseEditor();
+            bandedGridView1.CloseEditor();
             specialGoods = string.Format("{0}", ThisPublic.GetSpecialGoods());
             // "全部" selects all dates, so no date range goes into the filter.
-            if (ulrkOKdrER.Text == "全部")
+            if (comboBoxEdit4.Text == "全部")
             {
                 filterStr = string.Format("{0}", SysCfg.m_bShowSpecialGoods ? "" : string.Format("{0}", specialGoods));
             }
@@ -153,12 +153,12 @@ namespace obriTro.Report
             {
                 // Both dates are formatted as yyyy-MM-dd. The special-goods text is left out when
                 // special goods are to be shown.
-                filterStr = string.Format("{2}{0}','{1}", ylT8vNIjIn.DateTime.ToString("yyyy-MM-dd"), PUakkyO3Fx.DateTime.ToString("yyyy-MM-dd"), SysCfg.m_bShowSpecialGoods ? "" : string.Format("{0}", specialGoods));
+                filterStr = string.Format("{2}{0}','{1}", dateEdit1.DateTime.ToString("yyyy-MM-dd"), dateEdit2.DateTime.ToString("yyyy-MM-dd"), SysCfg.m_bShowSpecialGoods ? "" : string.Format("{0}", specialGoods));
             }
             data = ThisPublic.GetDataTable(ThisPublic.GetConnection(), filterStr);
             // The grid is bound before the alarm column is added, and Filter must run after both
             // so the row filter applies to the new table's view.
-            fgh8Y0WcaT.DataSource = data;
+            gridControl1.DataSource = data;
             CheckStockAlarm(data);
             Filter();
             // Lets the grid repaint before control returns.
@@ -169,20 +169,20 @@ namespace obriTro.Report
         protected void Filter()
         {
             string whereStr;
-            if (!GrDQInxuW5)
+            if (!bLoading)
             {
                 return;
             }
-            whereStr = KJK8oseTWQ();
+            whereStr = customFilter();
             try
             {
-                ((DataTable)(fgh8Y0WcaT.DataSource as DataTable)).DefaultView.RowFilter = whereStr;
+                ((DataTable)(gridControl1.DataSource as DataTable)).DefaultView.RowFilter = whereStr;
             }
             catch (Exception ex)
             {
                 // An invalid filter expression throws when it is assigned. The error is reported
                 // with the filter text, and the grid keeps its current rows.
-                ThisPublic.HandleError(ex, new string[] { whereStr });
+                DlLog.Log(ex, new string[] { whereStr });
             }
 
         }
@@ -204,8 +204,8 @@ namespace obriTro.Report
                 // Rows default to 0. A null quantity or limit counts as 0, and a limit of 0 or
                 // less never flags a row. For example, quantity 3 with limit 5 gives 1.
                 r["差值"] = 0;
-                amount = r["数量"] == DBNull.Value ? 0d : Convert.ToDouble(r["数量"]);
-                limit = r["进价"] == DBNull.Value ? 0d : Convert.ToDouble(r["进价"]);
+                amount = r["库存数量"] == DBNull.Value ? 0d : Convert.ToDouble(r["库存数量"]);
+                limit = r["库存报警"] == DBNull.Value ? 0d : Convert.ToDouble(r["库存报警"]);
                 if (limit > 0d && amount < limit)
                 {
                     r["差值"] = 1;

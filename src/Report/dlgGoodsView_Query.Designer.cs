@@ -2,92 +2,100 @@ using DevExpress.XtraEditors;
 
 namespace obriTro.Report {
 	public partial class dlgGoodsView_Query : XtraForm {
-		private void hf1NTyo3wf_CheckedChanged(object e, System.EventArgs f) {
-			HsPN3MG0p9.Enabled = hf1NTyo3wf.Checked;
+		private void chkMin1_CheckedChanged(object e, System.EventArgs f) {
+			calcMin1.Enabled = chkMin1.Checked;
 		}
 
-		private void HaRNMvK3ls_CheckedChanged(object e, System.EventArgs f) {
-			qgMNtXlP2i.Enabled = HaRNMvK3ls.Checked;
+		private void chkMax1_CheckedChanged(object e, System.EventArgs f) {
+			calcMax1.Enabled = chkMax1.Checked;
 		}
 
-		private void tPwNZc6CbJ_CheckedChanged(object e, System.EventArgs f) {
-			tEKNej7SFs.Enabled = tPwNZc6CbJ.Checked;
+		private void chkMin2_CheckedChanged(object e, System.EventArgs f) {
+			calcMin2.Enabled = chkMin2.Checked;
 		}
 
-		private void jTWNYIrvQk_CheckedChanged(object e, System.EventArgs f) {
-			N6VN4bpjyR.Enabled = jTWNYIrvQk.Checked;
+		private void chkMax2_CheckedChanged(object e, System.EventArgs f) {
+			calcMax2.Enabled = chkMax2.Checked;
 		}
 
-		private void RloNFkL4CX_CheckedChanged(object e, System.EventArgs f) {
-			RcmN1bukfg.Enabled = RloNFkL4CX.Checked;
+		private void chkMin3_CheckedChanged(object e, System.EventArgs f) {
+			calcMin3.Enabled = chkMin3.Checked;
 		}
 
-		private void K2qNKHHA1d_CheckedChanged(object e, System.EventArgs f) {
-			u1fNbr3NVn.Enabled = K2qNKHHA1d.Checked;
+		private void chkMax3_CheckedChanged(object e, System.EventArgs f) {
+			calcMax3.Enabled = chkMax3.Checked;
 		}
 
-		private void jf2NfKh3uO_CheckedChanged(object e, System.EventArgs f) {
-			pwlNhsLXC4.Enabled = jf2NfKh3uO.Checked;
+		private void chkMin4_CheckedChanged(object e, System.EventArgs f) {
+			calcMin4.Enabled = chkMin4.Checked;
 		}
 
-		private void jn6NEj7SYy_CheckedChanged(object e, System.EventArgs f) {
-			hKtNXrM9ES.Enabled = jn6NEj7SYy.Checked;
+		private void chkMax4_CheckedChanged(object e, System.EventArgs f) {
+			calcMax4.Enabled = chkMax4.Checked;
 		}
 
-		private void iFpNnGmLwA_CheckedChanged(object e, System.EventArgs f) {
-			RaoNV9DsI5.Enabled = iFpNnGmLwA.Checked;
+		private void chkMin5_CheckedChanged(object e, System.EventArgs f) {
+			calcMin5.Enabled = chkMin5.Checked;
 		}
 
-		private void Rv6NCjvRr4_CheckedChanged(object e, System.EventArgs f) {
-			yuSNuPwieE.Enabled = Rv6NCjvRr4.Checked;
+		private void chkMax5_CheckedChanged(object e, System.EventArgs f) {
+			calcMax5.Enabled = chkMax5.Checked;
 		}
 
-		private void apmIrr4mYa_CheckedChanged(object e, System.EventArgs f) {
-			PaVIJSPerH.Enabled = apmIrr4mYa.Checked;
+		private void chkMin6_CheckedChanged(object e, System.EventArgs f) {
+			calcMin6.Enabled = chkMin6.Checked;
 		}
 
-		private void VoaI5muY9p_CheckedChanged(object e, System.EventArgs f) {
-			sYbNmSUDgT.Enabled = VoaI5muY9p.Checked;
+		private void chkMax6_CheckedChanged(object e, System.EventArgs f) {
+			calcMax6.Enabled = chkMax6.Checked;
 		}
 
-		private void qCpIo0BpDJ_CheckedChanged(object e, System.EventArgs f) {
-			at5I8JUpvL.Enabled = qCpIo0BpDJ.Checked;
+		private void chkMin7_CheckedChanged(object e, System.EventArgs f) {
+			calcMin7.Enabled = chkMin7.Checked;
 		}
 
-		private void kJ2IkAS9xu_CheckedChanged(object e, System.EventArgs f) {
-			QuxNy1XEi1.Enabled = kJ2IkAS9xu.Checked;
+		private void chkMax7_CheckedChanged(object e, System.EventArgs f) {
+			calcMax7.Enabled = chkMax7.Checked;
 		}
 
-		private void nKcIOsnP8B_CheckedChanged(object e, System.EventArgs f) {
-			tJONgVmNhd.Enabled = nKcIOsnP8B.Checked;
+		private void chkMin8_CheckedChanged(object e, System.EventArgs f) {
+			calcMin8.Enabled = chkMin8.Checked;
 		}
 
-		private void TrRI7UuBuW_CheckedChanged(object e, System.EventArgs f) {
-			o5mNG7CGs2.Enabled = TrRI7UuBuW.Checked;
+		private void chkMax8_CheckedChanged(object e, System.EventArgs f) {
+			calcMax8.Enabled = chkMax8.Checked;
 		}
 
-		private void mhKIQxYq5m_CheckedChanged(object e, System.EventArgs f) {
-			JMtNsEFgbt.Enabled = mhKIQxYq5m.Checked;
+		private void chkMin9_CheckedChanged(object e, System.EventArgs f) {
+			calcMin9.Enabled = chkMin9.Checked;
 		}
 
-		private void yH9Nz3v8Fg_CheckedChanged(object e, System.EventArgs f) {
-			FDQNqM0uNf.Enabled = yH9Nz3v8Fg.Checked;
+		private void chkMax9_CheckedChanged(object e, System.EventArgs f) {
+			calcMax9.Enabled = chkMax9.Checked;
 		}
 
-		private void nihIHmF8uH_CheckedChanged(object e, System.EventArgs f) {
-			VvWIWER3hM.Enabled = nihIHmF8uH.Checked;
+		private void chkMin10_CheckedChanged(object e, System.EventArgs f) {
+			calcMin10.Enabled = chkMin10.Checked;
 		}
 
-		private void GRWI97M5va_CheckedChanged(object e, System.EventArgs f) {
-			OZgIlWkjHP.Enabled = GRWI97M5va.Checked;
+		private void chkMax10_CheckedChanged(object e, System.EventArgs f) {
+			calcMax10.Enabled = chkMax10.Checked;
 		}
 
-		private void jwpIRu8afW_CheckedChanged(object e, System.EventArgs f) {
-			dTLI6nhxw5.Enabled = jwpIRu8afW.Checked;
+		private void chkMin11_CheckedChanged(object e, System.EventArgs f) {
+			calcMin11.Enabled = chkMin11.Checked;
 		}
 
-		private void PqoIjLK9LB_CheckedChanged(object e, System.EventArgs f) {
-			Vi4ILYbEuG.Enabled = PqoIjLK9LB.Checked;
+		private void chkMax11_CheckedChanged(object e, System.EventArgs f) {
+			calcMax11.Enabled = chkMax11.Checked;
+		}
+
+		private void chkMin12_CheckedChanged(object e, System.EventArgs f) {
+			calcMin12.Enabled = chkMin12.Checked;
+		}
+
+		private void chkMax12_CheckedChanged(object e, System.EventArgs f) {
+			calcMax12.Enabled = chkMax12.Checked;
 		}
 
 		/// <summary>
@@ -95,8 +103,8 @@ namespace obriTro.Report {
 		/// </summary>
 		/// <param name="disposing">如果应释放托管资源，为 true；否则为 false。</param>
 		protected override void Dispose(bool disposing) {
-			if (disposing && EixNwJNsui != null) {
-				EixNwJNsui.Dispose();
+			if (disposing && components != null) {
+				components.Dispose();
 			}
 			base.Dispose(disposing);
 		}
