@@ -18,15 +18,15 @@ namespace obriTro.Report
         /// </summary>
         private void ChangeDefClr(bool val, bool isCustomer)
         {
-            DevExpress.XtraGrid.Views.Grid.GridView dx = this.CyKvqFteSE;
+            DevExpress.XtraGrid.Views.Grid.GridView dx = this.viewLeft;
             if (!isCustomer)
             {
-                dx = this.bcWpMpA0Cw;
+                dx = this.viewRight;
             }
             int[] arrInt = dx.GetSelectedRows();
             if (arrInt.Length == 0)
             {
-                JCPub.MsgBox("请先选择要设置的记录！");
+                ZalneNex.Dev.PublicFunc.MsgError("请先选择要设置的记录！");
                 return;
             }
             foreach (int i in arrInt)
@@ -38,7 +38,7 @@ namespace obriTro.Report
 
         private void gridBandView1_Click(object sender, EventArgs e)
         {
-            DataRow drNow = GetGridSelected(CyKvqFteSE);
+            DataRow drNow = ZalneNex.Dev.DevFunc.GetCurrentDataRow(viewLeft);
             if (drNow != null)
             {
                 // This cast requires IsDefault to be a non-null bool. A DBNull value throws here.
@@ -49,7 +49,7 @@ namespace obriTro.Report
 
         private void gridBandView2_Click(object sender, EventArgs e)
         {
-            DataRow drNow2 = GetGridSelected(bcWpMpA0Cw);
+            DataRow drNow2 = ZalneNex.Dev.DevFunc.GetCurrentDataRow(viewRight);
             if (drNow2 != null)
             {
                 bool isSelected = (bool)drNow2["IsDefault"];
@@ -59,49 +59,49 @@ namespace obriTro.Report
 
         private void checkDiscout_Customer0_CheckedChanged(object sender, System.EventArgs e)
         {
-            pJ1pc4S746.Enabled = !HdBpiJnP2M.Checked;
+            calcPercent.Enabled = !chkFlag.Checked;
         }
 
         private void checkDiscout_Goods0_CheckedChanged(object sender, System.EventArgs e)
         {
-            nBkpXYe6JA.Properties.ReadOnly = !WwcpbSZNFE.Checked;
+            calcReduce.Properties.ReadOnly = !chkReduce.Checked;
         }
 
         private void chkDiscount_Customer0_CheckedChanged(object sender, EventArgs e)
         {
-            this.pJ1pc4S746.Properties.ReadOnly = !this.jMmpZCIPGp.Checked;
+            this.calcPercent.Properties.ReadOnly = !this.chkPercent.Checked;
         }
 
         private void chkDiscount_Goods0_CheckedChanged(object sender, EventArgs e)
         {
-            this.HdBpiJnP2M.Properties.ReadOnly = !this.MgEpuQLdiG.Checked;
+            this.chkFlag.Properties.ReadOnly = !this.chkSetFlag.Checked;
         }
 
         private void chkDiscount_Goods1_CheckedChanged(object sender, EventArgs e)
         {
-            this.jMmpZCIPGp.Enabled = this.mpZpCps1IG.Checked;
-            this.pJ1pc4S746.Enabled = this.mpZpCps1IG.Checked;
-            this.WwcpbSZNFE.Enabled = this.mpZpCps1IG.Checked;
-            this.nBkpXYe6JA.Enabled = this.mpZpCps1IG.Checked;
+            this.chkPercent.Enabled = this.chkDiscount.Checked;
+            this.calcPercent.Enabled = this.chkDiscount.Checked;
+            this.chkReduce.Enabled = this.chkDiscount.Checked;
+            this.calcReduce.Enabled = this.chkDiscount.Checked;
         }
 
         private void btnSelectAll_Click(object sender, EventArgs e)
         {
-            DataTable dtData = this.Et5vDHytxZ.DataSource as DataTable;
+            DataTable dtData = this.gridLeft.DataSource as DataTable;
             // Iterating DefaultView marks only the rows that pass the current filter, so hidden
             // rows keep their value.
             foreach (DataRowView drData in dtData.DefaultView)
             {
-                drData["IsDefault"] = this.D9CpA0XCLp.Checked;
+                drData["IsDefault"] = this.chkAllLeft.Checked;
             }
         }
 
         private void btnSelectAllGoods_Click(object sender, EventArgs e)
         {
-            DataTable dtData = this.znUp3tk1gM.DataSource as DataTable;
+            DataTable dtData = this.gridRight.DataSource as DataTable;
             foreach (DataRowView drData in dtData.DefaultView)
             {
-                drData["IsDefault"] = this.blQplaID9u.Checked;
+                drData["IsDefault"] = this.chkAllRight.Checked;
             }
         }
 
@@ -110,14 +110,14 @@ namespace obriTro.Report
             // This flag guards against re-entry, because writing SalesPrice_Customer below raises
             // CellValueChanged again. It must be cleared at the end, or every later edit is
             // ignored.
-            if (this.PNipqEkC7X)
+            if (this.m_bCellChanging)
             {
                 return;
             }
-            this.PNipqEkC7X = true;
+            this.m_bCellChanging = true;
 
-            // The row is read from bcWpMpA0Cw, the goods view, whatever view raised the event.
-            DataRow drNow = this.bcWpMpA0Cw.GetDataRow(e.RowHandle);
+            // The row is read from viewRight, the goods view, whatever view raised the event.
+            DataRow drNow = this.viewRight.GetDataRow(e.RowHandle);
 
             if (e.Column.Name == "SalesPrice_Customer" && e.Value is System.Double)
             {
@@ -144,34 +144,34 @@ namespace obriTro.Report
                 drNow["ChangerRate"] = curVal <= 0.00d ? 0.00d : System.Math.Round((curVal - oldVal) / curVal, 4);
             }
 
-            this.bcWpMpA0Cw.BestFitColumns();
-            this.PNipqEkC7X = false;
+            this.viewRight.BestFitColumns();
+            this.m_bCellChanging = false;
         }
 
         private void getOperCondition(object sender, EventArgs e)
         {
             bool isOk = false;
             double limitVal = 0d;
-            DataTable dt = this.znUp3tk1gM.DataSource as DataTable;
+            DataTable dt = this.gridRight.DataSource as DataTable;
             // With no rows the method returns before a transaction is opened, so no commit or
             // rollback is needed.
             if (dt.Rows.Count == 0)
             {
-                JCPub.MsgBox("没有客户可供调价");
+                ZalneNex.Dev.PublicFunc.MsgError("没有客户可供调价");
                 return;
             }
 
             // Every row is written inside one transaction, so either all prices are kept or none
-            // are. The first row that okToMaintain rejects stops the loop and rolls everything
+            // are. The first row that SaveGoodsDiscount rejects stops the loop and rolls everything
             // back.
-            JCPub.Db.BeginTransaction();
+            obriTro.Data.DataMgr.Instance.BeginTrans();
             isOk = true;
 
             foreach (DataRow dr in dt.Rows)
             {
                 bool isSpecial = (bool)dr["IsSpecial"];
                 limitVal = (double)dr["SalesPrice_Customer"];
-                if (!PurchaseManageLib.okToMaintain(dr["BarCode"].ToString(), isSpecial, limitVal))
+                if (!obriTro.Data.DataCRUD.SaveGoodsDiscount(dr["BarCode"].ToString(), isSpecial, limitVal))
                 {
                     isOk = false;
                     break;
@@ -180,13 +180,13 @@ namespace obriTro.Report
 
             if (isOk)
             {
-                JCPub.Db.Commit();
-                JCPub.MsgBoxInfo("保存成功！");
+                obriTro.Data.DataMgr.Instance.Commit();
+                ZalneNex.Dev.PublicFunc.MsgSuccess("保存成功！");
                 return;
             }
 
-            JCPub.Db.Rollback();
-            JCPub.MsgBox("保存失败！");
+            obriTro.Data.DataMgr.Instance.Rollback();
+            ZalneNex.Dev.PublicFunc.MsgError("保存失败！");
         }
 
         private void txtFilter_EditValueChanged(object sender, EventArgs e)

@@ -88,7 +88,7 @@ namespace obriTro.Report
             }
             catch( Exception ex ) {
                 // On failure the grid keeps its previous data source.
-                PublicFunc.MsgError("供应商列表更新失败");
+                ZalneNex.Dev.PublicFunc.MsgError("供应商列表更新失败");
                 DlLog.Log(ex);
             }
         }

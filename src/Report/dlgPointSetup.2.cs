@@ -16,12 +16,12 @@ namespace obriTro.Report
         /// <param name="f"></param>
         private void SelectAllLeft_CheckedChanged(object e, EventArgs f)
         {
-            DataTable m = Cawt5E2eOX.DataSource as DataTable;
+            DataTable m = gridLeft.DataSource as DataTable;
 
             // Only rows visible through the current filter of the view are ticked or unticked.
             foreach (DataRowView j in m.DefaultView)
             {
-                j["Selected"] = v5QtYCrXOS.Checked;
+                j["Selected"] = chkAllLeft.Checked;
             }
         }
         /// <summary>
@@ -31,27 +31,27 @@ namespace obriTro.Report
         /// <param name="f"></param>
         private void SelectAllRight_CheckedChanged(object e, EventArgs f)
         {
-            DataTable m = NQptELV3AG.DataSource as DataTable;
+            DataTable m = gridRight.DataSource as DataTable;
 
             foreach (DataRowView l in m.DefaultView)
-                l["Selected"] = Oy0tabAiGm.Checked;
+                l["Selected"] = chkAllRight.Checked;
         }
 
 
         /// <summary>
         /// Handles edits in the point grid; setting Selected or Qty here raises this event again,
-        /// so the GjptGF2S2t flag makes those nested calls return at once.
+        /// so the m_bCellChanging flag makes those nested calls return at once.
         /// </summary>
         private void PointView_CellValueChanged(object e,
             DevExpress.XtraGrid.Views.Base.CellValueChangedEventArgs f)
         {
-            if (GjptGF2S2t)
+            if (m_bCellChanging)
             {
                 return;
             }
 
-            GjptGF2S2t = true;                           // 标记
-            DataRow m = gOstne1BC5.GetDataRow(f.RowHandle);
+            m_bCellChanging = true;                           // 标记
+            DataRow m = viewRight.GetDataRow(f.RowHandle);
 
             if (f.Column.FieldName == "Qty")
             {
@@ -86,24 +86,24 @@ namespace obriTro.Report
                 }
             }
 
-            gOstne1BC5.RefreshData();
+            viewRight.RefreshData();
             // The flag is cleared only after RefreshData, so cell changes raised during the
             // refresh are ignored too.
-            GjptGF2S2t = false;                              // 清除标记
+            m_bCellChanging = false;                              // 清除标记
         } // gOstne1BC5_CellValueChanged
 
         private void btnSave_Click(object e, EventArgs f)
         {
-            DataTable m = NQptELV3AG.DataSource as DataTable;
+            DataTable m = gridRight.DataSource as DataTable;
             if (m.Rows.Count == 0)
             {
-                e3P6F4P1bBFwdYRIcKaN("请先设置基表设置-积分比率,再进入此功能.");
+                ZalneNex.Dev.PublicFunc.MsgError("请先设置基表设置-积分比率,再进入此功能.");
                 return;
             }
 
             // All rows are written inside one transaction, so a single failure rolls back every
             // earlier row.
-            xjDwR7P14fwQITZeCFOD(zUQOOZP1TjAwe6xL7aqQ());
+            obriTro.Data.DataMgr.Instance.BeginTrans();
             bool j = true;
             foreach (DataRow o in m.Rows)
             {
@@ -115,7 +115,7 @@ namespace obriTro.Report
                 }
 
                 // Unselected rows are still saved, with a quantity of 0.
-                if (!Nu4gVWP1zwH7DQDgKefK(o["Price"].ToString(), az, ba))
+                if (!obriTro.Data.DataCRUD.SavePointPrice(o["Price"].ToString(), az, ba))
                 {
                     j = false;
                     // Stops at the first failed row; the rollback below undoes the rows already
@@ -126,13 +126,13 @@ namespace obriTro.Report
 
             if (j)
             {
-                N4LqrFPtPEl4hg7eKpJQ(zUQOOZP1TjAwe6xL7aqQ());
-                xt3vBWPt1SnUJZIcdfj9("基表设置-积分比率");
+                obriTro.Data.DataMgr.Instance.Commit();
+                ZalneNex.Dev.PublicFunc.MsgSuccess("基表设置-积分比率");
             }
             else
             {
-                yrpiCIPtIt3rC5Kcqtpl(zUQOOZP1TjAwe6xL7aqQ());
-                e3P6F4P1bBFwdYRIcKaN("保存失败.");
+                obriTro.Data.DataMgr.Instance.Rollback();
+                ZalneNex.Dev.PublicFunc.MsgError("保存失败.");
             }
         }
 

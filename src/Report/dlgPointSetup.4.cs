@@ -11,14 +11,14 @@ namespace obriTro.Report
     {
         private void SetupPointPrice()
         {
-            GridView view = gcPointPrice.MainView as GridView;
+            GridView view = gridRight.MainView as GridView;
             // Pushes any edit still open in the grid into its data, so the value being typed is
             // saved too.
             view.UpdateCurrentRow();
             //保存
             try
             {
-                this.Db.BeginTrans();
+                DataMgr.Instance.BeginTrans();
                 // Each product is a grid column named after it: row 0 holds its point price, row 1
                 // whether points apply.
                 foreach (Object data in view.Columns)
@@ -32,11 +32,11 @@ namespace obriTro.Report
                         PublicFunc.MsgErr("保存[" + strProduct + "]失败。");
                         // Roll back before returning so that no product is kept when any one
                         // fails.
-                        this.Db.Rollback();
+                        DataMgr.Instance.Rollback();
                         return;
                     }
                 }
-                this.Db.Commit();
+                DataMgr.Instance.Commit();
                 PublicFunc.MsgSuccess("保存成功");
             }
             catch (Exception ee)

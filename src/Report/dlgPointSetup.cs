@@ -19,41 +19,41 @@ namespace obriTro.Report {
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void dlgPointSetup_Load(Object sender, EventArgs e) {
-            DataHelper.FillPartInfo(N7LtvZEuui, GoodsPartInfo.类别);
-            DataHelper.FillPartInfo(fnktPVn2pp, GoodsPartInfo.类别);
-            GridHelper.InitGridView(wKptNoYiyu, new GridColumn[0]);
-            wKptNoYiyu.OptionsSelection.MultiSelect = true;
-            GridHelper.InitGridView(gOstne1BC5, new GridColumn[0]);
-            gOstne1BC5.OptionsSelection.MultiSelect = true;
+            ThisPublic.InitGoodsPartInfo(cbTypeLeft, GoodsPartInfo.类别);
+            ThisPublic.InitGoodsPartInfo(cbTypeRight, GoodsPartInfo.类别);
+            ZalneNex.Dev.DevFunc.InitGrid(viewLeft, new GridColumn[0]);
+            viewLeft.OptionsSelection.MultiSelect = true;
+            ZalneNex.Dev.DevFunc.InitGrid(viewRight, new GridColumn[0]);
+            viewRight.OptionsSelection.MultiSelect = true;
             InitHelp();
             // Set only after the category lists are filled, so change events raised while loading
             // do not refresh or filter early.
-            nDqtq9YyWT = true;
+            m_bInit = true;
             RefreshTheData(null, EventArgs.Empty);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void InitHelp() {
             HelpHelper.Instance.SetFormHelp(this, HelpType.商品积分设置);
-            HelpHelper.Instance.SetHelp(fQ6t0jQpWV, HelpType.商品积分设置);
-            HelpHelper.Instance.SetHelp(qlDtL4EuAo, HelpType.商品积分设置);
+            HelpHelper.Instance.SetHelp(btnAdd, HelpType.商品积分设置);
+            HelpHelper.Instance.SetHelp(btnRemove, HelpType.商品积分设置);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void RefreshTheData(object sender, EventArgs e) {
             // Ignored until the form has finished loading.
-            if (nDqtq9YyWT == false) {
+            if (m_bInit == false) {
                 return;
             }
 
             string sql = string.Format(GetString(77862), GetString(566), GetString(12));
 
-            DataTable dt = (DataTable)DbHelper.Instance.GetDataTable(sql);
+            DataTable dt = (DataTable)DataMgr.Instance.ExecuteForTable(sql);
 
-            Cawt5E2eOX.DataSource = dt;
+            gridLeft.DataSource = dt;
             // Clone copies only the columns, so the right list starts empty but can take rows
             // imported from the left one.
-            NQptELV3AG.DataSource = dt.Clone();
+            gridRight.DataSource = dt.Clone();
 
             Filter();
         }
@@ -62,19 +62,19 @@ namespace obriTro.Report {
         protected void Filter() {
             string filter = null;
 
-            if (nDqtq9YyWT == false) {
+            if (m_bInit == false) {
                 return;
             }
 
             filter = "";
 
-            if (N7LtvZEuui.Text.Trim() != "") {
-                filter += string.Format(GetString(20310), N7LtvZEuui.Text.Trim());
+            if (cbTypeLeft.Text.Trim() != "") {
+                filter += string.Format(GetString(20310), cbTypeLeft.Text.Trim());
             }
 
             // A cleared search box has a null EditValue and adds no name clause.
-            if (kpZt4psBKb.EditValue != null && kpZt4psBKb.Text.Trim() != "") {
-                filter += string.Format(GetString(78548), kpZt4psBKb.Text.Trim());
+            if (txtSearchLeft.EditValue != null && txtSearchLeft.Text.Trim() != "") {
+                filter += string.Format(GetString(78548), txtSearchLeft.Text.Trim());
             }
 
             // Each clause starts with a joining prefix; cutting that many characters from the
@@ -86,10 +86,10 @@ namespace obriTro.Report {
             // Text that breaks the expression syntax makes RowFilter throw; the filter string is
             // passed on with the error.
             try {
-                DataTable dt = Cawt5E2eOX.DataSource as DataTable;
+                DataTable dt = gridLeft.DataSource as DataTable;
                 dt.DefaultView.RowFilter = filter;
             } catch (Exception ex) {
-                ErrorHandler.HandleException(ex, new string[] { filter });
+                DlLog.Log(ex, new string[] { filter });
             }
         }
 
@@ -97,18 +97,18 @@ namespace obriTro.Report {
         protected void FilterRight() {
             string filter = null;
 
-            if (nDqtq9YyWT == false) {
+            if (m_bInit == false) {
                 return;
             }
 
             filter = "";
 
-            if (fnktPVn2pp.Text.Trim() != "") {
-                filter += string.Format(GetString(20310), fnktPVn2pp.Text.Trim());
+            if (cbTypeRight.Text.Trim() != "") {
+                filter += string.Format(GetString(20310), cbTypeRight.Text.Trim());
             }
 
-            if (uwEthuUPTH.EditValue != null && uwEthuUPTH.Text.Trim() != "") {
-                filter += string.Format(GetString(78712), uwEthuUPTH.Text.Trim());
+            if (txtSearchRight.EditValue != null && txtSearchRight.Text.Trim() != "") {
+                filter += string.Format(GetString(78712), txtSearchRight.Text.Trim());
             }
 
             if (filter.Length > 0) {
@@ -116,10 +116,10 @@ namespace obriTro.Report {
             }
 
             try {
-                DataTable dt = NQptELV3AG.DataSource as DataTable;
+                DataTable dt = gridRight.DataSource as DataTable;
                 dt.DefaultView.RowFilter = filter;
             } catch (Exception ex) {
-                ErrorHandler.HandleException(ex, new string[] { filter });
+                DlLog.Log(ex, new string[] { filter });
             }
         }
 
@@ -130,7 +130,7 @@ namespace obriTro.Report {
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void ClearLeftSearch_Click(object sender, EventArgs e) {
-            kpZt4psBKb.EditValue = null;
+            txtSearchLeft.EditValue = null;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -140,7 +140,7 @@ namespace obriTro.Report {
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void ClearRightSearch_Click(object sender, EventArgs e) {
-            uwEthuUPTH.EditValue = null;
+            txtSearchRight.EditValue = null;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -152,20 +152,20 @@ namespace obriTro.Report {
             Boolean moved = default(Boolean);
             DataRow row = null;
 
-            if (TjdtTDcrae.Checked == false) {
+            if (chkDefault.Checked == false) {
                 useCustomPoints = true;
                 // Only read when the default box is unticked. A zero or negative value sets the
                 // editor's error text and moves nothing.
-                points = double.Parse(idLtMNreif.EditValue.ToString());
+                points = double.Parse(calcPoint.EditValue.ToString());
                 if (points <= 0d) {
-                    idLtMNreif.ErrorText = GetString(78860);
+                    calcPoint.ErrorText = GetString(78860);
                     return;
                 }
             }
 
-            wKptNoYiyu.FocusedRowHandle = -1;
-            source = Cawt5E2eOX.DataSource as DataTable;
-            target = NQptELV3AG.DataSource as DataTable;
+            viewLeft.FocusedRowHandle = -1;
+            source = gridLeft.DataSource as DataTable;
+            target = gridRight.DataSource as DataTable;
             moved = false;
 
             // Walks backwards because each moved row is removed from source, which would shift the
@@ -208,9 +208,9 @@ namespace obriTro.Report {
             Boolean moved = default(Boolean);
             DataRow row = null;
 
-            gOstne1BC5.FocusedRowHandle = -1;
-            target = Cawt5E2eOX.DataSource as DataTable;
-            source = NQptELV3AG.DataSource as DataTable;
+            viewRight.FocusedRowHandle = -1;
+            target = gridLeft.DataSource as DataTable;
+            source = gridRight.DataSource as DataTable;
             moved = false;
 
             for (Int32 i = source.Rows.Count - 1; i >= 0; i--) {
@@ -235,23 +235,23 @@ namespace obriTro.Report {
         private void CheckSelected_Click(object sender, EventArgs e) {
             // The menu's SourceControl tells which grid it was opened on; any control other than
             // the left grid is treated as the right one.
-            Boolean isLeftGrid = (tU2tiU898c.SourceControl == Cawt5E2eOX);
+            Boolean isLeftGrid = (menuGrid.SourceControl == gridLeft);
             SetSelectedChecked(true, isLeftGrid);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void UncheckSelected_Click(object sender, EventArgs e) {
-            Boolean isLeftGrid = (tU2tiU898c.SourceControl == Cawt5E2eOX);
+            Boolean isLeftGrid = (menuGrid.SourceControl == gridLeft);
             SetSelectedChecked(false, isLeftGrid);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void SetSelectedChecked(Boolean check, Boolean isLeftGrid) {
-            GridView view = wKptNoYiyu;
+            GridView view = viewLeft;
             Int32[] selectedHandles = null;
 
             if (isLeftGrid == false) {
-                view = gOstne1BC5;
+                view = viewRight;
             }
 
             selectedHandles = view.GetSelectedRows();
@@ -275,7 +275,7 @@ namespace obriTro.Report {
             DataRow dr = null;
             Boolean isChecked = default(Boolean);
 
-            dr = wKptNoYiyu.GetFocusedDataRow();
+            dr = viewLeft.GetFocusedDataRow();
             // Null when no data row has focus, for example in an empty list.
             if (dr == null) {
                 return;
@@ -286,7 +286,7 @@ namespace obriTro.Report {
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void RightGrid_DoubleClick(object sender, EventArgs e) {
-            DataRow dr = gOstne1BC5.GetFocusedDataRow();
+            DataRow dr = viewRight.GetFocusedDataRow();
             if (dr == null) {
                 return;
             }
@@ -298,7 +298,7 @@ namespace obriTro.Report {
         private void UseDefaultCheck_CheckedChanged(object sender, EventArgs e) {
             // The point editor is shown only when the default is not used, matching when the add
             // button reads it.
-            idLtMNreif.Visible = (TjdtTDcrae.Checked == false);
+            calcPoint.Visible = (chkDefault.Checked == false);
         }
     }
 }
