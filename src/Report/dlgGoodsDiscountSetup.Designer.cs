@@ -126,7 +126,7 @@ namespace obriTro.Report
             this.gridLeft.ContextMenuStrip = this.menuGrid;
             this.viewLeft.GridControl = this.gridLeft;
             AddColumns(this.viewLeft, out this.colPriceLeft, out this.colRateLeft);
-            this.viewLeft.Click += new System.EventHandler(this.gridBandView1_Click);
+            this.gridLeft.Click += new System.EventHandler(this.gridBandView1_Click);
             this.panelLeft.Dock = System.Windows.Forms.DockStyle.Top;
             this.panelLeft.Height = 34;
             this.cbTypeLeft.Location = new System.Drawing.Point(4, 6);
@@ -156,7 +156,7 @@ namespace obriTro.Report
             this.gridRight.ContextMenuStrip = this.menuGrid;
             this.viewRight.GridControl = this.gridRight;
             AddColumns(this.viewRight, out this.colPriceRight, out this.colRateRight);
-            this.viewRight.Click += new System.EventHandler(this.gridBandView2_Click);
+            this.gridRight.Click += new System.EventHandler(this.gridBandView2_Click);
             this.viewRight.CellValueChanged += new DevExpress.XtraGrid.Views.Base.CellValueChangedEventHandler(this.gridBandView1_CellValueChanged);
             this.panelRight.Dock = System.Windows.Forms.DockStyle.Top;
             this.panelRight.Height = 34;

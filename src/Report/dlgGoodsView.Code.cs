@@ -62,16 +62,16 @@ namespace obriTro.Report
             }
             // The data version is bumped only after a commit, so other windows notice the change
             // only when it actually happened.
-            BeginTrans(DataMgr.Instance.Db);
+            BeginTrans(DataMgr.Instance);
             if (DataCRUD.DeleteGoodsInfo(lstIds.ToArray()))
             {
-                CommitTrans(DataMgr.Instance.Db);
+                CommitTrans(DataMgr.Instance);
                 RefreshAllForms(Main.Instance);
                 ShowSuccess("操作成功");
             }
             else
             {
-                RollbackTrans(DataMgr.Instance.Db);
+                RollbackTrans(DataMgr.Instance);
                 ShowError("删除失败");
             }
         }
@@ -137,7 +137,7 @@ namespace obriTro.Report
             // rolls back the rows already changed, so a selection is never left half updated.
             bool bOk = true;
             int[] rowHandles = bandedGridView1.GetSelectedRows();
-            BeginTrans(DataMgr.Instance.Db);
+            BeginTrans(DataMgr.Instance);
             for (int i = 0; i < rowHandles.Length; i++)
             {
                 int rowHandle = rowHandles[i];
@@ -157,12 +157,12 @@ namespace obriTro.Report
             }
             if (!bOk)
             {
-                RollbackTrans(DataMgr.Instance.Db);
+                RollbackTrans(DataMgr.Instance);
                 ShowError("修改失败");
             }
             else
             {
-                CommitTrans(DataMgr.Instance.Db);
+                CommitTrans(DataMgr.Instance);
                 RefreshAllForms(Main.Instance);
                 ShowSuccess("修改成功");
             }
@@ -189,7 +189,7 @@ namespace obriTro.Report
             int[] rowHandles = bandedGridView1.GetSelectedRows();
             // Same all-or-nothing rule as putting items on sale: one transaction, stop at the
             // first failure, skip deleted items.
-            BeginTrans(DataMgr.Instance.Db);
+            BeginTrans(DataMgr.Instance);
             for (int i = 0; i < rowHandles.Length; i++)
             {
                 int rowHandle = rowHandles[i];
@@ -207,12 +207,12 @@ namespace obriTro.Report
             }
             if (!bOk)
             {
-                RollbackTrans(DataMgr.Instance.Db);
+                RollbackTrans(DataMgr.Instance);
                 ShowError("修改失败");
             }
             else
             {
-                CommitTrans(DataMgr.Instance.Db);
+                CommitTrans(DataMgr.Instance);
                 RefreshAllForms(Main.Instance);
                 ShowSuccess("修改成功");
             }

@@ -30,7 +30,7 @@ namespace obriTro.Report
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void dlgGoodsView_Load(object sender, EventArgs e)
         {
-            ZalneNex.Dev.DevFunc.InitGrid(bandedGridView1, new GridColumn[1] { col39 });
+            ZalneNex.Dev.DevFunc.InitGrid(bandedGridView1, true, true, true, new GridColumn[1] { col39 });
             bandedGridView1.CustomDrawCell += new RowCellCustomDrawEventHandler(gridView_CustomDrawCell);
             ThisPublic.InitGoodsPartInfo(comboBoxEdit3, GoodsPartInfo.供应商);
             ThisPublic.InitGoodsPartInfo(comboBoxEdit2, GoodsPartInfo.规格);

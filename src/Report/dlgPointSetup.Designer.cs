@@ -28,6 +28,8 @@ namespace obriTro.Report
         private System.Windows.Forms.ContextMenuStrip menuGrid;
         private System.Windows.Forms.ToolStripMenuItem menuCheck;
         private System.Windows.Forms.ToolStripMenuItem menuUncheck;
+        private bool m_bInit = false;
+        private bool m_bCellChanging = false;
 
         protected override void Dispose(bool disposing)
         {

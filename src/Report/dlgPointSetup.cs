@@ -34,9 +34,9 @@ namespace obriTro.Report {
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void InitHelp() {
-            HelpHelper.Instance.SetFormHelp(this, HelpType.商品积分设置);
-            HelpHelper.Instance.SetHelp(btnAdd, HelpType.商品积分设置);
-            HelpHelper.Instance.SetHelp(btnRemove, HelpType.商品积分设置);
+            HelpManager.Instance.SetFormHelp(this, HelpType.商品积分设置);
+            HelpManager.Instance.SetHelp(btnAdd, HelpType.商品积分设置);
+            HelpManager.Instance.SetHelp(btnRemove, HelpType.商品积分设置);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
