@@ -241,11 +241,11 @@ namespace obriTro.Basic
 
                 // An item already in use keeps its code fixed and is always shown as not taking
                 // part in discount, whatever the stored value set just above.
-                if (DataCRUD.IsGoodsUsed(m.编号))
+                if (DataCRUD.IsGoodsUsed(m.品名))
                 {
                     // Inside this branch IsUsed is true, so the code field always ends up
                     // read-only here.
-                    edtEditCode.Properties.ReadOnly = DataCRUD.IsGoodsUsed(m.编号);
+                    edtEditCode.Properties.ReadOnly = DataCRUD.IsGoodsUsed(m.品名);
                     ckDiscount.Checked = false;
                     ckDiscount.Enabled = false;
                 }

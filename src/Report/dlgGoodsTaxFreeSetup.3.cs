@@ -61,7 +61,7 @@ namespace obriTro.Report
 #region 供应商相关
         private void FreshSupply() {
             try {
-                Sqlite db = DataMgr.Instance.Db;
+                Sqlite db = DataMgr.Instance;
                 object pType = cbPartType.EditValue ?? "";
                 object pClass = cbPartClass.EditValue ?? "";
                 object pName = cbPartName.EditValue ?? "";

@@ -135,7 +135,7 @@ namespace obriTro.Report
             if (!CanUseMain(Main.Instance)) return;
 
             // The item code is passed on as text; a DBNull code becomes an empty string.
-            var sql = row[FLD_GOODS_NAME].ToString();
+            var sql = row["编号"].ToString();
 
             EditGoods(Main.Instance, sql);
         }

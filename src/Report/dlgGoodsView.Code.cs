@@ -16,8 +16,7 @@ namespace obriTro.Report
     public partial class dlgGoodsView : DevExpress.XtraEditors.XtraForm, IRefresh,IPrint,IExport
     {
         private const string FLD_GOODS_ID = "GoodsID";
-        // Every place that takes this value looks the goods up by its 编号.
-        private const string FLD_GOODS_NAME = "编号";
+        private const string FLD_GOODS_NAME = "品名";
 
         /// <summary>
         /// Items that already have business data are reported one by one and skipped, while the

@@ -43,7 +43,7 @@ namespace obriTro.Report
                 col31,
                 col38
             });
-            ThisPublic.InitEdits(new BaseEdit[7]
+            ZalneNex.Dev.DevBaseEdit.DobleClickClear(new BaseEdit[7]
             {
                 textEdit1,
                 textEdit2,
@@ -92,7 +92,7 @@ namespace obriTro.Report
             checkedComboBoxEdit1.Properties.Items.Add(7, "Item 7", CheckState.Unchecked, true);
             InitPopMenu();
             InitHelpAndDateRange();
-            ThisPublic.GridCfg.Init(bandedGridView1, contextMenuStrip1, Name, DataUser.HasPower(PowerType.其他功能_列配置), DataUser.HasPower(PowerType.其他功能_列配置));
+            ZalneNex.Dev.DevColumnConfig.Instance.InitGridColumnConfig(bandedGridView1, contextMenuStrip1, Name, DataUser.HasPower(PowerType.其他功能_列配置), DataUser.HasPower(PowerType.其他功能_列配置));
             // Set before the first refresh, otherwise that call would return at once.
             bLoading = true;
             RefreshTheData(null, EventArgs.Empty);
@@ -144,18 +144,10 @@ namespace obriTro.Report
             // Commits any open cell editor before the grid gets a new data source.
             bandedGridView1.CloseEditor();
             specialGoods = string.Format("{0}", ThisPublic.GetSpecialGoods());
-            // "全部" selects all dates, so no date range goes into the filter.
-            if (comboBoxEdit4.Text == "全部")
-            {
-                filterStr = string.Format("{0}", SysCfg.m_bShowSpecialGoods ? "" : string.Format("{0}", specialGoods));
-            }
-            else
-            {
-                // Both dates are formatted as yyyy-MM-dd. The special-goods text is left out when
-                // special goods are to be shown.
-                filterStr = string.Format("{2}{0}','{1}", dateEdit1.DateTime.ToString("yyyy-MM-dd"), dateEdit2.DateTime.ToString("yyyy-MM-dd"), SysCfg.m_bShowSpecialGoods ? "" : string.Format("{0}", specialGoods));
-            }
-            data = ThisPublic.GetDataTable(ThisPublic.GetConnection(), filterStr);
+            // The goods list has no date column: the date range only bounds the per-goods in/sale
+            // statistics opened from the menu. Special goods are left out unless they are to be shown.
+            filterStr = SysCfg.m_bShowSpecialGoods ? "" : string.Format(" where 编号 not in {0}", specialGoods);
+            data = DataMgr.Instance.ExecuteForTable("select * from T_Goods" + filterStr);
             // The grid is bound before the alarm column is added, and Filter must run after both
             // so the row filter applies to the new table's view.
             gridControl1.DataSource = data;
