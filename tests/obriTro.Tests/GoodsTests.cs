@@ -1,0 +1,147 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using Xunit;
+using ZalneNex.Db;
+using obriTro.Basic;
+using obriTro.Data;
+using obriTro.Data.Model;
+using obriTro.Report;
+using obriTro.SysManage;
+
+namespace obriTro.Tests
+{
+    /// <summary>
+    /// Goods and master data: each job through its form's own handlers, on a fresh database made from Jxc.sql.
+    /// </summary>
+    public class GoodsTests : IDisposable
+    {
+        public GoodsTests()
+        {
+            string strDir = AppDomain.CurrentDomain.BaseDirectory;
+            while (!File.Exists(Path.Combine(strDir, "src", "Data", "Jxc.sql")))
+                strDir = Path.GetDirectoryName(strDir.TrimEnd(Path.DirectorySeparatorChar));
+            File.Delete(DataConst.DbFilePath);
+            Assert.True(DataMgr.Instance.OpenDb());
+            Sqlite.SetInstance(DataMgr.Instance);
+            DataMgr.Instance.ExecuteNonQuery(File.ReadAllText(Path.Combine(strDir, "src", "Data", "Jxc.sql")));
+            DataUser.SetCurrentUser(DataCRUD.GetUserInfo(0, "admin"));
+            foreach (string strNo in new[] { "A1", "B1" })
+            {
+                GoodsInInfo info = new GoodsInInfo();
+                info.编号 = strNo;
+                info.品名 = "品" + strNo;
+                info.数量 = 10;
+                info.进价 = 2;
+                info.零售价 = 5;
+                info.金额 = 20;
+                info.日期 = DateTime.Now;
+                Assert.True(DataCRUD.SaveGoodsIn(info));
+            }
+        }
+
+        public void Dispose()
+        {
+            DataMgr.Instance.CloseDb();
+            File.Delete(DataConst.DbFilePath);
+        }
+
+        static T Get<T>(object form, string strField)
+        {
+            return (T)form.GetType().GetField(strField, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+        }
+
+        /// <summary>
+        /// Runs a handler of the form, answering every message box it shows with <paramref name="answer"/>.
+        /// </summary>
+        static void Click(object form, string strHandler, DialogResult answer = DialogResult.OK)
+        {
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
+                    f.DialogResult = answer;
+            };
+            timer.Start();
+            try
+            {
+                form.GetType().GetMethod(strHandler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
+            }
+            finally
+            {
+                timer.Dispose();
+            }
+        }
+
+        static object Scalar(string strSql)
+        {
+            return DataMgr.Instance.ExecuteScale(strSql);
+        }
+
+        [Fact]
+        public void PointSetupSavesThePointPriceOfTheGoodsOnTheRight()
+        {
+            dlgPointSetup dlg = new dlgPointSetup();
+            DataTable dt = new DataTable();
+            dt.Columns.Add("Selected", typeof(bool));
+            dt.Columns.Add("Qty", typeof(double));
+            dt.Columns.Add("Price", typeof(string));
+            dt.Rows.Add(true, 3d, "A1");
+            dt.Rows.Add(false, DBNull.Value, "B1");
+            Get<DevExpress.XtraGrid.GridControl>(dlg, "gridRight").DataSource = dt;
+            Click(dlg, "btnSave_Click");
+            Assert.Equal(3d, Convert.ToDouble(Scalar("select 积分价格 from T_Goods where 编号='A1'")));
+            Assert.Equal(0d, Convert.ToDouble(Scalar("select 积分价格 from T_Goods where 编号='B1'")));
+        }
+
+        [Fact]
+        public void DiscountSetupSavesTheDiscountFlagAndSpecialPrice()
+        {
+            dlgGoodsDiscountSetup dlg = new dlgGoodsDiscountSetup();
+            DataTable dt = new DataTable();
+            dt.Columns.Add("IsSpecial", typeof(bool));
+            dt.Columns.Add("SalesPrice_Customer", typeof(double));
+            dt.Columns.Add("BarCode", typeof(string));
+            dt.Rows.Add(false, 4.5d, "A1");
+            Get<DevExpress.XtraGrid.GridControl>(dlg, "gridRight").DataSource = dt;
+            Click(dlg, "getOperCondition");
+            Assert.Equal(0L, Scalar("select 参与打折 from T_Goods where 编号='A1'"));
+            Assert.Equal(4.5d, Convert.ToDouble(Scalar("select 会员价 from T_Goods where 编号='A1'")));
+            Assert.Equal(1L, Scalar("select 参与打折 from T_Goods where 编号='B1'"));
+        }
+
+        [Fact]
+        public void SalesGuidesAreAddedRenamedAndDeleted()
+        {
+            dlgSeller dlg = new dlgSeller();
+            TextEdit txtName = Get<TextEdit>(dlg, "txtName");
+            dlg.RefreshTheData(null, EventArgs.Empty);
+            txtName.Text = "张三";
+            Click(dlg, "btnAdd_Click");
+            txtName.Text = "李四";
+            Click(dlg, "btnEdit_Click");
+            Assert.Equal("李四", Scalar("select group_concat(销售员) from T_Seller"));
+            Click(dlg, "btnDelete_Click", DialogResult.Yes);
+            Assert.Equal(0L, Scalar("select count(*) from T_Seller"));
+        }
+
+        [Fact]
+        public void GoodsCopyMakesANewGoodsAndRefusesATakenNumber()
+        {
+            dlgGoodsCopy dlg = new dlgGoodsCopy();
+            dlg.GetType().GetField("m_info", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(dlg, DataCRUD.GetGoodsInfo("A1"));
+            Click(dlg, "dlgGoodsCopy_Load");
+            Get<TextEdit>(dlg, "txtNo").Text = "B1";
+            Click(dlg, "btnOK_Click");
+            Assert.Equal("编号已经存在", Get<TextEdit>(dlg, "txtNo").ErrorText);
+            Get<TextEdit>(dlg, "txtNo").Text = "C1";
+            Click(dlg, "btnOK_Click");
+            Assert.Equal("品A1", DataCRUD.GetGoodsInfo_Barcode("C1").品名);
+            Assert.Equal(2L, Scalar("select count(*) from T_Goods where 品名='品A1'"));
+        }
+    }
+}
