@@ -187,9 +187,11 @@ namespace obriTro.Report
             this.panelBottom.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.panelBottom.Height = 70;
             this.chkDiscount.Location = new System.Drawing.Point(8, 8);
+            this.chkDiscount.Size = new System.Drawing.Size(115, 19);
             this.chkDiscount.Properties.Caption = "设置特价";
             this.chkDiscount.CheckedChanged += new System.EventHandler(this.chkDiscount_Goods1_CheckedChanged);
-            this.chkPercent.Location = new System.Drawing.Point(100, 8);
+            this.chkPercent.Location = new System.Drawing.Point(95, 8);
+            this.chkPercent.Size = new System.Drawing.Size(115, 19);
             this.chkPercent.Properties.Caption = "按零售价百分比";
             this.chkPercent.Properties.RadioGroupIndex = 1;
             this.chkPercent.Checked = true;
@@ -198,6 +200,7 @@ namespace obriTro.Report
             this.calcPercent.Size = new System.Drawing.Size(70, 21);
             this.calcPercent.EditValue = 100m;
             this.chkReduce.Location = new System.Drawing.Point(300, 8);
+            this.chkReduce.Size = new System.Drawing.Size(115, 19);
             this.chkReduce.Properties.Caption = "按零售价减去";
             this.chkReduce.Properties.RadioGroupIndex = 1;
             this.chkReduce.CheckedChanged += new System.EventHandler(this.checkDiscout_Goods0_CheckedChanged);
@@ -205,9 +208,11 @@ namespace obriTro.Report
             this.calcReduce.Size = new System.Drawing.Size(70, 21);
             this.calcReduce.Properties.ReadOnly = true;
             this.chkSetFlag.Location = new System.Drawing.Point(8, 38);
+            this.chkSetFlag.Size = new System.Drawing.Size(115, 19);
             this.chkSetFlag.Properties.Caption = "设置参与打折";
             this.chkSetFlag.CheckedChanged += new System.EventHandler(this.chkDiscount_Goods0_CheckedChanged);
-            this.chkFlag.Location = new System.Drawing.Point(120, 38);
+            this.chkFlag.Location = new System.Drawing.Point(130, 38);
+            this.chkFlag.Size = new System.Drawing.Size(115, 19);
             this.chkFlag.Properties.Caption = "参与打折";
             this.chkFlag.Properties.ReadOnly = true;
             this.chkFlag.CheckedChanged += new System.EventHandler(this.checkDiscout_Customer0_CheckedChanged);

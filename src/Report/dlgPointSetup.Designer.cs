@@ -148,6 +148,7 @@ namespace obriTro.Report
             this.panelBottom.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.panelBottom.Height = 40;
             this.chkDefault.Location = new System.Drawing.Point(8, 10);
+            this.chkDefault.Size = new System.Drawing.Size(120, 19);
             this.chkDefault.Properties.Caption = "按积分比率积分";
             this.chkDefault.Checked = true;
             this.chkDefault.CheckedChanged += new System.EventHandler(this.UseDefaultCheck_CheckedChanged);
