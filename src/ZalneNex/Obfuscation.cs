@@ -1,5 +1,4 @@
-// The obfuscator's string table, which the decompiled code calls and which is
-// not in the tree. The decoder is not written: it returns an empty string (README, "Obfuscation").
+// The obfuscator's string table, which the decompiled code calls and which is not in the tree. The decoder is not written: it returns an empty string (README, "Obfuscation").
 namespace sESkYBEWshntw7Yheu
 {
     public class pjDmcmepljerU57wPe
