@@ -270,15 +270,9 @@ namespace obriTro.Report
             {
                 return;
             }
-            long gid = (long)dr[FLD_GOODS_ID];
-            // An empty bill number means nothing was added, and then the bill is not shown and the
-            // grid is not reloaded.
-            string billNo = dlgGoodsIn.AddGoodsIn(gid);
-            if (!string.IsNullOrEmpty(billNo))
-            {
-                dlgGoodsIn.ShowBill(billNo);
-                RefreshTheData(null, EventArgs.Empty);
-            }
+            // The receipt dialog opens for the focused goods; the grid is reloaded when it closes.
+            ShowGoodsIn(dr["编号"].ToString());
+            RefreshTheData(null, EventArgs.Empty);
         }
 
         private void tsmiCopyNew_Click(object sender, EventArgs e)
