@@ -22,9 +22,9 @@ namespace obriTro
     {
         #region 帮助菜单
         // 留言反馈
-        public void 留言反馈() { GlobalFn.runFile(AppConst.url_beta); }
+        public void 留言反馈() { DlWeb.ExecWeb(AppConst.url_beta); }
         // 官方网站
-        public void 官方网站() { GlobalFn.runFile(AppConst.url_html); }
+        public void 官方网站() { DlWeb.ExecWeb(AppConst.url_html); }
         // 客户服务
         public void 客户服务() { dlgService dlg = new dlgService(); dlg.ShowDialog(); }
         // 注册认证
@@ -34,11 +34,11 @@ namespace obriTro
         // 退出
         public void 退出() { this.Close(); }
         // 关于
-        public void 关于() { dlgAbout dlg = new dlgAbout(); dlg.ShowDialog(); }
+        public void 关于() { Login.AboutForm dlg = new Login.AboutForm(); dlg.ShowDialog(); }
         // 帮助
         public void 帮助()
         {
-            GlobalFn.ShowHelpDlg(AppConst.OnlineHelpUrl, this, HelpType.欢迎使用);
+            HelpManager.Instance.ShowHelp(this, HelpType.欢迎使用);
         }
         // 刷新
         public void 刷新()
@@ -53,7 +53,7 @@ namespace obriTro
                 _frmDlg = dlg;
                 _frmRefresh = _frmDlg as IRefresh;
                 if (_frmRefresh == null) continue;
-                _frmRefresh.Refresh_Data(null, EventArgs.Empty);
+                _frmRefresh.RefreshTheData(null, EventArgs.Empty);
             }
         }
         public void 刷新当前()
@@ -64,7 +64,7 @@ namespace obriTro
             _frmRefresh = ActiveMdiChild as IRefresh;
             if (_frmRefresh != null)
             {
-                _frmRefresh.Refresh_Data(null, EventArgs.Empty);
+                _frmRefresh.RefreshTheData(null, EventArgs.Empty);
             }
         }
         private void 打印记录()
@@ -87,7 +87,7 @@ namespace obriTro
             IExport _IExport = frmActive as IExport;
             if (_IExport != null)
             {
-                _IExport.Excel();
+                _IExport.Export();
             }
         }
         public void 帮助教程()
@@ -159,8 +159,8 @@ namespace obriTro
             {
                 return;
             }
-            // All windows are refreshed only after NormalShopping has returned.
-            UserConfig.NormalShopping();
+            // All windows are refreshed only after the till window is shown.
+            POS.dlgPos.Show();
             RefreshAllForm();
         }
         public void 退货(string strFlowNo)
@@ -169,8 +169,8 @@ namespace obriTro
             {
                 return;
             }
-            // As with checkout, the refresh of all windows runs after ReturnShopping returns.
-            UserConfig.ReturnShopping(false, strFlowNo);
+            // As with checkout, the refresh of all windows runs after the return dialog closes.
+            POS.dlgPosReturn.Show(false, strFlowNo);
             RefreshAllForm();
         }
         public void 销售统计()
@@ -377,7 +377,7 @@ namespace obriTro
                 dlg = frm as dlgMemberList;
                 if (dlg != null)
                 {
-                    nMemberID = dlg.FocusID;
+                    nMemberID = dlg.GetSelectedMemberID();
                     break;
                 }
             }
@@ -387,7 +387,7 @@ namespace obriTro
             // null where it is refreshed.
             if (nMemberID <= 0)
             {
-                GlobalFn.ShowTip(AppConst.szFillListItem);
+                ZalneNex.Dev.PublicFunc.MsgInformation(AppConst.szFillListItem);
                 return;
             }
             else
@@ -396,7 +396,7 @@ namespace obriTro
                 // left as it was.
                 if (ShowMemberCharge(0, nMemberID))
                 {
-                    dlg.Refresh_Data(null, EventArgs.Empty);
+                    dlg.RefreshTheData(null, EventArgs.Empty);
                 }
             }
         }

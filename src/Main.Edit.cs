@@ -32,14 +32,14 @@ namespace obriTro
             // The result is false whenever the check fails.
             if (bAutoRun == false)
             {
-                if (HWNMU5ftDY6QM8lUOFo(PowerType.会员管理_生日提醒) == false)
+                if (HaveAuthorizeOrTip(PowerType.会员管理_生日提醒) == false)
                 {
                     return false;
                 }
             }
             else
             {
-                if (zcS7wKwTcNBkd9JtkE6(PowerType.会员管理_生日提醒) == false)
+                if (HaveAuthorize(PowerType.会员管理_生日提醒) == false)
                 {
                     return false;
                 }
@@ -51,7 +51,7 @@ namespace obriTro
 
             if (bHaveRemind == true)
             {
-                ShowMdiChild(KLEtdTf1QlOAZbSN31T(ffWjt6fPGTT4AlmTH9x(33554631)));
+                ShowMdiChild(typeof(Member.dlgMemberBirthday));
             }
 
             return bHaveRemind;
@@ -62,12 +62,12 @@ namespace obriTro
         /// </summary>
         public void 折扣设置()
         {
-            if (HWNMU5ftDY6QM8lUOFo(PowerType.会员管理_折扣设置) == false)
+            if (HaveAuthorizeOrTip(PowerType.会员管理_折扣设置) == false)
             {
                 return;
             }
 
-            ShowMdiChild(KLEtdTf1QlOAZbSN31T(ffWjt6fPGTT4AlmTH9x(33554476)));
+            ShowMdiChild(typeof(Member.dlgMemberDiscountSetup));
         }
 
         /// <summary>
@@ -75,7 +75,7 @@ namespace obriTro
         /// </summary>
         public void 配置()
         {
-            if (HWNMU5ftDY6QM8lUOFo(PowerType.系统管理_参数配置) == false)
+            if (HaveAuthorizeOrTip(PowerType.系统管理_参数配置) == false)
             {
                 return;
             }
@@ -93,7 +93,7 @@ namespace obriTro
                 return;
             }
 
-            ShowMdiChild(KLEtdTf1QlOAZbSN31T(ffWjt6fPGTT4AlmTH9x(33554696)));
+            ShowMdiChild(typeof(SysManage.User.dlgUserList));
         }
 
         /// <summary>
@@ -144,7 +144,7 @@ namespace obriTro
 
             // This runs before the progress dialog opens, on the same database object the progress
             // function uses.
-            L0QtAyfR72Mi4ZINNbJ(jaIhUNws5cnSRdC5Z9G());
+            L0QtAyfR72Mi4ZINNbJ(GetDataMgr());
 
             dlg = new dlgBackWorker();
             dlg.m_strTitleInit = (string)FAHImfwj5EAuIVtGeCK(47138);
@@ -182,16 +182,16 @@ namespace obriTro
 
             // The repair query is built from this value. It is kept outside the try block so the
             // catch can log the SQL text.
-            sSql = (string)OoaekTsFoov4ai9fYLV(FAHImfwj5EAuIVtGeCK(47316), new object[0]);
+            sSql = (string)FormatStringArgs((string)FAHImfwj5EAuIVtGeCK(47316), new object[0]);
 
             try
             {
-                object obj = ((Sqlite)jaIhUNws5cnSRdC5Z9G()).ExecuteScale(sSql, new object[0]);
+                object obj = ((Sqlite)GetDataMgr()).ExecuteScale(sSql, new object[0]);
                 // A matching result ends the repair here, after showing a message. Nothing below
                 // runs.
-                if (mtLQlFs24No145tuuvi(obj as string, FAHImfwj5EAuIVtGeCK(47392)))
+                if (StringEquals(obj as string, (string)FAHImfwj5EAuIVtGeCK(47392)))
                 {
-                    GGqia1wdrPFKW9w8U4H(FAHImfwj5EAuIVtGeCK(47400));
+                    ShowError((string)FAHImfwj5EAuIVtGeCK(47400));
                     return;
                 }
             }
@@ -203,14 +203,14 @@ namespace obriTro
 
             // This runs before the check below, so it has already happened even if the method
             // stops there.
-            EPcuMmfWBn6RUNTWJmv(jaIhUNws5cnSRdC5Z9G());
+            EPcuMmfWBn6RUNTWJmv(GetDataMgr());
 
             s = (string)FAHImfwj5EAuIVtGeCK(47432);
 
             // When this check fails, a message is shown and the processes below are left running.
-            if (hYleDPfeGtYN1wXB8y8(ajmBv8sDofvxxbgHyaw(lO6qcYfgkTPxEWRmRi7(), s)) == false)
+            if (hYleDPfeGtYN1wXB8y8(ConcatStrings((string)lO6qcYfgkTPxEWRmRi7(), s)) == false)
             {
-                GGqia1wdrPFKW9w8U4H(FAHImfwj5EAuIVtGeCK(47462));
+                ShowError((string)FAHImfwj5EAuIVtGeCK(47462));
                 return;
             }
 
@@ -247,7 +247,7 @@ namespace obriTro
             catch (Exception ex)
             {
                 TImedUf5askXHHYNqeD(ex, new string[0]);
-                GGqia1wdrPFKW9w8U4H(FAHImfwj5EAuIVtGeCK(47598));
+                ShowError((string)FAHImfwj5EAuIVtGeCK(47598));
             }
         }
 
@@ -258,7 +258,7 @@ namespace obriTro
         protected bool dlg_eProgressFunc()
         {
             // This always runs first. The delegate's result comes only from the check below.
-            GyHZFhwfM0vRElvMm6H(jaIhUNws5cnSRdC5Z9G());
+            GyHZFhwfM0vRElvMm6H(GetDataMgr());
 
             if (GyoWmkfwpwM9IldA6tH() == false)
             {
@@ -275,7 +275,7 @@ namespace obriTro
         {
             frmImportSelect_Goods frm = null;
 
-            if (HWNMU5ftDY6QM8lUOFo(PowerType.系统管理_导入信息) == false)
+            if (HaveAuthorizeOrTip(PowerType.系统管理_导入信息) == false)
             {
                 return;
             }
@@ -294,7 +294,7 @@ namespace obriTro
         {
             frmImportSelect_Member frm = null;
 
-            if (HWNMU5ftDY6QM8lUOFo(PowerType.系统管理_导入信息) == false)
+            if (HaveAuthorizeOrTip(PowerType.系统管理_导入信息) == false)
             {
                 return;
             }
@@ -310,7 +310,7 @@ namespace obriTro
         /// </summary>
         public void 交班结算()
         {
-            if (HWNMU5ftDY6QM8lUOFo(PowerType.系统管理_交班结算) == false)
+            if (HaveAuthorizeOrTip(PowerType.系统管理_交班结算) == false)
             {
                 return;
             }
@@ -323,12 +323,12 @@ namespace obriTro
         /// </summary>
         public void 交班统计()
         {
-            if (HWNMU5ftDY6QM8lUOFo(PowerType.系统管理_交班结算统计) == false)
+            if (HaveAuthorizeOrTip(PowerType.系统管理_交班结算统计) == false)
             {
                 return;
             }
 
-            ShowMdiChild(KLEtdTf1QlOAZbSN31T(ffWjt6fPGTT4AlmTH9x(33554482)));
+            ShowMdiChild(typeof(Report.dlgSettlementList));
         }
 
         /// <summary>
@@ -336,12 +336,12 @@ namespace obriTro
         /// </summary>
         public void 库存盘点()
         {
-            if (HWNMU5ftDY6QM8lUOFo(PowerType.系统管理_盘点增加) == false)
+            if (HaveAuthorizeOrTip(PowerType.系统管理_盘点增加) == false)
             {
                 return;
             }
 
-            ShowMdiChild(KLEtdTf1QlOAZbSN31T(ffWjt6fPGTT4AlmTH9x(33554610)));
+            ShowMdiChild(typeof(Report.dlgStocktaking));
         }
 
         /// <summary>
@@ -349,12 +349,12 @@ namespace obriTro
         /// </summary>
         public void 盘点统计()
         {
-            if (HWNMU5ftDY6QM8lUOFo(PowerType.系统管理_盘点统计) == false)
+            if (HaveAuthorizeOrTip(PowerType.系统管理_盘点统计) == false)
             {
                 return;
             }
 
-            ShowMdiChild(KLEtdTf1QlOAZbSN31T(ffWjt6fPGTT4AlmTH9x(33554470)));
+            ShowMdiChild(typeof(Report.dlgStocktakingList));
         }
 
         /// <summary>
@@ -362,12 +362,12 @@ namespace obriTro
         /// </summary>
         public void 商品积分设置()
         {
-            if (HWNMU5ftDY6QM8lUOFo(PowerType.系统管理_商品积分设置) == false)
+            if (HaveAuthorizeOrTip(PowerType.系统管理_商品积分设置) == false)
             {
                 return;
             }
 
-            ShowMdiChild(KLEtdTf1QlOAZbSN31T(ffWjt6fPGTT4AlmTH9x(33554522)));
+            ShowMdiChild(typeof(Report.dlgPointSetup));
         }
 
         /// <summary>
@@ -375,12 +375,12 @@ namespace obriTro
         /// </summary>
         public void 商品折扣设置()
         {
-            if (HWNMU5ftDY6QM8lUOFo(PowerType.系统管理_商品折扣设置) == false)
+            if (HaveAuthorizeOrTip(PowerType.系统管理_商品折扣设置) == false)
             {
                 return;
             }
 
-            ShowMdiChild(KLEtdTf1QlOAZbSN31T(ffWjt6fPGTT4AlmTH9x(33554592)));
+            ShowMdiChild(typeof(Report.dlgGoodsDiscountSetup));
         }
 
         /// <summary>
@@ -388,12 +388,12 @@ namespace obriTro
         /// </summary>
         public void 备份还原()
         {
-            if (HWNMU5ftDY6QM8lUOFo(PowerType.系统管理_手动备份) == false)
+            if (HaveAuthorizeOrTip(PowerType.系统管理_手动备份) == false)
             {
                 return;
             }
 
-            ShowMdiChild(KLEtdTf1QlOAZbSN31T(ffWjt6fPGTT4AlmTH9x(33554624)));
+            ShowMdiChild(typeof(SysManage.dlgBackup));
         }
 
         /// <summary>
@@ -403,7 +403,7 @@ namespace obriTro
         {
             dlgUnbox dlg = null;
 
-            if (HWNMU5ftDY6QM8lUOFo(PowerType.系统管理_商品拆装) == false)
+            if (HaveAuthorizeOrTip(PowerType.系统管理_商品拆装) == false)
             {
                 return;
             }
@@ -423,14 +423,14 @@ namespace obriTro
 
             if (bAutoRun == false)
             {
-                if (HWNMU5ftDY6QM8lUOFo(PowerType.商品管理_保质期提醒) == false)
+                if (HaveAuthorizeOrTip(PowerType.商品管理_保质期提醒) == false)
                 {
                     return false;
                 }
             }
             else
             {
-                if (zcS7wKwTcNBkd9JtkE6(PowerType.商品管理_保质期提醒) == false)
+                if (HaveAuthorize(PowerType.商品管理_保质期提醒) == false)
                 {
                     return false;
                 }
@@ -440,7 +440,7 @@ namespace obriTro
 
             if (bHaveRemind == true)
             {
-                ShowMdiChild(KLEtdTf1QlOAZbSN31T(ffWjt6fPGTT4AlmTH9x(33554596)));
+                ShowMdiChild(typeof(Report.dlgGoodsExpiration));
             }
 
             return bHaveRemind;

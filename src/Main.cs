@@ -8,11 +8,9 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraCharts;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
-using selvoLin;
 using obriTro.Data;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraBars.Forms;
-using cymeRex;
 using Newtonsoft.Json;
 
 
@@ -24,8 +22,8 @@ namespace obriTro
         #region "系统时间"
 
         /// <summary>
-        /// Runs on every timer tick; the hourly chime and the backup both fire only when the tick
-        /// lands on second 0, so a timer interval over one second can skip a whole minute and miss
+        /// Runs on every timer tick; the hourly chime and the disk-space check both fire only when
+        /// the tick lands on second 0, so a timer interval over one second can skip a whole minute and miss
         /// them.
         /// </summary>
         private void IYcrXd23C8(object sender, EventArgs e)
@@ -45,25 +43,26 @@ namespace obriTro
                 ShowNotify(message);
             }
 
-            // Backup runs only on minutes divisible by 10 (0, 10, 20, 30, 40, 50), giving six
-            // backups an hour.
+            // The check runs only on minutes divisible by 10 (0, 10, 20, 30, 40, 50), six times an
+            // hour.
             if (DateTime.Now.Minute % 10 != 0) return;
-            // Paired with the minute check, this keeps a backup to a single tick at second 0, so a
-            // timer ticking several times a second could still start it more than once.
+            // Paired with the minute check, this keeps the check to a single tick at second 0, so a
+            // timer ticking several times a second could still run it more than once.
             if (DateTime.Now.Second != 0) return;
 
-            // The return value is an error text; empty or null means the backup raised no error.
-            backupError = (string)rCHnwvsYaM4gwRBbcGF(Data.SysCfg.m_strBackupPath, 100L);
+            // The return value is an alarm text for the backup drive (under 100 MB free); empty
+            // means there is room.
+            backupError = (string)GetHardDiskSpaceAlarm(Data.SysCfg.m_strBackupPath, 100L);
             cleanError = "";
-            // The clean-up step runs only when this check on the backup path returns false; its
-            // own error text is kept apart so both failures can be reported together.
+            // When the backup path is on another drive than the program, the program's drive is
+            // checked too; its text is kept apart so both alarms can be reported together.
             if (!ptY8sMsoaInbAasSrx3(Data.SysCfg.m_strBackupPath))
             {
                 cleanError = (string)ef8Fv3sQ2REoDjTnEvR(100L);
             }
 
             // Joins the two error texts: when both are present a separator string goes between
-            // them, otherwise the clean-up error stands alone.
+            // them, otherwise the program drive's alarm stands alone.
             if (!string.IsNullOrEmpty(cleanError))
             {
                 if (!string.IsNullOrEmpty(backupError))
@@ -73,17 +72,17 @@ namespace obriTro
                 backupError = backupError + cleanError;
             }
 
-            // The tray warning shows only when some error text remains; a backup and clean-up that
-            // both succeed stay silent.
+            // The tray warning shows only when some alarm text remains; drives with room stay
+            // silent.
             if (!string.IsNullOrEmpty(backupError))
             {
-                BD7vImsSgMPHOWjAuNv(UcjcNpdKk8, 100, "每小时备份 失败！", backupError, ToolTipIcon.Error);
+                ShowNotifyBalloonTip(UcjcNpdKk8, 100, "每小时备份 失败！", backupError, ToolTipIcon.Error);
             }
         }
 
         private void aXprbBv9Hx()
         {
-            A7HOUWsyFpqc1vXMMoS(x5M2EViIdo);
+            StartTimer(x5M2EViIdo);
         }
 
         #endregion
@@ -97,7 +96,7 @@ namespace obriTro
 
         private void XrCrCpqXR8(object sender, ItemClickEventArgs e)
         {
-            商品入库();
+            商品入库("");
         }
         
         private void dDWrhimjW4(object sender, ItemClickEventArgs e)
@@ -107,7 +106,7 @@ namespace obriTro
         
         private void YgArEQtDar(object sender, ItemClickEventArgs e)
         {
-            退货();
+            退货("");
         }
                
         private void FDcrnU1nMY(object sender, ItemClickEventArgs e)
@@ -158,7 +157,7 @@ namespace obriTro
 
         private void UlkrFcULFw(object sender, ItemClickEventArgs e)
         {
-            商品出库();
+            商品出库("");
         }
 
         private void o7mrvPQkV4(object sender, ItemClickEventArgs e)
@@ -245,12 +244,12 @@ namespace obriTro
 
             // An empty collection returns at once, so the index lookups below never run on zero
             // entries.
-            if (((Array)h2J33cwy7CGLtT8oQKI(this)).Length == 0) return;
+            if (((Array)GetMdiChildren(this)).Length == 0) return;
 
             index = 0;
-            while (index < ((Array)h2J33cwy7CGLtT8oQKI(this)).Length)
+            while (index < ((Array)GetMdiChildren(this)).Length)
             {
-                if (((object[])h2J33cwy7CGLtT8oQKI(this))[index] == Hm8JiywMNGcHsEJ9wVJ(this))
+                if (((object[])GetMdiChildren(this))[index] == GetActiveMdiChild(this))
                 {
                     current = index;
                 }
@@ -260,7 +259,7 @@ namespace obriTro
             // Index 0 has no previous entry, so the first entry (or no match) does nothing rather
             // than wrapping round.
             if (current > 0)
-                    iGjKH7wvY7TogEKdXCY(((object[])h2J33cwy7CGLtT8oQKI(this))[current - 1]);
+                    ActivateForm((Form)((object[])GetMdiChildren(this))[current - 1]);
         }
 
         /// <summary>
@@ -271,12 +270,12 @@ namespace obriTro
             int current = 0;
             int index = 0;
 
-            if (((Array)h2J33cwy7CGLtT8oQKI(this)).Length == 0) return;
+            if (((Array)GetMdiChildren(this)).Length == 0) return;
 
             index = 0;
-            while (index < ((Array)h2J33cwy7CGLtT8oQKI(this)).Length)
+            while (index < ((Array)GetMdiChildren(this)).Length)
             {
-                if (((object[])h2J33cwy7CGLtT8oQKI(this))[index] == Hm8JiywMNGcHsEJ9wVJ(this))
+                if (((object[])GetMdiChildren(this))[index] == GetActiveMdiChild(this))
                 {
                     current = index;
                 }
@@ -285,8 +284,8 @@ namespace obriTro
 
             // The last entry has no next one, so nothing moves there. With no match, current stays
             // 0 and this moves to the second entry if there is one.
-            if (current + 1 < ((Array)h2J33cwy7CGLtT8oQKI(this)).Length)
-                    iGjKH7wvY7TogEKdXCY(((object[])h2J33cwy7CGLtT8oQKI(this))[current + 1]);
+            if (current + 1 < ((Array)GetMdiChildren(this)).Length)
+                    ActivateForm((Form)((object[])GetMdiChildren(this))[current + 1]);
         }
 
         #endregion
@@ -300,12 +299,12 @@ namespace obriTro
         
         private void AkJrgwT3ef(object sender, ItemClickEventArgs e)
         {
-             zMq2aZ72Nx();
+             打印记录();
         }
 
         private void rMqrzX8TsR(object sender, ItemClickEventArgs e)
         {
-            yr02ZW6SBh();
+            导出记录();
         }
 
         /// <summary>
