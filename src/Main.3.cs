@@ -114,14 +114,14 @@ namespace obriTro
             m_bReg = CheckReg(bDogExist) && CheckCrackFile(GetCrackHandler());
             if (m_bReg)
             {
-                SetBarItemCaption(lblReg, ConcatObjects("注册用户：", GetRegUserName(false)));
+                SetBarItemCaption(lblReg, ConcatObjects("注册用户：", GetRegUserName(true)));
                 SetBarItemEnabled(btn注册认证, false);
             }
             else
             {
                 if (!CheckCanReadReg())
                     ShowError("无法读取注册信息，请以管理员身份运行本软件.");
-                SetBarItemCaption(lblReg, FormatString("试用版，剩余 {0} 天", RegCommon.Instance.GetCanUseDays(false)));
+                SetBarItemCaption(lblReg, FormatString("试用版，剩余 {0} 天", RegCommon.Instance.GetCanUseDays(true)));
                 SetBarItemHint(lblReg, ConcatObjects("试用编号：", GetTempId()));
             }
 
@@ -136,7 +136,7 @@ namespace obriTro
         {
             if (m_bReg) return true;
             if (IsFreeVersion() && GetTotalPosCount() > Const.SERVER_NOLIMIT_COUNT) return false;
-            return RegCommon.Instance.CanUse(false);
+            return RegCommon.Instance.CanUse(true);
         }
 
         /// <summary>

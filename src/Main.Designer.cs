@@ -84,7 +84,7 @@ namespace obriTro
             this.group帮助支持 = new DevExpress.XtraBars.Ribbon.RibbonPageGroup();
             this.group注册 = new DevExpress.XtraBars.Ribbon.RibbonPageGroup();
             this.statusBar = new DevExpress.XtraBars.Ribbon.RibbonStatusBar();
-            this.mdiManager = new ZalneNex.Dev.Utility.TabbedMdiManager(this.hbi2nTZJfI);
+            this.mdiManager = new ZalneNex.Dev.Utility.TabbedMdiManager();
             this.UcjcNpdKk8 = new System.Windows.Forms.NotifyIcon(this.hbi2nTZJfI);
             this.menuNotify = new System.Windows.Forms.ContextMenuStrip(this.hbi2nTZJfI);
             this.mnu帮助 = new System.Windows.Forms.ToolStripMenuItem();
@@ -92,7 +92,6 @@ namespace obriTro
             this.mnu退出 = new System.Windows.Forms.ToolStripMenuItem();
             this.x5M2EViIdo = new System.Windows.Forms.Timer(this.hbi2nTZJfI);
             ((System.ComponentModel.ISupportInitialize)(this.ribbon)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.mdiManager)).BeginInit();
             this.menuNotify.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -191,7 +190,7 @@ namespace obriTro
             this.btn出库统计.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.o7mrvPQkV4);
             this.lst商品管理.Caption = "商品管理";
             this.lst商品管理.Name = "lst商品管理";
-            this.lst商品管理.Strings.AddRange(new object[] {
+            this.lst商品管理.Strings.AddRange(new string[] {
             "供货商管理",
             "商品补货",
             "保质期提醒",
@@ -217,7 +216,7 @@ namespace obriTro
             this.btn商品积分设置.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.HTF2IVyAhC);
             this.lst积分折扣.Caption = "积分折扣";
             this.lst积分折扣.Name = "lst积分折扣";
-            this.lst积分折扣.Strings.AddRange(new object[] {
+            this.lst积分折扣.Strings.AddRange(new string[] {
             "商品积分设置",
             "商品折扣设置"});
             this.lst积分折扣.ListItemClick += new DevExpress.XtraBars.ListItemClickEventHandler(this.pa422DgZMO);
@@ -238,7 +237,7 @@ namespace obriTro
             this.btn销售分析.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.Jy2rfGIu7K);
             this.lst销售报表.Caption = "销售报表";
             this.lst销售报表.Name = "lst销售报表";
-            this.lst销售报表.Strings.AddRange(new object[] {
+            this.lst销售报表.Strings.AddRange(new string[] {
             "销售分析",
             "销售分类统计",
             "销售日月统计",
@@ -297,13 +296,13 @@ namespace obriTro
             this.btn备份还原.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.SVo2OvsUaA);
             this.lst导入信息.Caption = "导入信息";
             this.lst导入信息.Name = "lst导入信息";
-            this.lst导入信息.Strings.AddRange(new object[] {
+            this.lst导入信息.Strings.AddRange(new string[] {
             "导入商品信息",
             "导入会员信息"});
             this.lst导入信息.ListItemClick += new DevExpress.XtraBars.ListItemClickEventHandler(this.DPN2keJq2h);
             this.lst数据维护.Caption = "数据维护";
             this.lst数据维护.Name = "lst数据维护";
-            this.lst数据维护.Strings.AddRange(new object[] {
+            this.lst数据维护.Strings.AddRange(new string[] {
             "数据初始化",
             "数据检查",
             "数据库修复"});
@@ -331,7 +330,7 @@ namespace obriTro
             this.btn留言反馈.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.sat2URBnlL);
             this.lst网络链接.Caption = "网络链接";
             this.lst网络链接.Name = "lst网络链接";
-            this.lst网络链接.Strings.AddRange(new object[] {
+            this.lst网络链接.Strings.AddRange(new string[] {
             "打开链接"});
             this.lst网络链接.ListItemClick += new DevExpress.XtraBars.ListItemClickEventHandler(this.spM2YhvVJ8);
             this.btn注册认证.Caption = "注册认证";
@@ -354,7 +353,7 @@ namespace obriTro
             this.btn刷新.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.nRurqnNPn4);
             this.lst刷新.Caption = "刷新方式";
             this.lst刷新.Name = "lst刷新";
-            this.lst刷新.Strings.AddRange(new object[] {
+            this.lst刷新.Strings.AddRange(new string[] {
             "刷新当前",
             "刷新全部"});
             this.lst刷新.ListItemClick += new DevExpress.XtraBars.ListItemClickEventHandler(this.k26rGuuv0h);
@@ -544,7 +543,6 @@ namespace obriTro
             this.Load += new System.EventHandler(this.Main_Load);
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Main_FormClosing);
             ((System.ComponentModel.ISupportInitialize)(this.ribbon)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.mdiManager)).EndInit();
             this.menuNotify.ResumeLayout(false);
             this.ResumeLayout(false);
             this.PerformLayout();
