@@ -319,14 +319,21 @@ namespace DevExpress.XtraBars
         public BarItemLinkCollection ItemLinks { get; } = new BarItemLinkCollection();
         public void BeginInit() { }
         public void EndInit() { }
+        ContextMenuStrip last;
         internal ContextMenuStrip CreateMenu()
         {
             var menu = new ContextMenuStrip();
             BarItemLinkCollection.Fill(menu.Items, LinksPersistInfo.Concat(ItemLinks), false);
-            menu.Closed += (s, e) => menu.BeginInvoke((Action)menu.Dispose);
             return menu;
         }
-        public void ShowPopup(Point screenPoint) { CreateMenu().Show(screenPoint); }
+        public void ShowPopup(Point screenPoint)
+        {
+            var old = last;
+            last = CreateMenu();
+            old?.Dispose();
+            last.Show(screenPoint);
+        }
+        protected override void Dispose(bool disposing) { if (disposing) last?.Dispose(); base.Dispose(disposing); }
     }
 }
 
@@ -412,8 +419,8 @@ namespace DevExpress.XtraBars.Ribbon
         public RibbonPageCollection Pages { get; } = new RibbonPageCollection();
         public BarItems Items { get; } = new BarItems();
         public RibbonQuickAccessToolbar Toolbar { get; } = new RibbonQuickAccessToolbar();
-        public Control ApplicationButtonDropDownControl { get; set; }
-        public PopupMenu ApplicationMenu { get; set; }
+        /// <summary>The menu of the application button (an ApplicationMenu or other PopupMenu).</summary>
+        public object ApplicationButtonDropDownControl { get; set; }
         public string ApplicationButtonText { get; set; } = "≡";
         public int MaxItemId { get; set; }
         public event EventHandler SelectedPageChanged;
@@ -429,7 +436,7 @@ namespace DevExpress.XtraBars.Ribbon
         {
             if (initializing) return;
             header.Items.Clear();
-            var appMenu = ApplicationMenu;
+            var appMenu = ApplicationButtonDropDownControl as PopupMenu;
             if (appMenu != null)
             {
                 var b = new ToolStripDropDownButton(ApplicationButtonText);

@@ -18,7 +18,6 @@ namespace DevExpress.XtraTab
         public XtraTabPage() { Dock = DockStyle.Fill; }
         public SuperToolTip SuperTip { get; set; }
         public Image Image { get; set; }
-        public bool PageVisible { get; set; } = true;
         protected override void OnTextChanged(EventArgs e) { base.OnTextChanged(e); if (Tab != null) Tab.Text = Text; }
     }
 
@@ -125,6 +124,7 @@ namespace DevExpress.XtraTabbedMdi
             strip.SelectedIndexChanged += (s, e) =>
             {
                 if (switching || !(strip.SelectedTab?.Tag is XtraMdiTabPage p)) return;
+                p.MdiChild.BringToFront();
                 p.MdiChild.Activate();
             };
             strip.MouseUp += (s, e) =>
@@ -155,6 +155,8 @@ namespace DevExpress.XtraTabbedMdi
                 if (parent == null) return;
                 parent.IsMdiContainer = true;
                 parent.Controls.Add(strip);
+                strip.BringToFront();
+                parent.Controls.OfType<MdiClient>().FirstOrDefault()?.BringToFront();
                 strip.Visible = false;
                 parent.MdiChildActivate += OnChildActivate;
                 foreach (var c in parent.MdiChildren) AddChild(c);
