@@ -6,14 +6,10 @@ using System.Net.NetworkInformation;
 using ZalneNex;
 using ZalneNex.Interface;
 using ZalneNex.Utility;
-using ZalneNex.Panel;
-using obriTro.Chart;
 using obriTro.Data;
-using obriTro.Stock;
 using obriTro.SysManage;
-using obriTro.MemberChart;
-using obriTro.Member;
-using Newtonsoft.Json;
+/*待 members: using obriTro.Member;
+*/using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 
 namespace obriTro
@@ -28,9 +24,9 @@ namespace obriTro
         // 客户服务
         public void 客户服务() { dlgService dlg = new dlgService(); dlg.ShowDialog(); }
         // 注册认证
-        public void 注册认证() { dlgReg dlg = new dlgReg(); dlg.ShowDialog(); }
+        public void 注册认证() { /*待 sysmanage: dlgReg dlg = new dlgReg(); dlg.ShowDialog(); */ }
         // 修改密码
-        public void 修改密码() { dlgPassword dlg = new dlgPassword(); dlg.ShowDialog(); }
+        public void 修改密码() { /*待 sysmanage: dlgPassword dlg = new dlgPassword(); dlg.ShowDialog(); */ }
         // 退出
         public void 退出() { this.Close(); }
         // 关于
@@ -94,7 +90,7 @@ namespace obriTro
         {
             ShowMdiChild(AppConst.BootDlgHelp);
         }
-        public void 检查更新() { dlgUpdate dlg = new dlgUpdate(); dlg.ShowDialog(); }
+        public void 检查更新() { /*待 sysmanage: dlgUpdate dlg = new dlgUpdate(); dlg.ShowDialog(); */ }
         #endregion
 
         #region 基本信息窗口
@@ -160,7 +156,7 @@ namespace obriTro
                 return;
             }
             // All windows are refreshed only after the till window is shown.
-            POS.dlgPos.Show();
+            /*待 till: POS.dlgPos.Show(); */
             RefreshAllForm();
         }
         public void 退货(string strFlowNo)
@@ -170,7 +166,7 @@ namespace obriTro
                 return;
             }
             // As with checkout, the refresh of all windows runs after the return dialog closes.
-            POS.dlgPosReturn.Show(false, strFlowNo);
+            /*待 devices: POS.dlgPosReturn.Show(false, strFlowNo); */
             RefreshAllForm();
         }
         public void 销售统计()
@@ -334,14 +330,14 @@ namespace obriTro
             ShowMdiChild(AppConst.BootDlgMemberManage);
         }
         public void 增加会员()
-        {
+        {/*待 members:
             if (!HaveAuthorizeOrTip(PowerType.会员管理_添加))
             {
                 return;
             }
             dlgMember dlg = new dlgMember();
             dlg.ShowDialog();
-        }
+        */}
         public void 积分历史()
         {
             if (!HaveAuthorizeOrTip(PowerType.会员管理_积分历史))
@@ -359,7 +355,7 @@ namespace obriTro
             ShowMdiChild(AppConst.BootDlgConsumeDetail);
         }
         public void 会员充值()
-        {
+        {/*待 members:
             if (!HaveAuthorizeOrTip(PowerType.会员管理_会员充值))
             {
                 return;
@@ -399,7 +395,7 @@ namespace obriTro
                     dlg.RefreshTheData(null, EventArgs.Empty);
                 }
             }
-        }
+        */}
         public void 充值统计()
         {
             if (!HaveAuthorizeOrTip(PowerType.会员管理_充值统计))
@@ -417,14 +413,14 @@ namespace obriTro
             ShowMdiChild(AppConst.BootDlgMemberScoreRecord);
         }
         public void 会员配置()
-        {
+        {/*待 members:
             if (!HaveAuthorizeOrTip(PowerType.会员管理_配置))
             {
                 return;
             }
             dlgMemberConfig dlg = new dlgMemberConfig();
             dlg.ShowDialog();
-        }
+        */}
         #endregion
     }
 }

@@ -173,6 +173,7 @@ namespace obriTro
         /// </summary>
         public void ShowMdiChild(Type type)
         {
+            if (type == null) return; // 待: 窗口还没有进入编译
             foreach (Form frm in GetMdiChildren(this))
             {
                 if (frm.GetType() == type)
@@ -210,14 +211,14 @@ namespace obriTro
             ShowNotifyBalloonTip(UcjcNpdKk8, 100, GetControlText(this), strMsg, ToolTipIcon.Info);
         }
 
-        void ShowProductModify(string strNo) { Basic.dlgGoods.Show(strNo); }
-        void ShowProductInput(string strNo) { Basic.dlgGoodsIn.Show(strNo); }
-        void ShowInputModify(long nID) { Basic.dlgGoodsIn.Show(nID); }
-        void ShowProductOutput(string strNo) { Basic.dlgGoodsOut.Show(strNo); }
-        void ShowOutputModify(long nID) { Basic.dlgGoodsOut.Show(nID); }
-        void ShowProductTypeManage() { Basic.dlgGoodsCategory.ShowList(); }
-        void ShowGuiderManage() { Basic.dlgSeller.ShowList(); }
-        bool ShowMemberCharge(long nEditID, long nMemberID) { return Member.dlgMemberRecharge.Show(nEditID, nMemberID); }
+        void ShowProductModify(string strNo) { /*待 goods: Basic.dlgGoods.Show(strNo); */ }
+        void ShowProductInput(string strNo) { /*待 stock: Basic.dlgGoodsIn.Show(strNo); */ }
+        void ShowInputModify(long nID) { /*待 stock: Basic.dlgGoodsIn.Show(nID); */ }
+        void ShowProductOutput(string strNo) { /*待 stock: Basic.dlgGoodsOut.Show(strNo); */ }
+        void ShowOutputModify(long nID) { /*待 stock: Basic.dlgGoodsOut.Show(nID); */ }
+        void ShowProductTypeManage() { /*待 goods: Basic.dlgGoodsCategory.ShowList(); */ }
+        void ShowGuiderManage() { /*待 goods: Basic.dlgSeller.ShowList(); */ }
+        bool ShowMemberCharge(long nEditID, long nMemberID) { return false /*待 members: Member.dlgMemberRecharge.Show(nEditID, nMemberID) */; }
         #endregion
 
         #region 代理
@@ -234,13 +235,13 @@ namespace obriTro
         internal static void NiFB5nslYQJevAxi9AY(string strUrl) { DlWeb.ExecWeb(strUrl); }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static bool w7ARBafjBBRFLHKjoDi() { return Member.dlgMemberBirthday.NeedToShow(); }
+        internal static bool w7ARBafjBBRFLHKjoDi() { return false /*待 members: Member.dlgMemberBirthday.NeedToShow() */; }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static bool iuKVhNffU322soZADEJ() { return Report.dlgGoodsExpiration.NeedToShow(); }
+        internal static bool iuKVhNffU322soZADEJ() { return false /*待 stock: Report.dlgGoodsExpiration.NeedToShow() */; }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void OF7VI5fiEQPlKMVvTqw() { SysManage.dlgConfig.Show(); }
+        internal static void OF7VI5fiEQPlKMVvTqw() { /*待 sysmanage: SysManage.dlgConfig.Show(); */ }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static bool OZE6RPf83g4PgLbWNGo() { return DataUser.HasAdminPowerWithMsg(); }
@@ -285,7 +286,7 @@ namespace obriTro
         internal static bool GyoWmkfwpwM9IldA6tH() { return DataCRUD.RecalcDataInfo(); }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void RfTNOWfsLI2k0g1ZqW5(long nID) { Basic.dlgSettlement.Show(nID); }
+        internal static void RfTNOWfsLI2k0g1ZqW5(long nID) { /*待 reports: Basic.dlgSettlement.Show(nID); */ }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object j7vm1CfXobveFOtgJoT() { return SysCfg.m_nLastBuildID; }

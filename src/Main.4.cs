@@ -20,7 +20,6 @@ using obriTro.SysManage;
 using ZalneNex.Utility;
 using ZalneNex.Utility.Check;
 using ZalneNex.Utility.ChineseCalender;
-using ZalneNex.Utility.Pos;
 using ZalneNex.Interface;
 using ZalneNex.Msg;
 using ZalneNex.Dev;
@@ -660,7 +659,7 @@ namespace obriTro
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static int ReadIniInt(Ini ini, string section, string key, int defaultValue)
+        internal static int ReadIniInt(ZalneNex.Utility.Ini ini, string section, string key, int defaultValue)
         {
             return ini.IniReadInt(section, key, defaultValue);
         }
@@ -690,7 +689,7 @@ namespace obriTro
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static long WriteIniInt(Ini ini, string section, string key, int value)
+        internal static long WriteIniInt(ZalneNex.Utility.Ini ini, string section, string key, int value)
         {
             return ini.IniWriteInt(section, key, value);
         }

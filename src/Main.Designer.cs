@@ -164,7 +164,6 @@ namespace obriTro
             this.page系统管理,
             this.page帮助支持});
             this.ribbon.Size = new System.Drawing.Size(1000, 145);
-            this.ribbon.StatusBar = this.statusBar;
             this.ribbon.Toolbar.ItemLinks.Add(this.btnTop商品浏览);
             this.ribbon.Toolbar.ItemLinks.Add(this.btn打印);
             this.ribbon.Toolbar.ItemLinks.Add(this.btn导出);

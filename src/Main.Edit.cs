@@ -6,13 +6,12 @@ using System.Diagnostics;
 
 using ZalneNex;
 using ZalneNex.Db;
-using ZalneNex.Utility.Pos;
 using ZalneNex.Dev.Utility;
 
 using obriTro.Data;
 using obriTro.SysManage;
-using obriTro.SysManage.Import;
-
+/*待 sysmanage: using obriTro.SysManage.Import;
+*/
 namespace obriTro
 {
     public partial class Main : DevExpress.XtraBars.Ribbon.RibbonForm
@@ -51,7 +50,7 @@ namespace obriTro
 
             if (bHaveRemind == true)
             {
-                ShowMdiChild(typeof(Member.dlgMemberBirthday));
+                ShowMdiChild(null /*待 members: typeof(Member.dlgMemberBirthday) */);
             }
 
             return bHaveRemind;
@@ -67,7 +66,7 @@ namespace obriTro
                 return;
             }
 
-            ShowMdiChild(typeof(Member.dlgMemberDiscountSetup));
+            ShowMdiChild(null /*待 members: typeof(Member.dlgMemberDiscountSetup) */);
         }
 
         /// <summary>
@@ -93,7 +92,7 @@ namespace obriTro
                 return;
             }
 
-            ShowMdiChild(typeof(SysManage.User.dlgUserList));
+            ShowMdiChild(null /*待 sysmanage: typeof(SysManage.User.dlgUserList) */);
         }
 
         /// <summary>
@@ -109,7 +108,7 @@ namespace obriTro
         /// 数据初始化
         /// </summary>
         public void 数据初始化()
-        {
+        {/*待 sysmanage:
             dlgInit dlg = null;
 
             // 权限检查
@@ -127,7 +126,7 @@ namespace obriTro
 
             CloseAllChild();
             mOhjSgfODNpRf4sKAVq(O0wcx6HPnf);
-        }
+        */}
 
         /// <summary>
         /// 数据检查
@@ -272,7 +271,7 @@ namespace obriTro
         /// 导入商品信息
         /// </summary>
         public void 导入商品信息()
-        {
+        {/*待 sysmanage:
             frmImportSelect_Goods frm = null;
 
             if (HaveAuthorizeOrTip(PowerType.系统管理_导入信息) == false)
@@ -285,13 +284,13 @@ namespace obriTro
             aKPk5QsMfKulrBvZpmp(frm);
 
             RefreshAllForm(); // 刷新所有打开form的数据 避免编辑数据时将导入的数据覆盖
-        }
+        */}
 
         /// <summary>
         /// 导入会员信息
         /// </summary>
         public void 导入会员信息()
-        {
+        {/*待 members:
             frmImportSelect_Member frm = null;
 
             if (HaveAuthorizeOrTip(PowerType.系统管理_导入信息) == false)
@@ -303,7 +302,7 @@ namespace obriTro
             aKPk5QsMfKulrBvZpmp(frm);
 
             RefreshAllForm(); // 刷新所有打开form的数据 避免编辑数据时将导入的数据覆盖
-        }
+        */}
 
         /// <summary>
         /// 交班结算
@@ -328,7 +327,7 @@ namespace obriTro
                 return;
             }
 
-            ShowMdiChild(typeof(Report.dlgSettlementList));
+            ShowMdiChild(null /*待 reports: typeof(Report.dlgSettlementList) */);
         }
 
         /// <summary>
@@ -341,7 +340,7 @@ namespace obriTro
                 return;
             }
 
-            ShowMdiChild(typeof(Report.dlgStocktaking));
+            ShowMdiChild(null /*待 stock: typeof(Report.dlgStocktaking) */);
         }
 
         /// <summary>
@@ -354,7 +353,7 @@ namespace obriTro
                 return;
             }
 
-            ShowMdiChild(typeof(Report.dlgStocktakingList));
+            ShowMdiChild(null /*待 stock: typeof(Report.dlgStocktakingList) */);
         }
 
         /// <summary>
@@ -367,7 +366,7 @@ namespace obriTro
                 return;
             }
 
-            ShowMdiChild(typeof(Report.dlgPointSetup));
+            ShowMdiChild(null /*待 goods: typeof(Report.dlgPointSetup) */);
         }
 
         /// <summary>
@@ -380,7 +379,7 @@ namespace obriTro
                 return;
             }
 
-            ShowMdiChild(typeof(Report.dlgGoodsDiscountSetup));
+            ShowMdiChild(null /*待 goods: typeof(Report.dlgGoodsDiscountSetup) */);
         }
 
         /// <summary>
@@ -393,14 +392,14 @@ namespace obriTro
                 return;
             }
 
-            ShowMdiChild(typeof(SysManage.dlgBackup));
+            ShowMdiChild(null /*待 sysmanage: typeof(SysManage.dlgBackup) */);
         }
 
         /// <summary>
         /// 商品拆装
         /// </summary>
         public void 商品拆装()
-        {
+        {/*待 goods:
             dlgUnbox dlg = null;
 
             if (HaveAuthorizeOrTip(PowerType.系统管理_商品拆装) == false)
@@ -410,7 +409,7 @@ namespace obriTro
 
             dlg = new dlgUnbox();
             aKPk5QsMfKulrBvZpmp(dlg);
-        }
+        */}
 
         /// <summary>
         /// 保质期提醒
@@ -440,7 +439,7 @@ namespace obriTro
 
             if (bHaveRemind == true)
             {
-                ShowMdiChild(typeof(Report.dlgGoodsExpiration));
+                ShowMdiChild(null /*待 stock: typeof(Report.dlgGoodsExpiration) */);
             }
 
             return bHaveRemind;

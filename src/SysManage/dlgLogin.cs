@@ -6,6 +6,7 @@ using DevExpress.XtraEditors;
 using obriTro.Data;
 using obriTro.Data.Model;
 using ZalneNex.Dev;
+using ZalneNex.Utility;
 
 namespace obriTro.SysManage
 {
@@ -150,7 +151,7 @@ namespace obriTro.SysManage
         /// <summary>
         /// 打开数据库, 读取配置
         /// </summary>
-        internal static bool OpenData()
+        public static bool OpenData()
         {
             if (!DataMgr.Instance.OpenDb()) return false;
 
@@ -162,7 +163,7 @@ namespace obriTro.SysManage
         /// <summary>
         /// 用户列表
         /// </summary>
-        internal static string[] GetUserNames()
+        public static string[] GetUserNames()
         {
             DataTable dt = DataCRUD.GetUser();
             string[] names = new string[dt.Rows.Count];
@@ -185,7 +186,7 @@ namespace obriTro.SysManage
         /// <summary>
         /// 校验用户名和密码, 通过后设为当前用户
         /// </summary>
-        internal bool CheckLogin(string strName, string strPassword)
+        public bool CheckLogin(string strName, string strPassword)
         {
             if (strName.Length == 0)
             {

@@ -63,7 +63,8 @@ namespace DevExpress.Utils
         {
             if (HasFont) c.Font = font;
             if (HasFore) c.ForeColor = fore;
-            if (HasBack) c.BackColor = back;
+            // Transparent is kept only by controls that support it; the others keep their colour.
+            if (HasBack) { try { c.BackColor = back; } catch (ArgumentException) { } }
         }
 
         /// <summary>Copies the set parts of this appearance over another one (used to combine layers).</summary>
