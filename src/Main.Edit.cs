@@ -6,13 +6,12 @@ using System.Diagnostics;
 
 using ZalneNex;
 using ZalneNex.Db;
-using ZalneNex.Utility.Pos;
 using ZalneNex.Dev.Utility;
 
 using obriTro.Data;
 using obriTro.SysManage;
-using obriTro.SysManage.Import;
-
+/*待 sysmanage: using obriTro.SysManage.Import;
+*/
 namespace obriTro
 {
     public partial class Main : DevExpress.XtraBars.Ribbon.RibbonForm
@@ -32,14 +31,14 @@ namespace obriTro
             // The result is false whenever the check fails.
             if (bAutoRun == false)
             {
-                if (HWNMU5ftDY6QM8lUOFo(PowerType.会员管理_生日提醒) == false)
+                if (HaveAuthorizeOrTip(PowerType.会员管理_生日提醒) == false)
                 {
                     return false;
                 }
             }
             else
             {
-                if (zcS7wKwTcNBkd9JtkE6(PowerType.会员管理_生日提醒) == false)
+                if (HaveAuthorize(PowerType.会员管理_生日提醒) == false)
                 {
                     return false;
                 }
@@ -51,7 +50,7 @@ namespace obriTro
 
             if (bHaveRemind == true)
             {
-                ShowMdiChild(KLEtdTf1QlOAZbSN31T(ffWjt6fPGTT4AlmTH9x(33554631)));
+                ShowMdiChild(null /*待 members: typeof(Member.dlgMemberBirthday) */);
             }
 
             return bHaveRemind;
@@ -62,12 +61,12 @@ namespace obriTro
         /// </summary>
         public void 折扣设置()
         {
-            if (HWNMU5ftDY6QM8lUOFo(PowerType.会员管理_折扣设置) == false)
+            if (HaveAuthorizeOrTip(PowerType.会员管理_折扣设置) == false)
             {
                 return;
             }
 
-            ShowMdiChild(KLEtdTf1QlOAZbSN31T(ffWjt6fPGTT4AlmTH9x(33554476)));
+            ShowMdiChild(null /*待 members: typeof(Member.dlgMemberDiscountSetup) */);
         }
 
         /// <summary>
@@ -75,7 +74,7 @@ namespace obriTro
         /// </summary>
         public void 配置()
         {
-            if (HWNMU5ftDY6QM8lUOFo(PowerType.系统管理_参数配置) == false)
+            if (HaveAuthorizeOrTip(PowerType.系统管理_参数配置) == false)
             {
                 return;
             }
@@ -93,7 +92,7 @@ namespace obriTro
                 return;
             }
 
-            ShowMdiChild(KLEtdTf1QlOAZbSN31T(ffWjt6fPGTT4AlmTH9x(33554696)));
+            ShowMdiChild(null /*待 sysmanage: typeof(SysManage.User.dlgUserList) */);
         }
 
         /// <summary>
@@ -109,7 +108,7 @@ namespace obriTro
         /// 数据初始化
         /// </summary>
         public void 数据初始化()
-        {
+        {/*待 sysmanage:
             dlgInit dlg = null;
 
             // 权限检查
@@ -127,7 +126,7 @@ namespace obriTro
 
             CloseAllChild();
             mOhjSgfODNpRf4sKAVq(O0wcx6HPnf);
-        }
+        */}
 
         /// <summary>
         /// 数据检查
@@ -144,7 +143,7 @@ namespace obriTro
 
             // This runs before the progress dialog opens, on the same database object the progress
             // function uses.
-            L0QtAyfR72Mi4ZINNbJ(jaIhUNws5cnSRdC5Z9G());
+            L0QtAyfR72Mi4ZINNbJ(GetDataMgr());
 
             dlg = new dlgBackWorker();
             dlg.m_strTitleInit = (string)FAHImfwj5EAuIVtGeCK(47138);
@@ -182,16 +181,16 @@ namespace obriTro
 
             // The repair query is built from this value. It is kept outside the try block so the
             // catch can log the SQL text.
-            sSql = (string)OoaekTsFoov4ai9fYLV(FAHImfwj5EAuIVtGeCK(47316), new object[0]);
+            sSql = (string)FormatStringArgs((string)FAHImfwj5EAuIVtGeCK(47316), new object[0]);
 
             try
             {
-                object obj = ((Sqlite)jaIhUNws5cnSRdC5Z9G()).ExecuteScale(sSql, new object[0]);
+                object obj = ((Sqlite)GetDataMgr()).ExecuteScale(sSql, new object[0]);
                 // A matching result ends the repair here, after showing a message. Nothing below
                 // runs.
-                if (mtLQlFs24No145tuuvi(obj as string, FAHImfwj5EAuIVtGeCK(47392)))
+                if (StringEquals(obj as string, (string)FAHImfwj5EAuIVtGeCK(47392)))
                 {
-                    GGqia1wdrPFKW9w8U4H(FAHImfwj5EAuIVtGeCK(47400));
+                    ShowError((string)FAHImfwj5EAuIVtGeCK(47400));
                     return;
                 }
             }
@@ -203,14 +202,14 @@ namespace obriTro
 
             // This runs before the check below, so it has already happened even if the method
             // stops there.
-            EPcuMmfWBn6RUNTWJmv(jaIhUNws5cnSRdC5Z9G());
+            EPcuMmfWBn6RUNTWJmv(GetDataMgr());
 
             s = (string)FAHImfwj5EAuIVtGeCK(47432);
 
             // When this check fails, a message is shown and the processes below are left running.
-            if (hYleDPfeGtYN1wXB8y8(ajmBv8sDofvxxbgHyaw(lO6qcYfgkTPxEWRmRi7(), s)) == false)
+            if (hYleDPfeGtYN1wXB8y8(ConcatStrings((string)lO6qcYfgkTPxEWRmRi7(), s)) == false)
             {
-                GGqia1wdrPFKW9w8U4H(FAHImfwj5EAuIVtGeCK(47462));
+                ShowError((string)FAHImfwj5EAuIVtGeCK(47462));
                 return;
             }
 
@@ -247,7 +246,7 @@ namespace obriTro
             catch (Exception ex)
             {
                 TImedUf5askXHHYNqeD(ex, new string[0]);
-                GGqia1wdrPFKW9w8U4H(FAHImfwj5EAuIVtGeCK(47598));
+                ShowError((string)FAHImfwj5EAuIVtGeCK(47598));
             }
         }
 
@@ -258,7 +257,7 @@ namespace obriTro
         protected bool dlg_eProgressFunc()
         {
             // This always runs first. The delegate's result comes only from the check below.
-            GyHZFhwfM0vRElvMm6H(jaIhUNws5cnSRdC5Z9G());
+            GyHZFhwfM0vRElvMm6H(GetDataMgr());
 
             if (GyoWmkfwpwM9IldA6tH() == false)
             {
@@ -272,10 +271,10 @@ namespace obriTro
         /// 导入商品信息
         /// </summary>
         public void 导入商品信息()
-        {
+        {/*待 sysmanage:
             frmImportSelect_Goods frm = null;
 
-            if (HWNMU5ftDY6QM8lUOFo(PowerType.系统管理_导入信息) == false)
+            if (HaveAuthorizeOrTip(PowerType.系统管理_导入信息) == false)
             {
                 return;
             }
@@ -285,16 +284,16 @@ namespace obriTro
             aKPk5QsMfKulrBvZpmp(frm);
 
             RefreshAllForm(); // 刷新所有打开form的数据 避免编辑数据时将导入的数据覆盖
-        }
+        */}
 
         /// <summary>
         /// 导入会员信息
         /// </summary>
         public void 导入会员信息()
-        {
+        {/*待 members:
             frmImportSelect_Member frm = null;
 
-            if (HWNMU5ftDY6QM8lUOFo(PowerType.系统管理_导入信息) == false)
+            if (HaveAuthorizeOrTip(PowerType.系统管理_导入信息) == false)
             {
                 return;
             }
@@ -303,14 +302,14 @@ namespace obriTro
             aKPk5QsMfKulrBvZpmp(frm);
 
             RefreshAllForm(); // 刷新所有打开form的数据 避免编辑数据时将导入的数据覆盖
-        }
+        */}
 
         /// <summary>
         /// 交班结算
         /// </summary>
         public void 交班结算()
         {
-            if (HWNMU5ftDY6QM8lUOFo(PowerType.系统管理_交班结算) == false)
+            if (HaveAuthorizeOrTip(PowerType.系统管理_交班结算) == false)
             {
                 return;
             }
@@ -323,12 +322,12 @@ namespace obriTro
         /// </summary>
         public void 交班统计()
         {
-            if (HWNMU5ftDY6QM8lUOFo(PowerType.系统管理_交班结算统计) == false)
+            if (HaveAuthorizeOrTip(PowerType.系统管理_交班结算统计) == false)
             {
                 return;
             }
 
-            ShowMdiChild(KLEtdTf1QlOAZbSN31T(ffWjt6fPGTT4AlmTH9x(33554482)));
+            ShowMdiChild(null /*待 reports: typeof(Report.dlgSettlementList) */);
         }
 
         /// <summary>
@@ -336,12 +335,12 @@ namespace obriTro
         /// </summary>
         public void 库存盘点()
         {
-            if (HWNMU5ftDY6QM8lUOFo(PowerType.系统管理_盘点增加) == false)
+            if (HaveAuthorizeOrTip(PowerType.系统管理_盘点增加) == false)
             {
                 return;
             }
 
-            ShowMdiChild(KLEtdTf1QlOAZbSN31T(ffWjt6fPGTT4AlmTH9x(33554610)));
+            ShowMdiChild(null /*待 stock: typeof(Report.dlgStocktaking) */);
         }
 
         /// <summary>
@@ -349,12 +348,12 @@ namespace obriTro
         /// </summary>
         public void 盘点统计()
         {
-            if (HWNMU5ftDY6QM8lUOFo(PowerType.系统管理_盘点统计) == false)
+            if (HaveAuthorizeOrTip(PowerType.系统管理_盘点统计) == false)
             {
                 return;
             }
 
-            ShowMdiChild(KLEtdTf1QlOAZbSN31T(ffWjt6fPGTT4AlmTH9x(33554470)));
+            ShowMdiChild(null /*待 stock: typeof(Report.dlgStocktakingList) */);
         }
 
         /// <summary>
@@ -362,12 +361,12 @@ namespace obriTro
         /// </summary>
         public void 商品积分设置()
         {
-            if (HWNMU5ftDY6QM8lUOFo(PowerType.系统管理_商品积分设置) == false)
+            if (HaveAuthorizeOrTip(PowerType.系统管理_商品积分设置) == false)
             {
                 return;
             }
 
-            ShowMdiChild(KLEtdTf1QlOAZbSN31T(ffWjt6fPGTT4AlmTH9x(33554522)));
+            ShowMdiChild(null /*待 goods: typeof(Report.dlgPointSetup) */);
         }
 
         /// <summary>
@@ -375,12 +374,12 @@ namespace obriTro
         /// </summary>
         public void 商品折扣设置()
         {
-            if (HWNMU5ftDY6QM8lUOFo(PowerType.系统管理_商品折扣设置) == false)
+            if (HaveAuthorizeOrTip(PowerType.系统管理_商品折扣设置) == false)
             {
                 return;
             }
 
-            ShowMdiChild(KLEtdTf1QlOAZbSN31T(ffWjt6fPGTT4AlmTH9x(33554592)));
+            ShowMdiChild(null /*待 goods: typeof(Report.dlgGoodsDiscountSetup) */);
         }
 
         /// <summary>
@@ -388,29 +387,29 @@ namespace obriTro
         /// </summary>
         public void 备份还原()
         {
-            if (HWNMU5ftDY6QM8lUOFo(PowerType.系统管理_手动备份) == false)
+            if (HaveAuthorizeOrTip(PowerType.系统管理_手动备份) == false)
             {
                 return;
             }
 
-            ShowMdiChild(KLEtdTf1QlOAZbSN31T(ffWjt6fPGTT4AlmTH9x(33554624)));
+            ShowMdiChild(null /*待 sysmanage: typeof(SysManage.dlgBackup) */);
         }
 
         /// <summary>
         /// 商品拆装
         /// </summary>
         public void 商品拆装()
-        {
+        {/*待 goods:
             dlgUnbox dlg = null;
 
-            if (HWNMU5ftDY6QM8lUOFo(PowerType.系统管理_商品拆装) == false)
+            if (HaveAuthorizeOrTip(PowerType.系统管理_商品拆装) == false)
             {
                 return;
             }
 
             dlg = new dlgUnbox();
             aKPk5QsMfKulrBvZpmp(dlg);
-        }
+        */}
 
         /// <summary>
         /// 保质期提醒
@@ -423,14 +422,14 @@ namespace obriTro
 
             if (bAutoRun == false)
             {
-                if (HWNMU5ftDY6QM8lUOFo(PowerType.商品管理_保质期提醒) == false)
+                if (HaveAuthorizeOrTip(PowerType.商品管理_保质期提醒) == false)
                 {
                     return false;
                 }
             }
             else
             {
-                if (zcS7wKwTcNBkd9JtkE6(PowerType.商品管理_保质期提醒) == false)
+                if (HaveAuthorize(PowerType.商品管理_保质期提醒) == false)
                 {
                     return false;
                 }
@@ -440,7 +439,7 @@ namespace obriTro
 
             if (bHaveRemind == true)
             {
-                ShowMdiChild(KLEtdTf1QlOAZbSN31T(ffWjt6fPGTT4AlmTH9x(33554596)));
+                ShowMdiChild(null /*待 stock: typeof(Report.dlgGoodsExpiration) */);
             }
 
             return bHaveRemind;
