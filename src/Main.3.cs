@@ -211,13 +211,13 @@ namespace obriTro
             ShowNotifyBalloonTip(UcjcNpdKk8, 100, GetControlText(this), strMsg, ToolTipIcon.Info);
         }
 
-        void ShowProductModify(string strNo) { /*待 goods: Basic.dlgGoods.Show(strNo); */ }
+        void ShowProductModify(string strNo) { Basic.dlgGoods.Show(strNo); }
         void ShowProductInput(string strNo) { /*待 stock: Basic.dlgGoodsIn.Show(strNo); */ }
         void ShowInputModify(long nID) { /*待 stock: Basic.dlgGoodsIn.Show(nID); */ }
         void ShowProductOutput(string strNo) { /*待 stock: Basic.dlgGoodsOut.Show(strNo); */ }
         void ShowOutputModify(long nID) { /*待 stock: Basic.dlgGoodsOut.Show(nID); */ }
         void ShowProductTypeManage() { /*待 goods: Basic.dlgGoodsCategory.ShowList(); */ }
-        void ShowGuiderManage() { /*待 goods: Basic.dlgSeller.ShowList(); */ }
+        void ShowGuiderManage() { Basic.dlgSeller.ShowList(); }
         bool ShowMemberCharge(long nEditID, long nMemberID) { return false /*待 members: Member.dlgMemberRecharge.Show(nEditID, nMemberID) */; }
         #endregion
 

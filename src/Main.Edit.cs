@@ -366,7 +366,7 @@ namespace obriTro
                 return;
             }
 
-            ShowMdiChild(null /*待 goods: typeof(Report.dlgPointSetup) */);
+            ShowMdiChild(typeof(Report.dlgPointSetup));
         }
 
         /// <summary>
@@ -379,7 +379,7 @@ namespace obriTro
                 return;
             }
 
-            ShowMdiChild(null /*待 goods: typeof(Report.dlgGoodsDiscountSetup) */);
+            ShowMdiChild(typeof(Report.dlgGoodsDiscountSetup));
         }
 
         /// <summary>
@@ -399,7 +399,7 @@ namespace obriTro
         /// 商品拆装
         /// </summary>
         public void 商品拆装()
-        {/*待 goods:
+        {
             dlgUnbox dlg = null;
 
             if (HaveAuthorizeOrTip(PowerType.系统管理_商品拆装) == false)
@@ -409,7 +409,7 @@ namespace obriTro
 
             dlg = new dlgUnbox();
             aKPk5QsMfKulrBvZpmp(dlg);
-        */}
+        }
 
         /// <summary>
         /// 保质期提醒

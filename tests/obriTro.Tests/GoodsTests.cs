@@ -30,6 +30,8 @@ namespace obriTro.Tests
             Sqlite.SetInstance(DataMgr.Instance);
             DataMgr.Instance.ExecuteNonQuery(File.ReadAllText(Path.Combine(strDir, "src", "Data", "Jxc.sql")));
             DataUser.SetCurrentUser(DataCRUD.GetUserInfo(0, "admin"));
+            if (Main.Instance == null)
+                new Main();
             foreach (string strNo in new[] { "A1", "B1" })
             {
                 GoodsInInfo info = new GoodsInInfo();
@@ -142,6 +144,35 @@ namespace obriTro.Tests
             Click(dlg, "btnOK_Click");
             Assert.Equal("品A1", DataCRUD.GetGoodsInfo_Barcode("C1").品名);
             Assert.Equal(2L, Scalar("select count(*) from T_Goods where 品名='品A1'"));
+        }
+
+        [Fact]
+        public void GoodsEditorSavesTheEditedGoods()
+        {
+            dlgGoods dlg = new dlgGoods();
+            dlg.GetType().GetField("sStartNo", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(dlg, "A1");
+            Click(dlg, "dlgGoods_Load");
+            Get<TextEdit>(dlg, "edtEditName").Text = "红苹果";
+            Get<CalcEdit>(dlg, "edtPriceOutput").Value = 6.5m;
+            Click(dlg, "btnOk_Click");
+            GoodsInfo goods = DataCRUD.GetGoodsInfo_Barcode("A1");
+            Assert.Equal("红苹果", goods.品名);
+            Assert.Equal(6.5, goods.零售价);
+        }
+
+        [Fact]
+        public void SupplierIsAddedAndADuplicateNameRefused()
+        {
+            foreach (string strExpected in new[] { "", "供货商名称已经存在" })
+            {
+                dlgCustomer dlg = new dlgCustomer();
+                Click(dlg, "dlgCustomer_Load");
+                Get<TextEdit>(dlg, "txtName").Text = "果园";
+                Get<TextEdit>(dlg, "txtPhone").Text = "123";
+                Click(dlg, "btn_save_Click");
+                Assert.Equal(strExpected, Get<TextEdit>(dlg, "txtName").ErrorText);
+            }
+            Assert.Equal(1L, Scalar("select count(*) from T_CustomerInfo where 供货商='果园'"));
         }
     }
 }
