@@ -16,8 +16,8 @@ namespace obriTro.Report
 	{
 		private void InitDateTypes()
 		{
-			dgCommon.InitDateEdit(XAMxAC7dmm, DateTime.Now, true);
-			dgCommon.InitDateEdit(hcExSaGPA6, DateTime.Now, true);
+			InitDateEdit(XAMxAC7dmm, DateTime.Now, true);
+			InitDateEdit(hcExSaGPA6, DateTime.Now, true);
 			XAMxAC7dmm.EditValueChanged += new System.EventHandler(RefreshTheData);
 			hcExSaGPA6.EditValueChanged += new System.EventHandler(RefreshTheData);
 			S1qxctxIfx.Properties.TextEditStyle = TextEditStyles.HideTextEditor;
@@ -68,7 +68,7 @@ namespace obriTro.Report
 					hcExSaGPA6.EditValue = DateTime.Now.Date.AddDays(1).AddSeconds(-1);
 					break;
 				case "本月":
-					XAMxAC7dmm.EditValue = tool.StrToDateTime(DateTime.Now.ToString("yyyy-MM-01")).Date;
+					XAMxAC7dmm.EditValue = ParseDateTime(DateTime.Now.ToString("yyyy-MM-01")).Date;
 					hcExSaGPA6.EditValue = ((DateTime)XAMxAC7dmm.EditValue).AddMonths(1).AddSeconds(-1);
 					break;
 				case "上月":
@@ -76,7 +76,7 @@ namespace obriTro.Report
 						DateTime dtTemp;
 						dtTemp = DateTime.Now;
 						dtTemp = dtTemp.AddMonths(-1);
-						XAMxAC7dmm.EditValue = tool.StrToDateTime(dtTemp.ToString("yyyy-MM-01"));
+						XAMxAC7dmm.EditValue = ParseDateTime(dtTemp.ToString("yyyy-MM-01"));
 						hcExSaGPA6.EditValue = ((DateTime)XAMxAC7dmm.EditValue).AddMonths(1).AddSeconds(-1);
 						break;
 					}
@@ -86,15 +86,15 @@ namespace obriTro.Report
 						// This is the first month of the current quarter, e.g. month 8 gives
 						// 7/3*3+1 = 7 and month 12 gives 10.
 						month = (DateTime.Now.Month - 1) / 3 * 3 + 1;
-						string sBegin = DateTime.Now.ToString("QUARTER_DATE_FORMAT").Replace("QUARTER_MONTH_TOKEN", month.ToString());
-						XAMxAC7dmm.EditValue = tool.StrToDateTime(sBegin);
+						string sBegin = DateTime.Now.ToString("yyyy-Q-01").Replace("Q", month.ToString());
+						XAMxAC7dmm.EditValue = ParseDateTime(sBegin);
 						// The end is one second before the next quarter starts, so the range
 						// covers all three months.
 						hcExSaGPA6.EditValue = ((DateTime)XAMxAC7dmm.EditValue).AddMonths(3).AddSeconds(-1);
 					}
 					break;
 				case "今年":
-					XAMxAC7dmm.EditValue = tool.StrToDateTime(DateTime.Now.ToString("yyyy-01-01"));
+					XAMxAC7dmm.EditValue = ParseDateTime(DateTime.Now.ToString("yyyy-01-01"));
 					hcExSaGPA6.EditValue = ((DateTime)XAMxAC7dmm.EditValue).AddYears(1).AddSeconds(-1);
 					break;
 				case "CUSTOM_RANGE":
@@ -138,15 +138,15 @@ namespace obriTro.Report
 
 		private void tsmiDelete_Click(object e, EventArgs f)
 		{
-			if (!libGlobal.HasPower(PowerType.商品销售_删除))
+			if (!HasPower(PowerType.商品销售_删除))
 				return;
 			if (MjpxVHkDhU.SelectedRowsCount == 0) {
-				dgCommon.ShowWarning("TEXT_SELECT_ROWS");
+				ShowError("请选择要删除的销售记录！");
 				return;
 			}
 			if (!obriTro.POS.dlgPOSBill.thisForm.CanModify())
 				return;
-			if (!dgCommon.Confirm("TEXT_CONFIRM_DELETE"))
+			if (!AskQuestion("确定要删除选中的销售记录吗？"))
 				return;
 			// Ids are collected before the delete, because the row handles may change once the
 			// data reloads.
@@ -159,28 +159,28 @@ namespace obriTro.Report
 				ids.Add((long)dr["ROW_ID"]);
 			}
 			// All ids are deleted in one transaction, so a failure rolls every row back.
-			DataCRUD.Db.BeginTransaction();
+			BeginTransaction(DataCRUD.GetDb());
 			if (!DataCRUD.DeletePosInfo(ids.ToArray())) {
-				DataCRUD.Db.Rollback();
-				dgCommon.ShowWarning("TEXT_DELETE_FAILED");
+				RollbackTransaction(DataCRUD.GetDb());
+				ShowError("删除销售记录失败！");
 				return;
 			}
-			DataCRUD.Db.Commit();
+			CommitTransaction(DataCRUD.GetDb());
 			obriTro.POS.dlgPOSBill.thisForm.ReloadData();
 			// Focus moves to the row above the first selected one.
 			MjpxVHkDhU.FocusedRowHandle = firstRow - 1;
-			dgCommon.ShowInfo("TEXT_DELETED");
+			ShowSuccess("删除销售记录成功！");
 		}
 
 		public void Print(bool bPreview)
 		{
-			dgCommon.PrintGrid(Pt6xxVKTL1, Text);
+			PrintGrid(Pt6xxVKTL1, Text);
 		}
 
 
 		public void Export()
 		{
-			dgCommon.ExportGrid(Pt6xxVKTL1, Text);
+			ExportGrid(Pt6xxVKTL1, Text);
 		}
 
 		private void bsiItemPrint_Click(object e, EventArgs f)
@@ -196,15 +196,15 @@ namespace obriTro.Report
 		
 		private void sobtnHelp_Click(object e, EventArgs f)
 		{
-			obriTro.Doc.ShowHelp(dgCommon.GetHelpFileName(), this , ZalneNex.Utility.HelpType.销售统计);
+			ShowHelpFor(ZalneNex.Utility.HelpManager.Instance, this, ZalneNex.Utility.HelpType.销售统计);
 		}
 
 
 		
 		public void InitPopMenu()
 		{
-			eJkxUHrKoE.Click += new EventHandler(CJ5Kz23D0V);
-			RXhxBSFNpL.Click += new EventHandler(Pd5x7ED8j3);
+			eJkxUHrKoE.Click += new EventHandler(ShowTicketDetail);
+			RXhxBSFNpL.Click += new EventHandler(PrintFocusedTicket);
 			NHIxeZxYBV.Click += new EventHandler(tsmiShowPos_Click);
 			dUXxYEMXMT.Click += new EventHandler(tsmiEditOrder_Click);
 			aPGxZup066.Click += new EventHandler(tsmiDelete_Click);

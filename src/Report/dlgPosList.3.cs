@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using ZalneNex.Function;
 
 namespace obriTro.Report
 {
@@ -22,11 +21,11 @@ namespace obriTro.Report
             DataRow row = MjpxVHkDhU.GetFocusedDataRow();
             if (null == row)
             {
-                Utility.MessageDlg("销售ID信息已修改。");
+                ShowError("请选定要修改备注的购物小票！");
                 return;
             }
             string ticketId = row["小票ID"].ToString();
-            if (InputMemo(ticketId, false, ""))
+            if (ShowPosMemo(row["销售单号"].ToString(), false, ""))
                 row["销售备注"] = obriTro.POS.dlgPosMemo.m_strInputMemo;
         }
         private void TriggerMenuItem(object sender, System.EventArgs e)
@@ -46,12 +45,12 @@ namespace obriTro.Report
                 DataRow row = MjpxVHkDhU.GetDataRow(handle);
                 if (null == row)
                     continue;
-                string id = row["小票ID"] as string;
+                string id = row["小票ID"].ToString();
                 // Each id gets a leading comma, so the first character is dropped below, e.g.
                 // ",12,15" becomes "12,15".
                 ids = ids + "," + id;
-                long flag = (long)row["小票ID"];
-                row["小票ID"] = 1L - flag;
+                long flag = (long)row["checkState"];
+                row["checkState"] = 1L - flag;
             }
             // Nothing was collected when every selected handle had no data row.
             if (0 == ids.Length)
@@ -60,17 +59,17 @@ namespace obriTro.Report
 
             // The update runs inside one transaction, so a failure rolls back all selected tickets
             // together. The list is reloaded only after a commit.
-            BeginTransaction(GetConnection());
-            ok = UpdateTickets(ids);
+            BeginTransaction(DataCRUD.GetDb());
+            ok = DataCRUD.GetDb().ExecuteNonQuery(string.Format("update tb_posinfo set checkState=1-checkState where ID in ({0})", ids)) > 0;
             if (!ok)
             {
-                RollbackTransaction(GetConnection());
-                ReportUpdateFailure();
+                RollbackTransaction(DataCRUD.GetDb());
+                ShowError("修改对账标记失败！");
             }
             else
             {
-                CommitTransaction(GetConnection());
-                ReloadList();
+                CommitTransaction(DataCRUD.GetDb());
+                RefreshTheData(null, EventArgs.Empty);
             }
         }
 
@@ -78,7 +77,7 @@ namespace obriTro.Report
         {
             // Either power is enough. HasPower is tried first, and CheckPower runs only when the
             // user lacks the own-detail power.
-            if (!HasPower(obriTro.Data.PowerType.商品销售_查看本人明细) && !CheckPower(obriTro.Data.PowerType.商品销售_明细))
+            if (!obriTro.Data.DataUser.HasPower(obriTro.Data.PowerType.商品销售_查看本人明细) && !HasPower(obriTro.Data.PowerType.商品销售_明细))
                 return;
             DataRow row = MjpxVHkDhU.GetFocusedDataRow();
             if (null == row)
@@ -86,24 +85,24 @@ namespace obriTro.Report
             long ticketId = (long)row["小票ID"];
             // The query is for one ticket, so the date range is passed as MinValue and only the id
             // is used.
-            dlgPosDetail.ShowDetail(DateTime.MinValue, DateTime.MinValue, obriTro.Data.DetailQueryType.Single,
+            dlgPosDetail.ShowDetail(DateTime.MinValue, DateTime.MinValue, obriTro.Data.DetailQueryType.dqtPosID,
                 new object[] { ticketId });
 
         }
         private void PrintFocusedTicket(object sender, EventArgs e)
         {
-            if (!CheckPower(obriTro.Data.PowerType.商品销售_打印小票))
+            if (!HasPower(obriTro.Data.PowerType.商品销售_打印小票))
                 return;
             DataRow row = MjpxVHkDhU.GetFocusedDataRow();
             if (null == row)
             {
-                Utility.MessageDlg("请选定要删除的购物小票！");
+                ShowError("请选定要打印的购物小票！");
                 return;
 
             }
 
             long ticketId = (long)row["小票ID"];
-            PrintTicket(ticketId);
+            PrintPos(ticketId);
 
         }
         /// <summary>

@@ -14,8 +14,6 @@ namespace obriTro.Report
     using ZalneNex.Dev;
     using ZalneNex.Dev.DevForm;
     using ZalneNex.Interface;
-    using ZalneNex.Report;
-    using ZalneNex.Result;
     using ZalneNex.Utility;
     using Newtonsoft.Json.Linq;
     using System;
@@ -28,6 +26,12 @@ namespace obriTro.Report
 
     public partial class dlgPosList : DevExpress.XtraEditors.XtraForm, IRefresh, ZalneNex.Interface.IPrint, ZalneNex.Interface.IExport
     {
+        private bool rYLFtnIYJ0;
+        public bool m_UsingTimePeriod;
+        public string m_TimeStart;
+        public string m_TimeEnd;
+        public readonly string m_strTimeConfigKey = "LastTimeSaleList";
+
         public dlgPosList()
         {
             if (DevHelper.GetFormCfg(this) != null)
@@ -35,42 +39,42 @@ namespace obriTro.Report
                 DevHelper.ApplyFormCfg(this, new string[0]);
             }
             this.InitializeComponent();
-            this.InitData();
+            this.InitDateTypes();
         }
 
         private void ShowSalesHelp()
         {
-            DevHelper.Help.ShowHelp(this, HelpType.销售统计);
+            HelpManager.Instance.Add(this, HelpType.销售统计);
             this.S1qxctxIfx.Focus();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void dlgPosList_Load(object sender, EventArgs e)
         {
-            DevHelper.InitGridView(this.MjpxVHkDhU, true, true, true, new GridColumn[] { this.fBWFiyhQbF });
+            DevFunc.InitGrid(this.MjpxVHkDhU, true, true, true, new GridColumn[] { this.fBWFiyhQbF });
             ThisPublic.InitGoodsCountPattern(new GridColumn[] { this.c8gxnLsVDZ });
             this.MjpxVHkDhU.CustomDrawCell += new RowCellCustomDrawEventHandler(this.gvSaleList_CustomDrawCell);
             ThisPublic.InitUserNameCombo(this.fiTxiCrnMb);
             ThisPublic.InitShopCombo(this.QpDxDEVY5j);
             ThisPublic.InitPayTypeCombo(this.icZFOLYhiU);
-            DevHelper.ClearBaseEditValue(new DevExpress.XtraEditors.BaseEdit[] { this.yayx6VQ4em, this.OWwFNFZqsM, this.fiTxiCrnMb, this.icZFOLYhiU });
+            DevBaseEdit.DobleClickClear(this.yayx6VQ4em, this.OWwFNFZqsM, this.fiTxiCrnMb, this.icZFOLYhiU);
             // This uses the same rights test as the own-sales restriction in RefreshTheData, so
             // the user filter cannot widen it.
-            if (!PowerHelper.IsHaveThisPower(PowerType.商品销售_统计) && PowerHelper.IsHaveThisPower(PowerType.商品销售_查看本人统计))
+            if (!DataUser.HasPower(PowerType.商品销售_统计) && DataUser.HasPower(PowerType.商品销售_查看本人统计))
             {
                 this.fiTxiCrnMb.Enabled = false;
             }
             this.InitPopMenu();
-            if (!PowerHelper.IsHaveThisPower(PowerType.其他功能_查看成本))
+            if (!DataUser.HasPower(PowerType.其他功能_查看成本))
             {
                 this.MjpxVHkDhU.Columns.Remove(this.oN9FS00ThV);
             }
-            if (!PowerHelper.IsHaveThisPower(PowerType.其他功能_查看利润))
+            if (!DataUser.HasPower(PowerType.其他功能_查看利润))
             {
                 this.MjpxVHkDhU.Columns.Remove(this.ufcxKgiajh);
                 this.MjpxVHkDhU.Columns.Remove(this.mVDFwOQaNs);
             }
-            LangManage manage = LangCfg.m_lang;
+            LangManage manage = LangManage.Instance;
             // The tax columns stay only when language settings are in use and a tax type is set.
             if (!manage.m_bUseLang || (manage.m_taxType == 0))
             {
@@ -82,7 +86,7 @@ namespace obriTro.Report
             if (obriTro.Data.SysCfg.m_bUseUnionPay)
             {
                 int k = 0;
-                while (k < ZalneNex.Dev.DevForm.CustomPayConfig.m_sysConfig.m_list.Length)
+                while (k < ZalneNex.Dev.DevForm.CustomPayConfig.m_sysConfig.m_list.Count)
                 {
                     column = this.MjpxVHkDhU.Columns.ColumnByName(string.Format("guLix{0}", k));
                     if (column != null)
@@ -100,7 +104,7 @@ namespace obriTro.Report
             {
                 this.MjpxVHkDhU.Columns.Remove(this.idBxmBC2ml);
             }
-            for (int j = usedCount; j < ZalneNex.Dev.DevForm.CustomPayConfig.MaxPayCount; j++)
+            for (int j = usedCount; j < ZalneNex.Dev.DevForm.CustomPayConfig.MAX_COUNT; j++)
             {
                 column = this.MjpxVHkDhU.Columns.ColumnByName(string.Format("guLix{0}", j));
                 if (column != null)
@@ -108,8 +112,8 @@ namespace obriTro.Report
                     this.MjpxVHkDhU.Columns.Remove(column);
                 }
             }
-            Operate.m_ComCfg.ReadConfig(this.MjpxVHkDhU, this.biaxTsqoSv, base.Name, PowerHelper.IsHaveThisPower(PowerType.其他功能_列配置), PowerHelper.IsHaveThisPower(PowerType.其他功能_列配置));
-            this.InitControlState();
+            DevColumnConfig.Instance.InitGridColumnConfig(this.MjpxVHkDhU, this.biaxTsqoSv, base.Name, DataUser.HasPower(PowerType.其他功能_列配置), DataUser.HasPower(PowerType.其他功能_列配置));
+            this.LoadTimePeriod();
             // Filter and RefreshTheData return early until this flag is set, so editor events
             // fired while the combos are filled and cleared above do not query or filter a
             // half-configured grid.
@@ -135,9 +139,9 @@ namespace obriTro.Report
             {
                 return;
             }
-            DevHelper.ShowWait(this.MjpxVHkDhU);
+            DevGrid.BeginRefresh(this.MjpxVHkDhU);
             string sqlWhere = string.Format("select * from sales where 1=1", new object[0]);
-            if (!PowerHelper.IsHaveThisPower(PowerType.商品销售_统计) && PowerHelper.IsHaveThisPower(PowerType.商品销售_查看本人统计))
+            if (!DataUser.HasPower(PowerType.商品销售_统计) && DataUser.HasPower(PowerType.商品销售_查看本人统计))
             {
                 // Operators who may only see their own sales are limited by name at query time.
                 // Single quotes are doubled so a name with an apostrophe stays inside the literal.
@@ -146,7 +150,7 @@ namespace obriTro.Report
             // When this text is "对账" no date range is added, so sales from every date are loaded.
             if (this.S1qxctxIfx.Text != "对账")
             {
-                sqlWhere = sqlWhere + string.Format(" and {0}", DevDateEdit.GetSqlBetween(this.XAMxAC7dmm, this.hcExSaGPA6, DevDateEdit.FormatType.DateTime));
+                sqlWhere = sqlWhere + string.Format(" and datetime {0}", DevDateEdit.FormatBetweenDateTime(this.XAMxAC7dmm, this.hcExSaGPA6));
             }
             if (this.m_UsingTimePeriod)
             {
@@ -155,14 +159,14 @@ namespace obriTro.Report
                 sqlWhere = sqlWhere + string.Format(" and time(datetime) between '{0}' and '{1}'", this.m_TimeStart, this.m_TimeEnd);
             }
             sqlWhere = sqlWhere + " order by datetime";
-            DataTable table = SQLHelper.Instance.GetTable(sqlWhere);
+            DataTable table = DataMgr.Instance.ExecuteForTable(sqlWhere);
             // These are DataTable expression columns, so they are computed and recomputed in
             // memory, e.g. price 2.5 and numbers 4 give sumMoney 10.
             table.Columns.Add("sumMoney", typeof(double)).Expression = "price*numbers";
             table.Columns.Add("sumCost", typeof(double)).Expression = "cbjxs*numbers";
             this.Pt6xxVKTL1.DataSource = table;
             this.Filter();
-            DevHelper.CloseWait();
+            GridEndRefresh();
         }
 
         private void gvSaleList_CustomDrawCell(object sender, RowCellCustomDrawEventArgs e)
@@ -175,7 +179,7 @@ namespace obriTro.Report
                 // strikeout, so they never also get the checked colour.
                 if ((long) data["isdel"] == 1L)
                 {
-                    e.Appearance.Font = DevHelper.StrikeoutFont;
+                    e.Appearance.Font = new Font(e.Appearance.Font, FontStyle.Strikeout);
                     return;
                 }
                 long checkState = (long) data["checkState"];
@@ -237,7 +241,7 @@ namespace obriTro.Report
             }
             catch (Exception exception)
             {
-                DevHelper.WriteLog(exception, new string[] { filter });
+                DlLog.Log(exception, new string[] { filter });
             }
         }
     }
