@@ -147,6 +147,191 @@ namespace obriTro.Basic
             WriteExportFile(content, GetFileName(saveFileDialog));
         }
 
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static object TrimValue(object e)
+        {
+            return ((string)e).Trim();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static object GetEditText(object e)
+        {
+            return ((BaseEdit)e).Text;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static bool TextEquals(object e, object f)
+        {
+            return (string)e == (string)f;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static object EncodePassword(object e)
+        {
+            return MD5Hashing.HashString((string)e);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void ShowControlError(object e, object f)
+        {
+            ZalneNex.Dev.DevFunc.TextEditMsgError((TextEdit)e, (string)f);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void ShowTipMessage(object e)
+        {
+            ZalneNex.Dev.PublicFunc.MsgSuccess((string)e);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void ShowErrorMessage(object e)
+        {
+            ZalneNex.Dev.PublicFunc.MsgError((string)e);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static object GetDatabase()
+        {
+            return DataCRUD.GetDb();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void BeginTransaction(object e)
+        {
+            ((ZalneNex.Db.Sqlite)e).BeginTrans();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void CommitTransaction(object e)
+        {
+            ((ZalneNex.Db.Sqlite)e).Commit();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void RollbackTransaction(object e)
+        {
+            ((ZalneNex.Db.Sqlite)e).Rollback();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static bool SaveSettlement(object e)
+        {
+            return DataCRUD.SaveSettlement((obriTro.Data.Model.SettlementInfo)e);
+        }
+
+        /// <summary>
+        /// The end of a saved shift is kept in the database, and the next settlement starts from it.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void SaveSettlementTime(DateTime e)
+        {
+            ZalneNex.Db.Ini.IniDbWriteString(SETTLEMENT_TIME_KEY, e.ToString("yyyy-MM-dd HH:mm:ss"));
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static DateTime GetSettlementTime()
+        {
+            DateTime dtLast;
+            // Before the first settlement the shift starts at midnight today.
+            if (DateTime.TryParse(ZalneNex.Db.Ini.IniDbReadString(SETTLEMENT_TIME_KEY, ""), out dtLast))
+            {
+                return dtLast;
+            }
+            return DateTime.Now.Date;
+        }
+
+        internal const string SETTLEMENT_TIME_KEY = "SettlementTime";
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void NotifySettlementSaved()
+        {
+            ZalneNex.Dev.PublicFunc.MsgSuccess("交班结算已保存。");
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void SetEnabled(object e, bool f)
+        {
+            ((Control)e).Enabled = f;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static object GetDateTime(object e)
+        {
+            return ((DateEdit)e).DateTime;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void InitDateEdit(object e)
+        {
+            ZalneNex.Dev.DevDateEdit.InitDateTime((DateEdit)e, DateTime.Now, true);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void PrintSettlement(long e)
+        {
+            obriTro.POS.Print.PrinterHandler.DoPrintSettlement(e);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static object GetCurrentUser()
+        {
+            return DataUser.CurrentUser;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static bool IsPermitted(object e)
+        {
+            return ((obriTro.Data.Model.UserInfo)e).IsInPower(PowerType.其他功能_导出);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static object FormatText(object e, object f, object g)
+        {
+            return string.Format((string)e, f, g);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static DateTime GetNow()
+        {
+            return DateTime.Now;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static object BuildExportContent(long e)
+        {
+            return obriTro.POS.Print.TicketBuilder.GetTicketSettlement(e);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void SetFileName(object e, object f)
+        {
+            ((FileDialog)e).FileName = (string)f;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void SetFilter(object e, object f)
+        {
+            ((FileDialog)e).Filter = (string)f;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static DialogResult ShowSaveDialog(object e)
+        {
+            return ((CommonDialog)e).ShowDialog();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static string GetFileName(object e)
+        {
+            return ((FileDialog)e).FileName;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void WriteExportFile(object e, object f)
+        {
+            System.IO.File.WriteAllText((string)f, (string)e, System.Text.Encoding.UTF8);
+        }
+
         /// <summary>
         /// The helpers below each wrap one framework call behind an object-typed parameter and are
         /// kept out of inlining. Each cast throws an InvalidCastException if it is given the wrong

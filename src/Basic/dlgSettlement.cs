@@ -5,10 +5,10 @@ using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using ZalneNex;
 using ZalneNex.Dev;
 using ZalneNex.Utility;
 using System.Data.SQLite;
+using obriTro.Data;
 
 namespace obriTro.Basic
 {
@@ -20,7 +20,7 @@ namespace obriTro.Basic
 			dlgSettlement dlgSettlement = new dlgSettlement();
 			if (nID > 0)
 			{
-				dlgSettlement.Edit(nID);
+				dlgSettlement.m_nEditID = nID;
 			}
 			dlgSettlement.ShowDialog();
 		}
@@ -28,31 +28,31 @@ namespace obriTro.Basic
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void dlgSettlement_Load(object sender, EventArgs e)
 		{
-			DevForm.HuiZhongChoose(B6KTixlWsP);
+			InitDateEdit(dt上班时间);
 			ShowHelp();
-			B6KTixlWsP.DateTime = DateTime.Now;
-			DevForm.HuiZhongChoose(E8sTc48fZG);
-			oLJTjWfqcs.Text = obriTro.Data.DataUser.CurrentUser.姓名;
+			dt上班时间.DateTime = GetSettlementTime();
+			InitDateEdit(tm时间);
+			txt收银员.Text = obriTro.Data.DataUser.CurrentUser.姓名;
 			// A saved record's times, cashier and note replace the defaults set above, and the two
 			// buttons are disabled so the record can only be viewed.
 			if (m_bIsEdit)
 			{
-				pxNTX0hF3G = (obriTro.Data.Model.SettlementInfo)obriTro.Data.DataSettlement.GetInfo(m_nEditID);
-				oLJTjWfqcs.Text = pxNTX0hF3G.收银员;
-				B6KTixlWsP.EditValue = pxNTX0hF3G.上班时间;
-				E8sTc48fZG.EditValue = pxNTX0hF3G.下班时间;
-				LrvT2kdHZT.Text = pxNTX0hF3G.备注;
+				settlement = obriTro.Data.DataCRUD.GetSettlementInfo(m_nEditID);
+				txt收银员.Text = settlement.收银员;
+				dt上班时间.EditValue = settlement.上班时间;
+				tm时间.EditValue = settlement.下班时间;
+				txt备注.Text = settlement.备注;
 				SetInfoToUI();
-				dv8MaXs7fa.Enabled = false;
-				KXbTljO6TS.Enabled = false;
+				btn查询.Enabled = false;
+				btn结算.Enabled = false;
 			}
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void ShowHelp()
 		{
-			DevForm.SaleStyle(HelpsDao.Instance, this, HelpType.交班结算);
-			HelpsDao.UpdateHelpRead(HelpsDao.Instance, w8tTYnru78, HelpType.交班结算);
+			HelpManager.Instance.Add(this, HelpType.交班结算);
+			HelpManager.Instance.AddClick(lblHelp, HelpType.交班结算);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -70,105 +70,105 @@ namespace obriTro.Basic
 			string text = "";
 			string queryExpression;
 			DataTable dataTable;
-			pxNTX0hF3G = new obriTro.Data.Model.SettlementInfo();
+			settlement = new obriTro.Data.Model.SettlementInfo();
 			// When the setting is off, text stays empty and the queries cover every cashier in the
 			// time span.
 			if (obriTro.Data.SysCfg.m_bSettleOnlySeller)
 			{
 				// Single quotes are doubled because the cashier name is spliced straight into SQL
 				// text; a name like O'Neil would otherwise end the literal early.
-				text = GetString(96606) + (obriTro.Data.DataUser.CurrentUser.姓名 ?? "").Replace("'", "''");
+				text = DecryptString(96606) + (obriTro.Data.DataUser.CurrentUser.姓名 ?? "").Replace("'", "''");
 			}
-			DateTime dateTime = B6KTixlWsP.DateTime;
-			DateTime dateTime2 = E8sTc48fZG.DateTime;
+			DateTime dateTime = dt上班时间.DateTime;
+			DateTime dateTime2 = tm时间.DateTime;
 			// Both ends use the same format string, so the range compares as text in the stored
 			// date format.
-			string start = dateTime.ToString(GetString(20268));
-			string end = dateTime2.ToString(GetString(20268));
-			pxNTX0hF3G.时间 = DateTime.Now;
-			pxNTX0hF3G.收银员 = obriTro.Data.DataUser.CurrentUser.姓名;
-			pxNTX0hF3G.上班时间 = dateTime;
-			pxNTX0hF3G.下班时间 = dateTime2;
-			pxNTX0hF3G.备注 = RedStr(LrvT2kdHZT.Text);
+			string start = dateTime.ToString(DecryptString(20268));
+			string end = dateTime2.ToString(DecryptString(20268));
+			settlement.时间 = DateTime.Now;
+			settlement.收银员 = obriTro.Data.DataUser.CurrentUser.姓名;
+			settlement.上班时间 = dateTime;
+			settlement.下班时间 = dateTime2;
+			settlement.备注 = RedStr(txt备注.Text);
 
-			queryExpression = string.Format(GetString(96638), start, end);
-			dataTable = m_ourEasyDb.GetDataTable(queryExpression);
+			queryExpression = string.Format(DecryptString(96638), start, end);
+			dataTable = DataMgr.Instance.ExecuteForTable(queryExpression);
 			// Each block assigns fields only when a row comes back; otherwise the fresh
 			// SettlementInfo keeps its default zeros.
 			if (dataTable.Rows.Count > 0)
 			{
-				pxNTX0hF3G.入库_商品数量 = ToDouble(dataTable, GetString(3946));
-				pxNTX0hF3G.入库_商品金额 = ToDouble(dataTable, GetString(7908));
+				settlement.入库_商品数量 = ToDouble(dataTable, DecryptString(3946));
+				settlement.入库_商品金额 = ToDouble(dataTable, DecryptString(7908));
 			}
 
-			queryExpression = string.Format(GetString(96822), start, end);
-			dataTable = m_ourEasyDb.GetDataTable(queryExpression);
+			queryExpression = string.Format(DecryptString(96822), start, end);
+			dataTable = DataMgr.Instance.ExecuteForTable(queryExpression);
 			if (dataTable.Rows.Count > 0)
 			{
-				pxNTX0hF3G.出库_商品数量 = ToDouble(dataTable, GetString(3946));
-				pxNTX0hF3G.出库_商品金额 = ToDouble(dataTable, GetString(7908));
+				settlement.出库_商品数量 = ToDouble(dataTable, DecryptString(3946));
+				settlement.出库_商品金额 = ToDouble(dataTable, DecryptString(7908));
 			}
 
-			queryExpression = string.Format(GetString(97008), start, end, text);
-			dataTable = m_ourEasyDb.GetDataTable(queryExpression);
+			queryExpression = string.Format(DecryptString(97008), start, end, text);
+			dataTable = DataMgr.Instance.ExecuteForTable(queryExpression);
 			if (dataTable.Rows.Count > 0)
 			{
-				pxNTX0hF3G.销售_小票数量 = ToLong(dataTable, GetString(67402));
-				pxNTX0hF3G.销售_商品数量 = ToDouble(dataTable, GetString(67242));
-				pxNTX0hF3G.销售_零售金额 = ToDouble(dataTable, GetString(68278));
-				pxNTX0hF3G.销售_折扣金额 = ToDouble(dataTable, GetString(68358));
-				pxNTX0hF3G.销售_会员积分 = ToDouble(dataTable, GetString(27430));
-				pxNTX0hF3G.销售_实收金额 = ToDouble(dataTable, GetString(21918));
+				settlement.销售_小票数量 = ToLong(dataTable, DecryptString(67402));
+				settlement.销售_商品数量 = ToDouble(dataTable, DecryptString(67242));
+				settlement.销售_零售金额 = ToDouble(dataTable, DecryptString(68278));
+				settlement.销售_折扣金额 = ToDouble(dataTable, DecryptString(68358));
+				settlement.销售_会员积分 = ToDouble(dataTable, DecryptString(27430));
+				settlement.销售_实收金额 = ToDouble(dataTable, DecryptString(21918));
 			}
 
 			// The seller filter is reused for the top-up query with one fragment swapped, so that
 			// query can refer to its cashier column differently than the sales queries do.
-			queryExpression = string.Format(GetString(97354), start, end, text.Replace(GetString(21886), GetString(97576)));
-			dataTable = m_ourEasyDb.GetDataTable(queryExpression);
+			queryExpression = string.Format(DecryptString(97354), start, end, text.Replace(DecryptString(21886), DecryptString(97576)));
+			dataTable = DataMgr.Instance.ExecuteForTable(queryExpression);
 			if (dataTable.Rows.Count > 0)
 			{
-				pxNTX0hF3G.销售_充值收款 = ToDouble(dataTable, GetString(68642));
-				pxNTX0hF3G.销售_充值金额 = ToDouble(dataTable, GetString(68722));
+				settlement.销售_充值收款 = ToDouble(dataTable, DecryptString(68642));
+				settlement.销售_充值金额 = ToDouble(dataTable, DecryptString(68722));
 			}
 
-			queryExpression = string.Format(GetString(97586), start, end, text);
-			dataTable = m_ourEasyDb.GetDataTable(queryExpression);
+			queryExpression = string.Format(DecryptString(97586), start, end, text);
+			dataTable = DataMgr.Instance.ExecuteForTable(queryExpression);
 			if (dataTable.Rows.Count > 0)
 			{
-				pxNTX0hF3G.销售_现金 = ToDouble(dataTable, GetString(59998));
-				pxNTX0hF3G.销售_储值卡 = ToDouble(dataTable, GetString(67630));
+				settlement.销售_现金 = ToDouble(dataTable, DecryptString(59998));
+				settlement.销售_储值卡 = ToDouble(dataTable, DecryptString(67630));
 				double num = 0d;
 				// Custom pay columns are read by index up to MaxCount, while display names exist
 				// only for the first m_list.Count entries; the rest fall back to a generated label
 				// plus the index.
-				for (int i = 0; i < ZalneNex.Dev.DevForm.CustomPayConfig.MaxCount; i++)
+				for (int i = 0; i < ZalneNex.Dev.DevForm.CustomPayConfig.MAX_COUNT; i++)
 				{
-					num = ToDouble(dataTable, GetString(98276) + i);
-					pxNTX0hF3G.销售_其它合计 += num;
+					num = ToDouble(dataTable, DecryptString(98276) + i);
+					settlement.销售_其它合计 += num;
 					// Only methods with a positive amount go into the description, but every
 					// amount, including negative ones, is added to the total.
 					if (num > 0d)
 					{
-						string text2 = GetString(98292) + i;
+						string text2 = DecryptString(98292) + i;
 						if (i < ZalneNex.Dev.DevForm.CustomPayConfig.m_sysConfig.m_list.Count)
 						{
 							text2 = ZalneNex.Dev.DevForm.CustomPayConfig.m_sysConfig.m_list[i];
 						}
-						text2 = text2 + (GetString(98306) + num);
-						pxNTX0hF3G.销售_其它说明 = pxNTX0hF3G.销售_其它说明 + text2 + GetString(21688);
+						text2 = text2 + (DecryptString(98306) + num);
+						settlement.销售_其它说明 = settlement.销售_其它说明 + text2 + DecryptString(21688);
 					}
 				}
-				pxNTX0hF3G.销售_其它说明 = RedStr(pxNTX0hF3G.销售_其它说明);
+				settlement.销售_其它说明 = RedStr(settlement.销售_其它说明);
 			}
 
-			queryExpression = string.Format(GetString(98322), start, end, text);
-			dataTable = m_ourEasyDb.GetDataTable(queryExpression);
+			queryExpression = string.Format(DecryptString(98322), start, end, text);
+			dataTable = DataMgr.Instance.ExecuteForTable(queryExpression);
 			if (dataTable.Rows.Count > 0)
 			{
-				pxNTX0hF3G.退货_小票数量 = ToLong(dataTable, GetString(67402));
-				pxNTX0hF3G.退货_商品数量 = ToDouble(dataTable, GetString(67242));
-				pxNTX0hF3G.退货_会员积分 = ToDouble(dataTable, GetString(27430));
-				pxNTX0hF3G.退货_实退金额 = ToDouble(dataTable, GetString(68878));
+				settlement.退货_小票数量 = ToLong(dataTable, DecryptString(67402));
+				settlement.退货_商品数量 = ToDouble(dataTable, DecryptString(67242));
+				settlement.退货_会员积分 = ToDouble(dataTable, DecryptString(27430));
+				settlement.退货_实退金额 = ToDouble(dataTable, DecryptString(68878));
 			}
 			SetInfoToUI();
 		}
@@ -177,6 +177,11 @@ namespace obriTro.Basic
 		/// Reads only the first row; SUM-style aggregates over an empty range come back as DBNull,
 		/// which counts as zero here.
 		/// </summary>
+		private static string RedStr(string text)
+		{
+			return (text ?? "").Trim();
+		}
+
 		private static double ToDouble(DataTable dataTable, string column)
 		{
 			object value = dataTable.Rows[0][column];
