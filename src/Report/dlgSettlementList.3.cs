@@ -19,7 +19,7 @@ namespace obriTro.Report
             if (!CheckPower(PowerType.系统管理_交班结算删除))
                 return;
 
-            if (GJd6cRnXpq.RowCount == 0)
+            if (bandedGridView.RowCount == 0)
             {
                 ShowWarning(@"不能删除交班结算。");
                 return;
@@ -32,7 +32,7 @@ namespace obriTro.Report
                 return;
 
             var success = true;
-            var intArray = GJd6cRnXpq.GetSelectedRows();
+            var intArray = bandedGridView.GetSelectedRows();
             // The first selected handle is kept before the refresh rebuilds the rows, so focus can
             // return to the row just above where the deleted block began.
             var firstRow = intArray[0];
@@ -41,7 +41,7 @@ namespace obriTro.Report
             BeginTransaction(GetDatabase());
             foreach (var rowHandle in intArray)
             {
-                var row = GJd6cRnXpq.GetDataRow(rowHandle);
+                var row = bandedGridView.GetDataRow(rowHandle);
                 // Unboxing throws unless the id column holds a long.
                 var id = (long) row["id"];
                 if (!DeleteSettlement(id))
@@ -62,7 +62,7 @@ namespace obriTro.Report
 
             CommitTransaction(GetDatabase());
             RefreshContext(GetSettlementContext());
-            GJd6cRnXpq.FocusedRowHandle = firstRow - 1;
+            bandedGridView.FocusedRowHandle = firstRow - 1;
             ShowInfo(@"删除交班结算成功。");
         }
 
@@ -84,28 +84,181 @@ namespace obriTro.Report
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void Print(bool bPreview)
         {
-            PrintGrid(Es962BYL3O, Text);
+            PrintGrid(gridControl, Text);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void Export()
         {
-            ExportGrid(Es962BYL3O, Text);
+            ExportGrid(gridControl, Text);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void InitPopMenu()
         {
-            kbV68Fg85p.Click += mnuOption1_Click;
-            bDU6kqy6GD.Click += mnuOption2_Click;
-            Hrp6r26rJ4.Click += mnuRefresh_Click;
-            TtQ6Q1X7Im.Click += mnuDelete_Click;
-            th86JfoiW8.Click += mnuPrint_Click;
-            SW56omKlrB.Click += mnuExport_Click;
-            GSP6X7F4ON.Click += mnuGridView_Click;
+            mnuView.Click += mnuOption1_Click;
+            mnuCopy.Click += mnuOption2_Click;
+            mnuRefresh.Click += mnuRefresh_Click;
+            mnuDelete.Click += mnuDelete_Click;
+            mnuPrint.Click += mnuPrint_Click;
+            mnuExportExcel.Click += mnuExport_Click;
+            mnuColumnChooser.Click += mnuGridView_Click;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void mnuGridView_Click(object e, EventArgs f)
         {
-            HandleGridView(GJd6cRnXpq);
+            HandleGridView(bandedGridView);
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void mnuOption1_Click(object e, EventArgs f)
+        {
+            ShowDetails();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void mnuOption2_Click(object e, EventArgs f)
+        {
+            ThisPublic.Copy(bandedGridView);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void mnuRefresh_Click(object e, EventArgs f)
+        {
+            RefreshTheData(null, EventArgs.Empty);
+        }
+
+        private void Condition_Changed(object sender, EventArgs e)
+        {
+            Filter();
+        }
+
+        private void btnPrint_Click(object sender, EventArgs e)
+        {
+            Print(true);
+        }
+
+        private void btnExportExcel_Click(object sender, EventArgs e)
+        {
+            Export();
+        }
+
+        private void btnColumnChooser_Click(object sender, EventArgs e)
+        {
+            HandleGridView(bandedGridView);
+        }
+
+        private void btnAutoWidth_Click(object sender, EventArgs e)
+        {
+            bandedGridView.OptionsView.ColumnAutoWidth = !bandedGridView.OptionsView.ColumnAutoWidth;
+        }
+
+        /// <summary>
+        /// Opens a new shift settlement; the list shows it once saved.
+        /// </summary>
+        private void btnAccountAdjust_Click(object sender, EventArgs e)
+        {
+            if (!DataUser.HasPowerWithMsg(PowerType.系统管理_交班结算))
+                return;
+            obriTro.Basic.dlgSettlement.Show(0);
+            RefreshTheData(null, EventArgs.Empty);
+        }
+
+        private void btnShowAll_Click(object sender, EventArgs e)
+        {
+            butAllShow_Click(sender, e);
+        }
+
+        private void btnExit_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static bool CheckPower(PowerType ptType)
+        {
+            return DataUser.HasPowerWithMsg(ptType);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void ShowWarning(object message)
+        {
+            ZalneNex.Dev.PublicFunc.MsgError((string)message);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void ShowInfo(object message)
+        {
+            ZalneNex.Dev.PublicFunc.MsgSuccess((string)message);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static bool Confirm(object message)
+        {
+            return ZalneNex.Dev.PublicFunc.MsgQuestion((string)message);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static object GetSettlementContext()
+        {
+            return Main.Instance;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static bool ValidateContext(object main)
+        {
+            return ((Main)main).CanUse();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void RefreshContext(object main)
+        {
+            ((Main)main).RefreshAllForm();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static object GetDatabase()
+        {
+            return DataCRUD.GetDb();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void BeginTransaction(object db)
+        {
+            ((ZalneNex.Db.Sqlite)db).BeginTrans();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void CommitTransaction(object db)
+        {
+            ((ZalneNex.Db.Sqlite)db).Commit();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void RollbackTransaction(object db)
+        {
+            ((ZalneNex.Db.Sqlite)db).Rollback();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static bool DeleteSettlement(long nID)
+        {
+            return DataCRUD.DeleteSettlementInfo(nID);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void PrintGrid(object grid, object title)
+        {
+            ThisPublic.Print((DevExpress.XtraGrid.GridControl)grid, (string)title);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void ExportGrid(object grid, object title)
+        {
+            ThisPublic.Export((DevExpress.XtraGrid.GridControl)grid, (string)title);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void HandleGridView(object view)
+        {
+            ((DevExpress.XtraGrid.Views.Grid.GridView)view).ShowCustomization();
         }
         #endregion
     }

@@ -1,17 +1,13 @@
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraEditors.Mask;
-using ZalneNex.Ado;
-using ZalneNex.Control;
 using ZalneNex.Interface;
-using ZalneNex.Tools;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Printing;
 using System.Windows.Forms;
-using obriTro.Class;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.Data;
 
@@ -22,6 +18,90 @@ namespace obriTro.Report
     /// </summary>
     public partial class dlgSettlementList : DevExpress.XtraEditors.XtraForm, IRefresh, IPrint, IExport
     {
+        private System.ComponentModel.IContainer components;
+        private DevExpress.XtraEditors.GroupControl grpSearch;
+        private DevExpress.XtraEditors.ComboBoxEdit cboFlowType;
+        private DevExpress.XtraEditors.LabelControl lblFlowType;
+        private DevExpress.XtraEditors.SimpleButton btnPrint;
+        private DevExpress.XtraEditors.SimpleButton btnColumnChooser;
+        private DevExpress.XtraEditors.SimpleButton btnApplyAllColumns;
+        private DevExpress.XtraEditors.SimpleButton btnAutoWidth;
+        private DevExpress.XtraEditors.SimpleButton btnAccountAdjust;
+        private DevExpress.XtraEditors.SimpleButton btnShowAll;
+        private DevExpress.XtraEditors.SimpleButton btnExportExcel;
+        private DevExpress.XtraEditors.SimpleButton btnExit;
+        private DevExpress.XtraEditors.ComboBoxEdit cboViewType;
+        private DevExpress.XtraEditors.DateEdit dtpTo;
+        private DevExpress.XtraEditors.DateEdit dtpFrom;
+        private DevExpress.XtraEditors.LabelControl lblTo;
+        private DevExpress.XtraEditors.LabelControl lblEnd;
+        private DevExpress.XtraEditors.TextEdit txtKeyword;
+        private DevExpress.XtraEditors.LabelControl lblStart;
+        private System.Windows.Forms.ContextMenuStrip gridMenu;
+        private System.Windows.Forms.ToolStripMenuItem mnuExportExcel;
+        private System.Windows.Forms.ToolStripMenuItem mnuShowAll;
+        private System.Windows.Forms.ToolStripMenuItem mnuResetColumns;
+        private System.Windows.Forms.ToolStripMenuItem mnuAutoWidth;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator1;
+        private System.Windows.Forms.ToolStripMenuItem mnuCopy;
+        private System.Windows.Forms.ToolStripMenuItem mnuColumnChooser;
+        private System.Windows.Forms.ToolStripMenuItem mnuPrint;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator2;
+        private System.Windows.Forms.ToolStripMenuItem mnuApplyAllColumns;
+        private DevExpress.XtraGrid.GridControl gridControl;
+        private DevExpress.XtraGrid.Views.BandedGrid.BandedGridView bandedGridView;
+        private DevExpress.XtraGrid.Views.BandedGrid.GridBand bandBusiness;
+        private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn colTime;
+        private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn colBillNo;
+        private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn colCategory;
+        private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn colContact;
+        private DevExpress.XtraGrid.Views.BandedGrid.GridBand bandContact;
+        private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn colProfit;
+        private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn colGrossProfit;
+        private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn colGrossMargin;
+        private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn colFacePrice;
+        private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn colEndCost;
+        private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn colRemark;
+        private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn colPurchasePrice;
+        private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn colBuyTaxPrice;
+        private DevExpress.XtraGrid.Views.BandedGrid.GridBand bandIncome;
+        private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn colUnitName;
+        private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn colContactSummary;
+        private DevExpress.XtraGrid.Views.BandedGrid.GridBand bandExpense;
+        private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn colIncomeAmount;
+        private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn colIncomeRemark;
+        private DevExpress.XtraGrid.Views.BandedGrid.GridBand bandSpare;
+        private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn colSpare1;
+        private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn colExpenseAmount;
+        private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn colExpenseRemark;
+        private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn colSpare2;
+        private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn colSpare3;
+        private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn colSpare4;
+        private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn colCurrency;
+        private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn colOriginalAmount;
+        private DevExpress.XtraGrid.Views.BandedGrid.GridBand bandOther;
+        private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn colProductName;
+        private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn colExchangeRate;
+        private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn colQuantity;
+        private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn colUnitPrice;
+        private DevExpress.XtraGrid.Views.BandedGrid.GridBand bandDirect;
+        private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn colCommission;
+        private System.Drawing.SizeF AutoScaleDimensions;
+        private System.Drawing.Size ClientSize;
+        private System.Windows.Forms.ToolStripMenuItem mnuView;
+        private System.Windows.Forms.ToolStripMenuItem mnuRefresh;
+        private System.Windows.Forms.ToolStripMenuItem mnuDelete;
+        private bool jcg6PQXWjW;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
         /// <summary>
         /// Builds the search panel, grid context menu and seven-band grid; the panel docks at the
         /// bottom, so the grid fills what remains.
@@ -75,6 +155,9 @@ namespace obriTro.Report
             this.lblStart = new DevExpress.XtraEditors.LabelControl();
             this.gridMenu = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.mnuExportExcel = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuView = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuRefresh = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuDelete = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuShowAll = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuResetColumns = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuAutoWidth = new System.Windows.Forms.ToolStripMenuItem();
@@ -438,6 +521,15 @@ namespace obriTro.Report
             this.mnuApplyAllColumns.Name = "mnuApplyAllColumns";
             this.mnuApplyAllColumns.Size = new System.Drawing.Size(161, 22);
             this.mnuApplyAllColumns.Text = "应用所有列";
+            this.mnuView.Name = "mnuView";
+            this.mnuView.Text = "查看(&V)";
+            this.gridMenu.Items.Insert(0, this.mnuView);
+            this.mnuRefresh.Name = "mnuRefresh";
+            this.mnuRefresh.Text = "刷新(&R)";
+            this.gridMenu.Items.Insert(1, this.mnuRefresh);
+            this.mnuDelete.Name = "mnuDelete";
+            this.mnuDelete.Text = "删除(&D)";
+            this.gridMenu.Items.Insert(2, this.mnuDelete);
             // 
             // gridControl
             // 
@@ -502,7 +594,7 @@ namespace obriTro.Report
             // 
             this.bandBusiness.AppearanceHeader.Options.UseTextOptions = true;
             this.bandBusiness.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.bandBusiness.Caption = "业务信息";
+            this.bandBusiness.Caption = "班次";
             this.bandBusiness.Columns.Add(this.colTime);
             this.bandBusiness.Columns.Add(this.colBillNo);
             this.bandBusiness.Columns.Add(this.colCategory);
@@ -512,10 +604,10 @@ namespace obriTro.Report
             // 
             // colTime
             // 
-            this.colTime.Caption = "业务时间";
+            this.colTime.Caption = "交班时间";
             this.colTime.DisplayFormat.FormatString = "g";
             this.colTime.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Custom;
-            this.colTime.FieldName = "业务时间";
+            this.colTime.FieldName = "时间";
             this.colTime.Name = "colTime";
             this.colTime.SummaryItem.DisplayFormat = "{0:g}";
             this.colTime.SummaryItem.SummaryType = DevExpress.Data.SummaryItemType.Count;
@@ -524,28 +616,28 @@ namespace obriTro.Report
             // 
             // colBillNo
             // 
-            this.colBillNo.Caption = "业务单号";
-            this.colBillNo.FieldName = "业务单号";
+            this.colBillNo.Caption = "收银员";
+            this.colBillNo.FieldName = "收银员";
             this.colBillNo.Name = "colBillNo";
             this.colBillNo.Visible = true;
             this.colBillNo.Width = 100;
             // 
             // colCategory
             // 
-            this.colCategory.Caption = "类别";
+            this.colCategory.Caption = "上班时间";
             this.colCategory.DisplayFormat.FormatString = "g";
             this.colCategory.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Custom;
-            this.colCategory.FieldName = "类别";
+            this.colCategory.FieldName = "上班时间";
             this.colCategory.Name = "colCategory";
             this.colCategory.Visible = true;
             this.colCategory.Width = 130;
             // 
             // colContact
             // 
-            this.colContact.Caption = "往来单位";
+            this.colContact.Caption = "下班时间";
             this.colContact.DisplayFormat.FormatString = "g";
             this.colContact.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Custom;
-            this.colContact.FieldName = "往来单位";
+            this.colContact.FieldName = "下班时间";
             this.colContact.Name = "colContact";
             this.colContact.Visible = true;
             this.colContact.Width = 130;
@@ -554,7 +646,7 @@ namespace obriTro.Report
             // 
             this.bandContact.AppearanceHeader.Options.UseTextOptions = true;
             this.bandContact.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.bandContact.Caption = "往来对象信息";
+            this.bandContact.Caption = "销售";
             this.bandContact.Columns.Add(this.colProfit);
             this.bandContact.Columns.Add(this.colGrossProfit);
             this.bandContact.Columns.Add(this.colGrossMargin);
@@ -572,10 +664,10 @@ namespace obriTro.Report
             this.colProfit.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
             this.colProfit.AppearanceHeader.Options.UseTextOptions = true;
             this.colProfit.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
-            this.colProfit.Caption = "金额";
+            this.colProfit.Caption = "票数";
             this.colProfit.DisplayFormat.FormatString = "16";
             this.colProfit.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
-            this.colProfit.FieldName = "利润";
+            this.colProfit.FieldName = "销售_小票数量";
             this.colProfit.Name = "colProfit";
             this.colProfit.SummaryItem.DisplayFormat = "{0:f2}";
             this.colProfit.SummaryItem.SummaryType = DevExpress.Data.SummaryItemType.Sum;
@@ -589,10 +681,10 @@ namespace obriTro.Report
             this.colGrossProfit.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
             this.colGrossProfit.AppearanceHeader.Options.UseTextOptions = true;
             this.colGrossProfit.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
-            this.colGrossProfit.Caption = "毛利";
+            this.colGrossProfit.Caption = "数量";
             this.colGrossProfit.DisplayFormat.FormatString = "16";
             this.colGrossProfit.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
-            this.colGrossProfit.FieldName = "毛利";
+            this.colGrossProfit.FieldName = "销售_商品数量";
             this.colGrossProfit.Name = "colGrossProfit";
             this.colGrossProfit.SummaryItem.DisplayFormat = "{0:f2}";
             this.colGrossProfit.SummaryItem.SummaryType = DevExpress.Data.SummaryItemType.Sum;
@@ -605,8 +697,8 @@ namespace obriTro.Report
             this.colGrossMargin.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
             this.colGrossMargin.AppearanceHeader.Options.UseTextOptions = true;
             this.colGrossMargin.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.colGrossMargin.Caption = "数量";
-            this.colGrossMargin.FieldName = "毛利率";
+            this.colGrossMargin.Caption = "零售金额";
+            this.colGrossMargin.FieldName = "销售_零售金额";
             this.colGrossMargin.Name = "colGrossMargin";
             this.colGrossMargin.SummaryItem.DisplayFormat = "{0}";
             this.colGrossMargin.SummaryItem.SummaryType = DevExpress.Data.SummaryItemType.Sum;
@@ -618,10 +710,10 @@ namespace obriTro.Report
             this.colFacePrice.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
             this.colFacePrice.AppearanceHeader.Options.UseTextOptions = true;
             this.colFacePrice.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
-            this.colFacePrice.Caption = "单价";
+            this.colFacePrice.Caption = "折扣金额";
             this.colFacePrice.DisplayFormat.FormatString = "16";
             this.colFacePrice.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
-            this.colFacePrice.FieldName = "面价";
+            this.colFacePrice.FieldName = "销售_折扣金额";
             this.colFacePrice.Name = "colFacePrice";
             this.colFacePrice.SummaryItem.DisplayFormat = "{0}";
             this.colFacePrice.SummaryItem.SummaryType = DevExpress.Data.SummaryItemType.Sum;
@@ -633,10 +725,10 @@ namespace obriTro.Report
             this.colEndCost.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
             this.colEndCost.AppearanceHeader.Options.UseTextOptions = true;
             this.colEndCost.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
-            this.colEndCost.Caption = "期末成本";
+            this.colEndCost.Caption = "实收金额";
             this.colEndCost.DisplayFormat.FormatString = "16";
             this.colEndCost.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
-            this.colEndCost.FieldName = "期末成本";
+            this.colEndCost.FieldName = "销售_实收金额";
             this.colEndCost.Name = "colEndCost";
             this.colEndCost.SummaryItem.DisplayFormat = "{0:f2}";
             this.colEndCost.SummaryItem.SummaryType = DevExpress.Data.SummaryItemType.Sum;
@@ -648,10 +740,10 @@ namespace obriTro.Report
             this.colRemark.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
             this.colRemark.AppearanceHeader.Options.UseTextOptions = true;
             this.colRemark.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
-            this.colRemark.Caption = "备注";
+            this.colRemark.Caption = "积分";
             this.colRemark.DisplayFormat.FormatString = "16";
             this.colRemark.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
-            this.colRemark.FieldName = "备注";
+            this.colRemark.FieldName = "销售_会员积分";
             this.colRemark.Name = "colRemark";
             this.colRemark.SummaryItem.DisplayFormat = "{0:f2}";
             this.colRemark.SummaryItem.SummaryType = DevExpress.Data.SummaryItemType.Sum;
@@ -663,23 +755,23 @@ namespace obriTro.Report
             this.colPurchasePrice.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
             this.colPurchasePrice.AppearanceHeader.Options.UseTextOptions = true;
             this.colPurchasePrice.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
-            this.colPurchasePrice.Caption = "进价";
+            this.colPurchasePrice.Caption = "现金";
             this.colPurchasePrice.DisplayFormat.FormatString = "16";
             this.colPurchasePrice.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
-            this.colPurchasePrice.FieldName = "进价";
+            this.colPurchasePrice.FieldName = "销售_现金";
             this.colPurchasePrice.Name = "colPurchasePrice";
             this.colPurchasePrice.SummaryItem.DisplayFormat = "{0:f2}";
-            this.colPurchasePrice.SummaryItem.FieldName = "进价";
+            this.colPurchasePrice.SummaryItem.FieldName = "销售_现金";
             this.colPurchasePrice.SummaryItem.SummaryType = DevExpress.Data.SummaryItemType.Sum;
             this.colPurchasePrice.Visible = true;
             // 
             // colBuyTaxPrice
             // 
-            this.colBuyTaxPrice.Caption = "买入含税单价(123)";
-            this.colBuyTaxPrice.FieldName = "买入含税单价";
+            this.colBuyTaxPrice.Caption = "储值卡";
+            this.colBuyTaxPrice.FieldName = "销售_储值卡";
             this.colBuyTaxPrice.Name = "colBuyTaxPrice";
             this.colBuyTaxPrice.SummaryItem.DisplayFormat = "{0:f2}";
-            this.colBuyTaxPrice.SummaryItem.FieldName = "买入含税单价";
+            this.colBuyTaxPrice.SummaryItem.FieldName = "销售_储值卡";
             this.colBuyTaxPrice.SummaryItem.SummaryType = DevExpress.Data.SummaryItemType.Sum;
             this.colBuyTaxPrice.Visible = true;
             // 
@@ -687,7 +779,7 @@ namespace obriTro.Report
             // 
             this.bandIncome.AppearanceHeader.Options.UseTextOptions = true;
             this.bandIncome.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.bandIncome.Caption = "收入";
+            this.bandIncome.Caption = "充值";
             this.bandIncome.Columns.Add(this.colUnitName);
             this.bandIncome.Columns.Add(this.colContactSummary);
             this.bandIncome.Name = "bandIncome";
@@ -699,10 +791,10 @@ namespace obriTro.Report
             this.colUnitName.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
             this.colUnitName.AppearanceHeader.Options.UseTextOptions = true;
             this.colUnitName.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
-            this.colUnitName.Caption = "金额";
+            this.colUnitName.Caption = "收款";
             this.colUnitName.DisplayFormat.FormatString = "16";
             this.colUnitName.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
-            this.colUnitName.FieldName = "单位名称";
+            this.colUnitName.FieldName = "销售_充值收款";
             this.colUnitName.Name = "colUnitName";
             this.colUnitName.SummaryItem.DisplayFormat = "{0:f2}";
             this.colUnitName.SummaryItem.SummaryType = DevExpress.Data.SummaryItemType.Sum;
@@ -714,10 +806,10 @@ namespace obriTro.Report
             this.colContactSummary.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
             this.colContactSummary.AppearanceHeader.Options.UseTextOptions = true;
             this.colContactSummary.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
-            this.colContactSummary.Caption = "备注";
+            this.colContactSummary.Caption = "充值金额";
             this.colContactSummary.DisplayFormat.FormatString = "16";
             this.colContactSummary.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
-            this.colContactSummary.FieldName = "往来摘要";
+            this.colContactSummary.FieldName = "销售_充值金额";
             this.colContactSummary.Name = "colContactSummary";
             this.colContactSummary.SummaryItem.DisplayFormat = "{0:f2}";
             this.colContactSummary.SummaryItem.SummaryType = DevExpress.Data.SummaryItemType.Sum;
@@ -728,7 +820,7 @@ namespace obriTro.Report
             // 
             this.bandExpense.AppearanceHeader.Options.UseTextOptions = true;
             this.bandExpense.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.bandExpense.Caption = "支出";
+            this.bandExpense.Caption = "其它付款";
             this.bandExpense.Columns.Add(this.colIncomeAmount);
             this.bandExpense.Columns.Add(this.colIncomeRemark);
             this.bandExpense.Name = "bandExpense";
@@ -740,10 +832,10 @@ namespace obriTro.Report
             this.colIncomeAmount.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
             this.colIncomeAmount.AppearanceHeader.Options.UseTextOptions = true;
             this.colIncomeAmount.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
-            this.colIncomeAmount.Caption = "金额";
+            this.colIncomeAmount.Caption = "合计";
             this.colIncomeAmount.DisplayFormat.FormatString = "16";
             this.colIncomeAmount.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
-            this.colIncomeAmount.FieldName = "收入金额";
+            this.colIncomeAmount.FieldName = "销售_其它合计";
             this.colIncomeAmount.Name = "colIncomeAmount";
             this.colIncomeAmount.SummaryItem.DisplayFormat = "{0:f2}";
             this.colIncomeAmount.SummaryItem.SummaryType = DevExpress.Data.SummaryItemType.Sum;
@@ -753,10 +845,10 @@ namespace obriTro.Report
             // 
             this.colIncomeRemark.AppearanceHeader.Options.UseTextOptions = true;
             this.colIncomeRemark.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
-            this.colIncomeRemark.Caption = "备注";
+            this.colIncomeRemark.Caption = "说明";
             this.colIncomeRemark.DisplayFormat.FormatString = "16";
             this.colIncomeRemark.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
-            this.colIncomeRemark.FieldName = "收入备注";
+            this.colIncomeRemark.FieldName = "销售_其它说明";
             this.colIncomeRemark.Name = "colIncomeRemark";
             this.colIncomeRemark.SummaryItem.DisplayFormat = "{0:f2}";
             this.colIncomeRemark.SummaryItem.SummaryType = DevExpress.Data.SummaryItemType.Sum;
@@ -767,7 +859,7 @@ namespace obriTro.Report
             // 
             this.bandSpare.AppearanceHeader.Options.UseTextOptions = true;
             this.bandSpare.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.bandSpare.Caption = "备用栏";
+            this.bandSpare.Caption = "入库出库";
             this.bandSpare.Columns.Add(this.colSpare1);
             this.bandSpare.Columns.Add(this.colExpenseAmount);
             this.bandSpare.Columns.Add(this.colExpenseRemark);
@@ -785,10 +877,10 @@ namespace obriTro.Report
             this.colSpare1.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
             this.colSpare1.AppearanceHeader.Options.UseTextOptions = true;
             this.colSpare1.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
-            this.colSpare1.Caption = "金额";
+            this.colSpare1.Caption = "入库数量";
             this.colSpare1.DisplayFormat.FormatString = "16";
             this.colSpare1.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
-            this.colSpare1.FieldName = "备1";
+            this.colSpare1.FieldName = "入库_商品数量";
             this.colSpare1.Name = "colSpare1";
             this.colSpare1.SummaryItem.DisplayFormat = "{0:f2}";
             this.colSpare1.SummaryItem.SummaryType = DevExpress.Data.SummaryItemType.Sum;
@@ -800,10 +892,10 @@ namespace obriTro.Report
             this.colExpenseAmount.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
             this.colExpenseAmount.AppearanceHeader.Options.UseTextOptions = true;
             this.colExpenseAmount.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
-            this.colExpenseAmount.Caption = "金额";
+            this.colExpenseAmount.Caption = "入库金额";
             this.colExpenseAmount.DisplayFormat.FormatString = "16";
             this.colExpenseAmount.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
-            this.colExpenseAmount.FieldName = "支出金额";
+            this.colExpenseAmount.FieldName = "入库_商品金额";
             this.colExpenseAmount.Name = "colExpenseAmount";
             this.colExpenseAmount.SummaryItem.DisplayFormat = "{0:f2}";
             this.colExpenseAmount.SummaryItem.SummaryType = DevExpress.Data.SummaryItemType.Sum;
@@ -816,10 +908,10 @@ namespace obriTro.Report
             this.colExpenseRemark.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
             this.colExpenseRemark.AppearanceHeader.Options.UseTextOptions = true;
             this.colExpenseRemark.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
-            this.colExpenseRemark.Caption = "备注";
+            this.colExpenseRemark.Caption = "出库数量";
             this.colExpenseRemark.DisplayFormat.FormatString = "16";
             this.colExpenseRemark.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
-            this.colExpenseRemark.FieldName = "支出备注";
+            this.colExpenseRemark.FieldName = "出库_商品数量";
             this.colExpenseRemark.Name = "colExpenseRemark";
             this.colExpenseRemark.SummaryItem.DisplayFormat = "{0:f2}";
             this.colExpenseRemark.SummaryItem.SummaryType = DevExpress.Data.SummaryItemType.Sum;
@@ -832,10 +924,10 @@ namespace obriTro.Report
             this.colSpare2.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
             this.colSpare2.AppearanceHeader.Options.UseTextOptions = true;
             this.colSpare2.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
-            this.colSpare2.Caption = "毛利";
+            this.colSpare2.Caption = "出库金额";
             this.colSpare2.DisplayFormat.FormatString = "16";
             this.colSpare2.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
-            this.colSpare2.FieldName = "备2";
+            this.colSpare2.FieldName = "出库_商品金额";
             this.colSpare2.Name = "colSpare2";
             this.colSpare2.SummaryItem.DisplayFormat = "{0:f2}";
             this.colSpare2.SummaryItem.SummaryType = DevExpress.Data.SummaryItemType.Sum;
@@ -853,7 +945,7 @@ namespace obriTro.Report
             this.colSpare3.Name = "colSpare3";
             this.colSpare3.SummaryItem.DisplayFormat = "{0}";
             this.colSpare3.SummaryItem.SummaryType = DevExpress.Data.SummaryItemType.Sum;
-            this.colSpare3.Visible = true;
+            this.colSpare3.Visible = false;
             // 
             // colSpare4
             // 
@@ -868,7 +960,7 @@ namespace obriTro.Report
             this.colSpare4.Name = "colSpare4";
             this.colSpare4.SummaryItem.DisplayFormat = "{0}";
             this.colSpare4.SummaryItem.SummaryType = DevExpress.Data.SummaryItemType.Sum;
-            this.colSpare4.Visible = true;
+            this.colSpare4.Visible = false;
             // 
             // colCurrency
             // 
@@ -883,7 +975,7 @@ namespace obriTro.Report
             this.colCurrency.Name = "colCurrency";
             this.colCurrency.SummaryItem.DisplayFormat = "{0:f2}";
             this.colCurrency.SummaryItem.SummaryType = DevExpress.Data.SummaryItemType.Sum;
-            this.colCurrency.Visible = true;
+            this.colCurrency.Visible = false;
             // 
             // colOriginalAmount
             // 
@@ -898,13 +990,13 @@ namespace obriTro.Report
             this.colOriginalAmount.Name = "colOriginalAmount";
             this.colOriginalAmount.SummaryItem.DisplayFormat = "{0:f2}";
             this.colOriginalAmount.SummaryItem.SummaryType = DevExpress.Data.SummaryItemType.Sum;
-            this.colOriginalAmount.Visible = true;
+            this.colOriginalAmount.Visible = false;
             // 
             // bandOther
             // 
             this.bandOther.AppearanceHeader.Options.UseTextOptions = true;
             this.bandOther.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.bandOther.Caption = "其他信息";
+            this.bandOther.Caption = "退货";
             this.bandOther.Columns.Add(this.colProductName);
             this.bandOther.Columns.Add(this.colExchangeRate);
             this.bandOther.Columns.Add(this.colQuantity);
@@ -918,10 +1010,10 @@ namespace obriTro.Report
             this.colProductName.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
             this.colProductName.AppearanceHeader.Options.UseTextOptions = true;
             this.colProductName.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
-            this.colProductName.Caption = "金额";
+            this.colProductName.Caption = "票数";
             this.colProductName.DisplayFormat.FormatString = "16";
             this.colProductName.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
-            this.colProductName.FieldName = "产品名称";
+            this.colProductName.FieldName = "退货_小票数量";
             this.colProductName.Name = "colProductName";
             this.colProductName.SummaryItem.DisplayFormat = "{0:f2}";
             this.colProductName.SummaryItem.SummaryType = DevExpress.Data.SummaryItemType.Sum;
@@ -933,10 +1025,10 @@ namespace obriTro.Report
             this.colExchangeRate.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
             this.colExchangeRate.AppearanceHeader.Options.UseTextOptions = true;
             this.colExchangeRate.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
-            this.colExchangeRate.Caption = "汇率";
+            this.colExchangeRate.Caption = "数量";
             this.colExchangeRate.DisplayFormat.FormatString = "16";
             this.colExchangeRate.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
-            this.colExchangeRate.FieldName = "汇率";
+            this.colExchangeRate.FieldName = "退货_商品数量";
             this.colExchangeRate.Name = "colExchangeRate";
             this.colExchangeRate.SummaryItem.DisplayFormat = "{0:f2}";
             this.colExchangeRate.SummaryItem.SummaryType = DevExpress.Data.SummaryItemType.Sum;
@@ -949,8 +1041,8 @@ namespace obriTro.Report
             this.colQuantity.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
             this.colQuantity.AppearanceHeader.Options.UseTextOptions = true;
             this.colQuantity.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.colQuantity.Caption = "数量";
-            this.colQuantity.FieldName = "数量";
+            this.colQuantity.Caption = "实退金额";
+            this.colQuantity.FieldName = "退货_实退金额";
             this.colQuantity.Name = "colQuantity";
             this.colQuantity.SummaryItem.DisplayFormat = "{0}";
             this.colQuantity.SummaryItem.SummaryType = DevExpress.Data.SummaryItemType.Sum;
@@ -962,10 +1054,10 @@ namespace obriTro.Report
             this.colUnitPrice.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
             this.colUnitPrice.AppearanceHeader.Options.UseTextOptions = true;
             this.colUnitPrice.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
-            this.colUnitPrice.Caption = "单价";
+            this.colUnitPrice.Caption = "积分";
             this.colUnitPrice.DisplayFormat.FormatString = "16";
             this.colUnitPrice.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
-            this.colUnitPrice.FieldName = "单价";
+            this.colUnitPrice.FieldName = "退货_会员积分";
             this.colUnitPrice.Name = "colUnitPrice";
             this.colUnitPrice.SummaryItem.DisplayFormat = "{0}";
             this.colUnitPrice.SummaryItem.SummaryType = DevExpress.Data.SummaryItemType.Sum;
@@ -975,17 +1067,17 @@ namespace obriTro.Report
             // 
             this.bandDirect.AppearanceHeader.Options.UseTextOptions = true;
             this.bandDirect.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.bandDirect.Caption = "直接往来";
+            this.bandDirect.Caption = "备注";
             this.bandDirect.Columns.Add(this.colCommission);
             this.bandDirect.Name = "bandDirect";
             this.bandDirect.Width = 180;
             // 
             // colCommission
             // 
-            this.colCommission.Caption = "佣金";
+            this.colCommission.Caption = "备注";
             this.colCommission.DisplayFormat.FormatString = "16";
             this.colCommission.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
-            this.colCommission.FieldName = "佣金";
+            this.colCommission.FieldName = "备注";
             this.colCommission.Name = "colCommission";
             this.colCommission.Visible = true;
             this.colCommission.Width = 180;
@@ -999,7 +1091,7 @@ namespace obriTro.Report
             this.Controls.Add(this.grpSearch);
             this.Name = "dlgSettlementList";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
-            this.Text = "结算流水";
+            this.Text = "交班统计";
             this.Load += new System.EventHandler(this.dlgSettlementList_Load);
             ((System.ComponentModel.ISupportInitialize)(this.grpSearch)).EndInit();
             this.grpSearch.ResumeLayout(false);
