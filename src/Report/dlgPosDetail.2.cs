@@ -10,7 +10,6 @@ using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using ZalneNex;
 using ZalneNex.Interface;
 using obriTro.Data;
-using ZalneNex.Sys;
 using DevExpress.XtraEditors.Controls;
 
 namespace obriTro.Report
@@ -22,37 +21,35 @@ namespace obriTro.Report
 			string re = "";
 			// Single quotes are doubled because the values are placed directly inside SQL string
 			// literals.
-			if(this.zOJW4AREs4.Text.Trim()!="")
-				re += string.Format(" and StypID='{0}'", this.zOJW4AREs4.Text.Trim().Replace("'", "''"));
-			if(this.phAjWvBxZt.Text.Trim()!="")
-				re += string.Format(" and SndLoc='{0}'", this.phAjWvBxZt.Text.Trim().Replace("'", "''"));
-			if(this.tQ7j8j5Lqf.Text.Trim()!="")
-				re += string.Format(" and IPEFID='{0}'", this.tQ7j8j5Lqf.Text.Trim().Replace("'", "''"));
-			if(this.iQPjOojLrD.Text.Trim()!="")
-				re += string.Format(" and ClientFID='{0}'", this.iQPjOojLrD.Text.Trim().Replace("'", "''"));
-			if(this.FSqWYZY7wJ.Text.Trim()!="")
-				re += string.Format(" and BillNo like '%{0}%'", this.FSqWYZY7wJ.Text.Trim().Replace("'", "''"));
-			if(this.QaFWGPFQGB.Text.Trim()!="")
-				re += string.Format(" and a.Memo like '%{0}%'", this.QaFWGPFQGB.Text.Trim().Replace("'", "''"));
-			if(this.wncjoC1ZV4.Text.Trim()!="")
-				re += string.Format(" and GoodsName like '%{0}%'", this.wncjoC1ZV4.Text.Trim().Replace("'", "''"));
+			if(this.cmbGoodsType.Text.Trim()!="")
+				re += string.Format(" and 类别='{0}'", this.cmbGoodsType.Text.Trim().Replace("'", "''"));
+			if(this.cmbSupplier.Text.Trim()!="")
+				re += string.Format(" and 供应商='{0}'", this.cmbSupplier.Text.Trim().Replace("'", "''"));
+			if(this.cmbSaleMan.Text.Trim()!="")
+				re += string.Format(" and 业务员='{0}'", this.cmbSaleMan.Text.Trim().Replace("'", "''"));
+			if(this.comboBoxEdit1.Text.Trim()!="")
+				re += string.Format(" and 客户='{0}'", this.comboBoxEdit1.Text.Trim().Replace("'", "''"));
+			if(this.textEdit1.Text.Trim()!="")
+				re += string.Format(" and 销售单号 like '%{0}%'", this.textEdit1.Text.Trim().Replace("'", "''"));
+			if(this.textEdit2.Text.Trim()!="")
+				re += string.Format(" and 备注 like '%{0}%'", this.textEdit2.Text.Trim().Replace("'", "''"));
+			if(this.textEdit3.Text.Trim()!="")
+				re += string.Format(" and 名称 like '%{0}%'", this.textEdit3.Text.Trim().Replace("'", "''"));
 			// GoodsCode is filtered only when the editor has a value and its text is not blank.
-			if(this.OjOWDZ5Aix.EditValue!=null)
-				if(this.OjOWDZ5Aix.Text.Trim()!="")
-					re += string.Format(" and GoodsCode like '%{0}%'", this.OjOWDZ5Aix.Text.Trim().Replace("'", "''"));
-			// Two flags set the InOutFlag filter: only sFFj7LngFy checked gives InOutFlag=0, only
-			// FcSWzqoRMK checked gives 1, and both or neither add no condition.
-			if (this.sFFj7LngFy.Checked)
+			if(this.textEdit4.EditValue!=null)
+				if(this.textEdit4.Text.Trim()!="")
+					re += string.Format(" and 编号 like '%{0}%'", this.textEdit4.Text.Trim().Replace("'", "''"));
+			// Two flags set the InOutFlag filter: only checkEdit1 checked gives InOutFlag=0, only
+			// checkEdit2 checked gives 1, and both or neither add no condition.
+			if (this.checkEdit1.Checked)
 			{
-				if (!this.FcSWzqoRMK.Checked)
-					re += string.Format(" and InOutFlag={0}", 0L);
+				if (!this.checkEdit2.Checked)
+					re += string.Format(" and 退货={0}", 0L);
 			}
-			else if (this.FcSWzqoRMK.Checked)
-				re += string.Format(" and InOutFlag={0}", 1L);
-			if(this.d41jSuiv1E.Text.Trim()!="")
-				re += string.Format(" and exists(select 1 from PosBill where PosFID=a.FID and clientFID in " +
-					"(select FID from Client where CTypeFID in " +
-					"(select FID from ClientTyp where FullName like '%{0}%')))", this.d41jSuiv1E.Text.Trim().Replace("'", "''"));
+			else if (this.checkEdit2.Checked)
+				re += string.Format(" and 退货={0}", 1L);
+			if(this.textEdit5.Text.Trim()!="")
+				re += string.Format(" and 客户 like '%{0}%'", this.textEdit5.Text.Trim().Replace("'", "''"));
 			// Every clause starts with " and", so the first one is stripped; with no filters the
 			// result stays empty.
 			if (re.Length > 0)
@@ -62,22 +59,22 @@ namespace obriTro.Report
 
 		private void InitControls()
 		{
-			PubGD.SetDateEdit(this.Tesjc4gufY, DateTime.Now, true);
-			PubGD.SetDateEdit(this.EUlj22rCO7, DateTime.Now, true);
-			this.Tesjc4gufY.EditValueChanged += this.RefreshTheData;
-			this.EUlj22rCO7.EditValueChanged += this.RefreshTheData;
-			this.ORhjr3qeMj.Properties.TextEditStyle = TextEditStyles.DisableTextEditor;
-			this.ORhjr3qeMj.Properties.Items.Add("本日");
-			this.ORhjr3qeMj.Properties.Items.Add("近30天");
-			this.ORhjr3qeMj.Properties.Items.Add("本月");
-			this.ORhjr3qeMj.Properties.Items.Add("上月");
-			this.ORhjr3qeMj.Properties.Items.Add("本季");
-			this.ORhjr3qeMj.Properties.Items.Add("本年");
-			this.ORhjr3qeMj.Properties.Items.Add("自定义");
-			this.ORhjr3qeMj.SelectedIndexChanged += this.dateBill_SelectedIndexChanged;
+			ZalneNex.Dev.DevDateEdit.InitDateTime(this.dateStart, DateTime.Now, true);
+			ZalneNex.Dev.DevDateEdit.InitDateTime(this.dateEnd, DateTime.Now, true);
+			this.dateStart.EditValueChanged += this.RefreshTheData;
+			this.dateEnd.EditValueChanged += this.RefreshTheData;
+			this.cmbDateRange.Properties.TextEditStyle = TextEditStyles.DisableTextEditor;
+			this.cmbDateRange.Properties.Items.Add("本日");
+			this.cmbDateRange.Properties.Items.Add("近30天");
+			this.cmbDateRange.Properties.Items.Add("本月");
+			this.cmbDateRange.Properties.Items.Add("上月");
+			this.cmbDateRange.Properties.Items.Add("本季");
+			this.cmbDateRange.Properties.Items.Add("本年");
+			this.cmbDateRange.Properties.Items.Add("自定义");
+			this.cmbDateRange.SelectedIndexChanged += this.dateBill_SelectedIndexChanged;
 			// The handler is attached first, so this initial selection fills both dates and
 			// triggers the first refresh.
-			this.ORhjr3qeMj.SelectedIndex = 0;
+			this.cmbDateRange.SelectedIndex = 0;
 		}
 
 		private void SetDateRange(DateTime dateFrom, DateTime dateTo)
@@ -86,58 +83,58 @@ namespace obriTro.Report
 			// unchanged.
 			if (dateFrom == DateTime.MinValue)
 			{
-				this.ORhjr3qeMj.SelectedIndex = 6;
+				this.cmbDateRange.SelectedIndex = 6;
 				return;
 			}
-			this.ORhjr3qeMj.SelectedIndex = 0;
-			this.Tesjc4gufY.EditValue = dateFrom;
-			this.EUlj22rCO7.EditValue = dateTo;
+			this.cmbDateRange.SelectedIndex = 0;
+			this.dateStart.EditValue = dateFrom;
+			this.dateEnd.EditValue = dateTo;
 		}
 
 		private void SetQuery(DateTime dateFrom, DateTime dateTo, DetailQueryType queryType, params object[] args)
 		{
-			this.PQuWSZopx5 = queryType;
-			this.H7JWA8lkhW = args;
+			this.m_QueryType = queryType;
+			this.m_QueryArgs = args;
 			if (dateFrom == DateTime.MinValue)
 			{
-				this.ORhjr3qeMj.SelectedIndex = 6;
+				this.cmbDateRange.SelectedIndex = 6;
 				return;
 			}
-			this.ORhjr3qeMj.SelectedIndex = 0;
-			this.Tesjc4gufY.EditValue = dateFrom;
-			this.EUlj22rCO7.EditValue = dateTo;
+			this.cmbDateRange.SelectedIndex = 0;
+			this.dateStart.EditValue = dateFrom;
+			this.dateEnd.EditValue = dateTo;
 		}
 		
 		private void dateBill_SelectedIndexChanged(object sender, EventArgs e)
 		{
 			// The flag is cleared while both dates change and is restored only if it was set
 			// before, and then one refresh runs.
-			bool flag = this.AVTWLknAMK;
+			bool flag = this.m_IsLoaded;
 			if (flag)
 			{
-				this.AVTWLknAMK = false;
+				this.m_IsLoaded = false;
 			}
-			switch (this.ORhjr3qeMj.Text)
+			switch (this.cmbDateRange.Text)
 			{
 				case "本日":
-					this.Tesjc4gufY.EditValue = DateTime.Now.Date;
+					this.dateStart.EditValue = DateTime.Now.Date;
 					// The end of the range is one second before the next midnight, i.e. 23:59:59
 					// on the last day. The other periods work the same way.
-					this.EUlj22rCO7.EditValue = DateTime.Now.Date.AddDays(1.0).AddSeconds(-1.0);
+					this.dateEnd.EditValue = DateTime.Now.Date.AddDays(1.0).AddSeconds(-1.0);
 					break;
 				case "近30天":
 					// This starts at midnight 30 days back, so the range covers 31 calendar days
 					// including today.
-					this.Tesjc4gufY.EditValue = DateTime.Now.AddDays(-30.0).Date;
-					this.EUlj22rCO7.EditValue = DateTime.Now.Date.AddDays(1.0).AddSeconds(-1.0);
+					this.dateStart.EditValue = DateTime.Now.AddDays(-30.0).Date;
+					this.dateEnd.EditValue = DateTime.Now.Date.AddDays(1.0).AddSeconds(-1.0);
 					break;
 				case "本月":
-					this.Tesjc4gufY.EditValue = DateTime.Parse(DateTime.Now.ToString("yyyy-MM-01")).Date;
-					this.EUlj22rCO7.EditValue = ((DateTime)this.Tesjc4gufY.EditValue).AddMonths(1).AddSeconds(-1.0);
+					this.dateStart.EditValue = DateTime.Parse(DateTime.Now.ToString("yyyy-MM-01")).Date;
+					this.dateEnd.EditValue = ((DateTime)this.dateStart.EditValue).AddMonths(1).AddSeconds(-1.0);
 					break;
 				case "上月":
-					this.Tesjc4gufY.EditValue = DateTime.Parse(DateTime.Now.AddMonths(-1).ToString("yyyy-MM-01"));
-					this.EUlj22rCO7.EditValue = ((DateTime)this.Tesjc4gufY.EditValue).AddMonths(1).AddSeconds(-1.0);
+					this.dateStart.EditValue = DateTime.Parse(DateTime.Now.AddMonths(-1).ToString("yyyy-MM-01"));
+					this.dateEnd.EditValue = ((DateTime)this.dateStart.EditValue).AddMonths(1).AddSeconds(-1.0);
 					break;
 				case "本季":
 					// First month of the current quarter, e.g. May: (5-1)/3*3+1 = 4.
@@ -145,20 +142,20 @@ namespace obriTro.Report
 					// QQ is not a date format specifier, so it passes through as literal text and
 					// is replaced by the month number.
 					string text = DateTime.Now.ToString("yyyy-QQ-01").Replace("QQ", month.ToString());
-					this.Tesjc4gufY.EditValue = DateTime.Parse(text);
-					this.EUlj22rCO7.EditValue = ((DateTime)this.Tesjc4gufY.EditValue).AddMonths(3).AddSeconds(-1.0);
+					this.dateStart.EditValue = DateTime.Parse(text);
+					this.dateEnd.EditValue = ((DateTime)this.dateStart.EditValue).AddMonths(3).AddSeconds(-1.0);
 					break;
 				case "本年":
-					this.Tesjc4gufY.EditValue = DateTime.Parse(DateTime.Now.ToString("yyyy-01-01"));
-					this.EUlj22rCO7.EditValue = ((DateTime)this.Tesjc4gufY.EditValue).AddYears(1).AddSeconds(-1.0);
+					this.dateStart.EditValue = DateTime.Parse(DateTime.Now.ToString("yyyy-01-01"));
+					this.dateEnd.EditValue = ((DateTime)this.dateStart.EditValue).AddYears(1).AddSeconds(-1.0);
 					break;
 			}
 			// The dates can be edited only for the custom period.
-			this.Tesjc4gufY.Properties.ReadOnly = this.ORhjr3qeMj.Text != "自定义";
-			this.EUlj22rCO7.Properties.ReadOnly = this.ORhjr3qeMj.Text != "自定义";
+			this.dateStart.Properties.ReadOnly = this.cmbDateRange.Text != "自定义";
+			this.dateEnd.Properties.ReadOnly = this.cmbDateRange.Text != "自定义";
 			if (flag)
 			{
-				this.AVTWLknAMK = true;
+				this.m_IsLoaded = true;
 			}
 			this.RefreshTheData(null, EventArgs.Empty);
 		}
@@ -170,18 +167,18 @@ namespace obriTro.Report
 		
 		private void kbtReset_Click(object sender, EventArgs e)
 		{
-			this.AVTWLknAMK = false;
-			this.zOJW4AREs4.Text = "";
-			this.phAjWvBxZt.Text = "";
-			this.FSqWYZY7wJ.Text = "";
-			this.ORhjr3qeMj.SelectedItem = "自定义";
-			this.QaFWGPFQGB.Text = "";
-			this.OjOWDZ5Aix.EditValue = null;
-			this.FcSWzqoRMK.Checked = true;
-			this.sFFj7LngFy.Checked = true;
-			this.iQPjOojLrD.Text = "";
-			this.wncjoC1ZV4.Text = "";
-			this.AVTWLknAMK = true;
+			this.m_IsLoaded = false;
+			this.cmbGoodsType.Text = "";
+			this.cmbSupplier.Text = "";
+			this.textEdit1.Text = "";
+			this.cmbDateRange.SelectedItem = "自定义";
+			this.textEdit2.Text = "";
+			this.textEdit4.EditValue = null;
+			this.checkEdit2.Checked = true;
+			this.checkEdit1.Checked = true;
+			this.comboBoxEdit1.Text = "";
+			this.textEdit3.Text = "";
+			this.m_IsLoaded = true;
 			this.RefreshTheData(null, EventArgs.Empty);
 		}
 		
@@ -189,25 +186,25 @@ namespace obriTro.Report
 		{
 			// When no row is focused, an empty FID is passed.
 			string text = "";
-			DataRow dataRow = (DataRow)this.ddkWWh07dT.GetFocusedRow();
+			DataRow dataRow = this.gridView1.GetFocusedDataRow();
 			if (dataRow != null)
-				text = dataRow["FID"].ToString();
-			UQuan.MainForm.OpenPosBill(text);
+				text = dataRow["销售单号"].ToString();
+			obriTro.POS.dlgPOSBill.thisForm.LoadRecord(text);
 		}
 		
 		private void FullView_Click(object sender, EventArgs e)
 		{
-			UQuan.MainForm.ShowFullView();
+			this.WindowState = FormWindowState.Maximized;
 		}
 		
 		public void Print(bool bPreview)
 		{
-			PubGD.RptPrint(this.AfwW6WWS9Y, this.Text);
+			ThisPublic.Print(this.gridControl1, this.Text);
 		}
 		
 		public void Export()
 		{
-			PubGD.RptExport(this.AfwW6WWS9Y, this.Text);
+			ThisPublic.Export(this.gridControl1, this.Text);
 		}
 	}
 }

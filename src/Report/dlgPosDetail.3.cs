@@ -3,10 +3,8 @@ using System.Data;
 using System.Windows.Forms;
 
 using ZalneNex.Interface;
-using ZalneNex.UIBase;
 using ZalneNex.Utility;
 using obriTro.Data; 
-using ZalneNex.Database;
 
 using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
@@ -50,7 +48,6 @@ using DevExpress.XtraTreeList.StyleFormatConditions;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes.Iterators;
 using DevExpress.XtraTreeList.ViewInfo;
-using AU = ZalneNex.Class.AllUtils;
 namespace obriTro.Report
 {
     public partial class dlgPosDetail : XtraForm, IRefresh, IPrint, IExport
@@ -92,27 +89,27 @@ namespace obriTro.Report
         /// </summary>
         public void InitPopMenu()
         {
-            iQbWfGGNUC.Click += new EventHandler(DZXW8MnmSr);
-            DC0W11HuFi.Click += new EventHandler(CheWkGFCI3);
-            SdJjI1k5lA.Click += new EventHandler(OnRemoveEditingRowsClick);
-            rXoWxdO683.Click += new EventHandler(OnPrintClick);
-            oo7WFwTRbv.Click += new EventHandler(OnExportClick);
-            kUgWpTVYxL.Click += new EventHandler(OnHelpClick);
-            ovmjB7U2rw.Click += new EventHandler(OnPrintTicketClick);
+            toolStripMenuItem1.Click += new EventHandler(OnTimeConfigClick);
+            toolStripMenuItem2.Click += new EventHandler(OnExportExcelClick);
+            toolStripMenuItem3.Click += new EventHandler(OnRemoveEditingRowsClick);
+            toolStripMenuItem4.Click += new EventHandler(OnPrintClick);
+            toolStripMenuItem5.Click += new EventHandler(OnExportClick);
+            toolStripMenuItem6.Click += new EventHandler(OnHelpClick);
+            toolStripMenuItem7.Click += new EventHandler(OnPrintTicketClick);
         }
         private void OnPrintTicketClick(object sender, EventArgs e)
         {
             // Permission is checked before the focused row, so a user without the right never
             // reaches the printing.
-            if (!CurrentUserHasActionPower(PowerType.商品销售_打印小票))
+            if (!DataUser.HasPower(PowerType.商品销售_打印小票))
             {
-                MessageBoxEx.ShowError("你所在的角色暂无权限进行此操作!");
+                ZalneNex.Dev.PublicFunc.MsgError("你所在的角色暂无权限进行此操作!");
                 return;
             }
-            DataRow dr = (DataRow)ddkWWh07dT.GetFocusedDataRow();
+            DataRow dr = (DataRow)gridView1.GetFocusedDataRow();
             if (dr == null)
             {
-                MessageBoxEx.ShowError("请先选择要打印的小票所在的行!");
+                ZalneNex.Dev.PublicFunc.MsgError("请先选择要打印的小票所在的行!");
                 return;
             }
             // The "小票号" column must hold a boxed long. This cast runs outside the try, so only
@@ -120,10 +117,10 @@ namespace obriTro.Report
             long Number = (long)dr["小票号"];
             // The whole grid table is passed with the ticket number. If the data source is not a
             // DataTable, null is passed.
-            DataTable dataTable = AfwW6WWS9Y.DataSource as DataTable;
+            DataTable dataTable = gridControl1.DataSource as DataTable;
             try
             {
-                VIPPrinterMan.I.PrintEx(dataTable, Number);
+                obriTro.POS.Print.PrinterHandler.DoPrintPOS(Number);
             }
             catch (Exception ex)
             {
@@ -132,7 +129,7 @@ namespace obriTro.Report
         }
         private void OnRemoveEditingRowsClick(object sender, EventArgs e)
         {
-            RemoveGridEditingRows(ddkWWh07dT);
+            gridView1.ClearColumnsFilter();
         }
         private void OnPrintClick(object sender, EventArgs e)
         {
@@ -144,19 +141,19 @@ namespace obriTro.Report
         }
         private void OnHelpClick(object sender, EventArgs e)
         {
-            ShowHelp(GetHelpTableName(), this, HelpType.销售明细);
+            HelpManager.Instance.ShowHelp(this, HelpType.销售明细);
         }
         #endregion 右键菜单
         #region 列表相关
         private void OnGridCustomDrawCell(object sender, RowCellCustomDrawEventArgs e)
         {
-            DataRow dr = (DataRow)ddkWWh07dT.GetDataRow(e.RowHandle);
+            DataRow dr = (DataRow)gridView1.GetDataRow(e.RowHandle);
             // Rows that have no DataRow are left unshaded.
             if (dr == null) return;
             // Only the value 1 marks a pawn sale. The column must hold a boxed long.
             if ((long)dr["是否为典当单"] == 1)
             {
-                e.Appearance.BackColor = GetDZSaleBackgoundColor();
+                e.Appearance.BackColor = System.Drawing.Color.FromArgb(255, 224, 192);
                 return;
             }
         }
@@ -166,24 +163,24 @@ namespace obriTro.Report
         {
             // At least one of the two options always stays checked. Unchecking the last one
             // re-checks an option instead of filtering on this pass.
-            if (FcSWzqoRMK.Checked || sFFj7LngFy.Checked)
+            if (checkEdit2.Checked || checkEdit1.Checked)
             {
                 Filter();
             }
             else
             {
-                FcSWzqoRMK.Checked = true;
+                checkEdit2.Checked = true;
             }
         }
         private void OnSecondaryOptionCheckedChanged(object sender, EventArgs e)
         {
-            if (FcSWzqoRMK.Checked || sFFj7LngFy.Checked)
+            if (checkEdit2.Checked || checkEdit1.Checked)
             {
                 Filter();
             }
             else
             {
-                sFFj7LngFy.Checked = true;
+                checkEdit1.Checked = true;
             }
         }
         #endregion 界面控制
@@ -194,8 +191,8 @@ namespace obriTro.Report
         {
             string FileName = "";
             // The logon check comes before any file name is built.
-            if (!CurrentUserLogon()) return;
-            FileName = Kst6G68vjg();
+            if (!DataUser.HasPowerWithMsg(PowerType.其他功能_导出)) return;
+            FileName = GetWhere();
             // A blank or whitespace-only name falls back to the default.
             if (FileName.Trim() == "") FileName = "销售明细.xls";
             // A name "A" becomes "A" + yyyy-MM-dd-HH-mm + ".xls".
@@ -203,19 +200,19 @@ namespace obriTro.Report
             FileName = FileName + ".xls";
             try
             {
-                ExportExelWithoutImage(AfwW6WWS9Y.DataSource as DataTable, FileName);
+                ThisPublic.Export(gridControl1, FileName);
             }
             catch (Exception ex)
             {
-                AfterExportExelGrid(ex, new string[] { FileName });
+                DlLog.Log(ex, new string[] { FileName });
             }
         }
         #endregion
         protected override void Dispose(bool disposing)
         {
-            if (disposing && (oayWlgoSMm != null))
+            if (disposing && (components != null))
             {
-                oayWlgoSMm.Dispose();
+                components.Dispose();
             }
             base.Dispose(disposing);
         }

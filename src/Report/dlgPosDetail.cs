@@ -9,14 +9,12 @@ using ZalneNex.Utility;
 using System.Data.SQLite;
 using System.Data;
 using obriTro.Data;
-using obriTro.DataHelper;
 using ZalneNex.Dev;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Base;
 using ZalneNex.Interface;
-using DevExpress.XtraTreeList;
 using DevExpress.Data;
 
 
@@ -115,8 +113,8 @@ namespace obriTro.Report
         public static void ShowDetail(DateTime dt1, DateTime dt2, DetailQueryType dqtType, params object[] args)
         {
             dlgPosDetail dlg = new dlgPosDetail();
-            frmOwner.CurrentFrm.AddOwnedForm(dlg);
-            dlg.QDc6sO1MwI(dt1, dt2, dqtType,args);
+            Main.Instance.AddOwnedForm(dlg);
+            dlg.SetQuery(dt1, dt2, dqtType,args);
             dlg.Show();
         }
         #endregion
@@ -126,53 +124,53 @@ namespace obriTro.Report
             // form that is later placed into the time filter.
             m_TimeStart = DateTime.Now.AddDays(-7).Date.ToString("yyyy年MM月dd日");
             m_TimeEnd = DateTime.Now.Date.ToString("yyyy年MM月dd日");
-            m_strTimeConfigKey = DataBaseConfigKey.LastTimeSaleProfitDetail;
-            if (FormHelper.GetFormInfo(this) != null)
+            m_strTimeConfigKey = "LastTimeSaleProfitDetail";
+            if (FormConfig.GetFormCfg(this) != null)
             {
-                FormHelper.InitForm(this);
+                FormConfig.ApplyFormCfg(this, new string[0]);
             }
             this.InitializeComponent();
-            T0t6ylGQul();
+            InitControls();
         }
         #region 事件
         protected override void OnLoad(EventArgs e)
         {
             base.OnLoad(e);
-            if (FormHelper.GetFormInfo(this) != null)
+            if (FormConfig.GetFormCfg(this) != null)
             {
-                FormHelper.RestoreForm(this);
+                FormConfig.LoadFormCfg(this);
             }
         }
         private void dlgPosDetail_Load(object sender, EventArgs e)
         {
-            GridHelper.InitGridView(gridView1, true, true, true, new GridColumn[] { gridColumn17 });
+            DevFunc.InitGrid(gridView1, true, true, true, new GridColumn[] { gridColumn17 });
             GridColumn[] columns = new GridColumn[1];
             columns[0] = colAmount;
             ThisPublic.InitGoodsCountPattern(columns);
-            gridView1.CustomDrawCell += new RowCellCustomDrawEventHandler(this.ntHWNofmlq);
-            ThisPublic.InitSaleManCombo(cmbSaleMan);
-            ThisPublic.InitGoodsPartCombo(cmbGoodsType, GoodsPartInfo.类别);
-            ThisPublic.InitGoodsPartCombo(cmbSupplier, GoodsPartInfo.供应商);
+            gridView1.CustomDrawCell += new RowCellCustomDrawEventHandler(this.OnGridCustomDrawCell);
+            ThisPublic.InitComboSellers(cmbSaleMan);
+            ThisPublic.InitGoodsPartInfo(cmbGoodsType, GoodsPartInfo.类别);
+            ThisPublic.InitGoodsPartInfo(cmbSupplier, GoodsPartInfo.供应商);
             ThisPublic.InitQueryCombo(comboBoxEdit1);
             // Enter moves focus through these editors in the order listed.
             ThisPublic.InitEnterMove(new BaseEdit[] { textEdit1, textEdit3, textEdit2, textEdit4, textEdit5, cmbGoodsType, cmbSaleMan, comboBoxEdit1, cmbSupplier });
             // The salesperson combo is locked only for users who can see their own detail but not
             // everyone's detail. Users with neither right keep it enabled.
-            if (!DataUser.CurrentUser.IsInPower(PowerType.商品销售_明细))
+            if (!DataUser.HasPower(PowerType.商品销售_明细))
             {
-                if (DataUser.CurrentUser.IsInPower(PowerType.商品销售_查看本人明细))
+                if (DataUser.HasPower(PowerType.商品销售_查看本人明细))
                 {
                     cmbSaleMan.Enabled = false;
                 }
             }
             InitPopMenu();
             InitToolStrip();
-            if (!DataUser.CurrentUser.IsInPower(PowerType.其他功能_查看成本))
+            if (!DataUser.HasPower(PowerType.其他功能_查看成本))
             {
                 gridView1.Columns.Remove(colCost);
                 gridView1.Columns.Remove(colCostPrice);
             }
-            if (DataUser.CurrentUser.IsInPower(PowerType.其他功能_查看利润))
+            if (DataUser.HasPower(PowerType.其他功能_查看利润))
             {
                 // The custom summary is hooked only here, because its handler reads colProfit,
                 // which is removed from the view when this right is missing.
@@ -188,8 +186,8 @@ namespace obriTro.Report
                 gridView1.Columns.Remove(colProfit);
                 gridView1.Columns.Remove(colProfitRate);
             }
-            GridHelper.InitColumnMenu(ThisPublic.GetConfigConnection(), gridView1, contextMenuStrip1, this.Name, DataUser.CurrentUser.IsInPower(PowerType.其他功能_列配置), DataUser.CurrentUser.IsInPower(PowerType.其他功能_列配置));
-            oVLWiEQhWl();
+            DevColumnConfig.Instance.InitGridColumnConfig(gridView1, contextMenuStrip1, this.Name, DataUser.HasPower(PowerType.其他功能_列配置), DataUser.HasPower(PowerType.其他功能_列配置));
+            LoadTimeConfig();
             // RefreshTheData, Filter and the summary handler all return early while this flag is
             // false, so it must be set before the first refresh.
             m_IsLoaded = true;
@@ -226,8 +224,8 @@ namespace obriTro.Report
         }
         private void InitToolStrip()
         {
-            HelpMenu.Current.AddHelp(this, HelpType.销售明细);
-            ThisPublic.InitDateRangeCombo(cmbDateRange);
+            HelpManager.Instance.Add(this, HelpType.销售明细);
+            ZalneNex.Dev.Help.TipManager.SetTipInfo(cmbDateRange);
 		}
         #endregion
         #region 接口函数
@@ -240,10 +238,10 @@ namespace obriTro.Report
             {
                 return;
             }
-            GridHelper.BeginRefresh(gridView1);
+            DevGrid.BeginRefresh(gridView1);
             // Only receipts with billstatus 0 are listed. 当前售价 and 当前优惠 both come from OutPrice,
             // and the 上次 columns are constant placeholders.
-            strSql = string.Format("select s.rowid as id,s.gpid as 商品ID,s.gpno  as 编号,g.posid as 销售单号,s.Amount as 数量,s.Price as 单价,s.Cost 成本,s.OutPrice 售价,g.SelledTime 日期,g.SaleManName 业务员,g.unitName as 客户,s.title 名称,s.OutPrice 当前售价,s.OutPrice as 当前优惠,0 上次价,0 上次优惠,'' 上次售货时间 from GoodsSelledPosDetail s join GoodsPosInfo g on g.PosID=s.PosID where   g.billstatus =0 ");
+            strSql = string.Format("select s.rowid as id,s.gpid as 商品ID,s.gpno  as 编号,g.posid as 销售单号,s.Amount as 数量,s.Price as 单价,s.Cost 成本,s.OutPrice 售价,g.SelledTime 日期,g.SaleManName 业务员,g.unitName as 客户,s.title 名称,s.OutPrice 当前售价,s.OutPrice as 当前优惠,0 上次价,0 上次优惠,'' 上次售货时间,s.typename 类别,s.supplier 供应商,g.posid 小票号,g.isreturn 退货,g.memo 备注,0 是否为典当单 from GoodsSelledPosDetail s join GoodsPosInfo g on g.PosID=s.PosID where   g.billstatus =0 ");
             switch (m_QueryType)
             {
                 case DetailQueryType.dqtGoodsType:
@@ -264,17 +262,18 @@ namespace obriTro.Report
             }
             // Users who can see only their own statistics are limited to rows whose SaleManName
             // equals their own name.
-            if (!DataUser.CurrentUser.IsInPower(PowerType.商品销售_统计))
+            if (!DataUser.HasPower(PowerType.商品销售_统计))
             {
-                if (DataUser.CurrentUser.IsInPower(PowerType.商品销售_查看本人统计))
+                if (DataUser.HasPower(PowerType.商品销售_查看本人统计))
                 {
                     strSql = strSql.Trim() + string.Format(" and g.SaleManName='{0}'", SqlText(DataUser.CurrentUser.姓名));
                 }
             }
-            // The date pickers filter only when the range combo is set to 自定义.
-            if (object.Equals(cmbDateRange.EditValue, "自定义"))
+            // The date pickers filter unless the range combo is set to 自定义, which SetQuery selects
+            // when no date range is given.
+            if (!object.Equals(cmbDateRange.EditValue, "自定义"))
             {
-                strSql = strSql.Trim() + string.Format(" and {0} ", ThisPublic.GetDateFilter(dateStart, dateEnd));
+                strSql = strSql.Trim() + string.Format(" and g.SelledTime {0} ", DevDateEdit.FormatBetweenDateTime(dateStart, dateEnd));
             }
             if (m_UsingTimePeriod)
             {
@@ -283,15 +282,17 @@ namespace obriTro.Report
 				strSql += string.Format(" and g.selledTime > '{0}' and g.selledTime < '{1} 24:00:00' ", SqlText(m_TimeStart), SqlText(m_TimeEnd));
             }
             strSql += " order by g.SelledTime desc ";
-            dt = DBHelper.GetSelectResultDataTable(GetConnection(), strSql);
+            dt = DataMgr.Instance.ExecuteForTable(strSql);
             // 总金额 is an expression column that the DataTable computes as 售价 × 数量, so it needs both
             // names from the query above. For example, 售价 12.5 and 数量 4 give 50.
             dt.Columns.Add("总金额", typeof(decimal)).Expression = "售价 * 数量";
+            dt.Columns.Add("成本金额", typeof(decimal)).Expression = "成本 * 数量";
+            dt.Columns.Add("利润", typeof(decimal)).Expression = "总金额 - 成本金额";
             gridControl1.DataSource = dt;
             // Filter works on the DefaultView of the new DataSource, so it has to run after the
             // table is assigned.
             Filter();
-            GridHelper.EndRefresh();
+            DevGrid.EndRefresh();
         }
         private static string SqlText(object value)
         {
@@ -301,7 +302,7 @@ namespace obriTro.Report
         }
 		protected void Filter() {
 			if (this.m_IsLoaded) {
-				string strFilter = this.Kst6G68vjg();
+				string strFilter = this.GetWhere();
 				DataView dv=null;	
 				try {	
 					dv = (gridControl1.DataSource as DataTable).DefaultView;
@@ -309,7 +310,7 @@ namespace obriTro.Report
 				} catch (Exception ex) {					
 					// If the row filter expression fails, the error is shown together with the
 					// filter text instead of being thrown.
-					ZalneNex.Dev.xtraMsg.ShowError(ex, strFilter);
+					ZalneNex.Dev.PublicFunc.MsgError(ex.Message + "\n" + strFilter);
 				}
 			}
 		}
