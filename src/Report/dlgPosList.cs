@@ -34,9 +34,9 @@ namespace obriTro.Report
 
         public dlgPosList()
         {
-            if (DevHelper.GetFormCfg(this) != null)
+            if (FormConfig.GetFormCfg(this) != null)
             {
-                DevHelper.ApplyFormCfg(this, new string[0]);
+                FormConfig.ApplyFormCfg(this, new string[0]);
             }
             this.InitializeComponent();
             this.InitDateTypes();
@@ -126,9 +126,9 @@ namespace obriTro.Report
         protected override void OnLoad(EventArgs e)
         {
             base.OnLoad(e);
-            if (DevHelper.GetFormCfg(this) != null)
+            if (FormConfig.GetFormCfg(this) != null)
             {
-                DevHelper.LoadFormCfg(this);
+                FormConfig.LoadFormCfg(this);
             }
         }
 
