@@ -18,9 +18,9 @@ namespace obriTro.Report
         private string m_strKey;
         private CheckEdit chkUse;
         private LabelControl lblStart;
-        private TimeEdit tmStart;
+        private TextEdit tmStart;
         private LabelControl lblEnd;
-        private TimeEdit tmEnd;
+        private TextEdit tmEnd;
         private SimpleButton btnOK;
         private SimpleButton btnCancel;
 
@@ -55,17 +55,23 @@ namespace obriTro.Report
             {
                 dlg.m_strKey = strKey;
                 dlg.chkUse.Checked = UsingTimePeriod;
-                dlg.tmStart.EditValue = DateTime.Today.Add(TimeSpan.Parse(TimeStart));
-                dlg.tmEnd.EditValue = DateTime.Today.Add(TimeSpan.Parse(TimeEnd));
+                dlg.tmStart.Text = TimeStart;
+                dlg.tmEnd.Text = TimeEnd;
                 return dlg.ShowDialog() == DialogResult.OK;
             }
         }
 
         private void btnOK_Click(object sender, EventArgs e)
         {
+            TimeSpan tsStart, tsEnd;
+            if (!TimeSpan.TryParse(tmStart.Text.Trim(), out tsStart) || !TimeSpan.TryParse(tmEnd.Text.Trim(), out tsEnd))
+            {
+                ZalneNex.Dev.PublicFunc.MsgError("请输入时间，例如 08:30:00。");
+                return;
+            }
             UsingTimePeriod = chkUse.Checked;
-            TimeStart = tmStart.Time.ToString("HH:mm:ss");
-            TimeEnd = tmEnd.Time.ToString("HH:mm:ss");
+            TimeStart = tsStart.ToString(@"hh\:mm\:ss");
+            TimeEnd = tsEnd.ToString(@"hh\:mm\:ss");
             Ini ini = new Ini();
             ini.IniWriteValue(SECTION, m_strKey + "_Use", UsingTimePeriod ? "1" : "0");
             ini.IniWriteValue(SECTION, m_strKey + "_Start", TimeStart);
@@ -77,9 +83,9 @@ namespace obriTro.Report
         {
             this.chkUse = new CheckEdit();
             this.lblStart = new LabelControl();
-            this.tmStart = new TimeEdit();
+            this.tmStart = new TextEdit();
             this.lblEnd = new LabelControl();
-            this.tmEnd = new TimeEdit();
+            this.tmEnd = new TextEdit();
             this.btnOK = new SimpleButton();
             this.btnCancel = new SimpleButton();
             this.SuspendLayout();
