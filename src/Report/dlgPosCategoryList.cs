@@ -4,7 +4,6 @@ using System;
 using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
-using NPOI.SS.UserModel;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
@@ -25,7 +24,7 @@ namespace obriTro.Report
         /// </summary>
         private bool m_bLoaded = false;
 
-        private System.ComponentModel.IContainer components;
+        private System.ComponentModel.IContainer components = null;
         private DevExpress.XtraGrid.GridControl gridControl;
         private DevExpress.XtraGrid.Views.Grid.GridView gridView;
         private DevExpress.XtraGrid.Columns.GridColumn colCategory;
@@ -70,6 +69,14 @@ namespace obriTro.Report
         private DevExpress.XtraGrid.Columns.GridColumn colComputed;
         private DevExpress.XtraGrid.Columns.GridColumn colAvgCost;
 
+        /// <summary>
+        /// 字符串解码: the decoder of this form's texts.
+        /// </summary>
+        private static string GetText(int id)
+        {
+            return (string)sESkYBEWshntw7Yheu.pjDmcmepljerU57wPe.Fc58WKhcMqM(id);
+        }
+
         #region 构造函数 / 析构函数
 
         public dlgPosCategoryList()
@@ -90,12 +97,12 @@ namespace obriTro.Report
         private void dlgPosCategoryList_Load(object sender, EventArgs e)
         {
             //调整界面.
-            InitGridView(gridView, new GridColumn[0]);
+            ZalneNex.Dev.DevFunc.InitGrid(gridView, new GridColumn[0]);
             obriTro.Data.ThisPublic.InitGoodsCountPattern(new GridColumn[] { colNum });
             gridView.DoubleClick += new EventHandler(gridView_DoubleClick);
 
             //加载分类列表.
-            LoadPartList(cboCategory, obriTro.Data.GoodsPartInfo.类别);
+            ThisPublic.InitGoodsPartInfo(cboCategory, obriTro.Data.GoodsPartInfo.类别);
             InitPopMenu();
             LoadHelp();
 
@@ -107,20 +114,20 @@ namespace obriTro.Report
             colComputed.DisplayFormat.FormatString = GetText(99364);
 
             //查看当前用户的权限信息.
-            if (!HasPower(PowerType.其他功能_查看成本))
+            if (!DataUser.HasPower(PowerType.其他功能_查看成本))
             {
                 // Columns are removed, not hidden, before InitColumnSetting runs, so the column
                 // setup only sees columns the user may view.
                 gridView.Columns.Remove(colCost);
             }
-            if (!HasPower(PowerType.其他功能_查看利润))
+            if (!DataUser.HasPower(PowerType.其他功能_查看利润))
             {
                 gridView.Columns.Remove(colProfit);
                 // The computed column is removed together with profit.
                 gridView.Columns.Remove(colComputed);
             }
-            InitColumnSetting(GetColumnSetting(), gridView, popupMenu, GetFormKey(this),
-                HasPower(PowerType.其他功能_列配置), HasPower(PowerType.其他功能_列配置));
+            ZalneNex.Dev.DevColumnConfig.Instance.InitGridColumnConfig(gridView, popupMenu, this.Name,
+                DataUser.HasPower(PowerType.其他功能_列配置), DataUser.HasPower(PowerType.其他功能_列配置));
 
             // The flag must be set before the explicit refresh below, or that call would return
             // without loading anything.
@@ -146,10 +153,9 @@ namespace obriTro.Report
         /// </summary>
         private void LoadHelp()
         {
-            SetHelp(
-                GetHelpProvider(), this, ZalneNex.Utility.HelpType.销售分类统计);
+            ZalneNex.Utility.HelpManager.Instance.Add(this, ZalneNex.Utility.HelpType.销售分类统计);
 
-            InitComboEdit(cboDateRange);
+            ZalneNex.Dev.Help.TipManager.SetTipInfo(cboDateRange);
         }
 
         #region 数据加载
@@ -177,7 +183,7 @@ namespace obriTro.Report
             //附加日期条件.
             if (cboDateRange.Text != GetText(11352))
             {
-                sFilter += string.Format(GetText(73846), GetDateFilter(dtStart, dtEnd));
+                sFilter += string.Format(GetText(73846), ZalneNex.Dev.DevDateEdit.FormatBetweenDate(dtStart, dtEnd));
             }
 
             //附加过滤条件.
@@ -207,7 +213,7 @@ namespace obriTro.Report
             }
 
             //装入数据.
-            DataTable dt = (DataTable)ExecuteTable(GetDatabase(), sql);
+            DataTable dt = DataMgr.Instance.ExecuteForTable(sql);
             gridControl.DataSource = dt;
 
             // A new table comes back on every reload with no filter on its view, so the category
@@ -260,7 +266,7 @@ namespace obriTro.Report
             }
             catch (Exception ex)
             {
-                ShowError(ex, page);
+                ZalneNex.Utility.DlLog.Log(ex, new string[] { page });
             }
         }
 
