@@ -258,24 +258,32 @@ create trigger PosMember_delete instead of delete on PosMember begin
 end;
 create view pos销售记录 as select ID, 流水号, 会员ID, 日期, 积分 as 积分金额 from tb_posinfo;
 create view PosSalesRec as select ID, case when 会员ID > 0 then 1 else 0 end as IsHyk, 会员ID as HykID from tb_posinfo;
-create view sales as select p.*, p.ID as 小票ID, p.流水号 as 小票号, p.日期 as datetime, p.收银员 as userName,
-    pt.PayName as payType, '' as shopName, '' as barcode, 0 as isdel, '' as retailCustomer, p.备注 as 销售备注
-    from tb_posinfo p left join PayType pt on pt.ID = p.付款方式;
-create view 销售明细 as select d.ID, d.PosID, d.GoodsID, d.编号, d.数量, d.金额, d.单价, d.利润, p.日期 as 查询日期,
-    p.流水号 as 销售单号, g.品名, g.单位, g.货号, g.条码 as 条形码, g.规格 as 型号, g.规格 as 规格型号, g.进价, g.库存数量 as 库存
-    from tb_posdetail d inner join tb_posinfo p on p.ID = d.PosID left join T_Goods g on g.GoodsID = d.GoodsID;
 create view 售货单 as select p.流水号 as 销售单号, g.品名, g.单位, d.数量, d.单价, d.金额
     from tb_posdetail d inner join tb_posinfo p on p.ID = d.PosID left join T_Goods g on g.GoodsID = d.GoodsID where p.类型ID = 0;
 create view 退货清单 as select p.流水号 as 销售单号, g.品名, g.单位, -d.数量 as 数量, d.单价, -d.金额 as 金额
     from tb_posdetail d inner join tb_posinfo p on p.ID = d.PosID left join T_Goods g on g.GoodsID = d.GoodsID where p.类型ID = 1;
-create view pos_bill as select ID, 流水号 as bill_no, 日期 as bill_date, 收银员 as user_name, 会员ID as member_id from tb_posinfo;
-create view pos_bill_detail as select d.ID, d.流水号 as bill_no, g.编号 as goods_no, d.数量 as gcount, d.金额 as money,
-    d.成本价 * d.数量 as cost, d.金额 as real_money from tb_posdetail d left join T_Goods g on g.GoodsID = d.GoodsID;
-create view GoodsSelledPosDetail as select d.ID as rowid, d.ID, d.GoodsID as gpid, d.编号 as gpno, d.PosID, d.数量 as Amount,
-    d.单价 as Price, d.成本价 as Cost, d.出库价 as OutPrice, g.品名 as title, g.类别 as typename
-    from tb_posdetail d left join T_Goods g on g.GoodsID = d.GoodsID;
-create view GoodsPosInfo as select p.ID as PosID, p.流水号, p.日期 as SelledTime, p.导购员 as SaleManName,
-    ifnull(m.姓名, '') as unitName, 0 as billstatus from tb_posinfo p left join MemberInfo m on m.ID = p.会员ID;
+-- 销售报表(Report/dlgPos*)读的视图: 日期取 datetime(日期) 的文本, 与 between 'd1 00:00:00' and 'd2 23:59:59' 比较时含最后一天
+create view sales as select p.ID as ROW_ID, p.ID as 小票ID, 0 as posID, p.流水号 as 销售单号, datetime(p.日期) as datetime,
+    p.收银员 as userName, p.导购员 as shopName,
+    case p.付款方式 when 0 then '现金' when 1 then '储值卡' when 2 then '其它' else '联合结账' end as payType,
+    d.编号 as barcode, g.品名 as goodsName, d.出库价 as price, d.数量 as numbers, d.成本价 as cbjxs, d.利润 as profit,
+    p.利润 as ticketProfit, p.税额 as tax, p.税后额 as afterTax, p.现金 as cash, p.储值卡 as card,
+    p.CustomPay1 + p.CustomPay2 + p.CustomPay3 + p.CustomPay4 + p.CustomPay5 + p.CustomPay6 + p.CustomPay7 + p.CustomPay8 + p.CustomPay9 + p.CustomPay10 as otherPay,
+    m.姓名 as retailCustomer, p.备注 as 销售备注, 0 as isdel, ifnull(p.标记, 0) as checkState,
+    p.CustomPay1, p.CustomPay2, p.CustomPay3, p.CustomPay4, p.CustomPay5, p.CustomPay6, p.CustomPay7, p.CustomPay8, p.CustomPay9, p.CustomPay10
+  from tb_posinfo p join tb_posdetail d on d.PosID = p.ID left join T_Goods g on g.GoodsID = d.GoodsID left join MemberInfo m on m.ID = p.会员ID;
+create view GoodsSelledPosDetail as select d.ID as rowid, d.PosID as PosID, d.GoodsID as gpid, d.编号 as gpno, d.数量 as Amount, d.单价 as Price,
+    d.成本价 as Cost, d.出库价 as OutPrice, g.品名 as title, g.类别 as typename, d.供应商 as supplier
+  from tb_posdetail d left join T_Goods g on g.GoodsID = d.GoodsID;
+create view GoodsPosInfo as select p.ID as PosID, p.流水号 as 流水号, datetime(p.日期) as SelledTime, p.收银员 as SaleManName, m.姓名 as unitName,
+    0 as billstatus, p.类型ID as isreturn, p.备注 as memo
+  from tb_posinfo p left join MemberInfo m on m.ID = p.会员ID;
+create view pos_bill as select p.ID as bill_id, p.流水号 as bill_no, datetime(p.日期) as bill_date from tb_posinfo p;
+create view pos_bill_detail as select d.流水号 as bill_no, d.编号 as goods_no, d.数量 as gcount, d.金额 as money, d.成本价 * d.数量 as cost, d.金额 as real_money
+  from tb_posdetail d;
+create view 销售明细 as select datetime(p.日期) as 查询日期, g.单位 as 单位, g.货号 as 货号, d.编号 as 编号, g.条码 as 条形码, g.规格 as 型号,
+    g.规格 as 规格型号, g.进价 as 进价, g.库存数量 as 库存, d.数量 as 数量, d.金额 as 金额, m.类型 as 会员等级
+  from tb_posinfo p join tb_posdetail d on d.PosID = p.ID left join T_Goods g on g.GoodsID = d.GoodsID left join MemberInfo m on m.ID = p.会员ID;
 create view PosBill as select ID as PosFID, 会员ID as clientFID from tb_posinfo;
 create view Client as select ID as FID, 类型 as CTypeFID from MemberInfo;
 create view ClientTyp as select distinct 类型 as FID, 类型 as FullName from MemberInfo;

@@ -228,7 +228,7 @@ namespace obriTro.Report
                 // 501 selects.
                 if (ts.Days > 500)
                 {
-                    PublicFunc.MsgError("按天统计的日期范围不能超过500天");
+                    ZalneNex.Dev.PublicFunc.MsgError("按天统计的日期范围不能超过500天");
                     return;
                 }
                 // The first period is already in the list, so the loop starts one step later and

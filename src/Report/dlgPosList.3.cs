@@ -60,7 +60,7 @@ namespace obriTro.Report
             // The update runs inside one transaction, so a failure rolls back all selected tickets
             // together. The list is reloaded only after a commit.
             BeginTransaction(DataCRUD.GetDb());
-            ok = DataCRUD.GetDb().ExecuteNonQuery(string.Format("update tb_posinfo set checkState=1-checkState where ID in ({0})", ids)) > 0;
+            ok = DataCRUD.GetDb().ExecuteNonQuery(string.Format("update tb_posinfo set 标记=1-标记 where ID in ({0})", ids)) > 0;
             if (!ok)
             {
                 RollbackTransaction(DataCRUD.GetDb());

@@ -57,7 +57,7 @@ namespace obriTro.Report
             ThisPublic.InitUserNameCombo(this.fiTxiCrnMb);
             ThisPublic.InitShopCombo(this.QpDxDEVY5j);
             ThisPublic.InitPayTypeCombo(this.icZFOLYhiU);
-            DevBaseEdit.DobleClickClear(this.yayx6VQ4em, this.OWwFNFZqsM, this.fiTxiCrnMb, this.icZFOLYhiU);
+            DevBaseEdit.DobleClickClear(new DevExpress.XtraEditors.BaseEdit[] { this.yayx6VQ4em, this.OWwFNFZqsM, this.fiTxiCrnMb, this.icZFOLYhiU });
             // This uses the same rights test as the own-sales restriction in RefreshTheData, so
             // the user filter cannot widen it.
             if (!DataUser.HasPower(PowerType.商品销售_统计) && DataUser.HasPower(PowerType.商品销售_查看本人统计))
