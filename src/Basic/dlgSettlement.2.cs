@@ -168,7 +168,7 @@ namespace obriTro.Basic
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object EncodePassword(object e)
         {
-            return MD5Hashing.HashString((string)e);
+            return ZalneNex.Utility.MD5Hashing.HashString((string)e);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -14,6 +14,11 @@ namespace obriTro.Basic
 {
 	public partial class dlgSettlement : obriTro.Temp.dlgBaseAddEdit
 	{
+		public dlgSettlement()
+		{
+			InitializeComponent();
+		}
+
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static void Show(long nID)
 		{

@@ -276,7 +276,7 @@ create view GoodsSelledPosDetail as select d.ID as rowid, d.PosID as PosID, d.Go
     d.成本价 as Cost, d.出库价 as OutPrice, g.品名 as title, g.类别 as typename, d.供应商 as supplier
   from tb_posdetail d left join T_Goods g on g.GoodsID = d.GoodsID;
 create view GoodsPosInfo as select p.ID as PosID, p.流水号 as 流水号, datetime(p.日期) as SelledTime, p.收银员 as SaleManName, m.姓名 as unitName,
-    0 as billstatus, p.类型ID as isreturn, p.备注 as memo
+    0 as billstatus, p.类型ID as isreturn, p.备注 as memo, m.类型 as membertype
   from tb_posinfo p left join MemberInfo m on m.ID = p.会员ID;
 create view pos_bill as select p.ID as bill_id, p.流水号 as bill_no, datetime(p.日期) as bill_date from tb_posinfo p;
 create view pos_bill_detail as select d.流水号 as bill_no, d.编号 as goods_no, d.数量 as gcount, d.金额 as money, d.成本价 * d.数量 as cost, d.金额 as real_money

@@ -1,3 +1,5 @@
+using obriTro.Properties;
+
 namespace obriTro.Report
 {
     partial class dlgPosAnalyse

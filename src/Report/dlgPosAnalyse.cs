@@ -7,6 +7,7 @@ using ZalneNex.Dev;
 using ZalneNex.Utility;
 using ZalneNex.Db;
 using obriTro.Data;
+using obriTro.Properties;
 
 namespace obriTro.Report
 {

@@ -551,6 +551,7 @@ namespace obriTro.Report
             this.chkMonth.Size = new System.Drawing.Size(75, 19);
             this.chkMonth.TabIndex = 15;
             this.chkMonth.TabStop = false;
+            this.chkMonth.CheckedChanged += new System.EventHandler(this.RefreshTheData);
             // 
             // chkDay
             // 

@@ -183,7 +183,7 @@ namespace obriTro.Report
             //附加日期条件.
             if (cboDateRange.Text != GetText(11352))
             {
-                sFilter += string.Format(GetText(73846), ZalneNex.Dev.DevDateEdit.FormatBetweenDate(dtStart, dtEnd));
+                sFilter += string.Format(GetText(73846), ZalneNex.Dev.DevDateEdit.FormatBetweenDate3(dtStart, dtEnd));
             }
 
             //附加过滤条件.
@@ -292,7 +292,7 @@ namespace obriTro.Report
             cboDateRange.Properties.Items.Add(GetText(20910));
             cboDateRange.Properties.Items.Add(GetText(20918));
             cboDateRange.Properties.Items.Add(GetText(11352));
-            cboDateRange.SelectedIndexChanged += new EventHandler(cboDateRange_SelectedIndexChanged);
+            cboDateRange.SelectedIndexChanged += new EventHandler(dteDate_SelectedIndexChanged);
 
             // The handler is attached above, so it also runs for this first selection. Any refresh
             // it starts is skipped because the form has not loaded yet.

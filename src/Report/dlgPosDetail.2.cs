@@ -28,7 +28,7 @@ namespace obriTro.Report
 			if(this.cmbSaleMan.Text.Trim()!="")
 				re += string.Format(" and 业务员='{0}'", this.cmbSaleMan.Text.Trim().Replace("'", "''"));
 			if(this.comboBoxEdit1.Text.Trim()!="")
-				re += string.Format(" and 客户='{0}'", this.comboBoxEdit1.Text.Trim().Replace("'", "''"));
+				re += string.Format(" and 会员类型='{0}'", this.comboBoxEdit1.Text.Trim().Replace("'", "''"));
 			if(this.textEdit1.Text.Trim()!="")
 				re += string.Format(" and 销售单号 like '%{0}%'", this.textEdit1.Text.Trim().Replace("'", "''"));
 			if(this.textEdit2.Text.Trim()!="")

@@ -188,7 +188,7 @@ namespace obriTro.Report
             this.cmbSaleMan.SelectedIndexChanged += new System.EventHandler(this.grdv_EditorKeyUp);
             this.labelControl10.Location = new System.Drawing.Point(392, 87);
             this.labelControl10.Name = "labelControl10";
-            this.labelControl10.Text = "客户";
+            this.labelControl10.Text = "会员类型";
             this.groupControl1.Controls.Add(this.labelControl10);
             this.comboBoxEdit1.Location = new System.Drawing.Point(448, 84);
             this.comboBoxEdit1.Name = "comboBoxEdit1";

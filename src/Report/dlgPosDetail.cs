@@ -151,9 +151,9 @@ namespace obriTro.Report
             ThisPublic.InitComboSellers(cmbSaleMan);
             ThisPublic.InitGoodsPartInfo(cmbGoodsType, GoodsPartInfo.类别);
             ThisPublic.InitGoodsPartInfo(cmbSupplier, GoodsPartInfo.供应商);
-            ThisPublic.InitQueryCombo(comboBoxEdit1);
+            ThisPublic.InitMemberTypeInfo(comboBoxEdit1);
             // Enter moves focus through these editors in the order listed.
-            ThisPublic.InitEnterMove(new BaseEdit[] { textEdit1, textEdit3, textEdit2, textEdit4, textEdit5, cmbGoodsType, cmbSaleMan, comboBoxEdit1, cmbSupplier });
+            DevTextEdit.SetEnterNext(new BaseEdit[] { textEdit1, textEdit3, textEdit2, textEdit4, textEdit5, cmbGoodsType, cmbSaleMan, comboBoxEdit1, cmbSupplier });
             // The salesperson combo is locked only for users who can see their own detail but not
             // everyone's detail. Users with neither right keep it enabled.
             if (!DataUser.HasPower(PowerType.商品销售_明细))
@@ -218,7 +218,7 @@ namespace obriTro.Report
                 // The profit rate is worked out from the column totals, not summed per row. With a
                 // total of 200 and a profit of 50, CheckRate gets 150 and 200, and the result is
                 // shown with two decimals and a percent sign.
-                e.TotalValue = obriTro.Data.ThisPublic.CheckRate(total - profit, total).ToString("F2") + "%";
+                e.TotalValue = obriTro.Data.ThisPublic.CalcProfitPercent(total - profit, total).ToString("F2") + "%";
                 e.TotalValueReady = true;
             }
         }
@@ -241,7 +241,7 @@ namespace obriTro.Report
             DevGrid.BeginRefresh(gridView1);
             // Only receipts with billstatus 0 are listed. 当前售价 and 当前优惠 both come from OutPrice,
             // and the 上次 columns are constant placeholders.
-            strSql = string.Format("select s.rowid as id,s.gpid as 商品ID,s.gpno  as 编号,g.posid as 销售单号,s.Amount as 数量,s.Price as 单价,s.Cost 成本,s.OutPrice 售价,g.SelledTime 日期,g.SaleManName 业务员,g.unitName as 客户,s.title 名称,s.OutPrice 当前售价,s.OutPrice as 当前优惠,0 上次价,0 上次优惠,'' 上次售货时间,s.typename 类别,s.supplier 供应商,g.posid 小票号,g.isreturn 退货,g.memo 备注,0 是否为典当单 from GoodsSelledPosDetail s join GoodsPosInfo g on g.PosID=s.PosID where   g.billstatus =0 ");
+            strSql = string.Format("select s.rowid as id,s.gpid as 商品ID,s.gpno  as 编号,g.posid as 销售单号,s.Amount as 数量,s.Price as 单价,s.Cost 成本,s.OutPrice 售价,g.SelledTime 日期,g.SaleManName 业务员,g.unitName as 客户,s.title 名称,s.OutPrice 当前售价,s.OutPrice as 当前优惠,0 上次价,0 上次优惠,'' 上次售货时间,s.typename 类别,s.supplier 供应商,g.posid 小票号,g.isreturn 退货,g.memo 备注,g.membertype 会员类型,0 是否为典当单 from GoodsSelledPosDetail s join GoodsPosInfo g on g.PosID=s.PosID where   g.billstatus =0 ");
             switch (m_QueryType)
             {
                 case DetailQueryType.dqtGoodsType:

@@ -59,16 +59,16 @@ namespace obriTro.Report
 
             // The update runs inside one transaction, so a failure rolls back all selected tickets
             // together. The list is reloaded only after a commit.
-            BeginTransaction(DataCRUD.GetDb());
-            ok = DataCRUD.GetDb().ExecuteNonQuery(string.Format("update tb_posinfo set 标记=1-标记 where ID in ({0})", ids)) > 0;
+            BeginTransaction(obriTro.Data.DataCRUD.GetDb());
+            ok = obriTro.Data.DataCRUD.GetDb().ExecuteNonQuery(string.Format("update tb_posinfo set 标记=1-标记 where ID in ({0})", ids)) > 0;
             if (!ok)
             {
-                RollbackTransaction(DataCRUD.GetDb());
+                RollbackTransaction(obriTro.Data.DataCRUD.GetDb());
                 ShowError("修改对账标记失败！");
             }
             else
             {
-                CommitTransaction(DataCRUD.GetDb());
+                CommitTransaction(obriTro.Data.DataCRUD.GetDb());
                 RefreshTheData(null, EventArgs.Empty);
             }
         }

@@ -54,9 +54,9 @@ namespace obriTro.Report
             DevFunc.InitGrid(this.MjpxVHkDhU, true, true, true, new GridColumn[] { this.fBWFiyhQbF });
             ThisPublic.InitGoodsCountPattern(new GridColumn[] { this.c8gxnLsVDZ });
             this.MjpxVHkDhU.CustomDrawCell += new RowCellCustomDrawEventHandler(this.gvSaleList_CustomDrawCell);
-            ThisPublic.InitUserNameCombo(this.fiTxiCrnMb);
-            ThisPublic.InitShopCombo(this.QpDxDEVY5j);
-            ThisPublic.InitPayTypeCombo(this.icZFOLYhiU);
+            ThisPublic.InitOperatorComboInfo(this.fiTxiCrnMb);
+            ThisPublic.InitComboSellers(this.QpDxDEVY5j);
+            ThisPublic.InitComboPayType(this.icZFOLYhiU);
             DevBaseEdit.DobleClickClear(new DevExpress.XtraEditors.BaseEdit[] { this.yayx6VQ4em, this.OWwFNFZqsM, this.fiTxiCrnMb, this.icZFOLYhiU });
             // This uses the same rights test as the own-sales restriction in RefreshTheData, so
             // the user filter cannot widen it.

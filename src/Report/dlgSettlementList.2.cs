@@ -37,7 +37,7 @@ namespace obriTro.Report
         {
             DevFunc.InitGrid(bandedGridView, new GridColumn[0]);
             bandedGridView.DoubleClick += new EventHandler(gridView1_DoubleClick);
-            DataUser.BindUserNames(cboFlowType);
+            ThisPublic.InitOperatorComboInfo(cboFlowType);
             InitPopMenu();
             InitHelp();
             cboFlowType.Text = DataUser.CurrentUser.姓名;
