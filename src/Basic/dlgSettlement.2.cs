@@ -263,7 +263,7 @@ namespace obriTro.Basic
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void InitDateEdit(object e)
         {
-            ZalneNex.Dev.DevDateEdit.InitDateTime((DateEdit)e, DateTime.Now, true);
+            ZalneNex.Dev.DevDateEdit.InitDateTime((DateEdit)e);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -188,7 +188,7 @@ namespace obriTro.Report
 			string text = "";
 			DataRow dataRow = this.gridView1.GetFocusedDataRow();
 			if (dataRow != null)
-				text = dataRow["销售单号"].ToString();
+				text = dataRow["流水号"].ToString();
 			obriTro.POS.dlgPOSBill.thisForm.LoadRecord(text);
 		}
 		

@@ -26,7 +26,7 @@ namespace obriTro.Report
         #region 属性
         #endregion
         #region 成员
-        DetailQueryType m_QueryType;
+        DetailQueryType m_QueryType = DetailQueryType.Single;
         object[] m_QueryArgs;
         bool m_IsLoaded;
         public bool m_UsingTimePeriod;
@@ -241,7 +241,7 @@ namespace obriTro.Report
             DevGrid.BeginRefresh(gridView1);
             // Only receipts with billstatus 0 are listed. 当前售价 and 当前优惠 both come from OutPrice,
             // and the 上次 columns are constant placeholders.
-            strSql = string.Format("select s.rowid as id,s.gpid as 商品ID,s.gpno  as 编号,g.posid as 销售单号,s.Amount as 数量,s.Price as 单价,s.Cost 成本,s.OutPrice 售价,g.SelledTime 日期,g.SaleManName 业务员,g.unitName as 客户,s.title 名称,s.OutPrice 当前售价,s.OutPrice as 当前优惠,0 上次价,0 上次优惠,'' 上次售货时间,s.typename 类别,s.supplier 供应商,g.posid 小票号,g.isreturn 退货,g.memo 备注,g.membertype 会员类型,0 是否为典当单 from GoodsSelledPosDetail s join GoodsPosInfo g on g.PosID=s.PosID where   g.billstatus =0 ");
+            strSql = string.Format("select s.rowid as id,s.gpid as 商品ID,s.gpno  as 编号,g.posid as 销售单号,s.Amount as 数量,s.Price as 单价,s.Cost 成本,s.OutPrice 售价,g.SelledTime 日期,g.SaleManName 业务员,g.unitName as 客户,s.title 名称,s.OutPrice 当前售价,s.OutPrice as 当前优惠,0 上次价,0 上次优惠,'' 上次售货时间,s.typename 类别,s.supplier 供应商,g.posid 小票号,g.isreturn 退货,g.memo 备注,g.membertype 会员类型,g.流水号 流水号,0 是否为典当单 from GoodsSelledPosDetail s join GoodsPosInfo g on g.PosID=s.PosID where   g.billstatus =0 ");
             switch (m_QueryType)
             {
                 case DetailQueryType.dqtGoodsType:
@@ -254,7 +254,11 @@ namespace obriTro.Report
                     strSql = strSql.Trim() + string.Format(" and s.rowid='{0}'", SqlText(m_QueryArgs[0]));
                     break;
                 case DetailQueryType.dqtPosID:
+                case DetailQueryType.CommGoods:
                     strSql = strSql.Trim() + string.Format(" and g.posid='{0}'", SqlText(m_QueryArgs[0]));
+                    break;
+                case DetailQueryType.商品明细:
+                    strSql = strSql.Trim() + string.Format(" and s.gpid='{0}'", SqlText(m_QueryArgs[0]));
                     break;
                 case DetailQueryType.dqtGoodsNo:
                     strSql = strSql.Trim() + string.Format(" and s.gpNo like '%{0}%'", SqlText(m_QueryArgs[0]));

@@ -86,8 +86,6 @@ namespace obriTro.Report
         private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn colUnitPrice;
         private DevExpress.XtraGrid.Views.BandedGrid.GridBand bandDirect;
         private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn colCommission;
-        private System.Drawing.SizeF AutoScaleDimensions;
-        private System.Drawing.Size ClientSize;
         private System.Windows.Forms.ToolStripMenuItem mnuView;
         private System.Windows.Forms.ToolStripMenuItem mnuRefresh;
         private System.Windows.Forms.ToolStripMenuItem mnuDelete;
@@ -253,7 +251,7 @@ namespace obriTro.Report
             this.cboFlowType.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.cboFlowType.Size = new System.Drawing.Size(89, 21);
-            toolTipItem1.Text = "选择流水类型";
+            toolTipItem1.Text = "选择收银员";
             superToolTip1.Items.Add(toolTipItem1);
             this.cboFlowType.SuperTip = superToolTip1;
             this.cboFlowType.TabIndex = 1;
@@ -265,7 +263,7 @@ namespace obriTro.Report
             this.lblFlowType.Name = "lblFlowType";
             this.lblFlowType.Size = new System.Drawing.Size(48, 14);
             this.lblFlowType.TabIndex = 0;
-            this.lblFlowType.Text = "流水类型";
+            this.lblFlowType.Text = "收银员";
             // 
             // btnPrint
             // 
@@ -320,11 +318,11 @@ namespace obriTro.Report
             this.btnAccountAdjust.Location = new System.Drawing.Point(377, 59);
             this.btnAccountAdjust.Name = "btnAccountAdjust";
             this.btnAccountAdjust.Size = new System.Drawing.Size(96, 23);
-            toolTipItem6.Text = "调整账户";
+            toolTipItem6.Text = "新的交班结算";
             superToolTip6.Items.Add(toolTipItem6);
             this.btnAccountAdjust.SuperTip = superToolTip6;
             this.btnAccountAdjust.TabIndex = 12;
-            this.btnAccountAdjust.Text = "账户调整(&A)";
+            this.btnAccountAdjust.Text = "交班结算(&A)";
             this.btnAccountAdjust.Click += new System.EventHandler(this.btnAccountAdjust_Click);
             // 
             // btnShowAll
@@ -425,7 +423,7 @@ namespace obriTro.Report
             this.lblEnd.Name = "lblEnd";
             this.lblEnd.Size = new System.Drawing.Size(36, 14);
             this.lblEnd.TabIndex = 4;
-            this.lblEnd.Text = "时间至";
+            this.lblEnd.Text = "时间";
             // 
             // txtKeyword
             // 
@@ -445,7 +443,7 @@ namespace obriTro.Report
             this.lblStart.Name = "lblStart";
             this.lblStart.Size = new System.Drawing.Size(36, 14);
             this.lblStart.TabIndex = 2;
-            this.lblStart.Text = "时间起";
+            this.lblStart.Text = "商品编码";
             // 
             // gridMenu
             // 
