@@ -21,11 +21,11 @@ namespace obriTro
 
         public static readonly Type BootDlgSaleFlow = null /*待 reports: typeof(Report.dlgPosList) */;
         public static readonly Type BootDlgSaleDetail = null /*待 reports: typeof(Report.dlgPosDetail) */;
-        public static readonly Type BootDlgSaleAnalyse = null /*待 reports: typeof(Report.dlgPosAnalyse) */;
+        public static readonly Type BootDlgSaleAnalyse = typeof(Report.dlgPosAnalyse);
         public static readonly Type BootDlgSaleByType = null /*待 reports: typeof(Report.dlgPosCategoryList) */;
-        public static readonly Type BootDlgSaleByDayMonth = null /*待 reports: typeof(Report.dlgPosAnalyse_Date) */;
-        public static readonly Type BootDlgSaleByGuider = null /*待 reports: typeof(Report.dlgPosAnalyse_Seller) */;
-        public static readonly Type BootDlgSaleProduct = null /*待 reports: typeof(Report.dlgPosAnalyse_Goods) */;
+        public static readonly Type BootDlgSaleByDayMonth = typeof(Report.dlgPosAnalyse_Date);
+        public static readonly Type BootDlgSaleByGuider = typeof(Report.dlgPosAnalyse_Seller);
+        public static readonly Type BootDlgSaleProduct = typeof(Report.dlgPosAnalyse_Goods);
 
         public static readonly Type BootDlgMemberManage = null /*待 members: typeof(Member.dlgMemberList) */;
         public static readonly Type BootDlgIntegralHistory = null /*待 members: typeof(Member.dlgMemberHistory) */;

@@ -1,0 +1,199 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid;
+using Xunit;
+using ZalneNex.Db;
+using obriTro.Data;
+using obriTro.Data.Model;
+using obriTro.Report;
+
+namespace obriTro.Tests
+{
+    /// <summary>
+    /// Sales reports and shift settlement, each on a fresh database made from Jxc.sql with sales saved by DataCRUD.SavePosInfo.
+    /// </summary>
+    public class ReportTests : IDisposable
+    {
+        static readonly DateTime Day1 = DateTime.Today.AddDays(-3).AddHours(10), Day2 = DateTime.Today.AddDays(-1).AddHours(15);
+
+        public ReportTests()
+        {
+            string strDir = AppDomain.CurrentDomain.BaseDirectory;
+            while (!File.Exists(Path.Combine(strDir, "src", "Data", "Jxc.sql")))
+                strDir = Path.GetDirectoryName(strDir.TrimEnd(Path.DirectorySeparatorChar));
+            File.Delete(DataConst.DbFilePath);
+            Assert.True(DataMgr.Instance.OpenDb());
+            Sqlite.SetInstance(DataMgr.Instance);
+            DataMgr.Instance.ExecuteNonQuery(File.ReadAllText(Path.Combine(strDir, "src", "Data", "Jxc.sql")));
+            DataUser.SetCurrentUser(DataCRUD.GetUserInfo(0, "admin"));
+            foreach (string strNo in new[] { "A1", "B1" })
+            {
+                GoodsInInfo goodsIn = new GoodsInInfo();
+                goodsIn.编号 = strNo;
+                goodsIn.品名 = "商品" + strNo;
+                goodsIn.类别 = strNo == "A1" ? "水果" : "饮料";
+                goodsIn.数量 = 100;
+                goodsIn.进价 = 2;
+                goodsIn.零售价 = 5;
+                goodsIn.金额 = 200;
+                goodsIn.日期 = Day1.AddDays(-1);
+                Assert.True(DataCRUD.SaveGoodsIn(goodsIn));
+            }
+        }
+
+        public void Dispose()
+        {
+            DataMgr.Instance.CloseDb();
+            File.Delete(DataConst.DbFilePath);
+        }
+
+        /// <summary>A ticket through the till's own save; a return has negative counts and amounts.</summary>
+        static PosInfo Sale(DateTime dtWhen, string strUser, PosType type, params object[] goodsAndCounts)
+        {
+            PosInfo pos = new PosInfo();
+            pos.流水号 = DataCRUD.GetNewFlowNo();
+            pos.日期 = dtWhen;
+            pos.收银员 = strUser;
+            pos.类型 = type;
+            DataTable dt = new DataTable();
+            foreach (string strCol in new[] { "编号", "生产批号", "供应商" })
+                dt.Columns.Add(strCol, typeof(string));
+            foreach (string strCol in new[] { "出库价", "数量", "金额", "单价", "利润", "折扣", "折扣额", "成本价" })
+                dt.Columns.Add(strCol, typeof(double));
+            dt.Columns.Add("GoodsID", typeof(long));
+            dt.Columns.Add("保质期", typeof(long));
+            dt.Columns.Add("生产日期", typeof(object));
+            dt.Columns.Add("到期日期", typeof(object));
+            for (int i = 0; i < goodsAndCounts.Length; i += 2)
+            {
+                GoodsInfo goods = DataCRUD.GetGoodsInfo((string)goodsAndCounts[i]);
+                double dbCount = Convert.ToDouble(goodsAndCounts[i + 1]);
+                dt.Rows.Add(goods.编号, "", "", 5.0, dbCount, dbCount * 5, 5.0, dbCount * 3, 100.0, 0.0, 2.0, goods.GoodsID, 0L, DBNull.Value, DBNull.Value);
+                pos.数量 += dbCount;
+                pos.金额 += dbCount * 5;
+                pos.利润 += dbCount * 3;
+            }
+            pos.应收 = pos.实收 = pos.现金 = pos.金额;
+            pos.DataPosDetail = dt;
+            Assert.True(DataCRUD.SavePosInfo(pos));
+            return pos;
+        }
+
+        static T Get<T>(object form, string strName)
+        {
+            return (T)form.GetType().GetField(strName, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);
+        }
+
+        static object Call(object form, string strName, params object[] args)
+        {
+            return form.GetType().GetMethod(strName, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(form, args);
+        }
+
+        static DataView Rows(object form, string strGrid)
+        {
+            return ((DataTable)Get<GridControl>(form, strGrid).DataSource).DefaultView;
+        }
+
+        /// <summary>Runs a handler that ends with a message box, closing the box as soon as it shows.</summary>
+        static void CloseMessages(DialogResult answer, Action action)
+        {
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
+            timer.Interval = 50;
+            timer.Tick += delegate
+            {
+                foreach (Form form in new System.Collections.ArrayList(Application.OpenForms))
+                    if (form.Modal)
+                        form.DialogResult = answer;
+            };
+            timer.Start();
+            try { action(); }
+            finally { timer.Dispose(); }
+        }
+
+        [Fact]
+        public void EditOrderShowsTheTicketAndSavesItsMemo()
+        {
+            PosInfo ticket = Sale(Day1, "admin", PosType.销售, "A1", 2, "B1", 1);
+            obriTro.POS.dlgPOSBill bill = obriTro.POS.dlgPOSBill.thisForm;
+            bill.LoadRecord(ticket.流水号);
+            Assert.Equal(2, ((DataTable)Get<GridControl>(bill, "gridDetail").DataSource).Rows.Count);
+            Get<TextEdit>(bill, "txtMemo").Text = "换货";
+            CloseMessages(DialogResult.OK, () => Call(bill, "btnSave_Click", null, EventArgs.Empty));
+            Assert.Equal("换货", DataCRUD.GetPosInfo(ticket.ID).备注);
+            bill.Close();
+        }
+
+        [Fact]
+        public void SalesChartSumsEveryDayOfTheRangeNetOfReturns()
+        {
+            Sale(Day1, "admin", PosType.销售, "A1", 2);
+            Sale(Day1.AddHours(1), "admin", PosType.退货, "A1", -1);
+            Sale(Day2, "admin", PosType.销售, "B1", 3);
+            dlgPosAnalyse chart = new dlgPosAnalyse();
+            Call(chart, "dlgPosAnalyse_Load", null, EventArgs.Empty);
+            // It opens by month over the last twelve months.
+            DataTable months = (DataTable)Get<DevExpress.XtraCharts.ChartControl>(chart, "chartControl1").DataSource;
+            Assert.Equal(12, months.Rows.Count);
+            Assert.Equal(20.0, Convert.ToDouble(months.Compute("sum(销售金额)", "")));
+            Get<CheckEdit>(chart, "chk_ck2").Checked = true;
+            Get<DateEdit>(chart, "dtp_startDate").EditValue = Day1.Date;
+            Get<DateEdit>(chart, "dtp_endDate").EditValue = Day2.Date;
+            DataTable days = (DataTable)Get<DevExpress.XtraCharts.ChartControl>(chart, "chartControl1").DataSource;
+            Assert.Equal(3, days.Rows.Count);
+            // Days of one month are labelled by their day of the month.
+            Assert.Equal(Day1.Month == Day2.Month ? Day1.ToString("dd") : Day1.ToString("yyyy-MM-dd"), days.Rows[0]["日期"]);
+            Assert.Equal(5.0, Convert.ToDouble(days.Rows[0]["销售金额"]));
+            Assert.Equal(0.0, Convert.ToDouble(days.Rows[1]["销售金额"]));
+            Assert.Equal(9.0, Convert.ToDouble(days.Rows[2]["利润"]));
+        }
+
+        [Fact]
+        public void DayAndMonthSummaryGroupsTicketsByDayAndByMonth()
+        {
+            Sale(Day1, "admin", PosType.销售, "A1", 2);
+            Sale(Day1.AddHours(2), "admin", PosType.销售, "B1", 1);
+            Sale(Day2, "admin", PosType.销售, "A1", 3);
+            dlgPosAnalyse_Date summary = new dlgPosAnalyse_Date();
+            Call(summary, "dlg_Load", null, EventArgs.Empty);
+            DataView days = Rows(summary, "gridData");
+            days.RowFilter = "商品名称='" + Day1.ToString("yyyy-MM-dd") + "'";
+            Assert.Equal(2L, days[0]["商品编号"]);
+            Assert.Equal(3.0, Convert.ToDouble(days[0]["商品类别"]));
+            Assert.Equal(15.0, Convert.ToDouble(days[0]["库存数量"]));
+
+            // Restricted to one category, the day keeps only that category's ticket.
+            Get<ComboBoxEdit>(summary, "cmbClass").Text = "水果";
+            summary.RefreshTheData(null, EventArgs.Empty);
+            days = Rows(summary, "gridData");
+            days.RowFilter = "商品名称='" + Day1.ToString("yyyy-MM-dd") + "'";
+            Assert.Equal(1L, days[0]["商品编号"]);
+            Assert.Equal(10.0, Convert.ToDouble(days[0]["库存数量"]));
+            Get<ComboBoxEdit>(summary, "cmbClass").Text = "";
+
+            Get<CheckEdit>(summary, "chkMonth").Checked = true;
+            DataView months = Rows(summary, "gridData");
+            months.RowFilter = "商品名称='" + Day2.ToString("yyyy-MM") + "'";
+            Assert.Equal(Day1.Month == Day2.Month ? 30.0 : 15.0, Convert.ToDouble(months[0]["库存数量"]));
+        }
+
+        [Fact]
+        public void GoodsSummaryAddsUpTheSoldCountAndAmountOfEachGoods()
+        {
+            Sale(Day1, "admin", PosType.销售, "A1", 2, "B1", 1);
+            Sale(Day2, "admin", PosType.销售, "A1", 3);
+            dlgPosAnalyse_Goods summary = new dlgPosAnalyse_Goods();
+            Call(summary, "dlgPosAnalyse_Goods_Load", null, EventArgs.Empty);
+            Get<ComboBoxEdit>(summary, "cboDateCategory").SelectedItem = "自定义";
+            summary.RefreshTheData(null, EventArgs.Empty);
+            DataView goods = Rows(summary, "mGrid");
+            goods.RowFilter = "编号='A1'";
+            Assert.Equal(5.0, Convert.ToDouble(goods[0]["销售数量"]));
+            Assert.Equal(25.0, Convert.ToDouble(goods[0]["销售金额"]));
+        }
+
+    }
+}
