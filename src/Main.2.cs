@@ -6,14 +6,10 @@ using System.Net.NetworkInformation;
 using ZalneNex;
 using ZalneNex.Interface;
 using ZalneNex.Utility;
-using ZalneNex.Panel;
-using obriTro.Chart;
 using obriTro.Data;
-using obriTro.Stock;
 using obriTro.SysManage;
-using obriTro.MemberChart;
-using obriTro.Member;
-using Newtonsoft.Json;
+/*待 members: using obriTro.Member;
+*/using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 
 namespace obriTro
@@ -22,23 +18,23 @@ namespace obriTro
     {
         #region 帮助菜单
         // 留言反馈
-        public void 留言反馈() { GlobalFn.runFile(AppConst.url_beta); }
+        public void 留言反馈() { DlWeb.ExecWeb(AppConst.url_beta); }
         // 官方网站
-        public void 官方网站() { GlobalFn.runFile(AppConst.url_html); }
+        public void 官方网站() { DlWeb.ExecWeb(AppConst.url_html); }
         // 客户服务
         public void 客户服务() { dlgService dlg = new dlgService(); dlg.ShowDialog(); }
         // 注册认证
-        public void 注册认证() { dlgReg dlg = new dlgReg(); dlg.ShowDialog(); }
+        public void 注册认证() { /*待 sysmanage: dlgReg dlg = new dlgReg(); dlg.ShowDialog(); */ }
         // 修改密码
-        public void 修改密码() { dlgPassword dlg = new dlgPassword(); dlg.ShowDialog(); }
+        public void 修改密码() { /*待 sysmanage: dlgPassword dlg = new dlgPassword(); dlg.ShowDialog(); */ }
         // 退出
         public void 退出() { this.Close(); }
         // 关于
-        public void 关于() { dlgAbout dlg = new dlgAbout(); dlg.ShowDialog(); }
+        public void 关于() { Login.AboutForm dlg = new Login.AboutForm(); dlg.ShowDialog(); }
         // 帮助
         public void 帮助()
         {
-            GlobalFn.ShowHelpDlg(AppConst.OnlineHelpUrl, this, HelpType.欢迎使用);
+            HelpManager.Instance.ShowHelp(this, HelpType.欢迎使用);
         }
         // 刷新
         public void 刷新()
@@ -53,7 +49,7 @@ namespace obriTro
                 _frmDlg = dlg;
                 _frmRefresh = _frmDlg as IRefresh;
                 if (_frmRefresh == null) continue;
-                _frmRefresh.Refresh_Data(null, EventArgs.Empty);
+                _frmRefresh.RefreshTheData(null, EventArgs.Empty);
             }
         }
         public void 刷新当前()
@@ -64,7 +60,7 @@ namespace obriTro
             _frmRefresh = ActiveMdiChild as IRefresh;
             if (_frmRefresh != null)
             {
-                _frmRefresh.Refresh_Data(null, EventArgs.Empty);
+                _frmRefresh.RefreshTheData(null, EventArgs.Empty);
             }
         }
         private void 打印记录()
@@ -87,14 +83,14 @@ namespace obriTro
             IExport _IExport = frmActive as IExport;
             if (_IExport != null)
             {
-                _IExport.Excel();
+                _IExport.Export();
             }
         }
         public void 帮助教程()
         {
             ShowMdiChild(AppConst.BootDlgHelp);
         }
-        public void 检查更新() { dlgUpdate dlg = new dlgUpdate(); dlg.ShowDialog(); }
+        public void 检查更新() { /*待 sysmanage: dlgUpdate dlg = new dlgUpdate(); dlg.ShowDialog(); */ }
         #endregion
 
         #region 基本信息窗口
@@ -159,8 +155,8 @@ namespace obriTro
             {
                 return;
             }
-            // All windows are refreshed only after NormalShopping has returned.
-            UserConfig.NormalShopping();
+            // All windows are refreshed only after the till window is shown.
+            /*待 till: POS.dlgPos.Show(); */
             RefreshAllForm();
         }
         public void 退货(string strFlowNo)
@@ -169,8 +165,8 @@ namespace obriTro
             {
                 return;
             }
-            // As with checkout, the refresh of all windows runs after ReturnShopping returns.
-            UserConfig.ReturnShopping(false, strFlowNo);
+            // As with checkout, the refresh of all windows runs after the return dialog closes.
+            /*待 devices: POS.dlgPosReturn.Show(false, strFlowNo); */
             RefreshAllForm();
         }
         public void 销售统计()
@@ -334,14 +330,14 @@ namespace obriTro
             ShowMdiChild(AppConst.BootDlgMemberManage);
         }
         public void 增加会员()
-        {
+        {/*待 members:
             if (!HaveAuthorizeOrTip(PowerType.会员管理_添加))
             {
                 return;
             }
             dlgMember dlg = new dlgMember();
             dlg.ShowDialog();
-        }
+        */}
         public void 积分历史()
         {
             if (!HaveAuthorizeOrTip(PowerType.会员管理_积分历史))
@@ -359,7 +355,7 @@ namespace obriTro
             ShowMdiChild(AppConst.BootDlgConsumeDetail);
         }
         public void 会员充值()
-        {
+        {/*待 members:
             if (!HaveAuthorizeOrTip(PowerType.会员管理_会员充值))
             {
                 return;
@@ -377,7 +373,7 @@ namespace obriTro
                 dlg = frm as dlgMemberList;
                 if (dlg != null)
                 {
-                    nMemberID = dlg.FocusID;
+                    nMemberID = dlg.GetSelectedMemberID();
                     break;
                 }
             }
@@ -387,7 +383,7 @@ namespace obriTro
             // null where it is refreshed.
             if (nMemberID <= 0)
             {
-                GlobalFn.ShowTip(AppConst.szFillListItem);
+                ZalneNex.Dev.PublicFunc.MsgInformation(AppConst.szFillListItem);
                 return;
             }
             else
@@ -396,10 +392,10 @@ namespace obriTro
                 // left as it was.
                 if (ShowMemberCharge(0, nMemberID))
                 {
-                    dlg.Refresh_Data(null, EventArgs.Empty);
+                    dlg.RefreshTheData(null, EventArgs.Empty);
                 }
             }
-        }
+        */}
         public void 充值统计()
         {
             if (!HaveAuthorizeOrTip(PowerType.会员管理_充值统计))
@@ -417,14 +413,14 @@ namespace obriTro
             ShowMdiChild(AppConst.BootDlgMemberScoreRecord);
         }
         public void 会员配置()
-        {
+        {/*待 members:
             if (!HaveAuthorizeOrTip(PowerType.会员管理_配置))
             {
                 return;
             }
             dlgMemberConfig dlg = new dlgMemberConfig();
             dlg.ShowDialog();
-        }
+        */}
         #endregion
     }
 }
