@@ -258,9 +258,9 @@ create trigger PosMember_delete instead of delete on PosMember begin
 end;
 create view pos销售记录 as select ID, 流水号, 会员ID, 日期, 积分 as 积分金额 from tb_posinfo;
 create view PosSalesRec as select ID, case when 会员ID > 0 then 1 else 0 end as IsHyk, 会员ID as HykID from tb_posinfo;
-create view 售货单 as select p.流水号 as 销售单号, g.品名, g.单位, d.数量, d.单价, d.金额
+create view 售货单 as select p.流水号 as 销售单号, d.编号 as 编码, g.规格, g.品名, g.单位, d.数量, d.单价, d.金额
     from tb_posdetail d inner join tb_posinfo p on p.ID = d.PosID left join T_Goods g on g.GoodsID = d.GoodsID where p.类型ID = 0;
-create view 退货清单 as select p.流水号 as 销售单号, g.品名, g.单位, -d.数量 as 数量, d.单价, -d.金额 as 金额
+create view 退货清单 as select p.流水号 as 销售单号, d.编号 as 编码, g.规格, g.品名, g.单位, -d.数量 as 数量, d.单价, -d.金额 as 金额
     from tb_posdetail d inner join tb_posinfo p on p.ID = d.PosID left join T_Goods g on g.GoodsID = d.GoodsID where p.类型ID = 1;
 -- 销售报表(Report/dlgPos*)读的视图: 日期取 datetime(日期) 的文本, 与 between 'd1 00:00:00' and 'd2 23:59:59' 比较时含最后一天
 create view sales as select p.ID as ROW_ID, p.ID as 小票ID, 0 as posID, p.流水号 as 销售单号, datetime(p.日期) as datetime,
