@@ -36,7 +36,7 @@ namespace obriTro.POS
             this.RGMAdPicot = false;
             // A member that fails the availability check is treated exactly like no member, so
             // lines fall back to their sale price.
-            if (info != null && !this.IsMemberAvailable(info))
+            if (info != null && !ShowMemberPwd(info))
             {
                 info = null;
             }
@@ -59,7 +59,7 @@ namespace obriTro.POS
             this.eYrAPcHXAT = info;
             if (memberChanged)
             {
-                DataTable dataTable = this.WQnSOTFHCM.DataSource as DataTable;
+                DataTable dataTable = this.gridMain.DataSource as DataTable;
                 if (dataTable != null)
                 {
                     foreach (DataRow dataRow in dataTable.Rows)
@@ -73,9 +73,9 @@ namespace obriTro.POS
                         }
                     }
                 }
-                this.CalculateTotal();
+                this.RecalcSaleTotals();
             }
-            this.UpdateMemberDisplay();
+            this.ShowMemberInfo();
             this.RGMAdPicot = true;
         }
 
@@ -86,52 +86,52 @@ namespace obriTro.POS
         /// </summary>
         private void CalculateRow(DataRow dataRow, bool calculateTotal)
         {
-            double number = (double)dataRow["Number"];
-            DiscountType discountType = (DiscountType)((long)dataRow["DiscountType"]);
+            double number = (double)dataRow["数量"];
+            DiscountType discountType = (DiscountType)((long)dataRow["折扣类型"]);
             switch (discountType)
             {
                 case DiscountType.dtNoDiscount:
-                    dataRow["会员价1"] = dataRow["销售价1"];
-                    dataRow["会员价2"] = 100.0;
-                    dataRow["金额"] = ThisPublic.Round((double)dataRow["会员价1"] * number);
+                    dataRow["单价"] = dataRow["原价"];
+                    dataRow["折扣率"] = 100.0;
+                    dataRow["金额"] = ZalneNex.Utility.DlMath.Round((double)dataRow["单价"] * number);
                     break;
                 case DiscountType.dtDiscountRate:
                     // Example: 销售价1 10, 会员价2 85 and Number 2 give 会员价1 8.5 and 金额 17.
-                    dataRow["会员价1"] = ThisPublic.Round((double)dataRow["销售价1"] * (double)dataRow["会员价2"] / 100.0);
-                    dataRow["金额"] = ThisPublic.Round((double)dataRow["会员价1"] * number);
+                    dataRow["单价"] = ZalneNex.Utility.DlMath.Round((double)dataRow["原价"] * (double)dataRow["折扣率"] / 100.0);
+                    dataRow["金额"] = ZalneNex.Utility.DlMath.Round((double)dataRow["单价"] * number);
                     break;
                 case DiscountType.dtMoney:
                     // A fixed amount is the input here; the unit price and the rate are derived
                     // from it. Number is never zero on the ChangeNumber path.
-                    dataRow["会员价1"] = ThisPublic.Round((double)dataRow["金额"] / number);
-                    dataRow["会员价2"] = ThisPublic.Round((double)dataRow["会员价1"] / (double)dataRow["销售价1"] * 100.0);
+                    dataRow["单价"] = ZalneNex.Utility.DlMath.Round((double)dataRow["金额"] / number);
+                    dataRow["折扣率"] = ZalneNex.Utility.DlMath.Round((double)dataRow["单价"] / (double)dataRow["原价"] * 100.0);
                     break;
                 case DiscountType.dtDiscountPrice:
-                    dataRow["会员价2"] = ThisPublic.Round((double)dataRow["会员价1"] / (double)dataRow["销售价1"] * 100.0);
-                    dataRow["金额"] = ThisPublic.Round((double)dataRow["会员价1"] * number);
+                    dataRow["折扣率"] = ZalneNex.Utility.DlMath.Round((double)dataRow["单价"] / (double)dataRow["原价"] * 100.0);
+                    dataRow["金额"] = ZalneNex.Utility.DlMath.Round((double)dataRow["单价"] * number);
                     break;
             }
             // The amount is rounded again by the form's rule. This happens before the discount
             // value, profit and points are derived, so they all use the rounded amount.
-            dataRow["金额"] = this.RoundAmount((double)dataRow["金额"]);
+            dataRow["金额"] = GetPosRowMoney((double)dataRow["金额"]);
             // Discount value is the full-price amount minus the charged amount, e.g. 20 - 17 = 3.
-            dataRow["价格1CNF"] = ThisPublic.Round((double)dataRow["销售价1"] * number) - (double)dataRow["金额"];
-            dataRow["利润"] = ThisPublic.Round((double)dataRow["金额"] - ThisPublic.Round((double)dataRow["inPrice"] * number));
-            IntegralType integralType = (IntegralType)((long)dataRow["Integralype"]);
+            dataRow["折扣"] = ZalneNex.Utility.DlMath.Round((double)dataRow["原价"] * number) - (double)dataRow["金额"];
+            dataRow["利润"] = ZalneNex.Utility.DlMath.Round((double)dataRow["金额"] - ZalneNex.Utility.DlMath.Round((double)dataRow["成本价"] * number));
+            IntegralType integralType = (IntegralType)((long)dataRow["参与积分"]);
             switch (integralType)
             {
                 case IntegralType.itPrice:
                     // Points are one per 积分金额 of amount charged. With 积分金额 10, an amount of 17
                     // gives 1.7 before rounding.
-                    dataRow["积分"] = ThisPublic.Round((double)dataRow["金额"] / (double)dataRow["积分金额"]);
+                    dataRow["积分"] = ZalneNex.Utility.DlMath.Round((double)dataRow["金额"] / (double)dataRow["积分价格"]);
                     break;
                 case IntegralType.itCount:
-                    dataRow["积分"] = ThisPublic.Round(number * (double)dataRow["积分比率"]);
+                    dataRow["积分"] = ZalneNex.Utility.DlMath.Round(number * (double)dataRow["积分数量"]);
                     break;
             }
             if (calculateTotal)
             {
-                this.CalculateTotal();
+                this.RecalcSaleTotals();
             }
         }
 
@@ -140,14 +140,14 @@ namespace obriTro.POS
         /// </summary>
         private void RecalculateAllRows(bool calculateTotal)
         {
-            DataTable dataTable = this.WQnSOTFHCM.DataSource as DataTable;
+            DataTable dataTable = this.gridMain.DataSource as DataTable;
             foreach (DataRow dataRow in dataTable.Rows)
             {
                 this.CalculateRow(dataRow, false);
             }
             if (calculateTotal)
             {
-                this.CalculateTotal();
+                this.RecalcSaleTotals();
             }
         }
 
@@ -158,17 +158,17 @@ namespace obriTro.POS
         private void ApplyMemberPrice(DataRow dataRow, bool keepDiscountType)
         {
             DiscountType discountType = DiscountType.dtDefault;
-            double salePrice = (double)dataRow["销售价1"];
+            double salePrice = (double)dataRow["原价"];
             double price = salePrice;
             double discountRate = 100.0;
-            bool ifDiscount = (long)dataRow["IfDiscount"] == 1L;
+            bool ifDiscount = (long)dataRow["参与打折"] == 1L;
             if (this.eYrAPcHXAT == null)
             {
                 if (keepDiscountType)
                 {
-                    discountType = (DiscountType)((long)dataRow["DiscountType"]);
+                    discountType = (DiscountType)((long)dataRow["折扣类型"]);
                     // price equals salePrice at this point, so the rate always comes out as 100.
-                    discountRate = ThisPublic.Round(price / salePrice * 100.0, 2);
+                    discountRate = ZalneNex.Utility.DlMath.Round(price / salePrice * 100.0, 2);
                 }
                 else
                 {
@@ -178,7 +178,7 @@ namespace obriTro.POS
             else
             {
                 double memberPrice = (double)dataRow["会员价"];
-                double discountPrice = ThisPublic.Round(salePrice * this.eYrAPcHXAT.会员折扣 / 100.0);
+                double discountPrice = ZalneNex.Utility.DlMath.Round(salePrice * this.eYrAPcHXAT.会员折扣 / 100.0);
                 // With both member price and member discount allowed, ThisPublic.GetGoodsPrice
                 // chooses between them. The discount applies only to goods whose IfDiscount is 1.
                 if (this.eYrAPcHXAT.使用会员价 > 0L)
@@ -217,25 +217,25 @@ namespace obriTro.POS
             switch (discountType)
             {
                 case DiscountType.dtNoDiscount:
-                    dataRow["会员价2"] = 100.0;
-                    dataRow["会员价1"] = salePrice;
+                    dataRow["折扣率"] = 100.0;
+                    dataRow["单价"] = salePrice;
                     break;
                 case DiscountType.dtDiscountRate:
-                    dataRow["会员价2"] = discountRate;
+                    dataRow["折扣率"] = discountRate;
                     break;
                 case DiscountType.dtDiscountPrice:
-                    dataRow["会员价1"] = price;
+                    dataRow["单价"] = price;
                     break;
             }
-            dataRow["DiscountType"] = discountType;
+            dataRow["折扣类型"] = discountType;
             this.CalculateRow(dataRow, false);
         }
 
         private void ChangeNumber(DataRow dataRow, double crementValue)
         {
             // The quantity is rounded to 3 decimals so repeated increments do not drift.
-            double num = (double)dataRow["Number"] + crementValue;
-            num = ThisPublic.Round(num, 3);
+            double num = (double)dataRow["数量"] + crementValue;
+            num = ZalneNex.Utility.DlMath.Round(num, 3);
             // The row is left unchanged when the result is not positive or when the stock check
             // refuses the sale.
             if (num <= 0.0)
@@ -247,28 +247,28 @@ namespace obriTro.POS
             {
                 return;
             }
-            dataRow["Number"] = num;
-            DiscountType discountType = (DiscountType)((long)dataRow["DiscountType"]);
+            dataRow["数量"] = num;
+            DiscountType discountType = (DiscountType)((long)dataRow["折扣类型"]);
             // A fixed amount no longer matches the new quantity. Switching to a fixed unit price
             // keeps the per-unit price derived from the old amount and recomputes the amount.
             if (discountType == DiscountType.dtMoney)
             {
-                dataRow["DiscountType"] = DiscountType.dtDiscountPrice;
+                dataRow["折扣类型"] = DiscountType.dtDiscountPrice;
             }
             this.CalculateRow(dataRow, true);
-            this.ShowLibNegMsg(dataRow["ID"].ToString(), num);
+            this.ShowLibNegMsg(dataRow["条形码"].ToString(), num);
         }
 
         private void EditFocusedNumber()
         {
-            DataRow dataRow = this.CEXSJY40Et.GetFocusedDataRow();
+            DataRow dataRow = this.gridViewMain.GetFocusedDataRow();
             if (dataRow == null)
             {
                 return;
             }
-            double num = (double)dataRow["Number"];
-            num = this.InputNumber(num);
-            this.SetNumber(dataRow, num);
+            double num = (double)dataRow["数量"];
+            num = ShowEditCount(num);
+            this.DeleteGoodsCountAndMoney(dataRow, num);
         }
     }
 }

@@ -36,14 +36,14 @@ namespace obriTro.POS
             {
                 dr[Language.m_str_DiscountType] = DiscountType.dtDiscountPrice;
             }
-            oTSwegg2y9(dr, true);
+            CalculateRow(dr, true);
             ShowLibNegMsg(dr[Language.m_str_OfflinName].ToString(), count);
         }
 
         /*110329*/
         private void HandleFocusedSaleRow(bool check)
         {
-            DataRow dr = (DataRow)CEXSJY40Et.GetFocusedDataRow();
+            DataRow dr = (DataRow)gridViewMain.GetFocusedDataRow();
 
             if (dr == null)
             {
@@ -59,7 +59,7 @@ namespace obriTro.POS
                 }
             }
 
-            tfnqIx6aZLABQnKAvCF(CEXSJY40Et, CEXSJY40Et.FocusedRowHandle);
+            DeleteGridRow(gridViewMain, gridViewMain.FocusedRowHandle);
             // The totals are recalculated after the focused row is processed, because the
             // processing can change its amounts.
             RecalcSaleTotals();
@@ -85,7 +85,7 @@ namespace obriTro.POS
             // The loop assumes the grid source is a DataTable whose amount columns hold doubles
             // and whose subtotal-type column holds a long. A null source or a different column
             // type throws.
-            System.Data.DataTable dt = WQnSOTFHCM.DataSource as System.Data.DataTable;
+            System.Data.DataTable dt = gridMain.DataSource as System.Data.DataTable;
 
             foreach (System.Data.DataRow dr in dt.Rows)
             {
@@ -107,11 +107,11 @@ namespace obriTro.POS
                 m_dbTotalPoint = -m_dbExchangePoint;
             }
 
-            // Sales and receivable totals pass through SuPa0oNICsRFth84Nf7 before they feed the
+            // Sales and receivable totals pass through GetPosRowMoney before they feed the
             // grand total and the tax base, so tax is always worked out from the processed sum,
             // not the raw row sum.
-            zUrAX6Lvu3 = SuPa0oNICsRFth84Nf7(zUrAX6Lvu3);
-            wXnAuWj6Ld = SuPa0oNICsRFth84Nf7(wXnAuWj6Ld);
+            zUrAX6Lvu3 = GetPosRowMoney(zUrAX6Lvu3);
+            wXnAuWj6Ld = GetPosRowMoney(wXnAuWj6Ld);
             PZoA0SHEjK = zUrAX6Lvu3 + wXnAuWj6Ld;
             ouGAhQfqv1 = zUrAX6Lvu3;
 
@@ -120,7 +120,7 @@ namespace obriTro.POS
                 // Tax applies only to the amount of rows whose subtotal type is not 1. For
                 // example, with a sales total of 100, 20 of it in type-1 rows and a tax rate of
                 // 0.05, the tax is 80 * 0.05 = 4.
-                cMZACv84Ta = SuPa0oNICsRFth84Nf7((zUrAX6Lvu3 - dbTemp) * LangManage.GetInstance().m_dbTax);
+                cMZACv84Ta = GetPosRowMoney((zUrAX6Lvu3 - dbTemp) * LangManage.GetInstance().m_dbTax);
                 // Only exclusive tax raises the payable amount. Under inclusive tax the tax is
                 // kept in cMZACv84Ta, but the payable amount stays at the sales total.
                 if (e0CAVXLpyU == obriTro.Data.TaxType.价外税)
@@ -129,18 +129,18 @@ namespace obriTro.POS
                 }
             }
 
-            lRmAEOSEXQ = c5BbCm6quf52HI8VEZV(ouGAhQfqv1);
+            lRmAEOSEXQ = GetPosShouldPay(ouGAhQfqv1);
             // The rounding difference is the payable amount before adjustment minus the adjusted
-            // amount, so it is positive when c5BbCm6quf52HI8VEZV lowers the amount.
+            // amount, so it is positive when GetPosShouldPay lowers the amount.
             m_dbRound = ouGAhQfqv1 - lRmAEOSEXQ;
 
-            JPsPCm2U3LqP3wbfpvv(ADJSPrYuGX, GyX9Bu2t68Uf3NtRHDU((double)jJPVr32v15Dpire0kY5(m_dbTotalPoint)));
+            SetCalcValue(calcEditBottom, ToDecimal((double)GetPosTotalPoint(m_dbTotalPoint)));
 
-            // The point total is read back from ADJSPrYuGX after it is written, so the stored
+            // The point total is read back from calcEditBottom after it is written, so the stored
             // value matches what the control shows.
-            m_dbTotalPoint = (double)YCsVoR2D6AR74svRt0w(WxcZsb2Mr0ZwILZ2Bke(ADJSPrYuGX));
+            m_dbTotalPoint = (double)ToDouble(GetCalcValue(calcEditBottom));
 
-            oMLiCclo49();
+            RefreshAmountLabels();
         }
 
         /*110319*/
@@ -149,25 +149,25 @@ namespace obriTro.POS
             RpsADtv1mk = new DevExpress.XtraEditors.Repository.RepositoryItemComboBox();
             if (RBBVZANcyS32nNZjNTF(SE2mIVZAvdtMQ94Icp0(this), SysCfg.m_bGiftGoodsDisc))
             {
-                c48BgmrATmD7wVFlHF0(Plvpqc6Sjf4DtuZNBch(RpsADtv1mk), new Font("", 14f));
-                nI1njPrH9BPeDaOC4rd(RTp4LkrsxIBxxQZrwrD(Plvpqc6Sjf4DtuZNBch(RpsADtv1mk)), true);
+                SetAppearanceFont(GetAppearanceDropDown(RpsADtv1mk), new Font("", 14f));
+                SetUseFont(GetAppearanceOptions(GetAppearanceDropDown(RpsADtv1mk)), true);
             }
-            IDBSEarGNT2Jsi7r8PJ(RpsADtv1mk, false);
-            lH1FYxrCYbMfraiK0Gt(RpsADtv1mk, "0007202");
+            SetRepositoryItemAutoHeight(RpsADtv1mk, false);
+            SetRepositoryItemName(RpsADtv1mk, "0007202");
 
-            PwlGEv6TywNVxJ3bdtF(aowAYT9DWt, RpsADtv1mk);
-            QRW18J603LcxHdekR9J(RpsADtv1mk, DevExpress.XtraEditors.Controls.TextEditStyles.HideTextEditor);
-            dwY7uB6Jyj8Qo2IpfS4(CEXSJY40Et, new EventHandler(SaleView_ShownEditor));
-            wd7FDT6jSEh5MX6gXYN(RpsADtv1mk, new EventHandler(SaleHistory_SelectedIndexChanged));
+            SetColumnEdit(colMain14, RpsADtv1mk);
+            SetTextEditStyle(RpsADtv1mk, DevExpress.XtraEditors.Controls.TextEditStyles.HideTextEditor);
+            AddShownEditorHandler(gridViewMain, new EventHandler(SaleView_ShownEditor));
+            AddSelectedIndexChangedHandler(RpsADtv1mk, new EventHandler(SaleHistory_SelectedIndexChanged));
         }
 
         private void SaleHistory_SelectedIndexChanged(object e, EventArgs f)
         {
             ComboBoxEdit cb = e as ComboBoxEdit;
-            IYVePx9sPayTVRMvko.xMjxMjkKn0qG3Wlj3b item = CFm0sC6iwKR9ZQ831fH(cb) as IYVePx9sPayTVRMvko.xMjxMjkKn0qG3Wlj3b;
-            ISQX0768AOFFyvnJOVG(CEXSJY40Et, kVxdfrNftlwsChU0yVs(CEXSJY40Et), (string)Language.m_str_OfflinRQ, (object)item.Xovydnc8ep);
-            ISQX0768AOFFyvnJOVG(CEXSJY40Et, kVxdfrNftlwsChU0yVs(CEXSJY40Et), (string)Language.m_str_OfflinId, (object)item.xmWyqWSBsa);
-            ISQX0768AOFFyvnJOVG(CEXSJY40Et, kVxdfrNftlwsChU0yVs(CEXSJY40Et), (string)Language.m_str_OfflinSJ, (object)item.ikbyDukuTj);
+            IYVePx9sPayTVRMvko.xMjxMjkKn0qG3Wlj3b item = GetSelectedItem(cb) as IYVePx9sPayTVRMvko.xMjxMjkKn0qG3Wlj3b;
+            SetRowCellValue(gridViewMain, kVxdfrNftlwsChU0yVs(gridViewMain), (string)Language.m_str_OfflinRQ, (object)item.Xovydnc8ep);
+            SetRowCellValue(gridViewMain, kVxdfrNftlwsChU0yVs(gridViewMain), (string)Language.m_str_OfflinId, (object)item.xmWyqWSBsa);
+            SetRowCellValue(gridViewMain, kVxdfrNftlwsChU0yVs(gridViewMain), (string)Language.m_str_OfflinSJ, (object)item.ikbyDukuTj);
         }
 
 
@@ -176,20 +176,20 @@ namespace obriTro.POS
         {
             DevExpress.XtraGrid.Views.Grid.GridView gv = e as DevExpress.XtraGrid.Views.Grid.GridView;
 
-            if (RBBVZANcyS32nNZjNTF(Va61Rt6RxDreVhQpMPi(EcP5SG6OlYvVkPb74mX(gv)), SysCfg.m_IsSalebook))
+            if (RBBVZANcyS32nNZjNTF(GetFieldName(GetFocusedColumn(gv)), SysCfg.m_IsSalebook))
             {
                 long iSeq;
                 DataTable dt;
-                iSeq = (long)mXIyCs65E4MsKvp7ka8(ccvvAK6BS4djfih1BXx(gv, kVxdfrNftlwsChU0yVs(gv), Language.m_str_GoodsGID), (object)0L);
+                iSeq = (long)IsNull(GetRowCellValue(gv, kVxdfrNftlwsChU0yVs(gv), Language.m_str_GoodsGID), (object)0L);
                 // Earlier sales are looked up only when the goods ID is above 2. Rows with a
                 // smaller or missing ID (missing counts as 0) keep their current list.
                 if (iSeq > 2)
                 {
-                    DevExpress.XtraEditors.ComboBoxEdit eit = (ComboBoxEdit)Plk8LU6WNX5GLaBnlPF(gv);
+                    DevExpress.XtraEditors.ComboBoxEdit eit = (ComboBoxEdit)GetActiveEditor(gv);
                     // The drop-down list is cleared before refilling so that history from the
                     // previously focused goods does not remain.
                     eit.Properties.Items.Clear();
-                    dt = (DataTable)UOXe3J6GmMmiSBxiBIy(iSeq);
+                    dt = (DataTable)GetGoodsProductionBatch(iSeq);
                     if (dt.Rows.Count != 0)
                     {
                         foreach (DataRow dr in dt.Rows)
@@ -209,48 +209,48 @@ namespace obriTro.POS
         {
             // The scale object and its weight handler are created only once, so opening the scale
             // again does not attach a second handler.
-            if (gjWAGA4Fke == null)
+            if (m_SerialScale == null)
             {
-                gjWAGA4Fke = new SerialControlScale();
-                gjWAGA4Fke.m_evWeight += new SerialControlScale.DelegateReceiveWeight(OnScaleWeight);
+                m_SerialScale = new SerialControlScale();
+                m_SerialScale.m_evWeight += new SerialControlScale.DelegateReceiveWeight(OnScaleWeight);
             }
             if (SysCfg.m_WeightScale_Use && e)
             {
                 // If the port fails to open, an error is shown and the scale is not started.
-                if (!y9AKt46kIsLEvc74XwF(gjWAGA4Fke))
+                if (!OpenScale(m_SerialScale))
                 {
-                    VAj8wKNFvSyO7fVwqSx(m6CXSS2nXITiwYLphxL(Language.m_str_OPENComDefaultErr, ODht6K6sEI64sGBEUce(gjWAGA4Fke)));
+                    MsgInformation(Concat(Language.m_str_OPENComDefaultErr, GetScaleError(m_SerialScale)));
                     return;
                 }
-                k8LIUx6waEJJkghY9mq(gjWAGA4Fke, true);
+                SetScaleStart(m_SerialScale, true);
             }
             else
-                s7AOkk6fM8bF6kItCO4(gjWAGA4Fke);
+                CloseScale(m_SerialScale);
         }
 
         private void OnScaleWeight(decimal e)
         {
-            uWtAqD607T = (double)YCsVoR2D6AR74svRt0w(e);
+            uWtAqD607T = (double)ToDouble(e);
         }
 
         /*100916*/
         void InitGoodsQuery()
         {
-            jl6voX6XjVmXc5o5AGW(this, new EventHandler(ResizeQueryGrid));
-            MSpgp0NJDdgXumlCVD4(ORdA2SlIwY, false);
+            AddSizeChangedHandler(this, new EventHandler(ResizeQueryGrid));
+            SetVisible(gridTop, false);
             // The query grid's size is set to half of the sale grid's value. ResizeQueryGrid
             // repeats this on every resize to keep the ratio.
-            lEqQSW6rrKJFdcMJ3Ad(ORdA2SlIwY, cMyDL16V0ZF1je31pCZ(WQnSOTFHCM) / 2);
-            kI8xWrZw6aPwnnLCDEI(aBfAcqSgPK, new DevExpress.XtraGrid.Columns.GridColumn[0]);
-            X2rHXyZs5jQdCSkmrfA(aBfAcqSgPK, new EventHandler(pjCwFfOf0l));
-            tlBZ1SZXKvjXDP6kowp(aBfAcqSgPK, new KeyEventHandler(GoodsQueryView_KeyDown));
-            mJrIto3WMbQPFZDvBvf(ztqATWT0lp, new EventHandler(rZawvjuV7f));
+            SetControlHeight(gridTop, GetControlHeight(gridMain) / 2);
+            kI8xWrZw6aPwnnLCDEI(gridViewTop, new DevExpress.XtraGrid.Columns.GridColumn[0]);
+            X2rHXyZs5jQdCSkmrfA(gridViewTop, new EventHandler(btnAdd_Click));
+            tlBZ1SZXKvjXDP6kowp(gridViewTop, new KeyEventHandler(GoodsQueryView_KeyDown));
+            AddToolStripItemClick(menuTop1, new EventHandler(barBtnYHJM_ItemClick));
             bool ba = tZr4nDZpSoHaXAIGDWY(PowerType.其他功能_列配置);
-            v84fxnZHuj326qyyuUu(Uob6jRZbGdQQoYD4vvZ(), aBfAcqSgPK, F2bAMWQKjZ, m6CXSS2nXITiwYLphxL(SE2mIVZAvdtMQ94Icp0(this), Language.m_str_ColumnSetting), ba, ba);
+            v84fxnZHuj326qyyuUu(Uob6jRZbGdQQoYD4vvZ(), gridViewTop, contextMenuTop, Concat(SE2mIVZAvdtMQ94Icp0(this), Language.m_str_ColumnSetting), ba, ba);
 
             if (SysCfg.m_bPosQueryImediately)
             {
-                VBlKPANCyMXmVsUTEpc(TableGoodsQuery, "");
+                DataCRUD.GetGoodsInfo_Pos(TableGoodsQuery, "");
             }
         }
 
@@ -259,15 +259,15 @@ namespace obriTro.POS
             Keys key = Keys.A;
             key = lvLuTBZy57k96u2KvTm(f);
             // Only Enter and Backspace are handled in the query view. Backspace hides the query
-            // grid and sends a value derived from zcgS849jTZ back to it.
+            // grid and sends a value derived from buttonEditTop back to it.
             if (key == Keys.Return)
             {
-                seewxlBmvC();
+                AddFocusedGoods();
             }
             else if (key == Keys.Back)
             {
-                MSpgp0NJDdgXumlCVD4(ORdA2SlIwY, false);
-                AwU2A363KpenDWdAsIA(zcgS849jTZ, UgIk9aNV3X3Qq6BXW92(zQDggOZj99ZkrmQS9I8(zcgS849jTZ)), 0);
+                SetVisible(gridTop, false);
+                SelectText(buttonEditTop, UgIk9aNV3X3Qq6BXW92(zQDggOZj99ZkrmQS9I8(buttonEditTop)), 0);
             }
             else
             {
@@ -278,7 +278,7 @@ namespace obriTro.POS
 
         void ResizeQueryGrid(object e, EventArgs f)
         {
-            lEqQSW6rrKJFdcMJ3Ad(ORdA2SlIwY, cMyDL16V0ZF1je31pCZ(WQnSOTFHCM) / 2);
+            SetControlHeight(gridTop, GetControlHeight(gridMain) / 2);
         }
     }
 

@@ -21,18 +21,18 @@ namespace obriTro.POS
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void AddFocusedGoods()
         {
-            DataRow row = (DataRow)fREQjpNsrtmu9gA943X(aBfAcqSgPK);
+            DataRow row = (DataRow)fREQjpNsrtmu9gA943X(gridViewTop);
             // With nothing focused in the lookup grid the sale and the box are left as they are.
             if (row == null)
             {
                 return;
             }
-            GoodsInfo model = (GoodsInfo)jjPmUw2Jf6IyTD13DRI(row);
-            this.l0sipni5D5(model.编号, model);
-            MSpgp0NJDdgXumlCVD4(ORdA2SlIwY, false);
+            GoodsInfo model = (GoodsInfo)GetGoodsInfoByRow(row);
+            this.CreateRowGoodsSelected(model.编号, model);
+            SetVisible(gridTop, false);
             // The box is emptied before the call that follows on it, so that call sees it blank.
-            PlaNQyrU7Cl99TLp8ah(zcgS849jTZ, "");
-            DlRZrQN1hYlkAcjb0LR(zcgS849jTZ);
+            SetControlText(buttonEditTop, "");
+            DlRZrQN1hYlkAcjb0LR(buttonEditTop);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -53,7 +53,7 @@ namespace obriTro.POS
         private void UpdateLockState()
         {
             // The form is locked when the call on this form returns false.
-            this.Lock(!NsQQqS6tNlmIsYL9WBa(this));
+            this.Lock(!IsVisible(this));
         }
 
         /// <summary>
@@ -107,7 +107,7 @@ namespace obriTro.POS
         {
             // The permission is checked first, so a user without it gets false and sees no
             // message.
-            if (!YYHfnQNmBhnDwbASNIY(obriTro.Data.PowerType.商品销售_销售打折))
+            if (!HasPowerWithMsg(obriTro.Data.PowerType.商品销售_销售打折))
             {
                 return false;
             }
@@ -118,7 +118,7 @@ namespace obriTro.POS
             {
                 return true;
             }
-            VAj8wKNFvSyO7fVwqSx(GetString(61722));
+            MsgInformation(GetString(61722));
             return false;
         }
 

@@ -18,12 +18,12 @@ namespace obriTro.POS
         public DataTable TableGoodsQuery
         {
             // Queried on first access and cached. RefreshTableGoodsQuery forces a new query.
-            get { if (kVIAFfNbue == null) kVIAFfNbue = QueryGoods(); return kVIAFfNbue; }
+            get { if (kVIAFfNbue == null) kVIAFfNbue = Data.DataCRUD.GetGoodsInfo(); return kVIAFfNbue; }
         }
 
         public void RefreshTableGoodsQuery()
         {
-            kVIAFfNbue = QueryGoods();
+            kVIAFfNbue = Data.DataCRUD.GetGoodsInfo();
         }
         #endregion
 
@@ -38,13 +38,13 @@ namespace obriTro.POS
         {
             if (Data.SysCfg.m_bIsPos)
             {
-                this.Text = Data.SystemCfg.GetCfgString(Data.CfgType.POS, 60006) + Application.ProductName;
-                zxrAQJlo2g.Text = this.Text;
-                zxrAQJlo2g.ShowBalloonTip(100, Data.SystemCfg.GetCfgString(Data.CfgType.POS, 60026), Data.SystemCfg.GetCfgString(Data.CfgType.POS, 60034), ToolTipIcon.Info);
-                zxrAQJlo2g.Visible = true;
-                ApplicationEx.MainDockPanel.Hide();
+                this.Text = GetString(60006) + Application.ProductName;
+                notifyIcon.Text = this.Text;
+                notifyIcon.ShowBalloonTip(100, GetString(60026), GetString(60034), ToolTipIcon.Info);
+                notifyIcon.Visible = true;
+                Main.Instance.Hide();
 
-                ZalneNex.Utility.RegisterHotKeyClass.RegisterHotKey(this.Handle, new ZalneNex.Utility.RegisterHotKeyClass.HotKeyPass(JFywpakBuu));
+                ZalneNex.Utility.RegisterHotKeyClass.RegisterHotKey(this.Handle, new ZalneNex.Utility.RegisterHotKeyClass.HotKeyPass(UpdateLockState));
 
                 ((ZalneNex.Utility.Check.CrackHandler)ZalneNex.Utility.Check.CrackHandler.GetInstance()).Init(ZalneNex.Reg.RegInfo.GetInstance(),
                     new ZalneNex.Utility.Func<bool>(ZalneNex.Reg.RegInfo.GetInstance().DoCheckTrial),
@@ -52,58 +52,58 @@ namespace obriTro.POS
             }
             else
             {
-                RBTAkZ9p0b.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
+                barButtonItem3.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
             }
 
             if (!Data.SysCfg.m_bUseMemberInPos)
                 CloseMemberPanel();
 
             InitHelp();
-            uY5w99jeKS();
-            Data.ThisPublic.InitOperatorCombo(b1nSqP7lnZ);
-            Data.ThisPublic.InitSalesmanCombo(i4ySGNpUKN);
+            Init_Data(gridMain);
+            Data.ThisPublic.InitOperatorComboInfo(cboPay);
+            Data.ThisPublic.InitComboSellers(cboTop);
 
-            Data.ThisPublic.InitGoodsCountPattern(new DevExpress.XtraGrid.Columns.GridColumn[] { sHZSjIJUrL, e7LAlEZWo2 });
+            Data.ThisPublic.InitGoodsCountPattern(new DevExpress.XtraGrid.Columns.GridColumn[] { colMain9, colTop9 });
 
             #region 事件
             this.FormClosing += new FormClosingEventHandler(dlgPos_FormClosing);
             this.KeyDown += new KeyEventHandler(r6vieEg1Bj);
-            Data.ThisPublic.InitFooterSummary(CEXSJY40Et, new DevExpress.XtraGrid.Columns.GridColumn[] { aowAYT9DWt });
-            CEXSJY40Et.DoubleClick += new EventHandler(oHliVfDd3q);
-            CEXSJY40Et.FocusedRowChanged += new DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventHandler(rRoibWjGPZ);
-            CEXSJY40Et.KeyDown += new KeyEventHandler(uVXi0Z8Mty);
-            Aw6wV41Lm0(CEXSJY40Et);
-            K4sSSBFc9H.Leave += new EventHandler(PaidEdit_Leave);
-            K4sSSBFc9H.EditValueChanging += new DevExpress.XtraEditors.Controls.ChangingEventHandler(ck2isfhPgf);
-            K4sSSBFc9H.Enter += new EventHandler(SvGimEs4rU);
-            K4sSSBFc9H.Click += new EventHandler(e5qiykus3b);
-            K4sSSBFc9H.KeyDown += new KeyEventHandler(PayEdit_KeyDown);
-            QvPSAgv1a6.KeyDown += new KeyEventHandler(PayEdit_KeyDown);
+            ZalneNex.Dev.DevFunc.InitGrid(gridViewMain, new DevExpress.XtraGrid.Columns.GridColumn[] { colMain14 });
+            gridViewMain.DoubleClick += new EventHandler(oHliVfDd3q);
+            gridViewMain.FocusedRowChanged += new DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventHandler(OnFocusedRowChanged);
+            gridViewMain.KeyDown += new KeyEventHandler(uVXi0Z8Mty);
+            InitSaleHistoryEditor(gridViewMain);
+            txtAmount2.Leave += new EventHandler(PaidEdit_Leave);
+            txtAmount2.EditValueChanging += new DevExpress.XtraEditors.Controls.ChangingEventHandler(comboBoxEdit1_EditValueChanging);
+            txtAmount2.Enter += new EventHandler(txtInput_Enter);
+            txtAmount2.Click += new EventHandler(txtInput_Click);
+            txtAmount2.KeyDown += new KeyEventHandler(PayEdit_KeyDown);
+            txtAmount3.KeyDown += new KeyEventHandler(PayEdit_KeyDown);
             // The change box gets both handlers: minus rounds the total and Return settles.
-            QvPSAgv1a6.KeyDown += new KeyEventHandler(ChangeEdit_KeyDown);
-            GhnSiTW0Bh.KeyDown += new KeyEventHandler(MaLingEdit_KeyDown);
-            zcgS849jTZ.Enter += new EventHandler(B6TiaaORNV);
-            zcgS849jTZ.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(ButtonEdit_ButtonClick);
+            txtAmount3.KeyDown += new KeyEventHandler(ChangeEdit_KeyDown);
+            txtAmount1.KeyDown += new KeyEventHandler(MaLingEdit_KeyDown);
+            buttonEditTop.EditValueChanged += new EventHandler(B6TiaaORNV);
+            buttonEditTop.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(ButtonEdit_ButtonClick);
             #endregion
 
             #region 语言
-            Print.LangManage.TranLabelControls(dZlS5G3rso, hodSXdShus, lDFArOK2QX, jc7SNwKxKm);
-            if (((Print.LangManage)Print.LangManage.GetInstance()).m_bUseLang)
-                e0CAVXLpyU = ((Print.LangManage)Print.LangManage.GetInstance()).m_taxType;
+            Print.LangManage.TranLabelControls(lblTotal, lblTotalNote2, lblTotalInfo, lblTotalNote1);
+            if (Print.LangManage.Instance.m_bUseLang)
+                e0CAVXLpyU = Print.LangManage.Instance.m_taxType;
             #endregion
 
-            WQnSOTFHCM.Focus();
-            T9DwESaWjg(true);
-            oMLiCclo49();
-            YQ6iD8Xjv5();
+            gridMain.Focus();
+            OpenWeightScale(true);
+            RefreshAmountLabels();
+            UpdateStatusLabel();
             // The customer display starts with no rounding applied.
             Print.DisplayHandler.SendData(Print.DisplayHandler.DisplayCommand.ChangeMaling, new object[] { 0d, 0d });
 
-            bool bCanConfig = Data.ThisPublic.IsCanDo(Data.PowerType.其他功能_列配置);
+            bool bCanConfig = Data.DataUser.HasPower(Data.PowerType.其他功能_列配置);
             // Users without the column-config right get the saved layout but cannot change it.
-            Data.GridViewLayout.GetInstance().InitGridView(CEXSJY40Et, LBNS3VSgjQ, this.Name, bCanConfig, bCanConfig);
+            ZalneNex.Dev.DevColumnConfig.Instance.InitGridColumnConfig(gridViewMain, contextMenuMain, this.Name, bCanConfig, bCanConfig);
 
-            hxKw1RIUFg();
+            InitGoodsQuery();
         }
         #endregion
 
@@ -122,10 +122,10 @@ namespace obriTro.POS
             #region 关闭提示
             // Only closes the user starts are asked about a non-empty cart. Other close reasons go
             // straight through.
-            if (CEXSJY40Et.RowCount > 0 && e.CloseReason == CloseReason.UserClosing)
+            if (gridViewMain.RowCount > 0 && e.CloseReason == CloseReason.UserClosing)
             {
-                Data.ThisPublic.PlayAlarm();
-                if (!MessageBoxEx.ShowConfirm("购物车中还有商品，确定退出POS吗？"))
+                PlayErrorSound();
+                if (!ZalneNex.Dev.PublicFunc.MsgQuestion("购物车中还有商品，确定退出POS吗？"))
                 {
                     e.Cancel = true;
                     return;
@@ -138,7 +138,7 @@ namespace obriTro.POS
                 // plain confirm, and Cancel there keeps the window open.
                 if (Data.SysCfg.m_bAutoBackup && Data.SysCfg.m_bAlarmBackup)
                 {
-                    if (Data.BackupHelper.ShowBackupAlarm() == DialogResult.Cancel)
+                    if (SysManage.dlgBackupConfirm.DoBackup() == DialogResult.Cancel)
                     {
                         e.Cancel = true;
                         return;
@@ -146,24 +146,24 @@ namespace obriTro.POS
                 }
                 else
                 {
-                    if (!MessageBoxEx.ShowConfirm(Data.SystemCfg.GetCfgString(Data.CfgType.POS, 46356) + Application.ProductName))
+                    if (!ZalneNex.Dev.PublicFunc.MsgQuestion(GetString(46356) + Application.ProductName))
                     {
                         e.Cancel = true;
                         return;
                     }
                     if (Data.SysCfg.m_bAutoBackup)
-                        Data.BackupHelper.Backup(Data.BackupHelper.DefaultPath);
+                        Data.DataMgr.Instance.Backup();
                 }
 
                 // Shows the main panel again, since load hid it in till mode.
-                ApplicationEx.MainDockPanel.Show();
+                Main.Instance.Show();
             }
             #endregion
 
-            T9DwESaWjg(false);
+            OpenWeightScale(false);
             // The tray icon is disposed so it does not stay in the notification area after the
             // window closes.
-            zxrAQJlo2g.Dispose();
+            notifyIcon.Dispose();
             // The hotkey is only registered in till mode, so it is only unregistered then.
             if (Data.SysCfg.m_bIsPos)
                 ZalneNex.Utility.RegisterHotKeyClass.UnRegisterHotKey();
@@ -186,7 +186,7 @@ namespace obriTro.POS
         private void ChangeEdit_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
-                TMnS2y1D2Z.PerformClick();
+                btnRight1.PerformClick();
         }
         #endregion
 
@@ -194,11 +194,11 @@ namespace obriTro.POS
         private void InitHelp()
         {
             ZalneNex.Utility.HelpHandler.GetInstance().SetFormHelp(this, ZalneNex.Utility.HelpType.收银台);
-            ZalneNex.Utility.HelpHandler.GetInstance().SetItemHelp(RfMSLp6Y6q, ZalneNex.Utility.HelpType.收银台);
-            ZalneNex.Utility.HelpHandler.GetInstance().SetItemHelp(JmaSYgLZTW, ZalneNex.Utility.HelpType.收银台);
-            RfMSLp6Y6q.BringToFront();
-            zcgS849jTZ.BringToFront();
-            TMnS2y1D2Z.BringToFront();
+            ZalneNex.Utility.HelpHandler.GetInstance().SetItemHelp(lblTopIcon, ZalneNex.Utility.HelpType.收银台);
+            ZalneNex.Utility.HelpHandler.GetInstance().SetItemHelp(barStaticItem2, ZalneNex.Utility.HelpType.收银台);
+            lblTopIcon.BringToFront();
+            buttonEditTop.BringToFront();
+            btnRight1.BringToFront();
         }
         #endregion
 
@@ -209,7 +209,7 @@ namespace obriTro.POS
             Keys ikey = e.KeyCode;
             if (ikey == Keys.Return)
             {
-                K4sSSBFc9H.Focus();
+                txtAmount2.Focus();
                 return;
             }
             if (ikey != Keys.Subtract && ikey != Keys.OemMinus)
@@ -224,7 +224,7 @@ namespace obriTro.POS
 
             lRmAEOSEXQ = dbSS - dbMaling;
             m_dbMaLing = dbMaling;
-            oMLiCclo49();
+            RefreshAmountLabels();
         }
 
         // 减号抹零
@@ -257,14 +257,14 @@ namespace obriTro.POS
             {
                 m_dbMaLing = Data.SysCfg.RoundEx(lRmAEOSEXQ + m_dbMaLing - dbSS);
                 lRmAEOSEXQ = dbSS;
-                oMLiCclo49();
+                RefreshAmountLabels();
             }
         }
         #endregion
 
         private void ButtonEdit_ButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
         {
-            MessageBoxEx.Show(Data.SystemCfg.GetCfgString(Data.CfgType.POS, 60100));
+            MsgInformation(GetString(60100));
         }
 
         #region 实收金额
@@ -272,11 +272,11 @@ namespace obriTro.POS
         {
             double dbPaid = 0;
             // An empty field is filled with the configured default before parsing.
-            if (K4sSSBFc9H.Text.Trim() == "")
-                K4sSSBFc9H.Text = Data.SystemCfg.GetCfgString(Data.CfgType.POS, 60118);
+            if (txtAmount2.Text.Trim() == "")
+                txtAmount2.Text = GetString(60118);
             // On a failed parse dbPaid stays 0, and the field below is rewritten with that 0.
-            if (!double.TryParse(K4sSSBFc9H.Text.Trim(), out dbPaid))
-                K4sSSBFc9H.ErrorText = Data.SystemCfg.GetCfgString(Data.CfgType.POS, 60124);
+            if (!double.TryParse(txtAmount2.Text.Trim(), out dbPaid))
+                txtAmount2.ErrorText = GetString(60124);
 
             double dbTotal = lRmAEOSEXQ;
             double dbChange = dbPaid - dbTotal;
@@ -291,8 +291,8 @@ namespace obriTro.POS
                     dbChange = 0;
             }
 
-            K4sSSBFc9H.Text = dbPaid.ToString(Data.SystemCfg.GetCfgString(Data.CfgType.POS, 8552));
-            QvPSAgv1a6.Text = dbChange.ToString(Data.SystemCfg.GetCfgString(Data.CfgType.POS, 8552));
+            txtAmount2.Text = dbPaid.ToString(GetString(8552));
+            txtAmount3.Text = dbChange.ToString(GetString(8552));
         }
         #endregion
     }

@@ -15,7 +15,7 @@ namespace obriTro.POS
         // 窗体按键事件：快捷键处理
         private void r6vieEg1Bj(object e, KeyEventArgs f)
         {
-            PBApLrNamSsy1EYxuD3(Wa39cqN9gHp4ZYWtDnA(), new string[] { (string)N0VSjWVy5GsZy49r5dI(60150), (string)c1O04sNDxM2EUM1CAFP(N0VSjWVy5GsZy49r5dI(60182), lvLuTBZy57k96u2KvTm(f)) });
+            PBApLrNamSsy1EYxuD3(Wa39cqN9gHp4ZYWtDnA(), new string[] { (string)GetString(60150), (string)c1O04sNDxM2EUM1CAFP(GetString(60182), lvLuTBZy57k96u2KvTm(f)) });
 
             // Every case reads the key from this value; the second switch reads it again, so each
             // key press may run one action from each switch.
@@ -25,42 +25,42 @@ namespace obriTro.POS
                 case Keys.Return:
                     // With the barcode box focused, Return is left to that box's own KeyDown
                     // handler, which adds the goods or moves on to the amount box.
-                    if (U0mV6wNqaD8k9ld51V2(zcgS849jTZ))
+                    if (U0mV6wNqaD8k9ld51V2(buttonEditTop))
                         return;
                     // While the pick list is shown, Return is left for choosing a row, so focus
                     // does not move away from it.
-                    if (l8YKeGNSvBLHmAFTBK6(ORdA2SlIwY))
+                    if (l8YKeGNSvBLHmAFTBK6(gridTop))
                         return;
-                    if (U0mV6wNqaD8k9ld51V2(ADJSPrYuGX))
+                    if (U0mV6wNqaD8k9ld51V2(calcEditBottom))
                     {
-                        bG5w0sNTbrJ2uLm2FTS(K4sSSBFc9H);
-                        BBPJUmN0iXyiajNQbc2(K4sSSBFc9H);
+                        bG5w0sNTbrJ2uLm2FTS(txtAmount2);
+                        BBPJUmN0iXyiajNQbc2(txtAmount2);
                     }
-                    if (l8YKeGNSvBLHmAFTBK6(WQnSOTFHCM))
+                    if (l8YKeGNSvBLHmAFTBK6(gridMain))
                     {
-                        bG5w0sNTbrJ2uLm2FTS(K4sSSBFc9H);
-                        BBPJUmN0iXyiajNQbc2(K4sSSBFc9H);
+                        bG5w0sNTbrJ2uLm2FTS(txtAmount2);
+                        BBPJUmN0iXyiajNQbc2(txtAmount2);
                     }
                     break;
                 case Keys.Escape:
                     // Escape backs out one level each time: first it closes the pick list, then it
                     // clears the barcode text, then it leaves full-screen or closes the form.
-                    if (l8YKeGNSvBLHmAFTBK6(ORdA2SlIwY))
+                    if (l8YKeGNSvBLHmAFTBK6(gridTop))
                     {
-                        MSpgp0NJDdgXumlCVD4(ORdA2SlIwY, false);
-                        PlaNQyrU7Cl99TLp8ah(zcgS849jTZ, "");
-                        DlRZrQN1hYlkAcjb0LR(zcgS849jTZ);
+                        SetVisible(gridTop, false);
+                        SetControlText(buttonEditTop, "");
+                        DlRZrQN1hYlkAcjb0LR(buttonEditTop);
                     }
-                    else if (z2medrNjJd887Cu13tP(aSByJiN7twIBIDN55kC(zQDggOZj99ZkrmQS9I8(zcgS849jTZ)), ""))
+                    else if (z2medrNjJd887Cu13tP(aSByJiN7twIBIDN55kC(zQDggOZj99ZkrmQS9I8(buttonEditTop)), ""))
                     {
-                        PlaNQyrU7Cl99TLp8ah(zcgS849jTZ, "");
-                        DlRZrQN1hYlkAcjb0LR(zcgS849jTZ);
+                        SetControlText(buttonEditTop, "");
+                        DlRZrQN1hYlkAcjb0LR(buttonEditTop);
                     }
                     else if (SysCfg.m_bPosFullScreen)
                     {
                         // In full-screen mode, Escape only acts on the control named here and does
                         // not close the form.
-                        geqJETNiLkvdg4Xsq6v(zAGSt7WNN2, false);
+                        geqJETNiLkvdg4Xsq6v(barCheckItem1, false);
                     }
                     else
                     {
@@ -68,75 +68,75 @@ namespace obriTro.POS
                     }
                     break;
                 case Keys.Left:
-                    if (U0mV6wNqaD8k9ld51V2(K4sSSBFc9H) || U0mV6wNqaD8k9ld51V2(zcgS849jTZ))
+                    if (U0mV6wNqaD8k9ld51V2(txtAmount2) || U0mV6wNqaD8k9ld51V2(buttonEditTop))
                     {
-                        bG5w0sNTbrJ2uLm2FTS(nOBSfdqtx5);
-                        BBPJUmN0iXyiajNQbc2(nOBSfdqtx5);
+                        bG5w0sNTbrJ2uLm2FTS(buttonEditBottom);
+                        BBPJUmN0iXyiajNQbc2(buttonEditBottom);
                     }
-                    else if (U0mV6wNqaD8k9ld51V2(i4ySGNpUKN))
+                    else if (U0mV6wNqaD8k9ld51V2(cboTop))
                     {
-                        bG5w0sNTbrJ2uLm2FTS(zcgS849jTZ);
-                        BBPJUmN0iXyiajNQbc2(zcgS849jTZ);
+                        bG5w0sNTbrJ2uLm2FTS(buttonEditTop);
+                        BBPJUmN0iXyiajNQbc2(buttonEditTop);
                     }
                     break;
                 case Keys.Right:
-                    if (U0mV6wNqaD8k9ld51V2(nOBSfdqtx5))
+                    if (U0mV6wNqaD8k9ld51V2(buttonEditBottom))
                     {
-                        bG5w0sNTbrJ2uLm2FTS(K4sSSBFc9H);
-                        BBPJUmN0iXyiajNQbc2(K4sSSBFc9H);
+                        bG5w0sNTbrJ2uLm2FTS(txtAmount2);
+                        BBPJUmN0iXyiajNQbc2(txtAmount2);
                     }
-                    else if (U0mV6wNqaD8k9ld51V2(zcgS849jTZ))
+                    else if (U0mV6wNqaD8k9ld51V2(buttonEditTop))
                     {
-                        bG5w0sNTbrJ2uLm2FTS(i4ySGNpUKN);
-                        BBPJUmN0iXyiajNQbc2(i4ySGNpUKN);
+                        bG5w0sNTbrJ2uLm2FTS(cboTop);
+                        BBPJUmN0iXyiajNQbc2(cboTop);
                     }
                     break;
                 case Keys.Up:
-                    if (l8YKeGNSvBLHmAFTBK6(ORdA2SlIwY))
+                    if (l8YKeGNSvBLHmAFTBK6(gridTop))
                     {
                         // The call's result decides whether focus goes back to the barcode box, so
                         // Up past the top of the list returns to text entry when it reports true.
-                        if (vN8J1pN57nP5LR7dHFW(aBfAcqSgPK))
-                            DlRZrQN1hYlkAcjb0LR(zcgS849jTZ);
+                        if (vN8J1pN57nP5LR7dHFW(gridViewTop))
+                            DlRZrQN1hYlkAcjb0LR(buttonEditTop);
                     }
-                    else if (U0mV6wNqaD8k9ld51V2(zcgS849jTZ))
+                    else if (U0mV6wNqaD8k9ld51V2(buttonEditTop))
                     {
                     }
-                    else if (U0mV6wNqaD8k9ld51V2(nOBSfdqtx5))
+                    else if (U0mV6wNqaD8k9ld51V2(buttonEditBottom))
                     {
-                        DlRZrQN1hYlkAcjb0LR(zcgS849jTZ);
+                        DlRZrQN1hYlkAcjb0LR(buttonEditTop);
                     }
-                    else if (U0mV6wNqaD8k9ld51V2(K4sSSBFc9H))
+                    else if (U0mV6wNqaD8k9ld51V2(txtAmount2))
                     {
-                        DlRZrQN1hYlkAcjb0LR(GhnSiTW0Bh);
+                        DlRZrQN1hYlkAcjb0LR(txtAmount1);
                     }
-                    else if (!l8YKeGNSvBLHmAFTBK6(WQnSOTFHCM))
+                    else if (!l8YKeGNSvBLHmAFTBK6(gridMain))
                     {
-                        DlRZrQN1hYlkAcjb0LR(WQnSOTFHCM);
+                        DlRZrQN1hYlkAcjb0LR(gridMain);
                     }
                     break;
                 case Keys.Down:
-                    if (l8YKeGNSvBLHmAFTBK6(ORdA2SlIwY))
+                    if (l8YKeGNSvBLHmAFTBK6(gridTop))
                     {
                         // This mirrors Up: the call's result decides whether focus returns to the
                         // barcode box.
-                        if (KQ9DvuNWd7TtLMNKfC2(aBfAcqSgPK))
-                            DlRZrQN1hYlkAcjb0LR(zcgS849jTZ);
+                        if (KQ9DvuNWd7TtLMNKfC2(gridViewTop))
+                            DlRZrQN1hYlkAcjb0LR(buttonEditTop);
                     }
-                    else if (U0mV6wNqaD8k9ld51V2(zcgS849jTZ) && Q1qKf5NgGZT42BYrww6(ORdA2SlIwY))
+                    else if (U0mV6wNqaD8k9ld51V2(buttonEditTop) && IsVisible(gridTop))
                     {
-                        DlRZrQN1hYlkAcjb0LR(ORdA2SlIwY);
+                        DlRZrQN1hYlkAcjb0LR(gridTop);
                     }
-                    else if (!l8YKeGNSvBLHmAFTBK6(WQnSOTFHCM))
+                    else if (!l8YKeGNSvBLHmAFTBK6(gridMain))
                     {
-                        DlRZrQN1hYlkAcjb0LR(WQnSOTFHCM);
+                        DlRZrQN1hYlkAcjb0LR(gridMain);
                     }
                     break;
                 case Keys.Add:
                 case Keys.Oemplus:
                     // The payment hotkey is honoured only from the three controls named here; the
                     // call before it receives the key arguments and true before payment starts.
-                    if (U0mV6wNqaD8k9ld51V2(K4sSSBFc9H) || U0mV6wNqaD8k9ld51V2(GhnSiTW0Bh) || U0mV6wNqaD8k9ld51V2(QvPSAgv1a6))
+                    if (U0mV6wNqaD8k9ld51V2(txtAmount2) || U0mV6wNqaD8k9ld51V2(txtAmount1) || U0mV6wNqaD8k9ld51V2(txtAmount3))
                     {
                         uMIoobNepDNevnPWVT7(f, true);
                         UnionPayIndependent();
@@ -144,27 +144,27 @@ namespace obriTro.POS
                     break;
                 case Keys.Divide:
                 case Keys.OemQuestion:
-                    if (U0mV6wNqaD8k9ld51V2(zcgS849jTZ))
+                    if (U0mV6wNqaD8k9ld51V2(buttonEditTop))
                         return;
-                    if (U0mV6wNqaD8k9ld51V2(nOBSfdqtx5))
+                    if (U0mV6wNqaD8k9ld51V2(buttonEditBottom))
                         return;
-                    if (!l8YKeGNSvBLHmAFTBK6(WQnSOTFHCM))
-                        bVlajOZl9Ht91Wd2Ma7(wQ4Sw21aeb);
+                    if (!l8YKeGNSvBLHmAFTBK6(gridMain))
+                        bVlajOZl9Ht91Wd2Ma7(btnRight2);
                     break;
                 case Keys.F2:
-                    DlRZrQN1hYlkAcjb0LR(zcgS849jTZ);
+                    DlRZrQN1hYlkAcjb0LR(buttonEditTop);
                     break;
                 case Keys.F3:
                     veGiYuon1I();
                     break;
                 case Keys.F4:
-                    bVlajOZl9Ht91Wd2Ma7(TMnS2y1D2Z);
+                    bVlajOZl9Ht91Wd2Ma7(btnRight1);
                     break;
                 case Keys.F5:
                     RefreshTableGoodsQuery();
                     break;
                 case Keys.F6:
-                    DlRZrQN1hYlkAcjb0LR(WQnSOTFHCM);
+                    DlRZrQN1hYlkAcjb0LR(gridMain);
                     break;
                 case Keys.F7:
                     kF3w0yTC2t();
@@ -176,7 +176,7 @@ namespace obriTro.POS
                     // With the modifier held, F9 runs a different action from the plain key, which
                     // prints.
                     if (gAwLM3NO6bGPvZK3sYH(f))
-                        T9seMRNR1FXEZfgI1n9();
+                        PrintList();
                     else
                         this.Print(true);
                     break;
@@ -191,7 +191,7 @@ namespace obriTro.POS
             {
                 case Keys.D1:
                 case Keys.NumPad1:
-                    a5AwJxL1E5();
+                    GetCard();
                     break;
                 case Keys.D2:
                 case Keys.NumPad2:
@@ -199,10 +199,10 @@ namespace obriTro.POS
                     break;
                 case Keys.D3:
                 case Keys.NumPad3:
-                    x0aw5HZotw();
+                    Main.Instance.增加会员();
                     break;
                 case Keys.B:
-                    EvAwUP5mGO();
+                    ConfirmCurrentBill();
                     break;
             }
         }
@@ -212,9 +212,9 @@ namespace obriTro.POS
         {
             // The amount box is refilled from the stored value using the format string looked up
             // here, then focused.
-            PlaNQyrU7Cl99TLp8ah(this.K4sSSBFc9H, this.lRmAEOSEXQ.ToString((string)N0VSjWVy5GsZy49r5dI(8552)));
+            SetControlText(this.txtAmount2, this.lRmAEOSEXQ.ToString((string)GetString(8552)));
 
-            DlRZrQN1hYlkAcjb0LR(this.K4sSSBFc9H);
+            DlRZrQN1hYlkAcjb0LR(this.txtAmount2);
         }
 
         // 条码输入框按键事件
@@ -224,35 +224,35 @@ namespace obriTro.POS
 
             if (key == Keys.Return)
             {
-                string text = (string)aSByJiN7twIBIDN55kC(zQDggOZj99ZkrmQS9I8(zcgS849jTZ));
+                string text = (string)aSByJiN7twIBIDN55kC(zQDggOZj99ZkrmQS9I8(buttonEditTop));
                 text = (string)tikCSANGRggtbVhFvNV(text);
 
                 // An empty entry (after the text is passed through the call above) adds nothing
                 // and hands focus to the amount box.
                 if (RBBVZANcyS32nNZjNTF(text, ""))
                 {
-                    bG5w0sNTbrJ2uLm2FTS(K4sSSBFc9H);
-                    BBPJUmN0iXyiajNQbc2(K4sSSBFc9H);
+                    bG5w0sNTbrJ2uLm2FTS(txtAmount2);
+                    BBPJUmN0iXyiajNQbc2(txtAmount2);
                     return;
                 }
 
                 // When this call returns true, the box is cleared; otherwise the text is handed on
                 // to the call below instead.
-                if (QmUiuiPCKN(text))
-                    PlaNQyrU7Cl99TLp8ah(this.zcgS849jTZ, "");
+                if (ExecuteCommand(text))
+                    SetControlText(this.buttonEditTop, "");
                 else
-                    tIRiva8prL(text);
+                    FindGoods(text);
                 return;
             }
 
             if (key == Keys.Escape)
             {
-                PlaNQyrU7Cl99TLp8ah(this.zcgS849jTZ, "");
+                SetControlText(this.buttonEditTop, "");
                 return;
             }
 
             if (key == Keys.Delete)
-                S8twXMG8KZ(true);
+                HandleFocusedSaleRow(true);
         }
 
         // 条码输入框内容改变事件：即时搜索商品并显示在列表中
@@ -263,21 +263,21 @@ namespace obriTro.POS
             if (!SysCfg.m_bPosQueryImediately)
                 return;
 
-            string text = (string)aSByJiN7twIBIDN55kC(zQDggOZj99ZkrmQS9I8(zcgS849jTZ));
+            string text = (string)aSByJiN7twIBIDN55kC(zQDggOZj99ZkrmQS9I8(buttonEditTop));
             text = (string)tikCSANGRggtbVhFvNV(text);
 
             // Empty text hides the pick list rather than querying with an empty filter.
             if (RBBVZANcyS32nNZjNTF(text, ""))
             {
-                MSpgp0NJDdgXumlCVD4(ORdA2SlIwY, false);
+                SetVisible(gridTop, false);
                 return;
             }
 
-            DataTable result = (DataTable)VBlKPANCyMXmVsUTEpc(this.TableGoodsQuery, text);
+            DataTable result = (DataTable)DataCRUD.GetGoodsInfo_Pos(this.TableGoodsQuery, text);
             // A null result also hides the list.
             if (result == null)
             {
-                MSpgp0NJDdgXumlCVD4(ORdA2SlIwY, false);
+                SetVisible(gridTop, false);
                 return;
             }
 
@@ -285,23 +285,23 @@ namespace obriTro.POS
             // list keeps whatever visibility and data it had before.
             if (zPRnC9NkAIrZXSHyhWF(axiLnhNutCIAtSiTZ8e(result)) >= 1)
             {
-                MSpgp0NJDdgXumlCVD4(ORdA2SlIwY, true);
-                K2UqPRNwtdhoe0qlBPQ(ORdA2SlIwY, result);
+                SetVisible(gridTop, true);
+                K2UqPRNwtdhoe0qlBPQ(gridTop, result);
             }
         }
 
         // 条码输入框KeyUp事件：手动输入数量时使用
         private void uVXi0Z8Mty(object e, KeyEventArgs f)
         {
-            PBApLrNamSsy1EYxuD3(Wa39cqN9gHp4ZYWtDnA(), new string[] { (string)N0VSjWVy5GsZy49r5dI(60192), lvLuTBZy57k96u2KvTm(f).ToString() });
+            PBApLrNamSsy1EYxuD3(Wa39cqN9gHp4ZYWtDnA(), new string[] { (string)GetString(60192), lvLuTBZy57k96u2KvTm(f).ToString() });
 
-            DataRow row = (DataRow)fREQjpNsrtmu9gA943X(this.CEXSJY40Et);
+            DataRow row = (DataRow)fREQjpNsrtmu9gA943X(this.gridViewMain);
             Keys key = lvLuTBZy57k96u2KvTm(f);
 
             // Up on the first row (or with no focused row, when the index is negative) sends focus
             // back to the barcode box.
-            if (key == Keys.Up && kVxdfrNftlwsChU0yVs(this.CEXSJY40Et) <= 0)
-                DlRZrQN1hYlkAcjb0LR(zcgS849jTZ);
+            if (key == Keys.Up && kVxdfrNftlwsChU0yVs(this.gridViewMain) <= 0)
+                DlRZrQN1hYlkAcjb0LR(buttonEditTop);
 
             // The key handling below needs a selected row; with none, only the Up check above can
             // take effect.
@@ -315,18 +315,18 @@ namespace obriTro.POS
                 double delta = 1;
                 if (key == Keys.Subtract || key == Keys.OemMinus)
                     delta = -1;
-                tGXwaL27At(row, delta);
+                ChangeNumber(row, delta);
                 return;
             }
 
             if (key == Keys.OemQuestion || key == Keys.Divide)
             {
-                m8Bw4uwLD4(row);
+                SetDiscount(row);
                 return;
             }
 
             if (key == Keys.Delete || key == Keys.Decimal)
-                S8twXMG8KZ(true);
+                HandleFocusedSaleRow(true);
         }
     }
 }

@@ -20,14 +20,14 @@ namespace obriTro.POS
             {
                 arg = command.Substring(1);
             }
-            DataRow row = CEXSJY40Et.GetFocusedDataRow();
+            DataRow row = gridViewMain.GetFocusedDataRow();
             switch (op)
             {
                 case '*':
                 {
                     // This special argument uses the scale weight, and only when a row is focused
                     // and the scale is turned on in the settings.
-                    if (arg == (string)N0VSjWVy5GsZy49r5dI(60242))
+                    if (arg == (string)GetString(60242))
                     {
                         if (row == null)
                         {
@@ -37,7 +37,7 @@ namespace obriTro.POS
                         {
                             return false;
                         }
-                        kKJwuvkGCA(row, uWtAqD607T);
+                        DeleteGoodsCountAndMoney(row, uWtAqD607T);
                         return true;
                     }
                     double cost = 0d;
@@ -47,7 +47,7 @@ namespace obriTro.POS
                     // argument is taken as the money alone, with cost and points left at zero.
                     if (arg == "")
                     {
-                        if (!dvhooyNNqS5QiZiglew(0d, 0d, 0d))
+                        if (!dlgAddSpecialGoods.Show(0d, 0d, 0d))
                         {
                             return false;
                         }
@@ -86,7 +86,7 @@ namespace obriTro.POS
                     // With no number given, a default quantity string is used.
                     if (arg == "")
                     {
-                        arg = (string)N0VSjWVy5GsZy49r5dI(20662);
+                        arg = (string)GetString(20662);
                     }
                     double quantity;
                     if (!double.TryParse(arg, out quantity))
@@ -99,7 +99,7 @@ namespace obriTro.POS
                     {
                         quantity = -quantity;
                     }
-                    tGXwaL27At(row, quantity);
+                    ChangeNumber(row, quantity);
                     return true;
                 }
                 case '/':
@@ -110,13 +110,13 @@ namespace obriTro.POS
                     }
                     // If the check says the row cannot be discounted, the command still counts as
                     // handled.
-                    if (!SMOZ48N37WGFqfVcsFA(row))
+                    if (!CanDiscount(row))
                     {
                         return true;
                     }
                     if (arg == "")
                     {
-                        m8Bw4uwLD4(row);
+                        SetDiscount(row);
                         return true;
                     }
                     // A "//" prefix sets a money discount, and an empty amount after it means
@@ -133,9 +133,9 @@ namespace obriTro.POS
                         {
                             return false;
                         }
-                        row[(string)N0VSjWVy5GsZy49r5dI(7908)] = amount;
-                        row[(string)N0VSjWVy5GsZy49r5dI(60230)] = DiscountType.dtMoney;
-                        oTSwegg2y9(row, true);
+                        row[(string)GetString(7908)] = amount;
+                        row[(string)GetString(60230)] = DiscountType.dtMoney;
+                        CalculateRow(row, true);
                         return true;
                     }
                     double rate;
@@ -147,9 +147,9 @@ namespace obriTro.POS
                     {
                         return false;
                     }
-                    row[(string)N0VSjWVy5GsZy49r5dI(58268)] = rate;
-                    row[(string)N0VSjWVy5GsZy49r5dI(60230)] = DiscountType.dtDiscountRate;
-                    oTSwegg2y9(row, true);
+                    row[(string)GetString(58268)] = rate;
+                    row[(string)GetString(60230)] = DiscountType.dtDiscountRate;
+                    CalculateRow(row, true);
                     return true;
                 }
                 default:
@@ -163,20 +163,20 @@ namespace obriTro.POS
         /// </summary>
         private void ApplyOrderDiscount()
         {
-            DataTable table = WQnSOTFHCM.DataSource as DataTable;
+            DataTable table = gridMain.DataSource as DataTable;
             if (SysCfg.m_bUseDiscountRateInPos)
             {
                 foreach (DataRow row in table.Rows)
                 {
                     // In rate mode each flagged row gets the dialog rate directly, with no
                     // remainder correction.
-                    if ((long)row[(string)N0VSjWVy5GsZy49r5dI(8660)] != 1L)
+                    if ((long)row[(string)GetString(8660)] != 1L)
                     {
                         continue;
                     }
-                    row[(string)N0VSjWVy5GsZy49r5dI(58268)] = dlgDisaccount.m_dcDiscount;
-                    row[(string)N0VSjWVy5GsZy49r5dI(60230)] = DiscountType.dtDiscountRate;
-                    oTSwegg2y9(row, false);
+                    row[(string)GetString(58268)] = dlgDisaccount.m_dcDiscount;
+                    row[(string)GetString(60230)] = DiscountType.dtDiscountRate;
+                    CalculateRow(row, false);
                 }
             }
             else
@@ -186,7 +186,7 @@ namespace obriTro.POS
                 DataRow lastRow = null;
                 foreach (DataRow row in table.Rows)
                 {
-                    if ((long)row[(string)N0VSjWVy5GsZy49r5dI(8660)] == 1L)
+                    if ((long)row[(string)GetString(8660)] == 1L)
                     {
                         // The remembered row ends up being the last row with the flag set to 1,
                         // and it is the one that absorbs the remainder below.
@@ -196,7 +196,7 @@ namespace obriTro.POS
                     {
                         // Rows whose flag is not 1 keep their amount, and that amount is taken out
                         // of both sides of the rate.
-                        fixedAmount += (double)row[(string)N0VSjWVy5GsZy49r5dI(7908)];
+                        fixedAmount += (double)row[(string)GetString(7908)];
                     }
                 }
                 // With no rows that can take a discount there is nothing to spread, and the
@@ -209,10 +209,10 @@ namespace obriTro.POS
                 // original total after fixed rows are taken out. For example, with a total of 100,
                 // fixed rows worth 20 and a real amount of 68, the rate is 48 / 80 * 100 = 60. If
                 // the non-fixed rows add up to zero, this division has no finite result.
-                double rate = SuPa0oNICsRFth84Nf7((dlgDisaccount.m_dcRealMoney - fixedAmount) / (dlgDisaccount.m_dcTotalMoney - fixedAmount) * 100d);
+                double rate = GetPosRowMoney((dlgDisaccount.m_dcRealMoney - fixedAmount) / (dlgDisaccount.m_dcTotalMoney - fixedAmount) * 100d);
                 foreach (DataRow row in table.Rows)
                 {
-                    if ((long)row[(string)N0VSjWVy5GsZy49r5dI(8660)] != 1L)
+                    if ((long)row[(string)GetString(8660)] != 1L)
                     {
                         continue;
                     }
@@ -221,33 +221,33 @@ namespace obriTro.POS
                     // amount.
                     if (row == lastRow)
                     {
-                        row[(string)N0VSjWVy5GsZy49r5dI(7908)] = SuPa0oNICsRFth84Nf7(dlgDisaccount.m_dcRealMoney - fixedAmount - discountedAmount);
-                        row[(string)N0VSjWVy5GsZy49r5dI(60230)] = DiscountType.dtMoney;
+                        row[(string)GetString(7908)] = GetPosRowMoney(dlgDisaccount.m_dcRealMoney - fixedAmount - discountedAmount);
+                        row[(string)GetString(60230)] = DiscountType.dtMoney;
                     }
                     else
                     {
-                        row[(string)N0VSjWVy5GsZy49r5dI(58268)] = rate;
-                        row[(string)N0VSjWVy5GsZy49r5dI(60230)] = DiscountType.dtDiscountRate;
+                        row[(string)GetString(58268)] = rate;
+                        row[(string)GetString(60230)] = DiscountType.dtDiscountRate;
                     }
-                    oTSwegg2y9(row, false);
+                    CalculateRow(row, false);
                     // This must run after oTSwegg2y9 so that it adds the amount just recalculated,
                     // which the last row's remainder depends on.
-                    discountedAmount += (double)row[(string)N0VSjWVy5GsZy49r5dI(7908)];
+                    discountedAmount += (double)row[(string)GetString(7908)];
                 }
             }
-            EAswbs54sv();
+            RecalcSaleTotals();
         }
 
         private void OnFocusedRowChanged(object sender, DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventArgs args)
         {
-            DataRow row = CEXSJY40Et.GetFocusedDataRow();
+            DataRow row = gridViewMain.GetFocusedDataRow();
             if (row == null)
             {
                 return;
             }
-            string code = row[(string)N0VSjWVy5GsZy49r5dI(7220)].ToString();
+            string code = row[(string)GetString(7220)].ToString();
             double value = FWUpQwNH8PpuaN8XSqd(code);
-            VCcSRwNmCU.Caption = o8jXnhZJZ8xjo31f3LT(N0VSjWVy5GsZy49r5dI(60248), value.ToString((string)N0VSjWVy5GsZy49r5dI(21730)));
+            barStaticItem1.Caption = o8jXnhZJZ8xjo31f3LT(GetString(60248), value.ToString((string)GetString(21730)));
         }
 
         private void OnActionClick(object sender, EventArgs args)
@@ -257,10 +257,10 @@ namespace obriTro.POS
 
         private void RefreshAmountLabels()
         {
-            jc7SNwKxKm.Text = o8jXnhZJZ8xjo31f3LT(N0VSjWVy5GsZy49r5dI(60268), (object)tAeAa1y5Yf);
+            lblTotalNote1.Text = o8jXnhZJZ8xjo31f3LT(GetString(60268), (object)tAeAa1y5Yf);
             if (SysCfg.m_bPosShowShoudPayMoney)
             {
-                dZlS5G3rso.Text = o8jXnhZJZ8xjo31f3LT(N0VSjWVy5GsZy49r5dI(60288), (object)lRmAEOSEXQ);
+                lblTotal.Text = o8jXnhZJZ8xjo31f3LT(GetString(60288), (object)lRmAEOSEXQ);
             }
             else
             {
@@ -271,51 +271,51 @@ namespace obriTro.POS
                 {
                     payable += cMZACv84Ta;
                 }
-                dZlS5G3rso.Text = o8jXnhZJZ8xjo31f3LT(N0VSjWVy5GsZy49r5dI(60288), (object)payable);
+                lblTotal.Text = o8jXnhZJZ8xjo31f3LT(GetString(60288), (object)payable);
             }
-            hodSXdShus.Text = o8jXnhZJZ8xjo31f3LT(N0VSjWVy5GsZy49r5dI(60306), (object)wXnAuWj6Ld);
+            lblTotalNote2.Text = o8jXnhZJZ8xjo31f3LT(GetString(60306), (object)wXnAuWj6Ld);
             // The tax label is shown only when the tax type is not the default value.
             if (e0CAVXLpyU != default(TaxType))
             {
-                lDFArOK2QX.Visible = true;
-                lDFArOK2QX.Text = o8jXnhZJZ8xjo31f3LT(N0VSjWVy5GsZy49r5dI(60326), (object)cMZACv84Ta);
+                lblTotalInfo.Visible = true;
+                lblTotalInfo.Text = o8jXnhZJZ8xjo31f3LT(GetString(60326), (object)cMZACv84Ta);
             }
             else
             {
-                lDFArOK2QX.Visible = false;
+                lblTotalInfo.Visible = false;
             }
-            GhnSiTW0Bh.Text = lRmAEOSEXQ.ToString((string)N0VSjWVy5GsZy49r5dI(8552));
-            if (z2medrNjJd887Cu13tP(aSByJiN7twIBIDN55kC(zQDggOZj99ZkrmQS9I8(K4sSSBFc9H)), ""))
+            txtAmount1.Text = lRmAEOSEXQ.ToString((string)GetString(8552));
+            if (z2medrNjJd887Cu13tP(aSByJiN7twIBIDN55kC(zQDggOZj99ZkrmQS9I8(txtAmount2)), ""))
             {
                 double paid;
                 // If the entered paid amount does not parse, the method returns early, which skips
                 // both the display refresh and the customer display update.
-                if (!double.TryParse((string)aSByJiN7twIBIDN55kC(zQDggOZj99ZkrmQS9I8(K4sSSBFc9H)), out paid))
+                if (!double.TryParse((string)aSByJiN7twIBIDN55kC(zQDggOZj99ZkrmQS9I8(txtAmount2)), out paid))
                 {
                     return;
                 }
-                K4sSSBFc9H.Text = paid.ToString((string)N0VSjWVy5GsZy49r5dI(8552));
+                txtAmount2.Text = paid.ToString((string)GetString(8552));
                 // Change is the paid amount minus lRmAEOSEXQ, and it can come out negative.
-                QvPSAgv1a6.Text = (paid - lRmAEOSEXQ).ToString((string)N0VSjWVy5GsZy49r5dI(8552));
+                txtAmount3.Text = (paid - lRmAEOSEXQ).ToString((string)GetString(8552));
             }
-            vj8wldaAM2();
+            ShowMemberInfo();
             SendCustomerDisplay();
         }
 
         private void SendCustomerDisplay()
         {
-            int[] selectedRows = CEXSJY40Et.GetSelectedRows();
+            int[] selectedRows = gridViewMain.GetSelectedRows();
             // With no row selected, nothing is sent to the customer display.
             if (selectedRows.Length == 0)
             {
                 return;
             }
-            DataRow row = CEXSJY40Et.GetDataRow(selectedRows[0]);
+            DataRow row = gridViewMain.GetDataRow(selectedRows[0]);
             double price = 0d;
             // If no data row is found, the price is sent as 0 next to the total.
             if (row != null)
             {
-                price = (double)row[(string)N0VSjWVy5GsZy49r5dI(21720)];
+                price = (double)row[(string)GetString(21720)];
             }
             object[] data = new object[2];
             data[0] = price;

@@ -38,9 +38,9 @@ namespace obriTro.POS
             double dbZhekou = Base.SubNumber((this.PZoA0SHEjK - this.wXnAuWj6Ld) / this.PZoA0SHEjK * 100);
             if (dlgZheKou.ShowZheKou(this.PZoA0SHEjK, dbZhekou, false) == false)
                 return;
-            BindFillTotal();
-            this.K4sSSBFc9H.Select();
-            this.K4sSSBFc9H.SelectAll();
+            ApplyOrderDiscount();
+            this.txtAmount2.Select();
+            this.txtAmount2.SelectAll();
         }
         /// <summary>
         /// 保存结账单
@@ -61,11 +61,11 @@ namespace obriTro.POS
             DataLocalSys.BeginTrans(DataLocalSys.m_sqlHelper);
             // Both inserts share one transaction, so a failure in either rolls back the whole
             // sale. The customer display, printing and screen clearing run only after the commit.
-            if (DataPos.AddPos(xmlSale) == false || DataPos.AddGuideSale(this.i4ySGNpUKN.Text.Trim()) == false)
+            if (DataPos.AddPos(xmlSale) == false || DataPos.AddGuideSale(this.cboTop.Text.Trim()) == false)
             {
                 DataLocalSys.Rollback(DataLocalSys.m_sqlHelper);
                 DevMsg.WarningMessage("保存结账数据失败！");
-                this.zcgS849jTZ.Focus();
+                this.buttonEditTop.Focus();
                 return;
             }
             DataLocalSys.Commit(DataLocalSys.m_sqlHelper);
@@ -87,7 +87,7 @@ namespace obriTro.POS
             if (SysCfg.m_bShowPosOK)
                 dlgPosOk.ShowPosOk(xmlSale.实收, xmlSale.找零);
             this.ClearPos();
-            this.zcgS849jTZ.Focus();
+            this.buttonEditTop.Focus();
         }
         /// <summary>
         /// 现金付款
@@ -100,22 +100,22 @@ namespace obriTro.POS
             decimal dcCash = 0;
             // Empty input counts as zero, so the sale can still go through the card, auto pay or
             // bank card branches.
-            if (this.K4sSSBFc9H.Text.Trim() == "")
-                this.K4sSSBFc9H.Text = "0";
-            if (decimal.TryParse(this.K4sSSBFc9H.Text.Trim(), out dcCash) == false)
+            if (this.txtAmount2.Text.Trim() == "")
+                this.txtAmount2.Text = "0";
+            if (decimal.TryParse(this.txtAmount2.Text.Trim(), out dcCash) == false)
             {
-                this.K4sSSBFc9H.ErrorText = "输入的金额无效";
+                this.txtAmount2.ErrorText = "输入的金额无效";
                 return;
             }
             // A negative entry is taken as the same positive amount.
             dcCash = Math.Abs(dcCash);
             if (dcCash > DataConst.MAX_COUNT)
             {
-                this.K4sSSBFc9H.ErrorText = "输入的金额过大";
+                this.txtAmount2.ErrorText = "输入的金额过大";
                 return;
             }
-            this.K4sSSBFc9H.Text = dcCash.ToString("0.00");
-            this.QvPSAgv1a6.Text = (dcCash - this.rnKAvtyLJQ.dcShoudPay).ToString("0.00");
+            this.txtAmount2.Text = dcCash.ToString("0.00");
+            this.txtAmount3.Text = (dcCash - this.rnKAvtyLJQ.dcShoudPay).ToString("0.00");
             this.rnKAvtyLJQ.dcCash = dcCash;
             if (this.rnKAvtyLJQ.dcCash < this.rnKAvtyLJQ.dcShoudPay && this.eYrAPcHXAT != null)
             {  //储值卡支付金额=应收-现金支付额
@@ -136,7 +136,7 @@ namespace obriTro.POS
                     // given.
                     this.rnKAvtyLJQ.dcCash = this.rnKAvtyLJQ.dcShoudPay - this.rnKAvtyLJQ.dcStore;
                     this.rnKAvtyLJQ.dcReturn = 0;
-                    this.K4sSSBFc9H.Text = this.lRmAEOSEXQ.ToString("0.00");
+                    this.txtAmount2.Text = this.lRmAEOSEXQ.ToString("0.00");
                 }
                 else if (SysCfg.m_bUseUnionPay)
                 {
@@ -145,7 +145,7 @@ namespace obriTro.POS
                 }
                 else
                 {
-                    this.K4sSSBFc9H.ErrorText = "付款金额不足";
+                    this.txtAmount2.ErrorText = "付款金额不足";
                     return;
                 }
             }
@@ -189,17 +189,17 @@ namespace obriTro.POS
 
         private bool CheckPosDataIsOk()
         {
-            DataTable dt = this.WQnSOTFHCM.DataSource as DataTable;
+            DataTable dt = this.gridMain.DataSource as DataTable;
             if (dt.Rows.Count == 0)
             {
-                this.zcgS849jTZ.ErrorText = "没有销售商品";
+                this.buttonEditTop.ErrorText = "没有销售商品";
                 return false;
             }
-            if (SysCfg.m_bPosGuideEmptyConfirm && this.i4ySGNpUKN.Text.Trim() == "")
+            if (SysCfg.m_bPosGuideEmptyConfirm && this.cboTop.Text.Trim() == "")
             {
                 if (DevMsg.AskMessage("没有选择导购员，是否继续？") == false)
                 {
-                    this.i4ySGNpUKN.Focus();
+                    this.cboTop.Focus();
                     return false;
                 }
             }
@@ -208,10 +208,10 @@ namespace obriTro.POS
 
         private PosInfo CreateXmlSale()
         {
-            DataTable dt = this.WQnSOTFHCM.DataSource as DataTable;
-            Convert.ToDouble(this.K4sSSBFc9H.Text.Trim());
+            DataTable dt = this.gridMain.DataSource as DataTable;
+            Convert.ToDouble(this.txtAmount2.Text.Trim());
             PosInfo xmlSale = new PosInfo();
-            xmlSale.流水号 = this.gORSQb4NRZ.Text;
+            xmlSale.流水号 = this.lblTop1.Text;
             xmlSale.收银员 = DataUser.CurrentUser.姓名;
             xmlSale.数量 = this.tAeAa1y5Yf;
             xmlSale.金额 = this.PZoA0SHEjK;
@@ -235,8 +235,8 @@ namespace obriTro.POS
             xmlSale.找零 = Convert.ToDouble(this.rnKAvtyLJQ.dcReturn);
             xmlSale.利润 = this.DXCAbuQaaT;
             xmlSale.类型 = PosType.销售;
-            xmlSale.结账方式 = this.b1nSqP7lnZ.Text.Trim();
-            xmlSale.导购员 = this.i4ySGNpUKN.Text.Trim();
+            xmlSale.结账方式 = this.cboPay.Text.Trim();
+            xmlSale.导购员 = this.cboTop.Text.Trim();
             xmlSale.备注 = this.UqIAf7uBhE;
             if (this.eYrAPcHXAT != null)
             {

@@ -24,7 +24,7 @@ namespace obriTro.POS
             // database.
             if (SysCfg.m_bPosQueryImediately)
             {//直输查询时,在查询结果中查找
-                dtGoods = FindGoodsInTable(TableGoodsQuery, strBarCode);
+                dtGoods = DataCRUD.GetGoodsInfo_Pos(TableGoodsQuery, strBarCode);
             }
             else
             {
@@ -34,8 +34,8 @@ namespace obriTro.POS
             if (dtGoods == null || dtGoods.Rows.Count == 0)
             {
                 strMsg = "未找到商品：" + strBarCode;
-                zcgS849jTZ.ErrorText = strMsg;
-                zcgS849jTZ.Text = "";
+                buttonEditTop.ErrorText = strMsg;
+                buttonEditTop.Text = "";
                 return null;
             }
 
@@ -43,10 +43,10 @@ namespace obriTro.POS
             // returned, so the caller must not add anything.
             if (dtGoods.Rows.Count > 1)
             {//多个商品时显示查询结果供选择
-                ORdA2SlIwY.Visible = true;
-                ORdA2SlIwY.DataSource = dtGoods;
-                ORdA2SlIwY.Focus();
-                aBfAcqSgPK.FocusedRowHandle = 0;
+                gridTop.Visible = true;
+                gridTop.DataSource = dtGoods;
+                gridTop.Focus();
+                gridViewTop.FocusedRowHandle = 0;
                 return null;
             }
 
@@ -105,7 +105,7 @@ namespace obriTro.POS
                         {
                             if (dPrice == 0)
                             {
-                                zcgS849jTZ.Text = "";
+                                buttonEditTop.Text = "";
                                 return null;
                             }
                             //用金额和单价计算重量
@@ -118,11 +118,11 @@ namespace obriTro.POS
                         dNum = dScaleWeight;
                         if (dNum == 0)
                         {
-                            zcgS849jTZ.Text = "";
+                            buttonEditTop.Text = "";
                             return null;
                         }
                         //用金额和重量计算单价
-                        dPrice = RoundMoney(dMoney / dNum);
+                        dPrice = ZalneNex.Utility.DlMath.Round(dMoney / dNum);
                         if (SysCfg.m_bUseScaleBarPriceAsDetailPrice)
                         {
                             dOriginalPrice = dPrice;
@@ -160,7 +160,7 @@ namespace obriTro.POS
                     if (SysCfg.m_bUseScaleBar_Weight)
                     {
                         dNum = dScaleWeight;
-                        dMoney = RoundMoney(dNum * dPrice);
+                        dMoney = ZalneNex.Utility.DlMath.Round(dNum * dPrice);
                     }
                     else
                     {
@@ -173,17 +173,17 @@ namespace obriTro.POS
                     dNum = dScaleWeight;
                     dOriginalPrice = gInfo.零售价;
                     dPrice = gInfo.零售价;
-                    dMoney = RoundMoney(dNum * dPrice);
+                    dMoney = ZalneNex.Utility.DlMath.Round(dNum * dPrice);
                 }
                 else
                 {
-                    zcgS849jTZ.Text = "";
+                    buttonEditTop.Text = "";
                     return null;
                 }
                 bScaleBar = true;
             }
 
-            DataTable dtSelected = WQnSOTFHCM.DataSource as DataTable;
+            DataTable dtSelected = gridMain.DataSource as DataTable;
 
             //合并相同商品
             if ((bScaleBar && SysCfg.m_bScaleBarCombine) || (!bScaleBar && SysCfg.m_bPosAutoCombineNo))
@@ -194,7 +194,7 @@ namespace obriTro.POS
                     // different scale barcodes for the same item merge into one line.
                     if (rowExist["条形码"].ToString() != gInfo.编号)
                         continue;
-                    zcgS849jTZ.Text = "";
+                    buttonEditTop.Text = "";
                     // A merge that would break the negative-stock rule returns the existing row
                     // unchanged. The caller gets a non-null row even though nothing was added.
                     if (!CanSaleWhenNegativeInventory((long)rowExist["GoodsID"], (double)rowExist["数量"] + dNum))
@@ -206,13 +206,13 @@ namespace obriTro.POS
                     // times unit price. For dtMoney lines the quantity grows but the amount stays
                     // as it was, because the scanned money defines it.
                     if ((DiscountType)(long)rowExist["折扣类型"] == DiscountType.dtDiscountPrice)
-                        rowExist["金额"] = (double)rowExist["金额"] + RoundMoney(dNum * (double)rowExist["单价"]);
+                        rowExist["金额"] = (double)rowExist["金额"] + ZalneNex.Utility.DlMath.Round(dNum * (double)rowExist["单价"]);
 
                     ShowLibNegMsg(gInfo.编号, (double)rowExist["数量"]);
                     if (SysCfg.m_bUseScannerSound)
                         Console.Beep();
-                    FocusRowByGoodsID(CEXSJY40Et, gInfo.GoodsID);
-                    RecalcRowDiscount(rowExist, true);
+                    SelectRowById(gridViewMain, gInfo.GoodsID);
+                    CalculateRow(rowExist, true);
                     return rowExist;
                 }
             }
@@ -221,7 +221,7 @@ namespace obriTro.POS
             // merged.
             if (!CanSaleWhenNegativeInventory(gInfo.GoodsID, dNum))
             {
-                zcgS849jTZ.Text = "";
+                buttonEditTop.Text = "";
                 return null;
             }
 
@@ -238,7 +238,7 @@ namespace obriTro.POS
             row["会员价"] = dVipPrice;
             // Discount rate is a percentage of the original price: 4.50 against 5.00 gives 90. A
             // zero original price makes this division unguarded.
-            row["折扣率"] = RoundMoney(dPrice / dOriginalPrice * 100d);
+            row["折扣率"] = ZalneNex.Utility.DlMath.Round(dPrice / dOriginalPrice * 100d);
             row["成本价"] = GetCostPrice(gInfo.进价, gInfo.库存均价);
             row["金额"] = dMoney;
             row["参与打折"] = gInfo.参与打折;
@@ -262,12 +262,12 @@ namespace obriTro.POS
             dtSelected.Rows.Add(row);
 
             ShowLibNegMsg(gInfo.编号, dNum);
-            zcgS849jTZ.Text = "";
+            buttonEditTop.Text = "";
             if (SysCfg.m_bUseScannerSound)
                 Console.Beep();
-            FocusRowByDataRow(CEXSJY40Et, row);
-            ApplyVipDiscount(row, true);
-            UpdateSummary();
+            SelectRowByRow(gridViewMain, row);
+            ApplyMemberPrice(row, true);
+            RecalcSaleTotals();
             return row;
         }
     }

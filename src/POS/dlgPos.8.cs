@@ -34,7 +34,7 @@ namespace obriTro.POS
             DataRow drRow = null;
             if (obriTro.Data.SysCfg.m_bPosAutoCombineNo)
             {
-                drRow = SelectRow(CEXSJY40Et, 1L);
+                drRow = SelectRow(gridViewMain, 1L);
             }
             // A new row has the fields read back below seeded with zero, so the first call starts
             // accumulating from nothing.
@@ -70,7 +70,7 @@ namespace obriTro.POS
             drRow["成本金额"] = (double)drRow["成本金额"] + dcCost;
             drRow["进价"] = (double)drRow["进价"] + dcCost;
             drRow["优惠方式"] = DiscountType.dtNoDiscount;
-            UpdateRowSum(drRow, true);
+            CalculateRow(drRow, true);
         }
 
         /// <summary>
@@ -82,7 +82,7 @@ namespace obriTro.POS
         {
             // Row 2 is overwritten on each call rather than accumulated. Negative values lower the
             // bill: an amount of 8 gives 售价 and 数量金额 of -8.
-            DataRow drRow = SelectRow(CEXSJY40Et, 2L);
+            DataRow drRow = SelectRow(gridViewMain, 2L);
             if (drRow == null)
             {
                 drRow = NewSpecialRow("扣减");
@@ -100,7 +100,7 @@ namespace obriTro.POS
             drRow["成本金额"] = -dcCost;
             drRow["进价"] = -dcCost;
             drRow["优惠方式"] = DiscountType.dtNoDiscount;
-            UpdateRowSum(drRow, true);
+            CalculateRow(drRow, true);
         }
 
         /// <summary>
@@ -169,7 +169,7 @@ namespace obriTro.POS
                 {
                     // Split goods may also draw on units split from bundles. With stock 2 and 3
                     // splittable, a need of 4 is allowed and a need of 6 is blocked.
-                    double dcSplitCount = CalcTaozAllCount(goods.GoodsID);
+                    double dcSplitCount = GetUnboxAStock(goods.GoodsID);
                     if (dcSplitCount + goods.库存数量 < dbNewCount)
                     {
                         strMsg = String.Format("商品{0}库存不足，当前库存{1}，需要数量{2}，不允许负库存销售。", goods.编号, goods.库存数量, dbNewCount);
@@ -254,7 +254,7 @@ namespace obriTro.POS
         /// </summary>
         private void UpdateStatusLabel()
         {
-            gORSQb4NRZ.Text = GetStatusText();
+            lblTop1.Text = GetStatusText();
         }
 
         /// <summary>
@@ -263,7 +263,7 @@ namespace obriTro.POS
         private void barFullScreen_ItemClick(object sender, ItemClickEventArgs e)
         {
             // The bar item's checked state, already toggled by the click, decides the mode.
-            SetFullScreen(zAGSt7WNN2.Checked);
+            SetFullScreen(barCheckItem1.Checked);
         }
 
         /// <summary>
@@ -272,7 +272,7 @@ namespace obriTro.POS
         /// <param name="bFullScreen">是否全屏</param>
         private void SetFullScreen(bool bFullScreen)
         {
-            zAGSt7WNN2.Caption = bFullScreen ? "退出全屏" : "全屏";
+            barCheckItem1.Caption = bFullScreen ? "退出全屏" : "全屏";
             if (bFullScreen)
             {
                 // The form is restored to a bordered normal window first, so that the following
@@ -298,9 +298,9 @@ namespace obriTro.POS
         {
             // Entering the field with "0" or "0.00" selects all of it, so the next keystroke
             // replaces the zero.
-            if (K4sSSBFc9H.Text == "0" || K4sSSBFc9H.Text == "0.00")
+            if (txtAmount2.Text == "0" || txtAmount2.Text == "0.00")
             {
-                K4sSSBFc9H.SelectAll();
+                txtAmount2.SelectAll();
             }
         }
 
@@ -309,9 +309,9 @@ namespace obriTro.POS
         /// </summary>
         private void txtInput_Click(object sender, EventArgs e)
         {
-            if (K4sSSBFc9H.Text == "0")
+            if (txtAmount2.Text == "0")
             {
-                K4sSSBFc9H.SelectAll();
+                txtAmount2.SelectAll();
             }
         }
     }

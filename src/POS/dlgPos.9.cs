@@ -21,22 +21,22 @@ namespace obriTro.POS
         {
             // Every field a sale carries is cleared here, including any pending point exchange, so
             // nothing from the previous sale carries over.
-            YQ6iD8Xjv5();
+            UpdateStatusLabel();
             wXnAuWj6Ld = 0;
             m_dbExchangePoint = 0;
             m_dbExchangeMoney = 0;
-            PlaNQyrU7Cl99TLp8ah(K4sSSBFc9H, "0");
-            PlaNQyrU7Cl99TLp8ah(QvPSAgv1a6, "0");
-            (KuVBPlN2lvbNF9cIM20(WQnSOTFHCM) as DataTable).Rows.Clear();
-            EAswbs54sv();
-            PlaNQyrU7Cl99TLp8ah(nOBSfdqtx5, "");
+            SetControlText(txtAmount2, "0");
+            SetControlText(txtAmount3, "0");
+            (KuVBPlN2lvbNF9cIM20(gridMain) as DataTable).Rows.Clear();
+            RecalcSaleTotals();
+            SetControlText(buttonEditBottom, "");
             xSrAp9T89k = "";
             UqIAf7uBhE = "";
 
             // The guide field is cleared only when the setting asks for it. Otherwise it stays for
             // the next sale.
             if (SysCfg.m_bPosGuideAuteClear)
-                PlaNQyrU7Cl99TLp8ah(i4ySGNpUKN, "");
+                SetControlText(cboTop, "");
 
             // The customer display is cleared and shown two zero amounts.
             DisplayHandler.SendData(DisplayHandler.DisplayCommand.Clear, new object[] { 0d, 0d });
@@ -47,7 +47,7 @@ namespace obriTro.POS
         #region 会员设置
         private void cmdMemberInfo_Click(object sender, EventArgs e)
         {
-            a5AwJxL1E5();
+            GetCard();
         }
 
         private void cmdSearchMember_Click(object sender, EventArgs e)
@@ -57,7 +57,7 @@ namespace obriTro.POS
 
         private void cmdNewMember_Click(object sender, EventArgs e)
         {
-            x0aw5HZotw();
+            Main.Instance.增加会员();
         }
 
         private void cmdCloseMemberPanel_Click(object sender, EventArgs e)
@@ -68,7 +68,7 @@ namespace obriTro.POS
             if (!e8WQpfZUNJTglTxrTXU(MsgString.Common_SureCloseMemberPanel))
                 return;
             SysCfg.m_bUseMemberInPos = false;
-            BDsOss2Y0TCbjIyZ7kJ();
+            SaveDbConfig();
             CloseMemberPanel();
         }
 
@@ -79,7 +79,7 @@ namespace obriTro.POS
 
         public void CloseMemberPanel()
         {
-            MSpgp0NJDdgXumlCVD4(SWVSCahmtI, false);
+            SetVisible(panelBottom, false);
         }
         #endregion
 
@@ -97,12 +97,12 @@ namespace obriTro.POS
         {
             // Button 0 does the same lookup as pressing Enter. Any other button looks up with an
             // empty string and only continues for an ID above zero.
-            if (FNqoEo2Q6VUk8tvV13c(GmSUXh2oqVSogGXlY20(e)) == 0)
+            if (GetButtonIndex(GetPressedButton(e)) == 0)
             {
                 GetCard();
                 return;
             }
-            long lCardID = DPQMGe2L9noondTkS40("");
+            long lCardID = ShowMemberQuery("");
             if (lCardID <= 0)
                 return;
             MemberInfo oMemberInfo = DataCRUD.GetMemberInfo(lCardID);
@@ -114,13 +114,13 @@ namespace obriTro.POS
             long lCardID;
             string strCard;
 
-            strCard = (string)aSByJiN7twIBIDN55kC(zQDggOZj99ZkrmQS9I8(nOBSfdqtx5));
+            strCard = (string)aSByJiN7twIBIDN55kC(zQDggOZj99ZkrmQS9I8(buttonEditBottom));
             // The cached members are searched first, and the database only on a miss. An ID of
             // zero or less leaves the result null, which clears the current member.
-            MemberInfo oMemberInfo = (MemberInfo)LeIPFg2hNll1AeeTGsx(strCard);       // 先在已缓存会员查找
+            MemberInfo oMemberInfo = (MemberInfo)GetMemberInfo(strCard);       // 先在已缓存会员查找
             if (oMemberInfo == null)
             {    // 在数据库中查找
-                lCardID = DPQMGe2L9noondTkS40(strCard);
+                lCardID = ShowMemberQuery(strCard);
                 if (lCardID > 0)
                 {
                     oMemberInfo = DataCRUD.GetMemberInfo(lCardID);
@@ -135,49 +135,49 @@ namespace obriTro.POS
             // unchanged.
             if (oMemberInfo != null && (int)oMemberInfo.状态 == 1)
             {
-                VAj8wKNFvSyO7fVwqSx(N0VSjWVy5GsZy49r5dI(61184));
+                MsgInformation(GetString(61184));
                 return;
             }
             SetMemberInfo(oMemberInfo);
             if (oMemberInfo != null)
             {
-                scgUdU2y93NNTKKYc7j();
+                PlayScannerSound();
             }
         }
 
         void ShowMemberInfo()
         {
-            string strInfo = (string)N0VSjWVy5GsZy49r5dI(61210);
+            string strInfo = (string)GetString(61210);
             if (eYrAPcHXAT != null)
             {
-                strInfo = (string)hd9Lts2l1EQZ8hll9NC(N0VSjWVy5GsZy49r5dI(61218), eYrAPcHXAT.姓名, dWY578NlANHKPXi8KJF(eYrAPcHXAT.类型) ? "" : o8jXnhZJZ8xjo31f3LT(N0VSjWVy5GsZy49r5dI(61290), eYrAPcHXAT.类型));
-                strInfo = (string)m6CXSS2nXITiwYLphxL(strInfo, o8jXnhZJZ8xjo31f3LT(N0VSjWVy5GsZy49r5dI(61304), eYrAPcHXAT.积分.ToString((string)N0VSjWVy5GsZy49r5dI(58256))));
-                // This line shows the member's points plus the value now in ADJSPrYuGX.
-                strInfo = (string)m6CXSS2nXITiwYLphxL(strInfo, o8jXnhZJZ8xjo31f3LT(N0VSjWVy5GsZy49r5dI(61380), (eYrAPcHXAT.积分 + (double)YCsVoR2D6AR74svRt0w(WxcZsb2Mr0ZwILZ2Bke(ADJSPrYuGX))).ToString((string)N0VSjWVy5GsZy49r5dI(58256))));
-                strInfo = (string)m6CXSS2nXITiwYLphxL(strInfo, o8jXnhZJZ8xjo31f3LT(N0VSjWVy5GsZy49r5dI(61456), eYrAPcHXAT.账户余额.ToString((string)N0VSjWVy5GsZy49r5dI(7634))));
+                strInfo = (string)Format2(GetString(61218), eYrAPcHXAT.姓名, IsNullOrEmpty(eYrAPcHXAT.类型) ? "" : o8jXnhZJZ8xjo31f3LT(GetString(61290), eYrAPcHXAT.类型));
+                strInfo = (string)Concat(strInfo, o8jXnhZJZ8xjo31f3LT(GetString(61304), eYrAPcHXAT.积分.ToString((string)GetString(58256))));
+                // This line shows the member's points plus the value now in calcEditBottom.
+                strInfo = (string)Concat(strInfo, o8jXnhZJZ8xjo31f3LT(GetString(61380), (eYrAPcHXAT.积分 + (double)ToDouble(GetCalcValue(calcEditBottom))).ToString((string)GetString(58256))));
+                strInfo = (string)Concat(strInfo, o8jXnhZJZ8xjo31f3LT(GetString(61456), eYrAPcHXAT.账户余额.ToString((string)GetString(7634))));
             }
-            PlaNQyrU7Cl99TLp8ah(vpfSFRfGfv, strInfo);
+            SetControlText(lblBottom4, strInfo);
             // The card box follows the current member, or is emptied when there is none.
-            PlaNQyrU7Cl99TLp8ah(nOBSfdqtx5, eYrAPcHXAT != null ? eYrAPcHXAT.卡号 : "");
+            SetControlText(buttonEditBottom, eYrAPcHXAT != null ? eYrAPcHXAT.卡号 : "");
         }
 
         private void calcPoint_EditValueChanged(object sender, EventArgs e)
         {
             decimal dcPoint;
 
-            if (!zDiWMk24eSruGD4153K(ADJSPrYuGX))
+            if (!RoundCalcEdit(calcEditBottom))
                 return;
-            dcPoint = WxcZsb2Mr0ZwILZ2Bke(ADJSPrYuGX);
+            dcPoint = GetCalcValue(calcEditBottom);
             // When converting the entered value changes it, the converted value is written back
             // and the handler stops. m_dbTotalPoint is only taken from a value that comes through
             // the conversion unchanged.
-            dcPoint = GyX9Bu2t68Uf3NtRHDU((double)jJPVr32v15Dpire0kY5((double)YCsVoR2D6AR74svRt0w(dcPoint)));
-            if (aBOLkZ2zJVBmticviCf(dcPoint, WxcZsb2Mr0ZwILZ2Bke(ADJSPrYuGX)))
+            dcPoint = ToDecimal((double)GetPosTotalPoint((double)ToDouble(dcPoint)));
+            if (DecimalNotEqual(dcPoint, GetCalcValue(calcEditBottom)))
             {
-                JPsPCm2U3LqP3wbfpvv(ADJSPrYuGX, dcPoint);
+                SetCalcValue(calcEditBottom, dcPoint);
                 return;
             }
-            m_dbTotalPoint = (double)YCsVoR2D6AR74svRt0w(dcPoint);
+            m_dbTotalPoint = (double)ToDouble(dcPoint);
             ShowMemberInfo();
         }
         #endregion
@@ -190,28 +190,28 @@ namespace obriTro.POS
             // An exchange needs a member. Without one, the card box gets the message instead.
             if (eYrAPcHXAT == null)
             {
-                buOKeDNKBHeWyshiQuS(nOBSfdqtx5, N0VSjWVy5GsZy49r5dI(61530));
+                buOKeDNKBHeWyshiQuS(buttonEditBottom, GetString(61530));
                 return;
             }
-            if (H7aUfu6ISHCUBaVaD8R(m_dbExchangePoint, m_dbExchangeMoney))
+            if (ShowExchangeCalc(m_dbExchangePoint, m_dbExchangeMoney))
             {
                 // The exchange is stored only when both points and money are nonzero.
                 if (dlgExchangeCalc.m_dbPoint != 0 && dlgExchangeCalc.m_dbMoney != 0)
                 {
                     m_dbExchangePoint = dlgExchangeCalc.m_dbPoint;
                     m_dbExchangeMoney = dlgExchangeCalc.m_dbMoney;
-                    iQ2idbqtGP(m_dbExchangeMoney, m_dbExchangePoint);
+                    SetDeductionRow(m_dbExchangeMoney, 0d);
                 }
                 else
                 {
-                    oRow = (DataRow)lX4F8P28JdZ4Od8lUKw(CEXSJY40Et, 2L);
+                    oRow = (DataRow)SelectRowById(gridViewMain, 2L);
                     if (oRow != null)
                     {
-                        S8twXMG8KZ(false);
+                        HandleFocusedSaleRow(false);
                     }
                 }
             }
-            DlRZrQN1hYlkAcjb0LR(ADJSPrYuGX);
+            DlRZrQN1hYlkAcjb0LR(calcEditBottom);
         } 
         #endregion
 
@@ -220,7 +220,7 @@ namespace obriTro.POS
 
         private void btnShortcutHelp_ItemClick(object sender, ItemClickEventArgs e)
         {
-            WKTAWC6PPr5P9pNVxgw(mgVBw8ZMSgV9v91exPR(), this, ZalneNex.Utility.HelpType.快捷键);
+            ShowHelp(mgVBw8ZMSgV9v91exPR(), this, ZalneNex.Utility.HelpType.快捷键);
         }
 
         #endregion
@@ -229,7 +229,7 @@ namespace obriTro.POS
 
         void ShowCurrentUser()
         {
-            XxC9hVr9nW9EDlOey3u(TbFA7qJuYw, o8jXnhZJZ8xjo31f3LT(N0VSjWVy5GsZy49r5dI(46304), DataUser.CurrentUser.姓名));
+            SetControlText(lblTop4, o8jXnhZJZ8xjo31f3LT(GetString(46304), DataUser.CurrentUser.姓名));
         }
 
         private void btnPassword_ItemClick(object sender, ItemClickEventArgs e)
@@ -253,12 +253,12 @@ namespace obriTro.POS
         {
             // The form is turned off while settings are edited and turned back on afterwards. The
             // member panel follows the setting only when the settings call returns true.
-            T9DwESaWjg(false);
-            if (O3gaQN61hI5McVOqjcb())
+            OpenWeightScale(false);
+            if (ShowPosSetup())
             {
-                MSpgp0NJDdgXumlCVD4(SWVSCahmtI, SysCfg.m_bUseMemberInPos);
+                SetVisible(panelBottom, SysCfg.m_bUseMemberInPos);
             }
-            T9DwESaWjg(true);
+            OpenWeightScale(true);
         }
 
         #endregion
@@ -270,7 +270,7 @@ namespace obriTro.POS
             if (bShow)
             {
                 // When the test on the form passes, it is just maximized and no password is asked.
-                if (NsQQqS6tNlmIsYL9WBa(this))
+                if (IsVisible(this))
                 {
                     DxoZnZZPSNMyprqohrW(this, FormWindowState.Maximized);
                     return;
@@ -278,19 +278,19 @@ namespace obriTro.POS
                 if (SysCfg.m_bPosLock == true)
                 {
                     // With till locking on, a failed check keeps the form hidden.
-                    if (!OooT156ELIuwV0ilVGh(null))
+                    if (!ShowLock(null))
                     {
                         return;
                     }
                 }
-                R8On2g67kW2UgMMM1NG(this, true);
+                CallSetVisibleCore(this, true);
                 return;
             }
 
             // The lock tip is shown on the tray icon before the form is hidden.
-            eoOcLMZiXc7WWBvNJdb(zxrAQJlo2g, 100, MsgString.POS_LockInfo, MsgString.POS_LockInfoTip, ToolTipIcon.Info);
+            eoOcLMZiXc7WWBvNJdb(notifyIcon, 100, MsgString.POS_LockInfo, MsgString.POS_LockInfoTip, ToolTipIcon.Info);
 
-            R8On2g67kW2UgMMM1NG(this, false);
+            CallSetVisibleCore(this, false);
         }
 
         private void notifyIcon_Click(object sender, EventArgs e)
@@ -325,7 +325,7 @@ namespace obriTro.POS
 
             // The saved memo is replaced only when the lookup succeeds and the memo dialog chose
             // to save. Otherwise UqIAf7uBhE keeps its value.
-            bResult = M6kW3u6cV8gjieZ3lFh(zQDggOZj99ZkrmQS9I8(gORSQb4NRZ), true, UqIAf7uBhE);
+            bResult = ShowPosMemo(zQDggOZj99ZkrmQS9I8(lblTop1), true, UqIAf7uBhE);
             if (bResult)
             {
                 if (dlgPosMemo.m_bSaveSalingMemo == false)
@@ -341,10 +341,10 @@ namespace obriTro.POS
         #region 会员优惠设置
         void SetDiscount(DataRow oRow)   // 设置会员折扣
         {
-            if (!SMOZ48N37WGFqfVcsFA(oRow))
+            if (!CanDiscount(oRow))
                 return;
             // The line is changed only when the check of 原售价 plus 优惠金额 against 售价 passes.
-            if (!Nc7sGDNUkFnqeaWFkKx((double)NX6QpANbt6pnuXq77lN(oRow, "原售价") + (double)NX6QpANbt6pnuXq77lN(oRow, "优惠金额"), (double)NX6QpANbt6pnuXq77lN(oRow, "售价"), true))
+            if (!ShowDiscount((double)NX6QpANbt6pnuXq77lN(oRow, "原售价") + (double)NX6QpANbt6pnuXq77lN(oRow, "优惠金额"), (double)NX6QpANbt6pnuXq77lN(oRow, "售价"), true))
                 return;
 
             // In rate mode 售价 is written, and otherwise 优惠金额. 优惠类型 is set to match the field that
@@ -359,7 +359,7 @@ namespace obriTro.POS
                 X75C7kNZ2Aw2YOjCTHs(oRow, "优惠金额", dlgDisaccount.m_dcRealMoney);
                 X75C7kNZ2Aw2YOjCTHs(oRow, "优惠类型", DiscountType.dtMoney);
             }
-            oTSwegg2y9(oRow, true);
+            CalculateRow(oRow, true);
         }
         #endregion
     }

@@ -237,7 +237,7 @@ namespace obriTro.POS
             toolTipItem1.Text = GetString(55402);
             superToolTip1.Items.Add(toolTipItem1);
             this.barCheckItem1.SuperTip = superToolTip1;
-            this.barCheckItem1.CheckedChanged += new DevExpress.XtraBars.ItemClickEventHandler(this.barCheckItem1_CheckedChanged);
+            this.barCheckItem1.CheckedChanged += new DevExpress.XtraBars.ItemClickEventHandler(this.barFullScreen_ItemClick);
 
             this.barStaticItem1.AutoSize = DevExpress.XtraBars.BarStaticItemSize.Spring;
             this.barStaticItem1.Caption = GetString(55486);
@@ -248,7 +248,7 @@ namespace obriTro.POS
             this.barStaticItem1.SuperTip = superToolTip2;
             this.barStaticItem1.TextAlignment = System.Drawing.StringAlignment.Near;
             this.barStaticItem1.Width = 32;
-            this.barStaticItem1.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barStaticItem1_ItemClick);
+            this.barStaticItem1.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnActionClick);
 
             this.barStaticItem2.Caption = GetString(21886);
             this.barStaticItem2.Id = 7;
@@ -264,7 +264,7 @@ namespace obriTro.POS
             toolTipItem3.Text = GetString(55994);
             superToolTip3.Items.Add(toolTipItem3);
             this.barButtonItem1.SuperTip = superToolTip3;
-            this.barButtonItem1.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem1_ItemClick);
+            this.barButtonItem1.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.btnSetting_ItemClick);
 
             this.barButtonItem2.Caption = GetString(54712);
             this.barButtonItem2.Hint = GetString(56018);
@@ -275,12 +275,12 @@ namespace obriTro.POS
             toolTipItem4.Text = GetString(56082);
             superToolTip4.Items.Add(toolTipItem4);
             this.barButtonItem2.SuperTip = superToolTip4;
-            this.barButtonItem2.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem2_ItemClick);
+            this.barButtonItem2.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.btnShortcutHelp_ItemClick);
 
             this.barButtonItem3.Caption = GetString(56126);
             this.barButtonItem3.Id = 9;
             this.barButtonItem3.Name = GetString(56134);
-            this.barButtonItem3.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem3_ItemClick);
+            this.barButtonItem3.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.btnReLogin_ItemClick);
 
             this.barStaticItem3.Caption = GetString(56168);
             this.barStaticItem3.Id = 0;
@@ -388,7 +388,7 @@ namespace obriTro.POS
             superToolTip8.Items.Add(toolTipItem8);
             this.buttonEditTop.SuperTip = superToolTip8;
             this.buttonEditTop.TabIndex = 1;
-            this.buttonEditTop.KeyDown += new System.Windows.Forms.KeyEventHandler(this.buttonEditTop_KeyDown);
+            this.buttonEditTop.KeyDown += new System.Windows.Forms.KeyEventHandler(this.HmXiZR8RjJ);
 
             this.panelTotal.Appearance.BackColor = System.Drawing.Color.FromArgb(128, 128, 255);
             this.panelTotal.Appearance.BackColor2 = System.Drawing.Color.FromArgb(128, 128, 255);
@@ -555,7 +555,7 @@ namespace obriTro.POS
             this.btnRight1.SuperTip = superToolTip12;
             this.btnRight1.TabIndex = 9;
             this.btnRight1.Text = GetString(57522);
-            this.btnRight1.Click += new System.EventHandler(this.btnRight1_Click);
+            this.btnRight1.Click += new System.EventHandler(this.btnCashPay_Click);
 
             this.btnRight2.Appearance.Font = new System.Drawing.Font(GetString(7548), 14F);
             this.btnRight2.Appearance.Options.UseFont = true;
@@ -567,7 +567,7 @@ namespace obriTro.POS
             this.btnRight2.SuperTip = superToolTip13;
             this.btnRight2.TabIndex = 8;
             this.btnRight2.Text = GetString(57578);
-            this.btnRight2.Click += new System.EventHandler(this.btnRight2_Click);
+            this.btnRight2.Click += new System.EventHandler(this.btnOK_Click);
 
             this.btnRight3.Appearance.Font = new System.Drawing.Font(GetString(7548), 14F);
             this.btnRight3.Appearance.Options.UseFont = true;
@@ -623,22 +623,22 @@ namespace obriTro.POS
             this.menuMain1.Name = GetString(57986);
             this.menuMain1.Size = new System.Drawing.Size(156, 22);
             this.menuMain1.Text = GetString(58004);
-            this.menuMain1.Click += new System.EventHandler(this.menuMain1_Click);
+            this.menuMain1.Click += new System.EventHandler(this.IncreaseCount_Click);
 
             this.menuMain2.Name = GetString(58024);
             this.menuMain2.Size = new System.Drawing.Size(156, 22);
             this.menuMain2.Text = GetString(58042);
-            this.menuMain2.Click += new System.EventHandler(this.menuMain2_Click);
+            this.menuMain2.Click += new System.EventHandler(this.DecreaseCount_Click);
 
             this.menuMain3.Name = GetString(58060);
             this.menuMain3.Size = new System.Drawing.Size(156, 22);
             this.menuMain3.Text = GetString(58078);
-            this.menuMain3.Click += new System.EventHandler(this.menuMain3_Click);
+            this.menuMain3.Click += new System.EventHandler(this.RowAction_Click);
 
             this.menuMain4.Name = GetString(58096);
             this.menuMain4.Size = new System.Drawing.Size(156, 22);
             this.menuMain4.Text = GetString(58110);
-            this.menuMain4.Click += new System.EventHandler(this.menuMain4_Click);
+            this.menuMain4.Click += new System.EventHandler(this.MoveNext_Click);
 
             this.menuMainSeparator1.Name = GetString(6842);
             this.menuMainSeparator1.Size = new System.Drawing.Size(153, 6);
@@ -646,17 +646,17 @@ namespace obriTro.POS
             this.menuMain5.Name = GetString(58128);
             this.menuMain5.Size = new System.Drawing.Size(156, 22);
             this.menuMain5.Text = GetString(58142);
-            this.menuMain5.Click += new System.EventHandler(this.menuMain5_Click);
+            this.menuMain5.Click += new System.EventHandler(this.cmdLocateGoods_Click);
 
             this.menuMain6.Name = GetString(58158);
             this.menuMain6.Size = new System.Drawing.Size(156, 22);
             this.menuMain6.Text = GetString(57578);
-            this.menuMain6.Click += new System.EventHandler(this.menuMain6_Click);
+            this.menuMain6.Click += new System.EventHandler(this.btnOK_Click);
 
             this.menuMain7.Name = GetString(58172);
             this.menuMain7.Size = new System.Drawing.Size(156, 22);
             this.menuMain7.Text = GetString(58186);
-            this.menuMain7.Click += new System.EventHandler(this.menuMain7_Click);
+            this.menuMain7.Click += new System.EventHandler(this.ReturnGoods_Click);
 
             this.menuMain8.Name = GetString(58202);
             this.menuMain8.Size = new System.Drawing.Size(156, 22);
@@ -852,7 +852,7 @@ namespace obriTro.POS
             this.btnBottom1.Size = new System.Drawing.Size(56, 21);
             this.btnBottom1.TabIndex = 4;
             this.btnBottom1.Text = GetString(58438);
-            this.btnBottom1.Click += new System.EventHandler(this.btnBottom1_Click);
+            this.btnBottom1.Click += new System.EventHandler(this.cmdExchange_Click);
 
             this.calcEditBottom.Location = new System.Drawing.Point(347, 4);
             this.calcEditBottom.MenuManager = this.barManager;
@@ -861,7 +861,7 @@ namespace obriTro.POS
                 new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.calcEditBottom.Size = new System.Drawing.Size(75, 21);
             this.calcEditBottom.TabIndex = 3;
-            this.calcEditBottom.EditValueChanged += new System.EventHandler(this.calcEditBottom_EditValueChanged);
+            this.calcEditBottom.EditValueChanged += new System.EventHandler(this.calcPoint_EditValueChanged);
 
             this.lblBottomIcon.AllowHtmlTextInToolTip = DevExpress.Utils.DefaultBoolean.True;
             this.lblBottomIcon.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
@@ -878,7 +878,7 @@ namespace obriTro.POS
             superToolTip15.Items.Add(toolTipItem15);
             this.lblBottomIcon.SuperTip = superToolTip15;
             this.lblBottomIcon.TabIndex = 3;
-            this.lblBottomIcon.Click += new System.EventHandler(this.lblBottomIcon_Click);
+            this.lblBottomIcon.Click += new System.EventHandler(this.cmdCloseMemberPanel_Click);
 
             this.buttonEditBottom.Location = new System.Drawing.Point(73, 4);
             this.buttonEditBottom.MenuManager = this.barManager;
@@ -896,9 +896,8 @@ namespace obriTro.POS
             superToolTip18.Items.Add(toolTipItem18);
             this.buttonEditBottom.SuperTip = superToolTip18;
             this.buttonEditBottom.TabIndex = 1;
-            this.buttonEditBottom.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.buttonEditBottom_ButtonClick);
-            this.buttonEditBottom.EditValueChanged += new System.EventHandler(this.buttonEditBottom_EditValueChanged);
-            this.buttonEditBottom.KeyDown += new System.Windows.Forms.KeyEventHandler(this.buttonEditBottom_KeyDown);
+            this.buttonEditBottom.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.txtCard_ButtonClick);
+            this.buttonEditBottom.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtCard_KeyDown);
 
             this.lblBottom4.AllowHtmlString = true;
             this.lblBottom4.Appearance.ForeColor = HintForeColor();
@@ -936,7 +935,7 @@ namespace obriTro.POS
             this.btnBottom5.SuperTip = superToolTip19;
             this.btnBottom5.TabIndex = 10;
             this.btnBottom5.Text = GetString(59192);
-            this.btnBottom5.Click += new System.EventHandler(this.btnBottom5_Click);
+            this.btnBottom5.Click += new System.EventHandler(this.cmdClearMember_Click);
 
             this.btnBottom4.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.btnBottom4.Location = new System.Drawing.Point(789, 5);
@@ -947,7 +946,7 @@ namespace obriTro.POS
             this.btnBottom4.SuperTip = superToolTip20;
             this.btnBottom4.TabIndex = 9;
             this.btnBottom4.Text = GetString(59282);
-            this.btnBottom4.Click += new System.EventHandler(this.btnBottom4_Click);
+            this.btnBottom4.Click += new System.EventHandler(this.cmdNewMember_Click);
 
             this.btnBottom3.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.btnBottom3.Location = new System.Drawing.Point(695, 5);
@@ -958,7 +957,7 @@ namespace obriTro.POS
             this.btnBottom3.SuperTip = superToolTip21;
             this.btnBottom3.TabIndex = 8;
             this.btnBottom3.Text = GetString(59356);
-            this.btnBottom3.Click += new System.EventHandler(this.btnBottom3_Click);
+            this.btnBottom3.Click += new System.EventHandler(this.cmdSearchMember_Click);
 
             this.btnBottom2.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.btnBottom2.Location = new System.Drawing.Point(601, 5);
@@ -969,7 +968,7 @@ namespace obriTro.POS
             this.btnBottom2.SuperTip = superToolTip22;
             this.btnBottom2.TabIndex = 7;
             this.btnBottom2.Text = GetString(59452);
-            this.btnBottom2.Click += new System.EventHandler(this.btnBottom2_Click);
+            this.btnBottom2.Click += new System.EventHandler(this.cmdMemberInfo_Click);
 
             this.notifyIcon.BalloonTipIcon = System.Windows.Forms.ToolTipIcon.Info;
             this.notifyIcon.BalloonTipText = GetString(59476);
@@ -985,7 +984,7 @@ namespace obriTro.POS
             this.menuNotify1.Name = GetString(59522);
             this.menuNotify1.Size = new System.Drawing.Size(116, 22);
             this.menuNotify1.Text = GetString(59536);
-            this.menuNotify1.Click += new System.EventHandler(this.menuNotify1_Click);
+            this.menuNotify1.Click += new System.EventHandler(this.notifyIcon_Click);
 
             this.menuNotifySeparator.Name = GetString(6452);
             this.menuNotifySeparator.Size = new System.Drawing.Size(113, 6);
@@ -993,7 +992,7 @@ namespace obriTro.POS
             this.menuNotify2.Name = GetString(59552);
             this.menuNotify2.Size = new System.Drawing.Size(116, 22);
             this.menuNotify2.Text = GetString(55302);
-            this.menuNotify2.Click += new System.EventHandler(this.menuNotify2_Click);
+            this.menuNotify2.Click += new System.EventHandler(this.lblBarCode_Changed);
 
             this.gridTop.ContextMenuStrip = this.contextMenuTop;
             this.gridTop.Dock = System.Windows.Forms.DockStyle.Top;

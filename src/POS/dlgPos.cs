@@ -29,23 +29,9 @@ namespace obriTro.POS
 			base.Dispose(disposing);
 		}
 
-		/// <summary>
-		/// Container filled by the designer code; disposing it releases every component registered
-		/// in it.
-		/// </summary>
-		private IContainer components;
-
 		private BarManager barManager1;
 
 		private Bar bar2;
-
-		private BarDockControl barDockControlTop;
-
-		private BarDockControl barDockControlBottom;
-
-		private BarDockControl barDockControlLeft;
-
-		private BarDockControl barDockControlRight;
 
 		private PanelControl panelControl1;
 
@@ -337,6 +323,51 @@ namespace obriTro.POS
         /// Null until a scale is attached, so any use must check it first.
         /// </summary>
         private SerialControlScale m_SerialScale = null;
+
+		// 应收 (after rounding), total quantity, amount before discount, goods amount, profit,
+		// discount, tax and amount after tax of the current sale.
+		private double lRmAEOSEXQ;
+
+		private double tAeAa1y5Yf;
+
+		private double PZoA0SHEjK;
+
+		private double zUrAX6Lvu3;
+
+		private double DXCAbuQaaT;
+
+		private double wXnAuWj6Ld;
+
+		private double cMZACv84Ta;
+
+		private double ouGAhQfqv1;
+
+		private TaxType e0CAVXLpyU;
+
+		// The member of the current sale; null when there is none.
+		private MemberInfo eYrAPcHXAT;
+
+		private DevForm.PayTypeHandler rnKAvtyLJQ;
+
+		// Flow number of the held bill taken back, and the memo of the current sale.
+		private string xSrAp9T89k = "";
+
+		private string UqIAf7uBhE = "";
+
+		// Flow number and ID of the last sale saved, for printing it.
+		private static string YRjAnv8vlV;
+
+		private static long qCXA1P0rvL;
+
+		private DataTable kVIAFfNbue;
+
+		private bool RGMAdPicot = true;
+
+		private bool CmlAKZr4iy;
+
+		private double uWtAqD607T;
+
+		private RepositoryItemComboBox RpsADtv1mk;
 
     }
 }

@@ -31,10 +31,10 @@ namespace obriTro.POS
             // matches or it does not parse as a decimal.
             if (str == "")
             {
-                e.NewValue = Variable.GetString(60118);
+                e.NewValue = GetString(60118);
                 return;
             }
-            if (v1MBId26bgN5m0EAura(str, Variable.GetString(60966)))
+            if (StringContains(str, GetString(60966)))
             {
                 e.Cancel = true;
                 return;
@@ -50,45 +50,45 @@ namespace obriTro.POS
         {
             if (!HasPower(PowerType.商品销售_选择小票打印))
                 return;
-            BgZDCa2bnjivJMT8VQq();
+            ShowPrintList();
         }
 
         protected void Print(bool bManual)
         {
             if (YRjAnv8vlV == "")
             {
-                Message(Variable.GetString(60972));
+                Message(GetString(60972));
                 return;
             }
             // Automatic printing skips the permission check; a manual print without the right does
             // nothing and shows no message.
             if (!bManual)
             {
-                YJaIsH2AHtQZrSGD1Vx(qCXA1P0rvL);
+                PrintPos(qCXA1P0rvL);
             }
             else
             {
                 if (HasPower(PowerType.商品销售_收银手动打印))
                 {
-                    YJaIsH2AHtQZrSGD1Vx(qCXA1P0rvL);
+                    PrintPos(qCXA1P0rvL);
                 }
             }
         }
 
         void LoadCurrentBill()
         {
-            PosInfo pos = iciDmE2d8nw6B3K0eNg(xSrAp9T89k);
+            PosInfo pos = (PosInfo)GetPosInfoRest(xSrAp9T89k);
             if (pos == null)
             {
-                i3se2D2HYjggcTuMsdk();
+                PlayErrorSound();
                 return;
             }
 
-            gORSQb4NRZ.Text = pos.流水号;
+            lblTop1.Text = pos.流水号;
             wXnAuWj6Ld = 0;
-            K4sSSBFc9H.Text = Variable.GetString(8552);
-            QvPSAgv1a6.Text = Variable.GetString(8552);
-            DataTable dt = WQnSOTFHCM.DataSource as DataTable;
+            txtAmount2.Text = GetString(8552);
+            txtAmount3.Text = GetString(8552);
+            DataTable dt = gridMain.DataSource as DataTable;
             // The grid is cleared first so the loaded bill replaces the current lines instead of
             // adding to them.
             dt.Rows.Clear();
@@ -97,48 +97,48 @@ namespace obriTro.POS
                 DataRow row = dt.NewRow();
                 foreach (int key in new int[] { 60544, 7220, 7286, 7378, 7424, 21694, 7332 })
                 {
-                    string col = Variable.GetString(key);
+                    string col = GetString(key);
                     row[col] = row2[col];
                 }
-                row[Variable.GetString(8442)] = PbX9EL2mqx8TRSPvTGf(row2[Variable.GetString(7220)].ToString());
+                row[GetString(8442)] = GetMemberPrice(row2[GetString(7220)].ToString());
                 foreach (int key in new int[] { 58268, 21720, 60562, 3946, 7908, 7624, 4576, 8660, 41210, 8540, 8606 })
                 {
-                    string col = Variable.GetString(key);
+                    string col = GetString(key);
                     row[col] = row2[col];
                 }
                 // This stays 0 for any integral type other than itPrice and itCount.
-                row[Variable.GetString(8492)] = 0d;
+                row[GetString(8492)] = 0d;
 
                 // The column holds a boxed long, so it is unboxed to long before narrowing to int;
                 // casting straight to int would throw InvalidCastException.
-                IntegralType type = (IntegralType)((int)(long)row[Variable.GetString(41210)]);
+                IntegralType type = (IntegralType)((int)(long)row[GetString(41210)]);
                 if (type == IntegralType.itPrice)
                 {
-                    row[Variable.GetString(8492)] = SuPa0oNICsRFth84Nf7((double)row[Variable.GetString(7908)] / (double)row[Variable.GetString(8540)]);
+                    row[GetString(8492)] = GetPosRowMoney((double)row[GetString(7908)] / (double)row[GetString(8540)]);
                 }
                 else if (type == IntegralType.itCount)
                 {
-                    row[Variable.GetString(8492)] = SuPa0oNICsRFth84Nf7((double)row[Variable.GetString(3946)] * (double)row[Variable.GetString(8606)]);
+                    row[GetString(8492)] = GetPosRowMoney((double)row[GetString(3946)] * (double)row[GetString(8606)]);
                 }
 
                 foreach (int key in new int[] { 8720, 9122 })
                 {
-                    string col = Variable.GetString(key);
+                    string col = GetString(key);
                     row[col] = row2[col];
                 }
                 // These three columns are copied only when the 21744 value is positive; otherwise
                 // the new row keeps its defaults for them.
-                if ((long)row2[Variable.GetString(21744)] > 0L)
+                if ((long)row2[GetString(21744)] > 0L)
                 {
                     foreach (int key in new int[] { 8862, 8918, 8976 })
                     {
-                        string col = Variable.GetString(key);
+                        string col = GetString(key);
                         row[col] = row2[col];
                     }
                 }
                 foreach (int key in new int[] { 9028, 9080, 60230 })
                 {
-                    string col = Variable.GetString(key);
+                    string col = GetString(key);
                     row[col] = row2[col];
                 }
                 dt.Rows.Add(row);
@@ -146,9 +146,9 @@ namespace obriTro.POS
 
             xSrAp9T89k = pos.流水号;
             UqIAf7uBhE = pos.备注;
-            i4ySGNpUKN.Text = pos.导购员;
+            cboTop.Text = pos.导购员;
             t0V1lJZmy5e4I7pgtPc();
-            EAswbs54sv();
+            RecalcSaleTotals();
             MemberInfo m = null;
             if (pos.会员ID > 0L)
             {
@@ -156,28 +156,28 @@ namespace obriTro.POS
             }
             SetMemberInfo(m);
             // These are set after SetMemberInfo, so the held bill's points are the last value
-            // written to m_dbTotalPoint and ADJSPrYuGX.
+            // written to m_dbTotalPoint and calcEditBottom.
             m_dbTotalPoint = pos.积分;
-            ADJSPrYuGX.Value = GyX9Bu2t68Uf3NtRHDU(pos.积分);
+            calcEditBottom.Value = ToDecimal(pos.积分);
         }
 
         void MoveNext_Click(object sender, EventArgs e)
         {
-            Commodity_Move_Change_Handler(true);
+            HandleFocusedSaleRow(true);
         }
 
         void ReturnGoods_Click(object sender, EventArgs e)
         {
             if (!HasPower(PowerType.商品销售_退货))
                 return;
-            // This is paired with T9DwESaWjg(true) below, which runs whether the return succeeds
+            // This is paired with OpenWeightScale(true) below, which runs whether the return succeeds
             // or not, but not if an exception escapes.
-            T9DwESaWjg(false);
-            if (GaPgL92p0fTrxE9Xj44(false, ""))
+            OpenWeightScale(false);
+            if (ShowPosReturn(false, ""))
             {
-                YQ6iD8Xjv5();
+                UpdateStatusLabel();
             }
-            T9DwESaWjg(true);
+            OpenWeightScale(true);
         }
 
         void DecreaseCount_Click(object sender, EventArgs e)
@@ -185,7 +185,7 @@ namespace obriTro.POS
             DataRow row = GetSelectedRow();
             if (row == null)
                 return;
-            ChangeCount(row, -1);
+            ChangeNumber(row, -1);
         }
 
         void RowAction_Click(object sender, EventArgs e)
@@ -193,7 +193,7 @@ namespace obriTro.POS
             DataRow row = GetSelectedRow();
             if (row == null)
                 return;
-            m8Bw4uwLD4(row);
+            SetDiscount(row);
         }
 
         void IncreaseCount_Click(object sender, EventArgs e)
@@ -201,66 +201,66 @@ namespace obriTro.POS
             DataRow row = GetSelectedRow();
             if (row == null)
                 return;
-            ChangeCount(row, 1);
+            ChangeNumber(row, 1);
         }
 
         void FocusProduct_Click(object sender, EventArgs e)
         {
-            DlRZrQN1hYlkAcjb0LR(zcgS849jTZ);
+            DlRZrQN1hYlkAcjb0LR(buttonEditTop);
         }
 
         void FocusMember_Click(object sender, EventArgs e)
         {
-            DlRZrQN1hYlkAcjb0LR(K4sSSBFc9H);
+            DlRZrQN1hYlkAcjb0LR(txtAmount2);
         }
 
         void ConfirmCurrentBill()
         {
             if (string.IsNullOrEmpty(xSrAp9T89k))
             {
-                i3se2D2HYjggcTuMsdk();
+                PlayErrorSound();
                 return;
             }
             // Declining the confirmation leaves the bill as it is.
-            if (!e8WQpfZUNJTglTxrTXU(m6CXSS2nXITiwYLphxL(Variable.GetString(61002), xSrAp9T89k)))
+            if (!e8WQpfZUNJTglTxrTXU(Concat(GetString(61002), xSrAp9T89k)))
                 return;
-            if (!rLEhctNMdToe18tpkuA(xSrAp9T89k))
+            if (!DeletePosInfoReset(xSrAp9T89k))
             {
-                i3se2D2HYjggcTuMsdk();
+                PlayErrorSound();
                 return;
             }
             t0V1lJZmy5e4I7pgtPc();
-            KePwNW1wI8();
+            CmdReset();
         }
 
         #region 提交
 
         void Submit()
         {
-            DataTable dt = WQnSOTFHCM.DataSource as DataTable;
+            DataTable dt = gridMain.DataSource as DataTable;
             // An empty bill is never saved.
             if (dt.Rows.Count == 0)
             {
-                i3se2D2HYjggcTuMsdk();
+                PlayErrorSound();
                 return;
             }
-            kwIif3gjE8();
-            PosInfo pos = vSeiFOPVph();
-            // This is copied after vSeiFOPVph builds the bill, so the saved points match
+            CreatePayHandler();
+            PosInfo pos = CreateXmlSale();
+            // This is copied after CreateXmlSale builds the bill, so the saved points match
             // m_dbTotalPoint.
             pos.积分 = m_dbTotalPoint;
             // The same aaEyEcZYfKhbXJTKPS6() result goes to the call before the save and to
             // exactly one of the two calls after it, chosen by whether the save succeeds.
-            Md0isXNQlNVG5wj2tDF(aaEyEcZYfKhbXJTKPS6());
-            if (!q6gjug2x8s2g7g5e2yY(pos))
+            BeginTrans(aaEyEcZYfKhbXJTKPS6());
+            if (!SavePosInfoRest(pos))
             {
-                A4kKt5NvB3BkACpwAnh(aaEyEcZYfKhbXJTKPS6());
-                Message(Variable.GetString(60368));
+                RollbackTrans(aaEyEcZYfKhbXJTKPS6());
+                Message(GetString(60368));
                 return;
             }
-            nc2DUHNyb2vBdDIXoS8(aaEyEcZYfKhbXJTKPS6());
+            CommitTrans(aaEyEcZYfKhbXJTKPS6());
             t0V1lJZmy5e4I7pgtPc();
-            KePwNW1wI8();
+            CmdReset();
         }
         #endregion
        
