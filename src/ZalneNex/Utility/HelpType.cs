@@ -82,7 +82,11 @@ namespace ZalneNex.Utility
         /// <summary>
         /// Appending after this member keeps all earlier numbers unchanged.
         /// </summary>
-        技术支持
+        技术支持,
+        日志,
+        Negative,
+        Abbr_MethodPic,
+        Abbr_OptionCheck
     }
 
 }
