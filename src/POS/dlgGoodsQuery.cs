@@ -135,7 +135,7 @@ namespace obriTro.POS
             }
             else
             {
-                PublicFunc.PlayErrorSound();
+                ZalneNex.PublicFunc.PlayErrorSound();
             }
         }
 
@@ -235,7 +235,7 @@ namespace obriTro.POS
             // plays.
             if (xyGrid_List.MainView.RowCount <= 0)
             {
-                PublicFunc.PlayErrorSound();
+                ZalneNex.PublicFunc.PlayErrorSound();
                 return;
             }
             xyGrid_List.Select();
@@ -267,7 +267,7 @@ namespace obriTro.POS
             Filter2();
             if (xyGrid_List.MainView.RowCount <= 0)
             {
-                PublicFunc.PlayErrorSound();
+                ZalneNex.PublicFunc.PlayErrorSound();
                 return;
             }
             xyGrid_List.Select();

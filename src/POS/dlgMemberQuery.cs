@@ -409,6 +409,7 @@ namespace obriTro.POS
             // lb2
             // 
             this.lb2.Location = new System.Drawing.Point(14, 12);
+            this.lb1.Click += new System.EventHandler(this.lbAddRecharge_Click);
             this.lb2.Name = "lb2";
             this.lb2.Size = new System.Drawing.Size(123, 14);
             this.lb2.TabIndex = 0;
@@ -460,7 +461,7 @@ namespace obriTro.POS
             this.simpleButton5.Size = new System.Drawing.Size(69, 23);
             this.simpleButton5.TabIndex = 0;
             this.simpleButton5.Text = "新 建(F2)";
-            this.simpleButton5.Click += new System.EventHandler(this.lbAddRecharge_Click);
+            this.simpleButton5.Click += new System.EventHandler(this.lbAddMember_Click);
             // 
             // simpleButton10
             // 

@@ -259,6 +259,11 @@ namespace obriTro.POS
             this.ShowLibNegMsg(dataRow["条形码"].ToString(), num);
         }
 
+        private void oHliVfDd3q(object sender, EventArgs e)
+        {
+            this.EditFocusedNumber();
+        }
+
         private void EditFocusedNumber()
         {
             DataRow dataRow = this.gridViewMain.GetFocusedDataRow();

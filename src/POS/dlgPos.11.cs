@@ -4,10 +4,8 @@ using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using obriTro.Data;
-using obriTro.Interface;
 using obriTro.POS.Print;
 using DevExpress.XtraEditors.Repository;
-using obriTro.POS.Interface;
 
 namespace obriTro.POS
 {
@@ -115,12 +113,12 @@ namespace obriTro.POS
             PZoA0SHEjK = zUrAX6Lvu3 + wXnAuWj6Ld;
             ouGAhQfqv1 = zUrAX6Lvu3;
 
-            if (e0CAVXLpyU != obriTro.Data.TaxType.不计税)
+            if (e0CAVXLpyU != obriTro.Data.TaxType.无)
             {
                 // Tax applies only to the amount of rows whose subtotal type is not 1. For
                 // example, with a sales total of 100, 20 of it in type-1 rows and a tax rate of
                 // 0.05, the tax is 80 * 0.05 = 4.
-                cMZACv84Ta = GetPosRowMoney((zUrAX6Lvu3 - dbTemp) * LangManage.GetInstance().m_dbTax);
+                cMZACv84Ta = GetPosRowMoney((zUrAX6Lvu3 - dbTemp) * LangManage.Instance.m_dbTax);
                 // Only exclusive tax raises the payable amount. Under inclusive tax the tax is
                 // kept in cMZACv84Ta, but the payable amount stays at the sales total.
                 if (e0CAVXLpyU == obriTro.Data.TaxType.价外税)
@@ -212,7 +210,7 @@ namespace obriTro.POS
             if (m_SerialScale == null)
             {
                 m_SerialScale = new SerialControlScale();
-                m_SerialScale.m_evWeight += new SerialControlScale.DelegateReceiveWeight(OnScaleWeight);
+                AddReceiveWeightHandler(m_SerialScale, new SerialControlScale.DelegateReceiveWeight(OnScaleWeight));
             }
             if (SysCfg.m_WeightScale_Use && e)
             {
@@ -252,6 +250,17 @@ namespace obriTro.POS
             {
                 DataCRUD.GetGoodsInfo_Pos(TableGoodsQuery, "");
             }
+        }
+
+        // 商品查询：查询窗口选中的商品加入购物车
+        void kF3w0yTC2t()
+        {
+            string strID = dlgGoodsQuery.Show((string)zQDggOZj99ZkrmQS9I8(buttonEditTop));
+            if (strID == "")
+                return;
+            GoodsInfo goods = (GoodsInfo)GetGoodsInfoById(long.Parse(strID));
+            if (goods != null)
+                CreateRowGoodsSelected(goods.编号, goods);
         }
 
         void GoodsQueryView_KeyDown(object e, KeyEventArgs f)

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Columns;
 using System.Drawing;
-using obriTro.bll;
 using obriTro.Properties;
 
 namespace obriTro.POS

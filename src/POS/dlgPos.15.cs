@@ -20,21 +20,12 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 
 using ZalneNex.Dev;
-using ZalneNex.Dev.DevFilter;
 using ZalneNex.Dev.DevForm;
-using ZalneNex.Input;
 using ZalneNex.Utility;
-using ZalneNex.Serializer;
 
 using obriTro;
-using obriTro.BackRun;
-using obriTro.BackRun.autoGetBackup;
 using obriTro.Data;
 using obriTro.Data.Model;
-using obriTro.DM;
-using obriTro.DM.Other;
-using obriTro.DM.sql;
-using obriTro.DM.v117;
 using obriTro.Member;
 using obriTro.POS.Print;
 
@@ -455,7 +446,7 @@ internal static bool IsVisible(object e) {
 }
         [MethodImpl(MethodImplOptions.NoInlining)]
 internal static bool ShowLock(object e) {
- return CashFlowManager.SysManage.dlgLock.ShowLock((System.Windows.Forms.Form)e);
+ return obriTro.SysManage.dlgLock.ShowLock((System.Windows.Forms.Form)e);
 }
         [MethodImpl(MethodImplOptions.NoInlining)]
 internal static void SetVisible(object e, bool f) {
@@ -770,7 +761,7 @@ internal static double FWUpQwNH8PpuaN8XSqd(string strGoodsNo) {
 }
         [MethodImpl(MethodImplOptions.NoInlining)]
 internal static object aaEyEcZYfKhbXJTKPS6() {
- return obriTro.Data.DataCRUD.GetDb();
+ return obriTro.Data.DataMgr.Instance;
 }
         [MethodImpl(MethodImplOptions.NoInlining)]
 internal static void mPWLfwZqOMmlM1ihm5g() {

@@ -44,7 +44,7 @@ namespace obriTro.POS
                 notifyIcon.Visible = true;
                 Main.Instance.Hide();
 
-                ZalneNex.Utility.RegisterHotKeyClass.RegisterHotKey(this.Handle, new ZalneNex.Utility.RegisterHotKeyClass.HotKeyPass(UpdateLockState));
+                ZalneNex.MelbeTor.Shortcut.dlgSetupShortcutLock.RegisterKey(this.Handle, new ZalneNex.Utility.RegisterHotKeyClass.HotKeyPass(UpdateLockState));
 
                 ((ZalneNex.Utility.Check.CrackHandler)ZalneNex.Utility.Check.CrackHandler.GetInstance()).Init(ZalneNex.Reg.RegInfo.GetInstance(),
                     new ZalneNex.Utility.Func<bool>(ZalneNex.Reg.RegInfo.GetInstance().DoCheckTrial),
@@ -166,7 +166,7 @@ namespace obriTro.POS
             notifyIcon.Dispose();
             // The hotkey is only registered in till mode, so it is only unregistered then.
             if (Data.SysCfg.m_bIsPos)
-                ZalneNex.Utility.RegisterHotKeyClass.UnRegisterHotKey();
+                ZalneNex.MelbeTor.Shortcut.dlgSetupShortcutLock.StopKey();
         }
         #endregion
 
@@ -193,9 +193,9 @@ namespace obriTro.POS
         #region 帮助
         private void InitHelp()
         {
-            ZalneNex.Utility.HelpHandler.GetInstance().SetFormHelp(this, ZalneNex.Utility.HelpType.收银台);
-            ZalneNex.Utility.HelpHandler.GetInstance().SetItemHelp(lblTopIcon, ZalneNex.Utility.HelpType.收银台);
-            ZalneNex.Utility.HelpHandler.GetInstance().SetItemHelp(barStaticItem2, ZalneNex.Utility.HelpType.收银台);
+            ZalneNex.Utility.HelpManager.Instance.SetFormHelp(this, ZalneNex.Utility.HelpType.收银台);
+            ZalneNex.Utility.HelpManager.Instance.SetItemHelp(lblTopIcon, ZalneNex.Utility.HelpType.收银台);
+            ZalneNex.Utility.HelpManager.Instance.SetItemHelp(barStaticItem2, ZalneNex.Utility.HelpType.收银台);
             lblTopIcon.BringToFront();
             buttonEditTop.BringToFront();
             btnRight1.BringToFront();

@@ -5,16 +5,7 @@ using DevExpress.XtraEditors;
 using ZalneNex;
 using ZalneNex.Dev;
 using ZalneNex.Dev.DevForm;
-using ZalneNex.Dev.DevGrid;
-using ZalneNex.Dev.Print;
-using ZalneNex.Win32;
-using ZalneNex.XmlLib;
-using ZalneNex.Dev.DevEdit;
-using ZalneNex.Dev.PrintMgr;
-using ZalneNex.Type;
-using ZalneNex.Dev.DevRpt;
 using System.Timers;
-using ZalneNex.Dev.DevCtrl;
 using obriTro.Data.Model;
 using obriTro.Data;
 
@@ -30,13 +21,13 @@ namespace obriTro.POS
         void btnOK_Click(object sender, EventArgs e)
         {
             // A zero amount is rejected first, because the rate below divides by it.
-            if (this.PZoA0SHEjK == 0){ DevMsg.WarningMessage("未知打折（没有选择打折率）"); return; }
+            if (this.PZoA0SHEjK == 0){ MsgInformation("未知打折（没有选择打折率）"); return; }
 
-            if (DataUser.CheckPower(PowerType.商品销售_销售打折) == false)
+            if (HasPowerWithMsg(PowerType.商品销售_销售打折) == false)
                 return;
             // Discount as a percentage of the full amount. Example: 200 with 30 off gives 85.
-            double dbZhekou = Base.SubNumber((this.PZoA0SHEjK - this.wXnAuWj6Ld) / this.PZoA0SHEjK * 100);
-            if (dlgZheKou.ShowZheKou(this.PZoA0SHEjK, dbZhekou, false) == false)
+            double dbZhekou = RoundDouble((this.PZoA0SHEjK - this.wXnAuWj6Ld) / this.PZoA0SHEjK * 100, 2);
+            if (ShowDiscount(this.PZoA0SHEjK, dbZhekou, false) == false)
                 return;
             ApplyOrderDiscount();
             this.txtAmount2.Select();
@@ -47,28 +38,24 @@ namespace obriTro.POS
         /// </summary>
         void btnJiezhang_Click()
         {
-            DataLocalSys.CheckDb(DataLocalSys.m_dbSqlite);
-            if (DataLocalSys.IsOpen() == false && DataLocalSys.OpenDb(DataLocalSys.m_dbSqlite) == false)
-                return;
-
             PosInfo xmlSale = this.CreateXmlSale();
             // The drawer opens before the save is attempted, whenever any net cash or change is
             // involved, even if the save then fails.
             if (xmlSale.现金 > 0 || xmlSale.找零 > 0)
-                PosHeper.OpenDrawer(false);
+                P5AUbWNBKBa3iZI4DeG(false);
 
             // 保存数据
-            DataLocalSys.BeginTrans(DataLocalSys.m_sqlHelper);
+            BeginTrans(aaEyEcZYfKhbXJTKPS6());
             // Both inserts share one transaction, so a failure in either rolls back the whole
             // sale. The customer display, printing and screen clearing run only after the commit.
-            if (DataPos.AddPos(xmlSale) == false || DataPos.AddGuideSale(this.cboTop.Text.Trim()) == false)
+            if (SavePosInfo(xmlSale) == false || SaveSeller(this.cboTop.Text.Trim()) == false)
             {
-                DataLocalSys.Rollback(DataLocalSys.m_sqlHelper);
-                DevMsg.WarningMessage("保存结账数据失败！");
+                RollbackTrans(aaEyEcZYfKhbXJTKPS6());
+                MsgInformation("保存结账数据失败！");
                 this.buttonEditTop.Focus();
                 return;
             }
-            DataLocalSys.Commit(DataLocalSys.m_sqlHelper);
+            CommitTrans(aaEyEcZYfKhbXJTKPS6());
             obriTro.POS.Print.DisplayHandler.SendData(obriTro.POS.Print.DisplayHandler.DisplayCommand.saleRefreshDisplay, new object[] { xmlSale.实收, xmlSale.找零 });
             YRjAnv8vlV = xmlSale.流水号;
             qCXA1P0rvL = xmlSale.ID;
@@ -82,11 +69,11 @@ namespace obriTro.POS
                 }
             }
             if (string.IsNullOrEmpty(this.xSrAp9T89k) == false)
-                Sys.PlaySound(this.xSrAp9T89k);
-            PosHeper.ClearDisplay();
+                DeletePosInfoReset(this.xSrAp9T89k);
+            obriTro.POS.Print.DisplayHandler.SendData(obriTro.POS.Print.DisplayHandler.DisplayCommand.Clear, new object[] { 0d, 0d });
             if (SysCfg.m_bShowPosOK)
-                dlgPosOk.ShowPosOk(xmlSale.实收, xmlSale.找零);
-            this.ClearPos();
+                ShowPosOK(xmlSale.实收, xmlSale.找零);
+            this.CmdReset();
             this.buttonEditTop.Focus();
         }
         /// <summary>
@@ -197,7 +184,7 @@ namespace obriTro.POS
             }
             if (SysCfg.m_bPosGuideEmptyConfirm && this.cboTop.Text.Trim() == "")
             {
-                if (DevMsg.AskMessage("没有选择导购员，是否继续？") == false)
+                if (e8WQpfZUNJTglTxrTXU("没有选择导购员，是否继续？") == false)
                 {
                     this.cboTop.Focus();
                     return false;
@@ -217,20 +204,20 @@ namespace obriTro.POS
             xmlSale.金额 = this.PZoA0SHEjK;
             xmlSale.折扣额 = this.wXnAuWj6Ld;
             xmlSale.商品额 = this.zUrAX6Lvu3;
-            xmlSale.计税方式 = this.e0CAVXLpyU;
+            xmlSale.税类型 = this.e0CAVXLpyU;
             xmlSale.税额 = this.cMZACv84Ta;
-            if (xmlSale.计税方式 != TaxType.不计税)
+            if (xmlSale.税类型 != TaxType.无)
                 xmlSale.税率 = obriTro.POS.Print.LangManage.Instance.m_dbTax;
             xmlSale.税后额 = this.ouGAhQfqv1;
             // Both rounding adjustments are stored together as one amount.
             xmlSale.抹零 = this.m_dbMaLing + this.m_dbRound;
             xmlSale.应收 = this.lRmAEOSEXQ;
-            xmlSale.实收 = Convert.ToDouble(this.rnKAvtyLJQ.dcRealPay);
+            xmlSale.实收 = ToDouble(GetTotalPay(this.rnKAvtyLJQ));
             // Cash is stored net of change. Example: 100.00 tendered on 86.50 due gives change
             // 13.50 and stores 86.50 cash.
             xmlSale.现金 = Convert.ToDouble(this.rnKAvtyLJQ.dcCash - this.rnKAvtyLJQ.dcReturn);
             xmlSale.储值卡 = Convert.ToDouble(this.rnKAvtyLJQ.dcStore);
-            this.rnKAvtyLJQ.GetCustomPay(xmlSale.CustomPay);
+            CopyCustomPays(this.rnKAvtyLJQ, xmlSale.CustomPay);
             xmlSale.付款方式 = GetPayType(xmlSale.现金, xmlSale.储值卡, xmlSale.CustomPay);
             xmlSale.找零 = Convert.ToDouble(this.rnKAvtyLJQ.dcReturn);
             xmlSale.利润 = this.DXCAbuQaaT;

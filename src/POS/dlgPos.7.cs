@@ -50,7 +50,7 @@ namespace obriTro.POS
                 return null;
             }
 
-            gInfo = new GoodsInfo(dtGoods.Rows[0]);
+            gInfo = (GoodsInfo)GetGoodsInfoByRow(dtGoods.Rows[0]);
             return CreateRowGoodsSelected(strBarCode, gInfo);
         }
 
@@ -246,6 +246,7 @@ namespace obriTro.POS
             row["积分价格"] = gInfo.积分价格;
             row["积分数量"] = gInfo.积分数量;
             row["折扣"] = 0d;
+            row["积分"] = 0d;
             row["供应商"] = gInfo.供应商;
             row["备注"] = gInfo.备注;
             // Date fields are filled only for goods that use shelf life. Otherwise they keep the

@@ -42,34 +42,24 @@ namespace obriTro.POS
             {
                 drRow = NewSpecialRow("零散商品");
                 drRow["数量"] = 0d;
-                drRow["售价"] = 0;
-                drRow["折扣"] = 100d;
-                drRow["单品折扣"] = 0d;
-                drRow["数量金额"] = 0;
-                drRow["折扣金额"] = 0;
-                drRow["Round数量金额"] = 0;
-                drRow["单品折扣金额"] = 0;
-                drRow["赠送数量"] = 0;
+                drRow["单价"] = 0;
+                drRow["折扣率"] = 100d;
+                drRow["原价"] = 0;
+                drRow["折扣"] = 0;
+                drRow["金额"] = 0;
                 drRow["成本价"] = 0;
-                drRow["成本金额"] = 0;
-                drRow["进价"] = 0;
             }
             // Quantity stays at 1, so the accumulated price is the line total. For example, calls
-            // with amounts 10 and then 5 leave 售价 and 数量金额 at 15.
+            // with amounts 10 and then 5 leave 单价 and 原价 at 15.
             drRow["数量"] = 1;
-            drRow["售价"] = (double)drRow["售价"] + dcAmount;
-            drRow["折扣"] = 100d;
-            drRow["单品折扣"] = 0d;
-            drRow["数量金额"] = (double)drRow["数量金额"] + dcAmount;
-            drRow["折扣金额"] = dcDiscount;
-            drRow["Round数量金额"] = (double)drRow["Round数量金额"] + dcAmount - dcDiscount;
-            drRow["单品折扣金额"] = 0;
-            drRow["赠送数量"] = 0;
+            drRow["单价"] = (double)drRow["单价"] + dcAmount;
+            drRow["折扣率"] = 100d;
+            drRow["原价"] = (double)drRow["原价"] + dcAmount;
+            drRow["折扣"] = dcDiscount;
+            drRow["金额"] = (double)drRow["金额"] + dcAmount - dcDiscount;
             // Cost fields add up across calls in the same way as the amounts.
             drRow["成本价"] = (double)drRow["成本价"] + dcCost;
-            drRow["成本金额"] = (double)drRow["成本金额"] + dcCost;
-            drRow["进价"] = (double)drRow["进价"] + dcCost;
-            drRow["优惠方式"] = DiscountType.dtNoDiscount;
+            drRow["折扣类型"] = DiscountType.dtNoDiscount;
             CalculateRow(drRow, true);
         }
 
@@ -81,26 +71,62 @@ namespace obriTro.POS
         private void SetDeductionRow(double dcAmount, double dcCost)
         {
             // Row 2 is overwritten on each call rather than accumulated. Negative values lower the
-            // bill: an amount of 8 gives 售价 and 数量金额 of -8.
+            // bill: an amount of 8 gives 单价 and 原价 of -8.
             DataRow drRow = SelectRow(gridViewMain, 2L);
             if (drRow == null)
             {
                 drRow = NewSpecialRow("扣减");
             }
             drRow["数量"] = 1;
-            drRow["售价"] = -dcAmount;
-            drRow["折扣"] = 100d;
-            drRow["单品折扣"] = 0d;
-            drRow["数量金额"] = -dcAmount;
-            drRow["折扣金额"] = 0d;
-            drRow["Round数量金额"] = -dcAmount;
-            drRow["单品折扣金额"] = 0;
-            drRow["赠送数量"] = 0;
+            drRow["单价"] = -dcAmount;
+            drRow["折扣率"] = 100d;
+            drRow["原价"] = -dcAmount;
+            drRow["折扣"] = 0d;
+            drRow["金额"] = -dcAmount;
             drRow["成本价"] = -dcCost;
-            drRow["成本金额"] = -dcCost;
-            drRow["进价"] = -dcCost;
-            drRow["优惠方式"] = DiscountType.dtNoDiscount;
+            drRow["折扣类型"] = DiscountType.dtNoDiscount;
             CalculateRow(drRow, true);
+        }
+
+        /// <summary>
+        /// 新建特殊商品行（零散商品为编号1的商品，扣减为编号2的商品），加入购物车并选中。
+        /// </summary>
+        /// <param name="strName">品名</param>
+        private DataRow NewSpecialRow(string strName)
+        {
+            DataTable dtSelected = gridMain.DataSource as DataTable;
+            DataRow drRow = dtSelected.NewRow();
+            drRow["GoodsID"] = strName == "扣减" ? 2L : 1L;
+            drRow["条形码"] = strName == "扣减" ? "#" : "99";
+            drRow["品名"] = strName;
+            drRow["规格"] = "";
+            drRow["单位"] = "";
+            drRow["货号"] = "";
+            drRow["会员价"] = 0d;
+            drRow["利润"] = 0d;
+            drRow["参与打折"] = 0L;
+            drRow["参与积分"] = (long)IntegralType.itNone;
+            drRow["积分价格"] = 0d;
+            drRow["积分数量"] = 0d;
+            drRow["积分"] = 0d;
+            drRow["供应商"] = "";
+            drRow["备注"] = "";
+            drRow["生产批号"] = "";
+            drRow["免税"] = 0L;
+            dtSelected.Rows.Add(drRow);
+            SelectRow(gridViewMain, drRow);
+            return drRow;
+        }
+
+        /// <summary>
+        /// 无条码商品（*）：成本、金额记入零散商品行，积分加在该行上。
+        /// </summary>
+        private void VUyiP71O4m(double dcCost, double dcMoney, double dcPoint)
+        {
+            AddMiscGoodsRow(0d, dcMoney, dcCost);
+            DataRow drRow = gridViewMain.GetFocusedDataRow();
+            drRow["积分"] = (double)drRow["积分"] + dcPoint;
+            RecalcSaleTotals();
         }
 
         /// <summary>
@@ -116,17 +142,17 @@ namespace obriTro.POS
             {
                 return;
             }
-            if (Goods.IsNonInventoryGoods(strNo))
+            if (IsSpecialGoodsByCode(strNo))
             {
                 return;
             }
-            GoodsInfo goods = (GoodsInfo)Goods.GetGoodsFromGoodsNo(strNo);
+            GoodsInfo goods = DataCRUD.GetGoodsInfo_Barcode(strNo);
             if (goods.库存数量 < dcCount)
             {
                 string strMsg = "";
                 // For split goods, only the wording changes. The comparison uses stored stock
                 // alone and leaves out units that could be split from bundles.
-                if (goods.拆装 == ChaiZhuangType.Split)
+                if (goods.拆装 == (long)UnboxType.UnboxB)
                 {
                     strMsg = String.Format("商品{0}库存不足（拆分商品），当前库存{1}，销售数量{2}。", strNo, goods.库存数量, dcCount);
                 }
@@ -153,15 +179,15 @@ namespace obriTro.POS
             {
                 return true;
             }
-            if (Goods.IsNonInventoryGoods(nID))
+            if (IsSpecialGoodsById(nID))
             {
                 return true;
             }
-            GoodsInfo goods = (GoodsInfo)Goods.GetGoodsFromGoodsID(nID);
+            GoodsInfo goods = (GoodsInfo)GetGoodsInfoById(nID);
             string strMsg = "";
             if (goods.库存数量 < dbNewCount)
             {
-                if (goods.拆装 != ChaiZhuangType.Split)
+                if (goods.拆装 != (long)UnboxType.UnboxB)
                 {
                     strMsg = String.Format("商品{0}库存不足，当前库存{1}，需要数量{2}，不允许负库存销售。", goods.编号, goods.库存数量, dbNewCount);
                 }
@@ -196,11 +222,11 @@ namespace obriTro.POS
             DataTable tbSource = gridView.GridControl.DataSource as DataTable;
             int nIndex = 0;
             // nIndex is the row's position in the DataTable and is passed to GetRowHandle as a
-            // data source index. Only the first row with a matching TypeIndex is used.
+            // data source index. Only the first row with a matching GoodsID is used.
             foreach (DataRow dr in tbSource.Rows)
             {
-                // TypeIndex must hold a boxed long, or the cast throws.
-                if ((long)dr["TypeIndex"] != nID)
+                // GoodsID must hold a boxed long, or the cast throws.
+                if ((long)dr["GoodsID"] != nID)
                 {
                     nIndex++;
                     continue;
@@ -254,7 +280,7 @@ namespace obriTro.POS
         /// </summary>
         private void UpdateStatusLabel()
         {
-            lblTop1.Text = GetStatusText();
+            lblTop1.Text = (string)GetNewFlowNo();
         }
 
         /// <summary>

@@ -109,6 +109,14 @@ namespace obriTro.POS
             ApplyMemberInfo(oMemberInfo);
         }
 
+        // 查找会员：会员查询窗口选中的会员
+        void xLewoyTOXl()
+        {
+            long lCardID = ShowMemberQuery("");
+            if (lCardID > 0)
+                ApplyMemberInfo(DataCRUD.GetMemberInfo(lCardID));
+        }
+
         void GetCard()
         {
             long lCardID;
@@ -343,21 +351,22 @@ namespace obriTro.POS
         {
             if (!CanDiscount(oRow))
                 return;
-            // The line is changed only when the check of 原售价 plus 优惠金额 against 售价 passes.
-            if (!ShowDiscount((double)NX6QpANbt6pnuXq77lN(oRow, "原售价") + (double)NX6QpANbt6pnuXq77lN(oRow, "优惠金额"), (double)NX6QpANbt6pnuXq77lN(oRow, "售价"), true))
+            // The line is changed only when the discount dialog (折扣 plus 金额 as the full amount,
+            // 折扣率 as the old rate) is confirmed.
+            if (!ShowDiscount((double)NX6QpANbt6pnuXq77lN(oRow, "折扣") + (double)NX6QpANbt6pnuXq77lN(oRow, "金额"), (double)NX6QpANbt6pnuXq77lN(oRow, "折扣率"), true))
                 return;
 
-            // In rate mode 售价 is written, and otherwise 优惠金额. 优惠类型 is set to match the field that
+            // In rate mode 折扣率 is written, and otherwise 金额. 折扣类型 is set to match the field that
             // was written.
             if (SysCfg.m_bUseDiscountRateInPos == true)
             {
-                X75C7kNZ2Aw2YOjCTHs(oRow, "售价", dlgDisaccount.m_dcDiscount);
-                X75C7kNZ2Aw2YOjCTHs(oRow, "优惠类型", DiscountType.dtDiscountRate);
+                X75C7kNZ2Aw2YOjCTHs(oRow, "折扣率", dlgDisaccount.m_dcDiscount);
+                X75C7kNZ2Aw2YOjCTHs(oRow, "折扣类型", DiscountType.dtDiscountRate);
             }
             else
             {
-                X75C7kNZ2Aw2YOjCTHs(oRow, "优惠金额", dlgDisaccount.m_dcRealMoney);
-                X75C7kNZ2Aw2YOjCTHs(oRow, "优惠类型", DiscountType.dtMoney);
+                X75C7kNZ2Aw2YOjCTHs(oRow, "金额", dlgDisaccount.m_dcRealMoney);
+                X75C7kNZ2Aw2YOjCTHs(oRow, "折扣类型", DiscountType.dtMoney);
             }
             CalculateRow(oRow, true);
         }

@@ -3,22 +3,17 @@ using System.Text;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using obriTro.Data;
-using obriTro.Structs;
 using System.Data;
 using obriTro.Data.Model;
 using System.Reflection;
 using DevExpress.XtraGrid.Views.Grid;
-using DmDemoSql;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid;
-using obriTro.UI;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.Utils;
-using ZalneNexNo;
 using ZalneNex;
 using System.Data.SQLite;
 using ZalneNex.Dev;
-using obriTro.POS.Pop;
 
 namespace obriTro.POS
 {
@@ -48,7 +43,7 @@ namespace obriTro.POS
 
         public static void PrintList()
         {
-            if (!HasPower(PowerType.商品销售_选择小票打印))
+            if (!DataUser.HasPower(PowerType.商品销售_选择小票打印))
                 return;
             ShowPrintList();
         }
@@ -57,7 +52,7 @@ namespace obriTro.POS
         {
             if (YRjAnv8vlV == "")
             {
-                Message(GetString(60972));
+                MsgInformation(GetString(60972));
                 return;
             }
             // Automatic printing skips the permission check; a manual print without the right does
@@ -68,7 +63,7 @@ namespace obriTro.POS
             }
             else
             {
-                if (HasPower(PowerType.商品销售_收银手动打印))
+                if (DataUser.HasPower(PowerType.商品销售_收银手动打印))
                 {
                     PrintPos(qCXA1P0rvL);
                 }
@@ -168,7 +163,7 @@ namespace obriTro.POS
 
         void ReturnGoods_Click(object sender, EventArgs e)
         {
-            if (!HasPower(PowerType.商品销售_退货))
+            if (!DataUser.HasPower(PowerType.商品销售_退货))
                 return;
             // This is paired with OpenWeightScale(true) below, which runs whether the return succeeds
             // or not, but not if an exception escapes.
@@ -182,7 +177,7 @@ namespace obriTro.POS
 
         void DecreaseCount_Click(object sender, EventArgs e)
         {
-            DataRow row = GetSelectedRow();
+            DataRow row = gridViewMain.GetFocusedDataRow();
             if (row == null)
                 return;
             ChangeNumber(row, -1);
@@ -190,7 +185,7 @@ namespace obriTro.POS
 
         void RowAction_Click(object sender, EventArgs e)
         {
-            DataRow row = GetSelectedRow();
+            DataRow row = gridViewMain.GetFocusedDataRow();
             if (row == null)
                 return;
             SetDiscount(row);
@@ -198,7 +193,7 @@ namespace obriTro.POS
 
         void IncreaseCount_Click(object sender, EventArgs e)
         {
-            DataRow row = GetSelectedRow();
+            DataRow row = gridViewMain.GetFocusedDataRow();
             if (row == null)
                 return;
             ChangeNumber(row, 1);
@@ -233,6 +228,15 @@ namespace obriTro.POS
             CmdReset();
         }
 
+        // 挂单 / 取单：购物车有商品时挂起当前单，否则取回挂起的单
+        void btnRight3_Click(object sender, EventArgs e)
+        {
+            if (gridViewMain.RowCount > 0)
+                Submit();
+            else
+                LoadCurrentBill();
+        }
+
         #region 提交
 
         void Submit()
@@ -255,7 +259,7 @@ namespace obriTro.POS
             if (!SavePosInfoRest(pos))
             {
                 RollbackTrans(aaEyEcZYfKhbXJTKPS6());
-                Message(GetString(60368));
+                MsgInformation(GetString(60368));
                 return;
             }
             CommitTrans(aaEyEcZYfKhbXJTKPS6());

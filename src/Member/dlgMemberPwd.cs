@@ -36,6 +36,10 @@ namespace obriTro.Member {
 			base.Dispose(disposing);
 		}
 
+		// Stands for the base constructor call of the obfuscated build; ": base()" already makes it.
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		private static void pQSVicqDZrymSIRA8E4(object form) {
+		}
 		private static string GetString(int id) {
 			return (string)sESkYBEWshntw7Yheu.pjDmcmepljerU57wPe.Fc58WKhcMqM(id);
 		}
