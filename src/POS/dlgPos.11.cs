@@ -258,7 +258,7 @@ namespace obriTro.POS
             string strID = dlgGoodsQuery.Show((string)zQDggOZj99ZkrmQS9I8(buttonEditTop));
             if (strID == "")
                 return;
-            GoodsInfo goods = (GoodsInfo)GetGoodsInfoById(long.Parse(strID));
+            obriTro.Data.Model.GoodsInfo goods = (obriTro.Data.Model.GoodsInfo)GetGoodsInfoById(long.Parse(strID));
             if (goods != null)
                 CreateRowGoodsSelected(goods.编号, goods);
         }

@@ -219,7 +219,7 @@ namespace obriTro.POS
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object GetResourceImage()
         {
-            return obriTro.Properties.Resources.M4uGkmSqaK();
+            return obriTro.Properties.Resources.help;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SetAppearanceImage(object target, object value)
@@ -588,6 +588,26 @@ namespace obriTro.POS
         internal static System.Drawing.Color GetBlack()
         {
             return System.Drawing.Color.Black;
+        }
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static System.Drawing.Color NoteBackColor()
+        {
+            return GetSilver();
+        }
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static System.Drawing.Color NoteForeColor()
+        {
+            return GetNavy();
+        }
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static System.Drawing.Color HintForeColor()
+        {
+            return GetBlack();
+        }
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static System.Drawing.Image TopIconImage()
+        {
+            return (System.Drawing.Image)GetResourceImage();
         }
         /// <summary>
         /// An enum value outside ToolTipIcon throws InvalidEnumArgumentException.

@@ -644,8 +644,12 @@ internal static int UgIk9aNV3X3Qq6BXW92(object e) {
  return ((string)e).Length;
 }
         [MethodImpl(MethodImplOptions.NoInlining)]
-internal static object o8jXnhZJZ8xjo31f3LT(object e, object f) {
+internal static string o8jXnhZJZ8xjo31f3LT(object e, object f) {
  return string.Format((string)e, f);
+}
+        [MethodImpl(MethodImplOptions.NoInlining)]
+internal static void buOKeDNKBHeWyshiQuS(object e, object f) {
+ ((BaseEdit)e).ErrorText = (string)f;
 }
         [MethodImpl(MethodImplOptions.NoInlining)]
 internal static void geqJETNiLkvdg4Xsq6v(object e, bool f) {
@@ -725,7 +729,7 @@ internal static void X2rHXyZs5jQdCSkmrfA(object e, object f) {
 }
         [MethodImpl(MethodImplOptions.NoInlining)]
 internal static void tlBZ1SZXKvjXDP6kowp(object e, object f) {
- ((BaseView)e).KeyDown += (KeyEventHandler)f;
+ ((ColumnView)e).KeyDown += (KeyEventHandler)f;
 }
         [MethodImpl(MethodImplOptions.NoInlining)]
 internal static bool tZr4nDZpSoHaXAIGDWY(obriTro.Data.PowerType ptType) {

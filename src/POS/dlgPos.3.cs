@@ -87,9 +87,9 @@ namespace obriTro.POS
             #endregion
 
             #region 语言
-            Print.LangManage.TranLabelControls(lblTotal, lblTotalNote2, lblTotalInfo, lblTotalNote1);
-            if (Print.LangManage.Instance.m_bUseLang)
-                e0CAVXLpyU = Print.LangManage.Instance.m_taxType;
+            obriTro.POS.Print.LangManage.TranLabelControls(lblTotal, lblTotalNote2, lblTotalInfo, lblTotalNote1);
+            if (obriTro.POS.Print.LangManage.Instance.m_bUseLang)
+                e0CAVXLpyU = obriTro.POS.Print.LangManage.Instance.m_taxType;
             #endregion
 
             gridMain.Focus();
@@ -97,7 +97,7 @@ namespace obriTro.POS
             RefreshAmountLabels();
             UpdateStatusLabel();
             // The customer display starts with no rounding applied.
-            Print.DisplayHandler.SendData(Print.DisplayHandler.DisplayCommand.ChangeMaling, new object[] { 0d, 0d });
+            obriTro.POS.Print.DisplayHandler.SendData(obriTro.POS.Print.DisplayHandler.DisplayCommand.ChangeMaling, new object[] { 0d, 0d });
 
             bool bCanConfig = Data.DataUser.HasPower(Data.PowerType.其他功能_列配置);
             // Users without the column-config right get the saved layout but cannot change it.

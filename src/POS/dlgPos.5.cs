@@ -320,7 +320,7 @@ namespace obriTro.POS
             object[] data = new object[2];
             data[0] = price;
             data[1] = lRmAEOSEXQ;
-            Print.DisplayHandler.SendData(Print.DisplayHandler.DisplayCommand.PriceAndTotal, data);
+            obriTro.POS.Print.DisplayHandler.SendData(obriTro.POS.Print.DisplayHandler.DisplayCommand.PriceAndTotal, data);
         }
     }
 }

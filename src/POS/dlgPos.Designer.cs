@@ -229,7 +229,6 @@ namespace obriTro.POS
 
             this.barCheckItem1.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.Simple;
             this.barCheckItem1.Caption = GetString(55354);
-            this.barCheckItem1.Glyph = CheckItemGlyph();
             this.barCheckItem1.Id = 4;
             this.barCheckItem1.ItemShortcut = new DevExpress.XtraBars.BarShortcut(System.Windows.Forms.Keys.F11);
             this.barCheckItem1.Name = GetString(55366);

@@ -299,7 +299,7 @@ namespace obriTro.POS
 		/// </summary>
 		public double[] m_dbCustomPays;
 
-		private DevForm.PayTypeHandler m_eventPay;
+		private ZalneNex.Dev.DevForm.PayTypeHandler m_eventPay;
 
 		private string _strSubPayType;
 
@@ -347,7 +347,7 @@ namespace obriTro.POS
 		// The member of the current sale; null when there is none.
 		private MemberInfo eYrAPcHXAT;
 
-		private DevForm.PayTypeHandler rnKAvtyLJQ;
+		private ZalneNex.Dev.DevForm.PayTypeHandler rnKAvtyLJQ;
 
 		// Flow number of the held bill taken back, and the memo of the current sale.
 		private string xSrAp9T89k = "";

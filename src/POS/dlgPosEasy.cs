@@ -144,7 +144,7 @@ namespace obriTro.POS
             cboTop.Text = pos.导购员;
             t0V1lJZmy5e4I7pgtPc();
             RecalcSaleTotals();
-            MemberInfo m = null;
+            obriTro.Data.Model.MemberInfo m = null;
             if (pos.会员ID > 0L)
             {
                 m = obriTro.Data.DataCRUD.GetMemberInfo(pos.会员ID);
