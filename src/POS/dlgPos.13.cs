@@ -219,7 +219,7 @@ namespace obriTro.POS
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object GetResourceImage()
         {
-            return obriTro.Properties.Resources.help;
+            return obriTro.Properties.Resources.M4uGkmSqaK();
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SetAppearanceImage(object target, object value)

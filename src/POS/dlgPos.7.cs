@@ -28,7 +28,7 @@ namespace obriTro.POS
             }
             else
             {
-                dtGoods = DataCRUD.FindGoodsByCode(strBarCode);
+                dtGoods = DataCRUD.GetGoodsInfo_Pos(strBarCode);
             }
 
             if (dtGoods == null || dtGoods.Rows.Count == 0)
@@ -50,7 +50,7 @@ namespace obriTro.POS
                 return null;
             }
 
-            gInfo = (GoodsInfo)GetGoodsInfoByRow(dtGoods.Rows[0]);
+            gInfo = (GoodsInfo)GetGoodsInfoById((long)dtGoods.Rows[0]["GoodsID"]);
             return CreateRowGoodsSelected(strBarCode, gInfo);
         }
 
