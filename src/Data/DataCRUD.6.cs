@@ -65,17 +65,17 @@ namespace obriTro.Data
             foreach (DataRow r in info.DataPosDetail.Rows)
             {
                 long iMainMask = 0;
-                // A detail row whose 活动方案ID already holds a DateTime counts as previously saved
+                // A detail row whose 生产日期 already holds a DateTime counts as previously saved
                 // (mask 1). Any other value marks it new (mask 0), and it gets stamped with the
                 // current time below.
-                if (r["活动方案ID"] is DateTime) iMainMask = 1;
+                if (r["生产日期"] is DateTime) iMainMask = 1;
                 if (iMainMask == 0)
                 {
                     // This writes into the caller's DataPosDetail rows, so a second save of the
                     // same PosInfo sees mask 1 and keeps the original stamp.
-                    r["活动方案ID"] = DateTime.Now;
-                    r["活动方案名称"] = 0;
-                    r["交易日期"] = DateTime.Now;
+                    r["生产日期"] = DateTime.Now;
+                    r["保质期"] = 0;
+                    r["到期日期"] = DateTime.Now;
                 }
 
                 // The order of these 19 values must match the placeholders in
@@ -83,25 +83,25 @@ namespace obriTro.Data
                 plist = new object[19];
                 plist[0] = iId;
                 plist[1] = info.流水号;
-                plist[2] = r["商品ID_Detail"];
-                plist[3] = r["商品简称_Detail"];
-                plist[4] = r["商品编码_Detail"];
-                plist[5] = r["数量_Detail"];
-                plist[6] = r["金额_Detail"];
-                plist[7] = r["单价_Detail"];
-                plist[8] = r["成本价_Detail"];
-                plist[9] = r["扩展ID_Detail"];
-                plist[10] = r["SPIDAndName"];
-                plist[11] = r["备注_Detail"];
-                plist[12] = r["活动类型ID"];
+                plist[2] = r["GoodsID"];
+                plist[3] = r["品名"];
+                plist[4] = r["编号"];
+                plist[5] = r["数量"];
+                plist[6] = r["金额"];
+                plist[7] = r["单价"];
+                plist[8] = r["成本价"];
+                plist[9] = r["参与积分"];
+                plist[10] = r["供应商"];
+                plist[11] = r["备注"];
+                plist[12] = r["折扣类型"];
                 plist[13] = iMainMask;
                 // Only the date part is stored. For example, an item stamped at 14:30 on 5 March
                 // is saved as "yyyy-MM-dd" with no time.
-                plist[14] = ((DateTime)r["活动方案ID"]).ToString("yyyy-MM-dd");
-                plist[15] = r["活动方案名称"];
-                plist[16] = ((DateTime)r["交易日期"]).ToString("yyyy-MM-dd");
-                plist[17] = r["优惠总金额"];
-                plist[18] = r["活动类型名称"];
+                plist[14] = ((DateTime)r["生产日期"]).ToString("yyyy-MM-dd");
+                plist[15] = r["保质期"];
+                plist[16] = ((DateTime)r["到期日期"]).ToString("yyyy-MM-dd");
+                plist[17] = r["折扣额"];
+                plist[18] = r["生产批号"];
 
 
                 parms = plist;

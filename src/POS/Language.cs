@@ -6,10 +6,10 @@ namespace obriTro.POS
     public static class Language
     {
         public static string m_str_GoodsGID = "GoodsID";
-        public static string m_str_OfflinName = "条形码";
+        public static string m_str_OfflinName = "编号";
         public static string m_str_OfflinQty = "数量";
         public static string m_str_OfflinXSJE = "金额";
-        public static string m_str_OfflinYSJe = "折扣";
+        public static string m_str_OfflinYSJe = "折扣额";
         public static string m_str_OfflinBackPoint = "利润";
         public static string m_str_OfflinSXJF = "积分";
         public static string m_str_SubTotalType = "免税";

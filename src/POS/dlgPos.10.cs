@@ -80,8 +80,8 @@ namespace obriTro.POS
         }
 
         /// <summary>
-        /// Column 会员价1 holds the unit price charged and 会员价2 holds that price as a percentage of
-        /// 销售价1. The discount type decides which of price, rate or amount is the input and which
+        /// Column 单价 holds the unit price charged and 折扣 holds that price as a percentage of
+        /// 出库价. The discount type decides which of price, rate or amount is the input and which
         /// are derived.
         /// </summary>
         private void CalculateRow(DataRow dataRow, bool calculateTotal)
@@ -91,23 +91,23 @@ namespace obriTro.POS
             switch (discountType)
             {
                 case DiscountType.dtNoDiscount:
-                    dataRow["单价"] = dataRow["原价"];
-                    dataRow["折扣率"] = 100.0;
+                    dataRow["单价"] = dataRow["出库价"];
+                    dataRow["折扣"] = 100.0;
                     dataRow["金额"] = ZalneNex.Utility.DlMath.Round((double)dataRow["单价"] * number);
                     break;
                 case DiscountType.dtDiscountRate:
-                    // Example: 销售价1 10, 会员价2 85 and Number 2 give 会员价1 8.5 and 金额 17.
-                    dataRow["单价"] = ZalneNex.Utility.DlMath.Round((double)dataRow["原价"] * (double)dataRow["折扣率"] / 100.0);
+                    // Example: 出库价 10, 折扣 85 and 数量 2 give 单价 8.5 and 金额 17.
+                    dataRow["单价"] = ZalneNex.Utility.DlMath.Round((double)dataRow["出库价"] * (double)dataRow["折扣"] / 100.0);
                     dataRow["金额"] = ZalneNex.Utility.DlMath.Round((double)dataRow["单价"] * number);
                     break;
                 case DiscountType.dtMoney:
                     // A fixed amount is the input here; the unit price and the rate are derived
                     // from it. Number is never zero on the ChangeNumber path.
                     dataRow["单价"] = ZalneNex.Utility.DlMath.Round((double)dataRow["金额"] / number);
-                    dataRow["折扣率"] = ZalneNex.Utility.DlMath.Round((double)dataRow["单价"] / (double)dataRow["原价"] * 100.0);
+                    dataRow["折扣"] = ZalneNex.Utility.DlMath.Round((double)dataRow["单价"] / (double)dataRow["出库价"] * 100.0);
                     break;
                 case DiscountType.dtDiscountPrice:
-                    dataRow["折扣率"] = ZalneNex.Utility.DlMath.Round((double)dataRow["单价"] / (double)dataRow["原价"] * 100.0);
+                    dataRow["折扣"] = ZalneNex.Utility.DlMath.Round((double)dataRow["单价"] / (double)dataRow["出库价"] * 100.0);
                     dataRow["金额"] = ZalneNex.Utility.DlMath.Round((double)dataRow["单价"] * number);
                     break;
             }
@@ -115,7 +115,7 @@ namespace obriTro.POS
             // value, profit and points are derived, so they all use the rounded amount.
             dataRow["金额"] = GetPosRowMoney((double)dataRow["金额"]);
             // Discount value is the full-price amount minus the charged amount, e.g. 20 - 17 = 3.
-            dataRow["折扣"] = ZalneNex.Utility.DlMath.Round((double)dataRow["原价"] * number) - (double)dataRow["金额"];
+            dataRow["折扣额"] = ZalneNex.Utility.DlMath.Round((double)dataRow["出库价"] * number) - (double)dataRow["金额"];
             dataRow["利润"] = ZalneNex.Utility.DlMath.Round((double)dataRow["金额"] - ZalneNex.Utility.DlMath.Round((double)dataRow["成本价"] * number));
             IntegralType integralType = (IntegralType)((long)dataRow["参与积分"]);
             switch (integralType)
@@ -158,7 +158,7 @@ namespace obriTro.POS
         private void ApplyMemberPrice(DataRow dataRow, bool keepDiscountType)
         {
             DiscountType discountType = DiscountType.dtDefault;
-            double salePrice = (double)dataRow["原价"];
+            double salePrice = (double)dataRow["出库价"];
             double price = salePrice;
             double discountRate = 100.0;
             bool ifDiscount = (long)dataRow["参与打折"] == 1L;
@@ -217,11 +217,11 @@ namespace obriTro.POS
             switch (discountType)
             {
                 case DiscountType.dtNoDiscount:
-                    dataRow["折扣率"] = 100.0;
+                    dataRow["折扣"] = 100.0;
                     dataRow["单价"] = salePrice;
                     break;
                 case DiscountType.dtDiscountRate:
-                    dataRow["折扣率"] = discountRate;
+                    dataRow["折扣"] = discountRate;
                     break;
                 case DiscountType.dtDiscountPrice:
                     dataRow["单价"] = price;
@@ -256,7 +256,7 @@ namespace obriTro.POS
                 dataRow["折扣类型"] = DiscountType.dtDiscountPrice;
             }
             this.CalculateRow(dataRow, true);
-            this.ShowLibNegMsg(dataRow["条形码"].ToString(), num);
+            this.ShowLibNegMsg(dataRow["编号"].ToString(), num);
         }
 
         private void oHliVfDd3q(object sender, EventArgs e)

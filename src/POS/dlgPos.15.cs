@@ -399,7 +399,7 @@ internal static long ShowMemberQuery(object e) {
 }
         [MethodImpl(MethodImplOptions.NoInlining)]
 internal static object GetMemberInfo(object e) {
- return obriTro.Data.DataCRUD.GetMemberInfo((string)e);
+ return obriTro.Data.DataCRUD.GetMemberInfo(0L, (string)e);
 }
         [MethodImpl(MethodImplOptions.NoInlining)]
 internal static void PlayScannerSound() {
@@ -629,7 +629,7 @@ internal static object aSByJiN7twIBIDN55kC(object e) {
 }
         [MethodImpl(MethodImplOptions.NoInlining)]
 internal static object tikCSANGRggtbVhFvNV(object e) {
- return ((string)e).ToUpper();
+ return ((string)e).Trim();
 }
         [MethodImpl(MethodImplOptions.NoInlining)]
 internal static bool RBBVZANcyS32nNZjNTF(object e, object f) {

@@ -190,9 +190,9 @@ namespace obriTro.POS
             {
                 foreach (DataRow rowExist in dtSelected.Rows)
                 {
-                    // Matching is on the goods code stored in 条形码, not on the scanned string. So
+                    // Matching is on the goods code stored in 编号, not on the scanned string. So
                     // different scale barcodes for the same item merge into one line.
-                    if (rowExist["条形码"].ToString() != gInfo.编号)
+                    if (rowExist["编号"].ToString() != gInfo.编号)
                         continue;
                     buttonEditTop.Text = "";
                     // A merge that would break the negative-stock rule returns the existing row
@@ -227,25 +227,25 @@ namespace obriTro.POS
 
             DataRow row = dtSelected.NewRow();
             row["GoodsID"] = gInfo.GoodsID;
-            row["条形码"] = gInfo.编号;
+            row["编号"] = gInfo.编号;
             row["品名"] = gInfo.品名;
             row["规格"] = gInfo.规格;
             row["单位"] = gInfo.单位;
             row["货号"] = gInfo.货号;
             row["数量"] = dNum;
-            row["原价"] = dOriginalPrice;
+            row["出库价"] = dOriginalPrice;
             row["单价"] = dPrice;
             row["会员价"] = dVipPrice;
             // Discount rate is a percentage of the original price: 4.50 against 5.00 gives 90. A
             // zero original price makes this division unguarded.
-            row["折扣率"] = ZalneNex.Utility.DlMath.Round(dPrice / dOriginalPrice * 100d);
+            row["折扣"] = ZalneNex.Utility.DlMath.Round(dPrice / dOriginalPrice * 100d);
             row["成本价"] = GetCostPrice(gInfo.进价, gInfo.库存均价);
             row["金额"] = dMoney;
             row["参与打折"] = gInfo.参与打折;
             row["参与积分"] = gInfo.参与积分;
             row["积分价格"] = gInfo.积分价格;
             row["积分数量"] = gInfo.积分数量;
-            row["折扣"] = 0d;
+            row["折扣额"] = 0d;
             row["积分"] = 0d;
             row["供应商"] = gInfo.供应商;
             row["备注"] = gInfo.备注;

@@ -43,19 +43,19 @@ namespace obriTro.POS
                 drRow = NewSpecialRow("零散商品");
                 drRow["数量"] = 0d;
                 drRow["单价"] = 0;
-                drRow["折扣率"] = 100d;
-                drRow["原价"] = 0;
-                drRow["折扣"] = 0;
+                drRow["折扣"] = 100d;
+                drRow["出库价"] = 0;
+                drRow["折扣额"] = 0;
                 drRow["金额"] = 0;
                 drRow["成本价"] = 0;
             }
             // Quantity stays at 1, so the accumulated price is the line total. For example, calls
-            // with amounts 10 and then 5 leave 单价 and 原价 at 15.
+            // with amounts 10 and then 5 leave 单价 and 出库价 at 15.
             drRow["数量"] = 1;
             drRow["单价"] = (double)drRow["单价"] + dcAmount;
-            drRow["折扣率"] = 100d;
-            drRow["原价"] = (double)drRow["原价"] + dcAmount;
-            drRow["折扣"] = dcDiscount;
+            drRow["折扣"] = 100d;
+            drRow["出库价"] = (double)drRow["出库价"] + dcAmount;
+            drRow["折扣额"] = dcDiscount;
             drRow["金额"] = (double)drRow["金额"] + dcAmount - dcDiscount;
             // Cost fields add up across calls in the same way as the amounts.
             drRow["成本价"] = (double)drRow["成本价"] + dcCost;
@@ -71,7 +71,7 @@ namespace obriTro.POS
         private void SetDeductionRow(double dcAmount, double dcCost)
         {
             // Row 2 is overwritten on each call rather than accumulated. Negative values lower the
-            // bill: an amount of 8 gives 单价 and 原价 of -8.
+            // bill: an amount of 8 gives 单价 and 出库价 of -8.
             DataRow drRow = SelectRow(gridViewMain, 2L);
             if (drRow == null)
             {
@@ -79,9 +79,9 @@ namespace obriTro.POS
             }
             drRow["数量"] = 1;
             drRow["单价"] = -dcAmount;
-            drRow["折扣率"] = 100d;
-            drRow["原价"] = -dcAmount;
-            drRow["折扣"] = 0d;
+            drRow["折扣"] = 100d;
+            drRow["出库价"] = -dcAmount;
+            drRow["折扣额"] = 0d;
             drRow["金额"] = -dcAmount;
             drRow["成本价"] = -dcCost;
             drRow["折扣类型"] = DiscountType.dtNoDiscount;
@@ -97,7 +97,7 @@ namespace obriTro.POS
             DataTable dtSelected = gridMain.DataSource as DataTable;
             DataRow drRow = dtSelected.NewRow();
             drRow["GoodsID"] = strName == "扣减" ? 2L : 1L;
-            drRow["条形码"] = strName == "扣减" ? "#" : "99";
+            drRow["编号"] = strName == "扣减" ? "#" : "99";
             drRow["品名"] = strName;
             drRow["规格"] = "";
             drRow["单位"] = "";

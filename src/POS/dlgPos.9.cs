@@ -351,16 +351,16 @@ namespace obriTro.POS
         {
             if (!CanDiscount(oRow))
                 return;
-            // The line is changed only when the discount dialog (折扣 plus 金额 as the full amount,
-            // 折扣率 as the old rate) is confirmed.
-            if (!ShowDiscount((double)NX6QpANbt6pnuXq77lN(oRow, "折扣") + (double)NX6QpANbt6pnuXq77lN(oRow, "金额"), (double)NX6QpANbt6pnuXq77lN(oRow, "折扣率"), true))
+            // The line is changed only when the discount dialog (折扣额 plus 金额 as the full amount,
+            // 折扣 as the old rate) is confirmed.
+            if (!ShowDiscount((double)NX6QpANbt6pnuXq77lN(oRow, "折扣额") + (double)NX6QpANbt6pnuXq77lN(oRow, "金额"), (double)NX6QpANbt6pnuXq77lN(oRow, "折扣"), true))
                 return;
 
-            // In rate mode 折扣率 is written, and otherwise 金额. 折扣类型 is set to match the field that
+            // In rate mode 折扣 is written, and otherwise 金额. 折扣类型 is set to match the field that
             // was written.
             if (SysCfg.m_bUseDiscountRateInPos == true)
             {
-                X75C7kNZ2Aw2YOjCTHs(oRow, "折扣率", dlgDisaccount.m_dcDiscount);
+                X75C7kNZ2Aw2YOjCTHs(oRow, "折扣", dlgDisaccount.m_dcDiscount);
                 X75C7kNZ2Aw2YOjCTHs(oRow, "折扣类型", DiscountType.dtDiscountRate);
             }
             else
