@@ -38,9 +38,9 @@ namespace obriTro.POS
         {
             if (Data.SysCfg.m_bIsPos)
             {
-                this.Text = GetString(60006) + Application.ProductName;
+                this.Text = Data.SystemCfg.GetCfgString(Data.CfgType.POS, 60006) + Application.ProductName;
                 notifyIcon.Text = this.Text;
-                notifyIcon.ShowBalloonTip(100, GetString(60026), GetString(60034), ToolTipIcon.Info);
+                notifyIcon.ShowBalloonTip(100, Data.SystemCfg.GetCfgString(Data.CfgType.POS, 60026), Data.SystemCfg.GetCfgString(Data.CfgType.POS, 60034), ToolTipIcon.Info);
                 notifyIcon.Visible = true;
                 Main.Instance.Hide();
 
@@ -146,7 +146,7 @@ namespace obriTro.POS
                 }
                 else
                 {
-                    if (!ZalneNex.Dev.PublicFunc.MsgQuestion(GetString(46356) + Application.ProductName))
+                    if (!ZalneNex.Dev.PublicFunc.MsgQuestion(Data.SystemCfg.GetCfgString(Data.CfgType.POS, 46356) + Application.ProductName))
                     {
                         e.Cancel = true;
                         return;
@@ -264,7 +264,7 @@ namespace obriTro.POS
 
         private void ButtonEdit_ButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
         {
-            MsgInformation(GetString(60100));
+            MsgInformation(Data.SystemCfg.GetCfgString(Data.CfgType.POS, 60100));
         }
 
         #region 实收金额
@@ -273,10 +273,10 @@ namespace obriTro.POS
             double dbPaid = 0;
             // An empty field is filled with the configured default before parsing.
             if (txtAmount2.Text.Trim() == "")
-                txtAmount2.Text = GetString(60118);
+                txtAmount2.Text = Data.SystemCfg.GetCfgString(Data.CfgType.POS, 60118);
             // On a failed parse dbPaid stays 0, and the field below is rewritten with that 0.
             if (!double.TryParse(txtAmount2.Text.Trim(), out dbPaid))
-                txtAmount2.ErrorText = GetString(60124);
+                txtAmount2.ErrorText = Data.SystemCfg.GetCfgString(Data.CfgType.POS, 60124);
 
             double dbTotal = lRmAEOSEXQ;
             double dbChange = dbPaid - dbTotal;
@@ -291,8 +291,8 @@ namespace obriTro.POS
                     dbChange = 0;
             }
 
-            txtAmount2.Text = dbPaid.ToString(GetString(8552));
-            txtAmount3.Text = dbChange.ToString(GetString(8552));
+            txtAmount2.Text = dbPaid.ToString(Data.SystemCfg.GetCfgString(Data.CfgType.POS, 8552));
+            txtAmount3.Text = dbChange.ToString(Data.SystemCfg.GetCfgString(Data.CfgType.POS, 8552));
         }
         #endregion
     }
