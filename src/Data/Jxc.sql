@@ -161,6 +161,7 @@ create table UnboxTemp (
 -- 商品的其它名称
 create view goods as select GoodsID as ID, *,
     编号 as GS_ID, 品名 as GS_Name, 简拼 as GS_Field, 编号 as GS_BarCode, 0 as GS_CodeType,
+    零售价 as GS_PriceOut, 库存数量 as GS_Stock, 到期日期 as GS_GoodDate, 备注 as GS_Note,
     编号 as goods_no, 类别 as class_name, 供应商 as supplier
     from T_Goods;
 create trigger goods_insert instead of insert on goods begin
@@ -288,7 +289,9 @@ create trigger 会员信息表_update instead of update on 会员信息表 begin
 end;
 create view 会员基础设置 as select ID, 姓名 as MEMBER_NAME_ALLOW_REPEAT from MemberInfo;
 create view cst_member as select *, 开卡日期 as m_dIn from MemberInfo;
-create view viewMemberQueryList as select ID as MemberID, 卡号 as MemberNo, 卡号 as MemberCard, 姓名 as Name, 电话 as Mobile, *
+create view viewMemberQueryList as select ID as MemberID, 卡号 as MemberNo, 卡号 as MemberCard, 姓名 as Name, 电话 as Mobile,
+    类型 as GradeName, 账户余额 as "Sum", 会员折扣 as "Sort", 消费金额 as Amount, 积分 as Integration, 初始余额 as OrigSum,
+    地址 as btnadr, 备注 as Note, *
     from MemberInfo;
 create view MemberRechargeRec as select * from 会员充值表;
 -- 会员消费: 联系人电话 写入 "会员ID,积分,应收,储值卡"，加积分与消费额，储值卡付款从余额扣除并记入会员充值表

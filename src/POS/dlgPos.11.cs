@@ -255,12 +255,9 @@ namespace obriTro.POS
         // 商品查询：查询窗口选中的商品加入购物车
         void kF3w0yTC2t()
         {
-            string strID = dlgGoodsQuery.Show((string)zQDggOZj99ZkrmQS9I8(buttonEditTop));
-            if (strID == "")
-                return;
-            obriTro.Data.Model.GoodsInfo goods = (obriTro.Data.Model.GoodsInfo)GetGoodsInfoById(long.Parse(strID));
-            if (goods != null)
-                CreateRowGoodsSelected(goods.编号, goods);
+            string strNo = dlgGoodsQuery.Show((string)zQDggOZj99ZkrmQS9I8(buttonEditTop));
+            if (strNo != "")
+                FindGoods(strNo);
         }
 
         void GoodsQueryView_KeyDown(object e, KeyEventArgs f)
