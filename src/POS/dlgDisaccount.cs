@@ -133,6 +133,7 @@ namespace obriTro.POS
             calcTotal.Value = (decimal)m_dcTotalMoney;
             calcDiscount.Value = (decimal)m_dcDiscount;
             calcRealMoney.Value = (decimal)m_dcRealMoney;
+            calcDiscount.Select();
             calcDiscount.SelectAll();
         }
 
