@@ -48,7 +48,9 @@ namespace obriTro.POS
             BeginTrans(aaEyEcZYfKhbXJTKPS6());
             // Both inserts share one transaction, so a failure in either rolls back the whole
             // sale. The customer display, printing and screen clearing run only after the commit.
-            if (SavePosInfo(xmlSale) == false || SaveSeller(this.cboTop.Text.Trim()) == false)
+            // Pieces the sale takes below zero are made up by opening their boxes (拆装).
+            if (SavePosInfo(xmlSale) == false || SaveSeller(this.cboTop.Text.Trim()) == false
+                || DataCRUD.HandleUnbox(xmlSale.ID, xmlSale.流水号) == false)
             {
                 RollbackTrans(aaEyEcZYfKhbXJTKPS6());
                 MsgInformation("保存结账数据失败！");
