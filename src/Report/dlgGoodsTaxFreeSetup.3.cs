@@ -61,7 +61,7 @@ namespace obriTro.Report
 #region 供应商相关
         private void FreshSupply() {
             try {
-                Sqlite db = DataMgr.Instance.Db;
+                Sqlite db = DataMgr.Instance;
                 object pType = cbPartType.EditValue ?? "";
                 object pClass = cbPartClass.EditValue ?? "";
                 object pName = cbPartName.EditValue ?? "";
@@ -88,7 +88,7 @@ namespace obriTro.Report
             }
             catch( Exception ex ) {
                 // On failure the grid keeps its previous data source.
-                PublicFunc.MsgError("供应商列表更新失败");
+                ZalneNex.Dev.PublicFunc.MsgError("供应商列表更新失败");
                 DlLog.Log(ex);
             }
         }
