@@ -12,7 +12,7 @@ namespace obriTro
 
         public static readonly Type BootDlgProduct = null /*待 goods: typeof(Report.dlgGoodsView) */;
         public static readonly Type BootDlgProvider = typeof(Basic.dlgCustomerList);
-        public static readonly Type BootDlgNodutyManage = null /*待 goods: typeof(Report.dlgGoodsTaxFreeSetup) */;
+        public static readonly Type BootDlgNodutyManage = typeof(Report.dlgGoodsTaxFreeSetup);
         public static readonly Type BootDlgDownProduct = null /*待 sysmanage: typeof(Report.dlgQueryNetData) */;
 
         public static readonly Type BootDlgInput = null /*待 stock: typeof(Report.dlgGoodsInDetail) */;

@@ -216,7 +216,7 @@ namespace obriTro
         void ShowInputModify(long nID) { /*待 stock: Basic.dlgGoodsIn.Show(nID); */ }
         void ShowProductOutput(string strNo) { /*待 stock: Basic.dlgGoodsOut.Show(strNo); */ }
         void ShowOutputModify(long nID) { /*待 stock: Basic.dlgGoodsOut.Show(nID); */ }
-        void ShowProductTypeManage() { /*待 goods: Basic.dlgGoodsCategory.ShowList(); */ }
+        void ShowProductTypeManage() { Basic.dlgGoodsCategory.ShowList(); }
         void ShowGuiderManage() { Basic.dlgSeller.ShowList(); }
         bool ShowMemberCharge(long nEditID, long nMemberID) { return false /*待 members: Member.dlgMemberRecharge.Show(nEditID, nMemberID) */; }
         #endregion

@@ -259,10 +259,11 @@ namespace obriTro.Data
             // inserted stay, and an empty table returns true.
             foreach (DataRow dr in dt.Rows)
             {
-                sql = "insert into UnboxTemp(BoxGoodsID,EntryGoodsID,EntryPrice,Count,OutMoney) values({0},{1},{2},{3},{4})";
-                sql = string.Format(sql, dr["BoxGoodsID"], dr["EntryGoodsID"], dr["EntryPrice"], dr["Count"], dr["OutMoney"]);
+                // The rows are those of F_Unbox, as dlgUnbox fills them: rows it adds carry only the
+                // 成品/半品 columns, so the prices default to 0.
+                sql = "insert into UnboxTemp(BoxGoodsID,EntryGoodsID,EntryPrice,Count,OutMoney) values(?,?,ifnull(?,0),?,ifnull(?,0))";
 
-                bRet = DataMgr.Instance.ExecuteNonQuery(sql) > 0;
+                bRet = DataMgr.Instance.ExecuteNonQuery(sql, dr["成品ID"], dr["半品ID"], dr["EntryPrice"], dr["拆装"], dr["OutMoney"]) > 0;
                 if (!bRet)
                     break;
             }

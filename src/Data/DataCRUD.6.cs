@@ -249,6 +249,24 @@ namespace obriTro.Data
         }
 
         /// <summary>
+        /// 保存商品类别：nID 为 0 时新增，否则修改该类别的名称
+        /// </summary>
+        public static bool SaveGoodsCategory(long nID, string strName)
+        {
+            if (nID <= 0)
+                return DataMgr.Instance.ExecuteNonQuery("insert into GoodsCategory(CategoryName) values(?)", strName) > 0;
+            return DataMgr.Instance.ExecuteNonQuery("update GoodsCategory set CategoryName=? where ID=?", strName, nID) > 0;
+        }
+
+        /// <summary>
+        /// 删除商品类别
+        /// </summary>
+        public static bool DeleteGoodsCategory(long nID)
+        {
+            return Sqlite.DeleteRecordByID("GoodsCategory", nID);
+        }
+
+        /// <summary>
         /// 读取操作员信息
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -322,7 +322,9 @@ end;
 
 -- 供应商的其它名称
 create view 供货商 as select * from T_CustomerInfo;
-create view Supplier as select 供货商 as SupplyName, 简拼 as Abbreviation, 0 as IsDel, * from T_CustomerInfo;
+create view Supplier as select 供货商 as SupplyName, 简拼 as Abbreviation, 0 as IsDel, '0' as IsSel, 0 as TaxFree,
+    '' as PartType, '' as PartClass, '' as PartName, 联系人 as Name, '' as Model, '' as Unit, '' as PriceFrom, '' as BarCode,
+    备注 as Remark, (select count(*) from T_Goods g where g.供应商 = T_CustomerInfo.供货商) as Count, * from T_CustomerInfo;
 create view Company as select ID, 供货商 as CompanyName, 1 as IsSupply from T_CustomerInfo;
 
 -- 用户、盘点的其它名称

@@ -380,6 +380,38 @@ namespace obriTro.Data
             // as IsSpecialGoods(string).
             return string.Format(@"('{0}','{1}')","99","#");
         }
+
+        /// 按双语言设置翻译窗体上控件的文字；窗体载入时进行，名字在 strExcept 中的控件不翻译
+        public static void SetLanguage(Form form, string[] strExcept)
+        {
+            form.Load += delegate { TranControls(form, strExcept); };
+        }
+
+        static void TranControls(Control parent, string[] strExcept)
+        {
+            foreach (Control ctrl in parent.Controls)
+            {
+                if (Array.IndexOf(strExcept, ctrl.Name) >= 0)
+                    continue;
+                ctrl.Text = obriTro.POS.Print.LangManage.Instance.FindValue(ctrl.Text);
+                TranControls(ctrl, strExcept);
+            }
+        }
+
+        /// 供应商列表按所选商品大类、分类、名称追加的条件，每项以 And 开头；未选的项不加
+        public static string BuildWhereForSupply(object objType, object objClass, object objName)
+        {
+            string strWhere = "";
+            string[] fields = { "PartType", "PartClass", "PartName" };
+            object[] values = { objType, objClass, objName };
+            for (int i = 0; i < fields.Length; i++)
+            {
+                string strValue = Convert.ToString(values[i]).Trim();
+                if (strValue != "")
+                    strWhere += string.Format(" And {0}='{1}'", fields[i], strValue.Replace("'", "''"));
+            }
+            return strWhere;
+        }
         
         
         /// 取系统支持的字体

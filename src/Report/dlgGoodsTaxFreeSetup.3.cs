@@ -75,7 +75,7 @@ namespace obriTro.Report
                     // query. Unticked boxes (EditValue false) are skipped.
                     edtSearch.EditValue = edtSearch.Text.Replace(ch.Text, "");
                 }
-                string strWhereSub = ThisPublic.BuildWhereForSupply();
+                string strWhereSub = ThisPublic.BuildWhereForSupply(pType, pClass, pName);
                 string strSql;
                 // Deleted suppliers (IsDel=0) are left out. {1} follows IsDel=0 directly, so a
                 // non-empty clause must begin with its own And.

@@ -174,5 +174,61 @@ namespace obriTro.Tests
             }
             Assert.Equal(1L, Scalar("select count(*) from T_CustomerInfo where 供货商='果园'"));
         }
+
+        [Fact]
+        public void GoodsCategoriesAreAddedRenamedWithTheirGoodsAndDeleted()
+        {
+            DataMgr.Instance.ExecuteNonQuery("update T_Goods set 类别='水果' where 编号='A1'");
+            dlgGoodsCategory dlg = new dlgGoodsCategory();
+            TextEdit txtName = Get<TextEdit>(dlg, "txtName");
+            dlg.RefreshTheData(null, EventArgs.Empty);
+            txtName.Text = "水果";
+            Click(dlg, "btnAdd_Click");
+            Click(dlg, "btnAdd_Click");
+            Assert.Equal("类别名称已经存在", txtName.ErrorText);
+            txtName.Text = "鲜果";
+            Click(dlg, "btnEdit_Click");
+            Assert.Equal("鲜果", Scalar("select group_concat(CategoryName) from GoodsCategory"));
+            Assert.Equal("鲜果", Scalar("select 类别 from T_Goods where 编号='A1'"));
+            Click(dlg, "btnDelete_Click", DialogResult.Yes);
+            Assert.Equal(0L, Scalar("select count(*) from GoodsCategory"));
+        }
+
+        [Fact]
+        public void PackSplitRelationIsAddedAndSavedAndABadQuantityRefused()
+        {
+            dlgUnbox dlg = new dlgUnbox();
+            Click(dlg, "dlgUnbox_Load");
+            Get<TextEdit>(dlg, "txtProductCode").Text = "A1";
+            Get<TextEdit>(dlg, "txtPartCode").Text = "B1";
+            Get<CalcEdit>(dlg, "calcQuantity").Value = 1m;
+            Click(dlg, "btnAdd_Click");
+            Assert.Equal("请正确输入拆装数量", Get<CalcEdit>(dlg, "calcQuantity").ErrorText);
+            Get<CalcEdit>(dlg, "calcQuantity").Value = 12m;
+            Click(dlg, "btnAdd_Click");
+            Click(dlg, "btnOK_Click");
+            Assert.Equal(12d, Convert.ToDouble(Scalar("select u.Count from UnboxTemp u inner join T_Goods b on b.GoodsID = u.BoxGoodsID "
+                + "inner join T_Goods e on e.GoodsID = u.EntryGoodsID where b.编号='A1' and e.编号='B1'")));
+            Assert.Equal(1L, Scalar("select count(*) from UnboxTemp"));
+        }
+
+        [Fact]
+        public void TaxFreeSetupListsTheSuppliersAndTicksTheSelectedOnes()
+        {
+            DataCRUD.SaveCustomerInfo("果园");
+            DataCRUD.SaveCustomerInfo("菜场");
+            DataMgr.Instance.ExecuteNonQuery("update T_Goods set 供应商='果园' where 编号 in ('A1','B1')");
+            dlgGoodsTaxFreeSetup dlg = new dlgGoodsTaxFreeSetup();
+            dlg.Show();
+            Application.DoEvents();
+            Get<TextEdit>(dlg, "edtSearch").Text = "果";
+            Click(dlg, "cbPartName_SelectedIndexChanged");
+            DataTable dt = (DataTable)Get<DevExpress.XtraGrid.GridControl>(dlg, "dgc1").DataSource;
+            Assert.Equal("果园", dt.Rows.Cast<DataRow>().Single()["SupplyName"]);
+            Assert.Equal(2L, dt.Rows[0]["Count"]);
+            Click(dlg, "linkSelectAll_Click");
+            Assert.Equal("1", dt.Rows[0]["IsSel"]);
+            dlg.Close();
+        }
     }
 }
