@@ -26,7 +26,7 @@ namespace obriTro
         // 注册认证
         public void 注册认证() { /*待 sysmanage: dlgReg dlg = new dlgReg(); dlg.ShowDialog(); */ }
         // 修改密码
-        public void 修改密码() { /*待 sysmanage: dlgPassword dlg = new dlgPassword(); dlg.ShowDialog(); */ }
+        public void 修改密码() { dlgPassword dlg = new dlgPassword(); dlg.ShowDialog(); }
         // 退出
         public void 退出() { this.Close(); }
         // 关于
