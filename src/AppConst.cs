@@ -19,10 +19,10 @@ namespace obriTro
         public static readonly Type BootDlgOutput = null /*待 stock: typeof(Report.dlgGoodsOutDetail) */;
         public static readonly Type BootDlgInPrompt = null /*待 stock: typeof(Report.dlgReplenish) */;
 
-        public static readonly Type BootDlgSaleFlow = null /*待 reports: typeof(Report.dlgPosList) */;
-        public static readonly Type BootDlgSaleDetail = null /*待 reports: typeof(Report.dlgPosDetail) */;
+        public static readonly Type BootDlgSaleFlow = typeof(Report.dlgPosList);
+        public static readonly Type BootDlgSaleDetail = typeof(Report.dlgPosDetail);
         public static readonly Type BootDlgSaleAnalyse = typeof(Report.dlgPosAnalyse);
-        public static readonly Type BootDlgSaleByType = null /*待 reports: typeof(Report.dlgPosCategoryList) */;
+        public static readonly Type BootDlgSaleByType = typeof(Report.dlgPosCategoryList);
         public static readonly Type BootDlgSaleByDayMonth = typeof(Report.dlgPosAnalyse_Date);
         public static readonly Type BootDlgSaleByGuider = typeof(Report.dlgPosAnalyse_Seller);
         public static readonly Type BootDlgSaleProduct = typeof(Report.dlgPosAnalyse_Goods);

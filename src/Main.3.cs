@@ -286,7 +286,7 @@ namespace obriTro
         internal static bool GyoWmkfwpwM9IldA6tH() { return DataCRUD.RecalcDataInfo(); }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void RfTNOWfsLI2k0g1ZqW5(long nID) { /*待 reports: Basic.dlgSettlement.Show(nID); */ }
+        internal static void RfTNOWfsLI2k0g1ZqW5(long nID) { Basic.dlgSettlement.Show(nID); }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object j7vm1CfXobveFOtgJoT() { return SysCfg.m_nLastBuildID; }

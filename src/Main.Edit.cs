@@ -327,7 +327,7 @@ namespace obriTro
                 return;
             }
 
-            ShowMdiChild(null /*待 reports: typeof(Report.dlgSettlementList) */);
+            ShowMdiChild(typeof(Report.dlgSettlementList));
         }
 
         /// <summary>

@@ -7,6 +7,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using Xunit;
 using ZalneNex.Db;
+using obriTro.Basic;
 using obriTro.Data;
 using obriTro.Data.Model;
 using obriTro.Report;
@@ -98,6 +99,45 @@ namespace obriTro.Tests
             return ((DataTable)Get<GridControl>(form, strGrid).DataSource).DefaultView;
         }
 
+        [Fact]
+        public void SalesListShowsEachSoldLineAndOnlyTheOwnSalesOfAClerk()
+        {
+            PosInfo mine = Sale(Day1, "admin", PosType.销售, "A1", 2, "B1", 1);
+            Sale(Day2, "clerk", PosType.销售, "A1", 3);
+            dlgPosList list = new dlgPosList();
+            Call(list, "dlgPosList_Load", null, EventArgs.Empty);
+            DataView rows = Rows(list, "Pt6xxVKTL1");
+            Assert.Equal(3, rows.Count);
+            rows.RowFilter = "barcode='B1'";
+            Assert.Equal(mine.流水号, rows[0]["销售单号"]);
+            Assert.Equal(5.0, (double)rows[0]["sumMoney"]);
+
+            // Whoever may only see their own sales gets the clerk's ticket alone, whatever the user filter says.
+            UserInfo clerk = new UserInfo();
+            clerk.ID = 2;
+            clerk.姓名 = "clerk";
+            clerk.权限 = ((int)PowerType.商品销售_查看本人统计).ToString();
+            DataUser.SetCurrentUser(clerk);
+            list = new dlgPosList();
+            Call(list, "dlgPosList_Load", null, EventArgs.Empty);
+            Assert.False(Get<ComboBoxEdit>(list, "fiTxiCrnMb").Enabled);
+            rows = Rows(list, "Pt6xxVKTL1");
+            Assert.Equal(1, rows.Count);
+            Assert.Equal(15.0, (double)rows[0]["sumMoney"]);
+
+            // Deleting the focused (first) line, once confirmed, deletes its whole ticket.
+            DataUser.SetCurrentUser(DataCRUD.GetUserInfo(0, "admin"));
+            list = new dlgPosList();
+            Call(list, "dlgPosList_Load", null, EventArgs.Empty);
+            Get<DevExpress.XtraGrid.Views.Grid.GridView>(list, "MjpxVHkDhU").FocusedRowHandle = 0;
+            CloseMessages(DialogResult.Yes, () => Call(list, "tsmiDelete_Click", null, EventArgs.Empty));
+            Assert.Null(DataCRUD.GetPosInfo(mine.ID));
+            list.RefreshTheData(null, EventArgs.Empty);
+            rows = Rows(list, "Pt6xxVKTL1");
+            Assert.Equal(1, rows.Count);
+            Assert.Equal("clerk", rows[0]["userName"]);
+        }
+
         /// <summary>Runs a handler that ends with a message box, closing the box as soon as it shows.</summary>
         static void CloseMessages(DialogResult answer, Action action)
         {
@@ -125,6 +165,23 @@ namespace obriTro.Tests
             CloseMessages(DialogResult.OK, () => Call(bill, "btnSave_Click", null, EventArgs.Empty));
             Assert.Equal("换货", DataCRUD.GetPosInfo(ticket.ID).备注);
             bill.Close();
+        }
+
+        [Fact]
+        public void SalesDetailOfATicketListsItsLinesWithAmountAndProfit()
+        {
+            PosInfo ticket = Sale(Day1, "admin", PosType.销售, "A1", 2, "B1", 4);
+            Sale(Day2, "admin", PosType.销售, "A1", 1);
+            // The ticket list's detail item opens the detail this way, with no date range.
+            dlgPosDetail detail = new dlgPosDetail();
+            Call(detail, "SetQuery", DateTime.MinValue, DateTime.MinValue, DetailQueryType.dqtPosID, new object[] { ticket.ID });
+            Call(detail, "dlgPosDetail_Load", null, EventArgs.Empty);
+            DataView rows = Rows(detail, "gridControl1");
+            Assert.Equal(2, rows.Count);
+            rows.RowFilter = "编号='B1'";
+            Assert.Equal(20m, rows[0]["总金额"]);
+            Assert.Equal(12m, rows[0]["利润"]);
+            Assert.Equal("饮料", rows[0]["类别"]);
         }
 
         [Fact]
@@ -195,5 +252,62 @@ namespace obriTro.Tests
             Assert.Equal(25.0, Convert.ToDouble(goods[0]["销售金额"]));
         }
 
+        [Fact]
+        public void SettlementOfAShiftIsSavedShownNetOfReturnsListedAndDeleted()
+        {
+            dlgSettlement dlg = new dlgSettlement();
+            Call(dlg, "dlgSettlement_Load", null, EventArgs.Empty);
+            Assert.Equal(DateTime.Today, Get<DateEdit>(dlg, "dt上班时间").DateTime);
+            // The cashier's password is asked before the shift is summed.
+            Get<TextEdit>(dlg, "txt密码").Text = "wrong";
+            CloseMessages(DialogResult.OK, () => Call(dlg, "btn查询_Click", null, EventArgs.Empty));
+            Assert.Null(Get<SettlementInfo>(dlg, "settlement"));
+
+            // A shift with two sales, a return and a top-up, as 查询 leaves it.
+            SettlementInfo info = new SettlementInfo();
+            info.时间 = DateTime.Now;
+            info.收银员 = "admin";
+            info.上班时间 = DateTime.Today;
+            info.下班时间 = DateTime.Today.AddHours(18);
+            info.销售_小票数量 = 2;
+            info.销售_商品数量 = 5;
+            info.销售_实收金额 = 25;
+            info.销售_现金 = 25;
+            info.退货_小票数量 = 1;
+            info.退货_商品数量 = 1;
+            info.退货_实退金额 = 5;
+            info.销售_充值收款 = 100;
+            info.销售_充值金额 = 120;
+            dlg.GetType().GetField("settlement", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(dlg, info);
+            Get<DateEdit>(dlg, "tm时间").DateTime = info.下班时间;
+            CloseMessages(DialogResult.OK, () => Call(dlg, "btn结算_Click", null, EventArgs.Empty));
+            Assert.True(info.ID > 0);
+            Assert.False(Get<SimpleButton>(dlg, "btn结算").Enabled);
+
+            // The next shift starts where this one ended.
+            dlgSettlement next = new dlgSettlement();
+            Call(next, "dlgSettlement_Load", null, EventArgs.Empty);
+            Assert.Equal(info.下班时间, Get<DateEdit>(next, "dt上班时间").DateTime);
+
+            // Viewing the saved settlement (the history's detail) reads every figure back and shows the net shift.
+            dlgSettlement view = new dlgSettlement();
+            view.EditID = info.ID;
+            Call(view, "dlgSettlement_Load", null, EventArgs.Empty);
+            Assert.Equal("3", Get<TextEdit>(view, "txt合计票数").Text);
+            Assert.Equal(20.0, double.Parse(Get<TextEdit>(view, "txt合计金额").Text));
+            Assert.Equal(4.0, double.Parse(Get<TextEdit>(view, "txt合计数量").Text));
+            Assert.Equal(100.0, double.Parse(Get<TextEdit>(view, "txt充值收款").Text));
+            Assert.False(Get<SimpleButton>(view, "btn查询").Enabled);
+
+            dlgSettlementList list = new dlgSettlementList();
+            Call(list, "dlgSettlementList_Load", null, EventArgs.Empty);
+            DataView rows = Rows(list, "gridControl");
+            Assert.Equal(1, rows.Count);
+            Assert.Equal(25.0, Convert.ToDouble(rows[0]["销售_实收金额"]));
+
+            Assert.True(DataCRUD.DeleteSettlementInfo(info.ID));
+            list.RefreshTheData(null, EventArgs.Empty);
+            Assert.Equal(0, Rows(list, "gridControl").Count);
+        }
     }
 }
