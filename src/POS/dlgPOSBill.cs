@@ -62,12 +62,22 @@ namespace obriTro.POS
                 return;
             }
             txtFlowNo.Text = strFlowNo;
-            ReloadData();
+            LoadBill();
             Show();
             Activate();
         }
 
+        /// <summary>
+        /// After a sale was changed or deleted: the bill shown is read again, and so are the main
+        /// window's lists.
+        /// </summary>
         public void ReloadData()
+        {
+            LoadBill();
+            Main.Instance.RefreshAllForm();
+        }
+
+        private void LoadBill()
         {
             m_info = txtFlowNo.Text.Trim() == "" ? null : DataCRUD.GetPosInfo(txtFlowNo.Text.Trim());
             if (m_info == null)
@@ -87,7 +97,7 @@ namespace obriTro.POS
 
         private void btnSearch_Click(object sender, EventArgs e)
         {
-            ReloadData();
+            LoadBill();
             if (m_info == null)
             {
                 PublicFunc.MsgError("没有找到该销售单！");
@@ -105,7 +115,7 @@ namespace obriTro.POS
                 PublicFunc.MsgError("保存销售单失败！");
                 return;
             }
-            m_info.备注 = txtMemo.Text.Trim();
+            ReloadData();
             PublicFunc.MsgSuccess("保存销售单成功！");
         }
 
@@ -141,6 +151,18 @@ namespace obriTro.POS
             this.gridDetail.Size = new System.Drawing.Size(660, 300);
             this.gridDetail.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
             this.gridDetail.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] { this.gridViewDetail });
+            string[] strFields = { "编号", "品名", "单位", "数量", "出库价", "金额" };
+            string[] strCaptions = { "编号", "品名", "单位", "数量", "售价", "金额" };
+            for (int i = 0; i < strFields.Length; i++)
+            {
+                DevExpress.XtraGrid.Columns.GridColumn column = new DevExpress.XtraGrid.Columns.GridColumn();
+                column.FieldName = strFields[i];
+                column.Caption = strCaptions[i];
+                column.Name = "col" + strFields[i];
+                column.Visible = true;
+                column.VisibleIndex = i;
+                this.gridViewDetail.Columns.Add(column);
+            }
             this.gridViewDetail.GridControl = this.gridDetail;
             this.gridViewDetail.Name = "gridViewDetail";
             this.gridViewDetail.OptionsBehavior.Editable = false;

@@ -31,6 +31,8 @@ namespace obriTro.Tests
             Sqlite.SetInstance(DataMgr.Instance);
             DataMgr.Instance.ExecuteNonQuery(File.ReadAllText(Path.Combine(strDir, "src", "Data", "Jxc.sql")));
             DataUser.SetCurrentUser(DataCRUD.GetUserInfo(0, "admin"));
+            if (Main.Instance == null)
+                new Main();
             foreach (string strNo in new[] { "A1", "B1" })
             {
                 GoodsInInfo goodsIn = new GoodsInInfo();
@@ -305,7 +307,17 @@ namespace obriTro.Tests
             Assert.Equal(1, rows.Count);
             Assert.Equal(25.0, Convert.ToDouble(rows[0]["销售_实收金额"]));
 
-            Assert.True(DataCRUD.DeleteSettlementInfo(info.ID));
+            // Deleting takes its own right; the administrator's delete, once confirmed, removes the settlement.
+            Get<DevExpress.XtraGrid.Views.BandedGrid.BandedGridView>(list, "bandedGridView").FocusedRowHandle = 0;
+            UserInfo clerk = new UserInfo();
+            clerk.ID = 2;
+            clerk.权限 = ((int)PowerType.系统管理_交班结算).ToString();
+            DataUser.SetCurrentUser(clerk);
+            CloseMessages(DialogResult.Yes, () => Call(list, "mnuDelete_Click", null, EventArgs.Empty));
+            Assert.NotNull(DataCRUD.GetSettlementInfo(info.ID));
+            DataUser.SetCurrentUser(DataCRUD.GetUserInfo(0, "admin"));
+            CloseMessages(DialogResult.Yes, () => Call(list, "mnuDelete_Click", null, EventArgs.Empty));
+            Assert.Null(DataCRUD.GetSettlementInfo(info.ID));
             list.RefreshTheData(null, EventArgs.Empty);
             Assert.Equal(0, Rows(list, "gridControl").Count);
         }
