@@ -313,7 +313,7 @@ namespace obriTro.Basic
             superToolTip5.Items.Add(toolTipItem5);
             this.spin_Paid.SuperTip = superToolTip5;
             this.spin_Paid.TabIndex = 23;
-            this.spin_Paid.EditValueChanged += new System.EventHandler(this.spin_Paid_EditValueChanged);
+            this.spin_Paid.EditValueChanged += new System.EventHandler(this.m_nPriceIn_Leave);
             // 
             // spin_Price
             // 
@@ -333,7 +333,7 @@ namespace obriTro.Basic
             superToolTip6.Items.Add(toolTipItem6);
             this.spin_Price.SuperTip = superToolTip6;
             this.spin_Price.TabIndex = 17;
-            this.spin_Price.EditValueChanged += new System.EventHandler(this.spin_Price_EditValueChanged);
+            this.spin_Price.EditValueChanged += new System.EventHandler(this.m_nPriceLc_Leave);
             // 
             // spin_Qty
             // 
@@ -353,7 +353,7 @@ namespace obriTro.Basic
             superToolTip7.Items.Add(toolTipItem7);
             this.spin_Qty.SuperTip = superToolTip7;
             this.spin_Qty.TabIndex = 15;
-            this.spin_Qty.EditValueChanged += new System.EventHandler(this.spin_Qty_EditValueChanged);
+            this.spin_Qty.EditValueChanged += new System.EventHandler(this.m_nCount_EditValueChanged);
             // 
             // lb_Remark
             // 
@@ -592,7 +592,7 @@ namespace obriTro.Basic
             this.btn_OK.SuperTip = superToolTip18;
             this.btn_OK.TabIndex = 1;
             this.btn_OK.Text = "保存(&S)";
-            this.btn_OK.Click += new System.EventHandler(this.btn_OK_Click);
+            this.btn_OK.Click += new System.EventHandler(this.btnOK_Click);
             // 
             // btn_Cancel
             // 
@@ -719,7 +719,7 @@ namespace obriTro.Basic
             superToolTip24.Items.Add(toolTipItem24);
             this.dte_ValidDate.SuperTip = superToolTip24;
             this.dte_ValidDate.TabIndex = 36;
-            this.dte_ValidDate.EditValueChanged += new System.EventHandler(this.Date_EditValueChanged);
+            this.dte_ValidDate.EditValueChanged += new System.EventHandler(this.ShelfLife_EditValueChanged);
             // 
             // dte_ProduceDate
             // 
@@ -738,7 +738,7 @@ namespace obriTro.Basic
             superToolTip25.Items.Add(toolTipItem25);
             this.dte_ProduceDate.SuperTip = superToolTip25;
             this.dte_ProduceDate.TabIndex = 32;
-            this.dte_ProduceDate.EditValueChanged += new System.EventHandler(this.Date_EditValueChanged);
+            this.dte_ProduceDate.EditValueChanged += new System.EventHandler(this.ShelfLife_EditValueChanged);
             // 
             // spin_ShelfLife
             // 
@@ -757,7 +757,7 @@ namespace obriTro.Basic
             this.spin_ShelfLife.Properties.ReadOnly = true;
             this.spin_ShelfLife.Size = new System.Drawing.Size(158, 21);
             this.spin_ShelfLife.TabIndex = 34;
-            this.spin_ShelfLife.EditValueChanged += new System.EventHandler(this.Date_EditValueChanged);
+            this.spin_ShelfLife.EditValueChanged += new System.EventHandler(this.ShelfLife_EditValueChanged);
             // 
             // lb_ValidDate
             // 
@@ -886,7 +886,7 @@ namespace obriTro.Basic
             this.rdo_Mode3.SuperTip = superToolTip27;
             this.rdo_Mode3.TabIndex = 54;
             this.rdo_Mode3.TabStop = false;
-            this.rdo_Mode3.CheckedChanged += new System.EventHandler(this.rdo_Mode_CheckedChanged);
+            this.rdo_Mode3.CheckedChanged += new System.EventHandler(this.m_cIntegralType_CheckedChanged);
             // 
             // rdo_Mode2
             // 
@@ -900,7 +900,7 @@ namespace obriTro.Basic
             this.rdo_Mode2.SuperTip = superToolTip28;
             this.rdo_Mode2.TabIndex = 51;
             this.rdo_Mode2.TabStop = false;
-            this.rdo_Mode2.CheckedChanged += new System.EventHandler(this.rdo_Mode_CheckedChanged);
+            this.rdo_Mode2.CheckedChanged += new System.EventHandler(this.m_cIntegralType_CheckedChanged);
             // 
             // rdo_Mode1
             // 
@@ -914,7 +914,7 @@ namespace obriTro.Basic
             superToolTip29.Items.Add(toolTipItem29);
             this.rdo_Mode1.SuperTip = superToolTip29;
             this.rdo_Mode1.TabIndex = 50;
-            this.rdo_Mode1.CheckedChanged += new System.EventHandler(this.rdo_Mode_CheckedChanged);
+            this.rdo_Mode1.CheckedChanged += new System.EventHandler(this.m_cIntegralType_CheckedChanged);
             // 
             // spin_Mode3Rate
             // 
@@ -997,7 +997,7 @@ namespace obriTro.Basic
             this.Name = "dlgGoodsIn";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "新增 - 商品资料";
-            this.Load += new System.EventHandler(this.dlg_Load);
+            this.Load += new System.EventHandler(this.dlgGoodsIn_Load);
             ((System.ComponentModel.ISupportInitialize)(this.cmb_Spec.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.txt_Amount.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.spin_Cost.Properties)).EndInit();

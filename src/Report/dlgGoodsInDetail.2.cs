@@ -9,7 +9,6 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 
 using ZalneNex;
-using ZalneNex.Libs;
 using ZalneNex.Interface;
 
 using obriTro.Data;

@@ -3,9 +3,7 @@ using System.Windows.Forms;
 using System.Data;
 using ZalneNex;
 using ZalneNex.Dev;
-using ZalneNex.General;
 using obriTro.Data;
-using obriTro.Base;
 using DevExpress.XtraEditors;
 
 namespace obriTro.Report

@@ -12,8 +12,6 @@ using ZalneNex.Utility;
 using System.Drawing.Printing;
 using obriTro.Properties;
 using obriTro.Data;
-using obriTro.Dialog;
-using obriTro.Base;
 using ZalneNex.Interface;
 using ZalneNex;
 

@@ -14,14 +14,10 @@ namespace obriTro.Report
     using DevExpress.Utils;
     using DevExpress.XtraGrid.Views;
     using DevExpress.XtraGrid.Views.Grid;
-    using obriTro.Other;
     using DevExpress.XtraEditors.Repository;
     using ZalneNex.Dev;
     using ZalneNex.Model;
-    using ZalneNex.Data;
 
-    using StaticInfo = obriTro.Property.StaticInfo;
-    using Property = obriTro.Property;
 
     public partial class dlgReplenish : DevExpress.XtraEditors.XtraForm
     {

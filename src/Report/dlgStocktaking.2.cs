@@ -6,7 +6,6 @@ using System.Data;
 using System.Windows.Forms;
 using obriTro.Data;
 using obriTro.Data.Model;
-using obriTro.ModuleGoods;
 
 namespace obriTro.Report
 {

@@ -1,10 +1,6 @@
 using DevExpress.XtraGrid.Columns;
 using ZalneNex;
-using ZalneNex.Base;
 using ZalneNex.Db;
-using ZalneNex.Excel;
-using ZalneNex.Excel.Npoi;
-using ZalneNex.Helper;
 using System;
 using System.Data;
 using System.Data.SQLite;

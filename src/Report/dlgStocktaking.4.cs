@@ -12,7 +12,6 @@ using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.LookAndFeel;
 
 using ZalneNex;
-using ZalneNex.GridEditForm;
 using obriTro.Data;
 using ZalneNex.Dev;
 using ZalneNex.Interface;

@@ -6,11 +6,8 @@ using DevExpress.XtraPrinting.Native;
 
 using ZalneNex;
 
-using ZalneNex.Maths;
 
-using ZalneNex.Report;
 
-using ZalneNex.UI;
 
 using Newtonsoft.Json;
 
