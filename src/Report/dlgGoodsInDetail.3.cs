@@ -27,7 +27,7 @@ namespace obriTro.Report
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void ApplyDateRange(object form, DateTime dateBegin, DateTime dateEnd)
         {
-            ((dlgGoodsInDetail)form).ScAjZiSNoB(dateBegin, dateEnd);
+            ((dlgGoodsInDetail)form).SetDateRange(dateBegin, dateEnd);
         }
 
         /// <summary>
@@ -103,7 +103,7 @@ namespace obriTro.Report
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void DisposeForm(object form, bool disposing)
         {
-            ((DevExpress.XtraEditors.XtraForm)form).Dispose(disposing);
+            ((dlgGoodsInDetail)form).Dispose(disposing);
         }
 
         /// <summary>

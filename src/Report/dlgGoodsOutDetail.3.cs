@@ -305,7 +305,7 @@ namespace obriTro.Report
             superToolTip4.Items.Add(toolTipItem4);
             this.textEdit1.SuperTip = superToolTip4;
             this.textEdit1.TabIndex = 28;
-            this.textEdit1.EditValueChanged += new EventHandler(this.FilterChanged);
+            this.textEdit1.EditValueChanged += new EventHandler(this.查询_Click);
             // labelControl3
             this.labelControl3.Location = new Point(433, 88);
             this.labelControl3.Name = DecodeString(11014);
@@ -321,7 +321,7 @@ namespace obriTro.Report
             this.simpleButton1.SuperTip = superToolTip5;
             this.simpleButton1.TabIndex = 23;
             this.simpleButton1.Text = DecodeString(6942);
-            this.simpleButton1.Click += new EventHandler(this.simpleButton1_Click);
+            this.simpleButton1.Click += new EventHandler(this.导出到EXCEL_Click);
             // simpleButton2
             this.simpleButton2.Location = new Point(699, 83);
             this.simpleButton2.Name = DecodeString(195890);
@@ -331,7 +331,7 @@ namespace obriTro.Report
             this.simpleButton2.SuperTip = superToolTip6;
             this.simpleButton2.TabIndex = 22;
             this.simpleButton2.Text = DecodeString(195970);
-            this.simpleButton2.Click += new EventHandler(this.simpleButton2_Click);
+            this.simpleButton2.Click += new EventHandler(this.打开查看选定记录_Click);
             // simpleButton3
             this.simpleButton3.Location = new Point(699, 54);
             this.simpleButton3.Name = DecodeString(9280);
@@ -341,7 +341,7 @@ namespace obriTro.Report
             this.simpleButton3.SuperTip = superToolTip7;
             this.simpleButton3.TabIndex = 22;
             this.simpleButton3.Text = DecodeString(3196);
-            this.simpleButton3.Click += new EventHandler(this.simpleButton3_Click);
+            this.simpleButton3.Click += new EventHandler(this.打印_Click);
             // simpleButton4
             this.simpleButton4.Image = GetButtonImage();
             this.simpleButton4.Location = new Point(791, 83);
@@ -361,7 +361,7 @@ namespace obriTro.Report
             this.simpleButton5.SuperTip = superToolTip9;
             this.simpleButton5.TabIndex = 20;
             this.simpleButton5.Text = DecodeString(6670);
-            this.simpleButton5.Click += new EventHandler(this.simpleButton5_Click);
+            this.simpleButton5.Click += new EventHandler(this.删除选定记录_Click);
             // simpleButton6
             this.simpleButton6.Location = new Point(586, 83);
             this.simpleButton6.Name = DecodeString(9586);
@@ -371,7 +371,7 @@ namespace obriTro.Report
             this.simpleButton6.SuperTip = superToolTip10;
             this.simpleButton6.TabIndex = 17;
             this.simpleButton6.Text = DecodeString(24086);
-            this.simpleButton6.Click += new EventHandler(this.simpleButton6_Click);
+            this.simpleButton6.Click += new EventHandler(this.查询_Click);
             // simpleButton7
             this.simpleButton7.Location = new Point(699, 26);
             this.simpleButton7.Name = DecodeString(9692);
@@ -381,7 +381,7 @@ namespace obriTro.Report
             this.simpleButton7.SuperTip = superToolTip11;
             this.simpleButton7.TabIndex = 19;
             this.simpleButton7.Text = DecodeString(6640);
-            this.simpleButton7.Click += new EventHandler(this.simpleButton7_Click);
+            this.simpleButton7.Click += new EventHandler(this.按零售价销售_Click);
             // simpleButton8
             this.simpleButton8.Location = new Point(586, 26);
             this.simpleButton8.Name = DecodeString(9748);
@@ -391,7 +391,7 @@ namespace obriTro.Report
             this.simpleButton8.SuperTip = superToolTip12;
             this.simpleButton8.TabIndex = 18;
             this.simpleButton8.Text = DecodeString(195990);
-            this.simpleButton8.Click += new EventHandler(this.simpleButton8_Click);
+            this.simpleButton8.Click += new EventHandler(this.按成本价销售_Click);
             // simpleButton9
             this.simpleButton9.Location = new Point(586, 54);
             this.simpleButton9.Name = DecodeString(9788);
@@ -401,7 +401,7 @@ namespace obriTro.Report
             this.simpleButton9.SuperTip = superToolTip13;
             this.simpleButton9.TabIndex = 21;
             this.simpleButton9.Text = DecodeString(9842);
-            this.simpleButton9.Click += new EventHandler(this.simpleButton9_Click);
+            this.simpleButton9.Click += new EventHandler(this.清空条件_Click);
             // comboBoxEdit2
             this.comboBoxEdit2.EnterMoveNextControl = true;
             this.comboBoxEdit2.Location = new Point(474, 55);
@@ -412,7 +412,7 @@ namespace obriTro.Report
             superToolTip14.Items.Add(toolTipItem14);
             this.comboBoxEdit2.SuperTip = superToolTip14;
             this.comboBoxEdit2.TabIndex = 11;
-            this.comboBoxEdit2.EditValueChanged += new EventHandler(this.FilterChanged);
+            this.comboBoxEdit2.EditValueChanged += new EventHandler(this.查询_Click);
             // labelControl4
             this.labelControl4.Location = new Point(421, 58);
             this.labelControl4.Name = DecodeString(10190);
@@ -429,7 +429,7 @@ namespace obriTro.Report
             superToolTip15.Items.Add(toolTipItem15);
             this.comboBoxEdit3.SuperTip = superToolTip15;
             this.comboBoxEdit3.TabIndex = 1;
-            this.comboBoxEdit3.EditValueChanged += new EventHandler(this.FilterChanged);
+            this.comboBoxEdit3.EditValueChanged += new EventHandler(this.查询_Click);
             // labelControl5
             this.labelControl5.Location = new Point(11, 29);
             this.labelControl5.Name = DecodeString(4134);
@@ -446,7 +446,7 @@ namespace obriTro.Report
             superToolTip16.Items.Add(toolTipItem16);
             this.comboBoxEdit4.SuperTip = superToolTip16;
             this.comboBoxEdit4.TabIndex = 5;
-            this.comboBoxEdit4.EditValueChanged += new EventHandler(this.FilterChanged);
+            this.comboBoxEdit4.EditValueChanged += new EventHandler(this.查询_Click);
             // labelControl6
             this.labelControl6.Location = new Point(433, 29);
             this.labelControl6.Name = DecodeString(10702);
@@ -463,7 +463,7 @@ namespace obriTro.Report
             superToolTip17.Items.Add(toolTipItem17);
             this.textEdit2.SuperTip = superToolTip17;
             this.textEdit2.TabIndex = 7;
-            this.textEdit2.EditValueChanged += new EventHandler(this.FilterChanged);
+            this.textEdit2.EditValueChanged += new EventHandler(this.查询_Click);
             // textEdit3
             this.textEdit3.EnterMoveNextControl = true;
             this.textEdit3.Location = new Point(253, 55);
@@ -473,7 +473,7 @@ namespace obriTro.Report
             superToolTip18.Items.Add(toolTipItem18);
             this.textEdit3.SuperTip = superToolTip18;
             this.textEdit3.TabIndex = 9;
-            this.textEdit3.EditValueChanged += new EventHandler(this.FilterChanged);
+            this.textEdit3.EditValueChanged += new EventHandler(this.查询_Click);
             // labelControl7
             this.labelControl7.Location = new Point(11, 58);
             this.labelControl7.Name = DecodeString(3670);
@@ -495,7 +495,7 @@ namespace obriTro.Report
             superToolTip19.Items.Add(toolTipItem19);
             this.textEdit4.SuperTip = superToolTip19;
             this.textEdit4.TabIndex = 3;
-            this.textEdit4.EditValueChanged += new EventHandler(this.FilterChanged);
+            this.textEdit4.EditValueChanged += new EventHandler(this.查询_Click);
             // labelControl9
             this.labelControl9.Location = new Point(170, 29);
             this.labelControl9.Name = DecodeString(3630);
@@ -579,7 +579,7 @@ namespace obriTro.Report
             this.gridView1.OptionsView.ColumnAutoWidth = false;
             this.gridView1.OptionsView.ShowFooter = true;
             this.gridView1.OptionsView.ShowGroupPanel = false;
-            this.gridView1.DoubleClick += new EventHandler(this.gridView1_DoubleClick);
+            this.gridView1.DoubleClick += new EventHandler(this.按零售价销售_Click);
             // gridColumn1
             this.gridColumn1.AppearanceCell.Options.UseTextOptions = true;
             this.gridColumn1.AppearanceCell.TextOptions.HAlignment = HorzAlignment.Center;

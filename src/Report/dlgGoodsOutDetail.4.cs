@@ -37,7 +37,7 @@ namespace obriTro.Report
 
 		internal static void CallInitDateRange(object form, DateTime dtMaxi, DateTime dtMini)
 		{
-			((dlgGoodsOutDetail)form).InitDateRange(dtMaxi, dtMini);
+			((dlgGoodsOutDetail)form).setForm(dtMaxi, dtMini);
 		}
 
 		internal static DialogResult ShowFormDialog(object form)
@@ -515,7 +515,7 @@ namespace obriTro.Report
 
 		internal static void DisposeForm(object form, bool disposing)
 		{
-			((XtraForm)form).Dispose(disposing);
+			((dlgGoodsOutDetail)form).Dispose(disposing);
 		}
 
 		internal static void BeginInitComponent(object component)
@@ -627,5 +627,17 @@ namespace obriTro.Report
 		}
 
 		#endregion
+
+		private static string GetString(int id) {
+			return (string)sESkYBEWshntw7Yheu.pjDmcmepljerU57wPe.Fc58WKhcMqM(id);
+		}
+
+		private static string DecodeString(int id) {
+			return (string)sESkYBEWshntw7Yheu.pjDmcmepljerU57wPe.Fc58WKhcMqM(id);
+		}
+
+		private static System.Drawing.Image GetButtonImage() {
+			return global::obriTro.Properties.Resources.help;
+		}
 	}
 }

@@ -28,127 +28,127 @@ namespace obriTro.Report
 
         private IContainer components;
 
-        private GridColumn gcNum;
+        private GridColumn gridColumn1;
 
-        private GridColumn gcPrintUnit;
+        private GridColumn gridColumn5;
 
-        private GridColumn gcPrice;
+        private GridColumn gridColumn9;
 
-        private GridColumn gcPayAmount;
+        private GridColumn gridColumn11;
 
-        private GridColumn gcPayDate;
+        private GridColumn gridColumn10;
 
-        private GridColumn gcPartNo;
+        private GridColumn gridColumn13;
 
-        private GroupControl gcTiaoJian;
+        private GroupControl groupControl1;
 
-        private GridColumn gcDangHao;
+        private GridColumn gridColumn6;
 
-        private GridColumn gcStoreName;
+        private GridColumn gridColumn7;
 
-        private DevExpress.XtraGrid.GridControl gcInfo;
+        private DevExpress.XtraGrid.GridControl gridControl1;
 
-        private DevExpress.XtraGrid.Views.Grid.GridView gvInfo;
+        private DevExpress.XtraGrid.Views.Grid.GridView gridView1;
 
-        private ComboBoxEdit cbGongYingShang;
+        private ComboBoxEdit comboBoxEdit2;
 
         private LabelControl labelControl5;
 
-        private ComboBoxEdit cbKind;
+        private ComboBoxEdit comboBoxEdit3;
 
         private LabelControl labelControl4;
 
-        private ComboBoxEdit cbGuiGe;
+        private ComboBoxEdit comboBoxEdit4;
 
         private LabelControl labelControl3;
 
-        private TextEdit teXinHao;
+        private TextEdit textEdit2;
 
-        private TextEdit teGoodsName;
+        private TextEdit textEdit3;
 
         private LabelControl labelControl2;
 
         private LabelControl labelControl1;
 
-        private TextEdit teHuoWei;
+        private TextEdit textEdit4;
 
         private LabelControl labelControl8;
 
-        private GridColumn gcLiuShuiNo;
+        private GridColumn gridColumn4;
 
-        private GridColumn gcMemo;
+        private GridColumn gridColumn19;
 
-        private SimpleButton btnExit;
+        private SimpleButton simpleButton1;
 
-        private SimpleButton btnFilter;
+        private SimpleButton simpleButton6;
 
-        private SimpleButton btnPrint;
+        private SimpleButton simpleButton3;
 
-        private SimpleButton btnConfigGrid;
+        private SimpleButton simpleButton5;
 
-        private SimpleButton btnExport;
+        private SimpleButton simpleButton4;
 
-        private GridColumn gcSupplierName;
+        private GridColumn gridColumn18;
 
-        private SimpleButton btnHelp;
+        private SimpleButton simpleButton8;
 
-        private SimpleButton btnFind;
+        private SimpleButton simpleButton9;
 
-        private ContextMenuStrip menuRightBarm;
+        private ContextMenuStrip contextMenuStrip1;
 
-        private ToolStripMenuItem menuFind;
+        private ToolStripMenuItem toolStripMenuItem1;
 
-        private ToolStripMenuItem menuFilter;
+        private ToolStripMenuItem toolStripMenuItem2;
 
-        private ToolStripMenuItem menuSelect;
+        private ToolStripMenuItem toolStripMenuItem3;
 
-        private ToolStripSeparator toolStripMenuItem1;
+        private ToolStripSeparator toolStripSeparator1;
 
-        private ToolStripMenuItem menuPrint;
+        private ToolStripMenuItem toolStripMenuItem6;
 
-        private ToolStripMenuItem menuConfigGrid;
+        private ToolStripMenuItem toolStripMenuItem4;
 
-        private ToolStripSeparator toolStripMenuItem2;
+        private ToolStripSeparator toolStripSeparator2;
 
-        private ToolStripMenuItem menuExportExcel;
+        private ToolStripMenuItem toolStripMenuItem8;
 
-        private SimpleButton btnGroup;
+        private SimpleButton simpleButton7;
 
-        private ToolStripMenuItem menuGroup;
+        private ToolStripMenuItem toolStripMenuItem5;
 
-        private SimpleButton btnCancel;
+        private SimpleButton simpleButton2;
 
-        private GridColumn gcGoodsKindNo;
+        private GridColumn gridColumn3;
 
-        private ToolStripMenuItem menuDisplayImg;
+        private ToolStripMenuItem toolStripMenuItem7;
 
-        private TextEdit teNO;
+        private TextEdit textEdit1;
 
         private LabelControl labelControl7;
 
-        private GridColumn gcWorkNo;
+        private GridColumn gridColumn8;
 
-        private GridColumn gcKehuName;
+        private GridColumn gridColumn12;
 
-        private ComboBoxEdit cbRuKuType;
+        private ComboBoxEdit comboBoxEdit1;
 
-        private DateEdit deEndDate;
+        private DateEdit dateEdit1;
 
-        private DateEdit deBeginDate;
+        private DateEdit dateEdit2;
 
-        private LabelControl labelControl10;
+        private LabelControl labelControl9;
 
         private LabelControl labelControl6;
 
-        private GridColumn gcCangKu;
+        private GridColumn gridColumn2;
 
-        private GridColumn gcOutType;
+        private GridColumn gridColumn14;
 
-        private GridColumn gcBiZhong;
+        private GridColumn gridColumn15;
 
-        private GridColumn gcHuilv;
+        private GridColumn gridColumn16;
 
-        private GridColumn gcFeiyong;
+        private GridColumn gridColumn17;
 
         /// <summary>
         /// Opens a non-modal detail window. The query runs in Load, so the filter text set here is
@@ -157,7 +157,7 @@ namespace obriTro.Report
         static public void ShowDetail(DateTime dt1, DateTime dt2, string strGoodsNo)
         {
             dlgGoodsOutDetail dp = new dlgGoodsOutDetail();
-            dp.teHuoWei.Text = strGoodsNo;
+            dp.textEdit4.Text = strGoodsNo;
             dp.setForm(dt1, dt2);
             dp.Show();
         }
@@ -170,29 +170,29 @@ namespace obriTro.Report
 
         private void dlgGoodsOutDetail_Load(object sender, EventArgs e)
         {
-            auto_ClmConfig(gvInfo, true, true, true, gcCangKu, gcGoodsKindNo);
+            ZalneNex.Dev.DevFunc.InitGrid(gridView1, true, true, true, new GridColumn[] { gridColumn2, gridColumn3 });
 
-            ThisPublic.InitGoodsCountPattern(new GridColumn[] { gcPrice });
+            ThisPublic.InitGoodsCountPattern(new GridColumn[] { gridColumn9 });
 
-            ThisPublic.InitComboBoxItems(cbGongYingShang, GoodsPartInfo.供应商);//供应商
-            ThisPublic.InitComboBoxItems(cbGuiGe, GoodsPartInfo.规格);//规格
-            ThisPublic.InitComboBoxItems(cbKind, GoodsPartInfo.类别);//类别
+            ThisPublic.InitGoodsPartInfo(comboBoxEdit2, GoodsPartInfo.供应商);//供应商
+            ThisPublic.InitGoodsPartInfo(comboBoxEdit4, GoodsPartInfo.规格);//规格
+            ThisPublic.InitGoodsPartInfo(comboBoxEdit3, GoodsPartInfo.类别);//类别
 
-            ThisPublic.InitFilterEditors(new BaseEdit[] { teHuoWei, teXinHao, teGoodsName, teNO, cbKind, cbGuiGe, cbGongYingShang });
+            ZalneNex.Dev.DevBaseEdit.DobleClickClear(new BaseEdit[] { textEdit4, textEdit2, textEdit3, textEdit1, comboBoxEdit3, comboBoxEdit4, comboBoxEdit2 });
 
             InitPopMenu();
             InitHelp();
 
             // Cost columns are removed before the grid configuration is set up, so users without
             // cost rights start from the reduced column set.
-            if (!ThisPublic.HasPower(PowerType.其他功能_查看成本))
+            if (!DataUser.HasPower(PowerType.其他功能_查看成本))
             {
-                gvInfo.Columns.Remove(gcPayDate);
-                gvInfo.Columns.Remove(gcPartNo);
+                gridView1.Columns.Remove(gridColumn10);
+                gridView1.Columns.Remove(gridColumn13);
             }
 
-            GridConfigHelper.Instance.InitGrid(gvInfo, menuRightBarm, this.Name,
-                ThisPublic.HasPower(PowerType.其他功能_列配置), ThisPublic.HasPower(PowerType.其他功能_列配置));
+            ZalneNex.Dev.DevColumnConfig.Instance.InitGridColumnConfig(gridView1, contextMenuStrip1, this.Name,
+                DataUser.HasPower(PowerType.其他功能_列配置), DataUser.HasPower(PowerType.其他功能_列配置));
 
             // Set last so the single refresh below sees the finished controls and permissions.
             hasDetail = true;
@@ -201,10 +201,10 @@ namespace obriTro.Report
 
         private void InitHelp()
         {
-            HelpHelper.Instance.SetHelp(this, HelpType.出库统计);
-            HelpHelper.Instance.SetHelp(btnExport, HelpType.出库统计);
-            HelpHelper.Instance.SetHelp(menuExportExcel, HelpType.出库统计);
-            ThisPublic.InitComboBoxEdit(cbRuKuType);
+            HelpManager.Instance.Add(this, HelpType.出库统计);
+            HelpManager.Instance.AddClick(simpleButton4, HelpType.出库统计);
+            HelpManager.Instance.AddClick(toolStripMenuItem8, HelpType.出库统计);
+            ZalneNex.Dev.Help.TipManager.SetTipInfo(comboBoxEdit1);
         }
 
         public void RefreshTheData(object sender, EventArgs e)
@@ -212,21 +212,21 @@ namespace obriTro.Report
             if (!hasDetail)
                 return;
 
-            ThisPublic.BeginRefresh(gvInfo);
+            ZalneNex.Dev.DevGrid.BeginRefresh(gridView1);
 
-            string sql = ThisPublic.GetSql(GetString(194664));
-            if (cbRuKuType.Text != GetString(11352))
-                sql += string.Format(GetString(73846), ThisPublic.GetDateRangeSql(deBeginDate, deEndDate));
+            string sql = GetString(194664);
+            if (comboBoxEdit1.Text != GetString(11352))
+                sql += string.Format(GetString(73846), ZalneNex.Dev.DevDateEdit.FormatBetweenDateTime(dateEdit2, dateEdit1));
             sql += GetString(73872);
 
-            DataTable dt = (DataTable)DatabaseHelper.Instance.GetDataTable(sql);
+            DataTable dt = DataMgr.Instance.ExecuteForTable(sql);
             // A new table brings a DefaultView with no RowFilter, so Filter must run again after
             // every reload.
-            gcInfo.DataSource = dt;
+            gridControl1.DataSource = dt;
 
             Filter();
 
-            ThisPublic.EndRefresh();
+            ZalneNex.Dev.DevGrid.EndRefresh();
         }
 
         protected void Filter()
@@ -235,21 +235,21 @@ namespace obriTro.Report
                 return;
 
             string str = "";
-            if (cbKind.Text.Trim() != "")
-                str += string.Format(GetString(20310), cbKind.Text.Trim());
-            if (teHuoWei.Text.Trim() != "")
-                str += string.Format(GetString(20354), teHuoWei.Text.Trim());
-            if (cbGuiGe.Text.Trim() != "")
-                str += string.Format(GetString(20398), cbGuiGe.Text.Trim());
+            if (comboBoxEdit3.Text.Trim() != "")
+                str += string.Format(GetString(20310), comboBoxEdit3.Text.Trim());
+            if (textEdit4.Text.Trim() != "")
+                str += string.Format(GetString(20354), textEdit4.Text.Trim());
+            if (comboBoxEdit4.Text.Trim() != "")
+                str += string.Format(GetString(20398), comboBoxEdit4.Text.Trim());
             // EditValue is checked as well as Text before this field is used.
-            if (teXinHao.EditValue != null && teXinHao.Text.Trim() != "")
-                str += string.Format(GetString(20442), teXinHao.Text.Trim());
-            if (teGoodsName.Text.Trim() != "")
-                str += string.Format(GetString(20528), teGoodsName.Text.Trim());
-            if (cbGongYingShang.Text.Trim() != "")
-                str += string.Format(GetString(20572), cbGongYingShang.Text.Trim());
-            if (teNO.Text.Trim() != "")
-                str += string.Format(GetString(20618), teNO.Text.Trim());
+            if (textEdit2.EditValue != null && textEdit2.Text.Trim() != "")
+                str += string.Format(GetString(20442), textEdit2.Text.Trim());
+            if (textEdit3.Text.Trim() != "")
+                str += string.Format(GetString(20528), textEdit3.Text.Trim());
+            if (comboBoxEdit2.Text.Trim() != "")
+                str += string.Format(GetString(20572), comboBoxEdit2.Text.Trim());
+            if (textEdit1.Text.Trim() != "")
+                str += string.Format(GetString(20618), textEdit1.Text.Trim());
             // Each clause is appended with its own leading connector. Only the first clause's
             // connector is stripped, using the length of GetString(20862).
             if (str.Length > 0)
@@ -260,35 +260,35 @@ namespace obriTro.Report
             // in place.
             try
             {
-                (gcInfo.DataSource as DataTable).DefaultView.RowFilter = str;
+                (gridControl1.DataSource as DataTable).DefaultView.RowFilter = str;
             }
             catch (Exception ex)
             {
-                ThisPublic.HandleException(ex, new string[] { str });
+                DlLog.Log(ex, new string[] { str });
             }
         }
 
         private void InitControls()
         {
-            ThisPublic.InitDateEdit(deBeginDate, DateTime.Now, true);
-            ThisPublic.InitDateEdit(deEndDate, DateTime.Now, true);
-            deBeginDate.EditValueChanged += new EventHandler(RefreshTheData);
-            deEndDate.EditValueChanged += new EventHandler(RefreshTheData);
+            ZalneNex.Dev.DevDateEdit.InitDateTime(dateEdit2, DateTime.Now, true);
+            ZalneNex.Dev.DevDateEdit.InitDateTime(dateEdit1, DateTime.Now, true);
+            dateEdit2.EditValueChanged += new EventHandler(RefreshTheData);
+            dateEdit1.EditValueChanged += new EventHandler(RefreshTheData);
 
             // With no free typing, Text is always one of the listed items, which the comparison in
             // RefreshTheData relies on.
-            cbRuKuType.Properties.TextEditStyle = TextEditStyles.DisableTextEditor;
-            cbRuKuType.Properties.Items.Add(GetString(20874));
-            cbRuKuType.Properties.Items.Add(GetString(20882));
-            cbRuKuType.Properties.Items.Add(GetString(20894));
-            cbRuKuType.Properties.Items.Add(GetString(20902));
-            cbRuKuType.Properties.Items.Add(GetString(20910));
-            cbRuKuType.Properties.Items.Add(GetString(20918));
-            cbRuKuType.Properties.Items.Add(GetString(11352));
-            cbRuKuType.SelectedIndexChanged += new EventHandler(cbRuKuType_SelectedIndexChanged);
-            // Set after the handler is attached, so cbRuKuType_SelectedIndexChanged runs for this
+            comboBoxEdit1.Properties.TextEditStyle = TextEditStyles.DisableTextEditor;
+            comboBoxEdit1.Properties.Items.Add(GetString(20874));
+            comboBoxEdit1.Properties.Items.Add(GetString(20882));
+            comboBoxEdit1.Properties.Items.Add(GetString(20894));
+            comboBoxEdit1.Properties.Items.Add(GetString(20902));
+            comboBoxEdit1.Properties.Items.Add(GetString(20910));
+            comboBoxEdit1.Properties.Items.Add(GetString(20918));
+            comboBoxEdit1.Properties.Items.Add(GetString(11352));
+            comboBoxEdit1.SelectedIndexChanged += new EventHandler(快捷日期选择_SelectedIndexChanged);
+            // Set after the handler is attached, so 快捷日期选择_SelectedIndexChanged runs for this
             // initial choice.
-            cbRuKuType.SelectedIndex = 1;
+            comboBoxEdit1.SelectedIndex = 1;
         }
 
         private void setForm(DateTime begin, DateTime end)
@@ -297,12 +297,12 @@ namespace obriTro.Report
             {
                 // Index 6 is the last item added in InitControls, the one RefreshTheData compares
                 // against to leave out the date range clause. It must stay at that position.
-                cbRuKuType.SelectedIndex = 6;
+                comboBoxEdit1.SelectedIndex = 6;
                 return;
             }
-            cbRuKuType.SelectedIndex = 0;
-            deBeginDate.EditValue = begin;
-            deEndDate.EditValue = end;
+            comboBoxEdit1.SelectedIndex = 0;
+            dateEdit2.EditValue = begin;
+            dateEdit1.EditValue = end;
         }
     }
 }
