@@ -107,30 +107,30 @@ namespace obriTro.Report
         public dlgGoodsInDetail()
         {
             InitializeComponent();
-            InitControls();
+            InitDateRange();
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void dlgGoodsInDetail_Load(object sender, EventArgs e)
         {
-            ThisPublic.InitGridViewStyle(gridView1, true, true, true, new GridColumn[] { gridColumn17 });
+            ZalneNex.Dev.DevFunc.InitGrid(gridView1, true, true, true, new GridColumn[] { gridColumn17 });
             ThisPublic.InitGoodsCountPattern(new GridColumn[] { gridColCount });
-            ThisPublic.InitGoodsPartInfoForCombo(comboGys, GoodsPartInfo.供应商);
-            ThisPublic.InitGoodsPartInfoForCombo(comboKind, GoodsPartInfo.规格);
-            ThisPublic.InitGoodsPartInfoForCombo(comboClass, GoodsPartInfo.类别);
-            ThisPublic.InitFilterEdits(new BaseEdit[] { txtGoodsNo, txtGoodsName, txtBrand, txtPosition, comboClass, comboKind, comboGys });
+            ThisPublic.InitGoodsPartInfo(comboGys, GoodsPartInfo.供应商);
+            ThisPublic.InitGoodsPartInfo(comboKind, GoodsPartInfo.规格);
+            ThisPublic.InitGoodsPartInfo(comboClass, GoodsPartInfo.类别);
+            ZalneNex.Dev.DevBaseEdit.DobleClickClear(new BaseEdit[] { txtGoodsNo, txtGoodsName, txtBrand, txtPosition, comboClass, comboKind, comboGys });
             InitPopMenu();
             InitHelp();
             // The cost columns are removed from the view, not just hidden, when the user lacks
             // this permission.
-            if (!ThisPublic.CheckPower(PowerType.其他功能_查看成本))
+            if (!DataUser.HasPower(PowerType.其他功能_查看成本))
             {
                 gridView1.Columns.Remove(gridColInPrice);
                 gridView1.Columns.Remove(gridColInAmount);
             }
             // The summary handler reads gridColProfit. It is attached only in this branch, where
             // that column stays in the view.
-            if (ThisPublic.CheckPower(PowerType.其他功能_查看利润))
+            if (DataUser.HasPower(PowerType.其他功能_查看利润))
             {
                 gridColProfitRate.SummaryItem.SummaryType = DevExpress.Data.SummaryItemType.Custom;
                 gridView1.CustomSummaryCalculate += new DevExpress.Data.CustomSummaryEventHandler(gridView1_CustomSummaryCalculate);
@@ -146,7 +146,7 @@ namespace obriTro.Report
             }
             // Runs after the permission removals, so it only receives the columns left in the
             // view.
-            GridViewForCheck.Instance.InitGridView(gridView1, popMenu1, this.Name, ThisPublic.CheckPower(PowerType.其他功能_列配置), ThisPublic.CheckPower(PowerType.其他功能_列配置));
+            ZalneNex.Dev.DevColumnConfig.Instance.InitGridColumnConfig(gridView1, popMenu1, this.Name, DataUser.HasPower(PowerType.其他功能_列配置), DataUser.HasPower(PowerType.其他功能_列配置));
             // Set before the first refresh, which would otherwise return at once.
             m_bInit = true;
             RefreshTheData(null, EventArgs.Empty);
@@ -158,7 +158,7 @@ namespace obriTro.Report
             HelpManager.Instance.SetFormHelp(this, HelpType.入库统计);
             HelpManager.Instance.SetItemHelp(btnHelp, HelpType.入库统计);
             HelpManager.Instance.SetItemHelp(menuHelp, HelpType.入库统计);
-            ThisPublic.InitDateCombo(comboDate);
+            ZalneNex.Dev.Help.TipManager.SetTipInfo(comboDate);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -191,23 +191,19 @@ namespace obriTro.Report
         {
             if (!m_bInit)
                 return;
-            ThisPublic.BeginWait(gridView1);
-            string strSql = string.Format("SELECT GoodsNo,BarCode,GoodsName,VendorCounter,CIQGUID,"
-                + "Qty,InQty,OutQty,IntoBackNum ,BackQty,UnitPrice,WeightUnitPrice,InPriceCount,OutPriceCount,RemainPriceCount");
-            // A date range column is added only when the date combo is not set to "全部".
+            ZalneNex.Dev.DevGrid.BeginRefresh(gridView1);
+            string strSql = "SELECT * FROM GoodsInDetail";
+            // The date range applies unless the date combo is set to "全部".
             if (comboDate.Text != "全部")
             {
-                strSql += string.Format(" ,{0}", ThisPublic.GetDateRange(dateStart, dateEnd));
+                strSql += string.Format(" WHERE datetime(日期){0}", ZalneNex.Dev.DevDateEdit.FormatBetweenDateTime(dateStart, dateEnd));
             }
-            // Appended after the string.Format call, so its braces reach GetDataTable unchanged
-            // instead of being parsed as a format item.
-            strSql += " FROM {Table:0}";
-            DataTable dt = ThisPublic.DaHelper.GetDataTable(strSql);
+            DataTable dt = DataMgr.Instance.ExecuteForTable(strSql);
             gridControl1.DataSource = dt;
             // Each refresh binds a new DataTable, whose DefaultView starts with no RowFilter, so
             // the filter has to be applied again after every reload.
             Filter();
-            ThisPublic.EndWait();
+            ZalneNex.Dev.DevGrid.EndRefresh();
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -261,7 +257,7 @@ namespace obriTro.Report
             }
             catch (Exception ex)
             {
-                ThisPublic.ShowException(ex, new string[] { strWhere });
+                DlLog.Log(ex, new string[] { strWhere });
             }
         }
         #endregion
