@@ -12,18 +12,18 @@ namespace obriTro.Report
 		private void btnAdd_Click(object sender, EventArgs e)
 		{
 			double quantity = 1d;
-			if (wAs8rWFvkHH.Checked)
+			if (checkEdit1.Checked)
 			{
-				quantity = Convert.ToDouble(rcI8r6OovS1.Value.ToString());
+				quantity = Convert.ToDouble(calcEdit1.Value.ToString());
 				if (quantity <= 0d)
 				{
-					rcI8r6OovS1.ErrorText = GetString(256512);
+					calcEdit1.ErrorText = GetString(256512);
 					return;
 				}
 			}
-			ID08r7Gl4WO.FocusedRowHandle = -1;
-			DataTable source = Rqi8IzZNZTM.DataSource as DataTable;
-			DataTable target = T0H8reN24sW.DataSource as DataTable;
+			gridViewLeft.FocusedRowHandle = -1;
+			DataTable source = gridControlLeft.DataSource as DataTable;
+			DataTable target = gridControlRight.DataSource as DataTable;
 			bool moved = false;
 			// Walk backwards because each moved row is removed from the source table, and forward
 			// indexes would then skip the next row.
@@ -48,7 +48,7 @@ namespace obriTro.Report
 			// With nothing ticked, only a message is shown and Modify keeps its value.
 			if (!moved)
 			{
-				MessageControl.Show(GetString(64476));
+				ZalneNex.Dev.PublicFunc.MsgError(GetString(64476));
 				return;
 			}
 			if (!Modify)
@@ -59,9 +59,9 @@ namespace obriTro.Report
 
 		private void btnRemove_Click(object sender, EventArgs e)
 		{
-			bel8rY4PW55.FocusedRowHandle = -1;
-			DataTable source = Rqi8IzZNZTM.DataSource as DataTable;
-			DataTable target = T0H8reN24sW.DataSource as DataTable;
+			gridViewRight.FocusedRowHandle = -1;
+			DataTable source = gridControlLeft.DataSource as DataTable;
+			DataTable target = gridControlRight.DataSource as DataTable;
 			bool moved = false;
 			for (int i = target.Rows.Count - 1; i >= 0; i--)
 			{
@@ -77,7 +77,7 @@ namespace obriTro.Report
 			}
 			if (!moved)
 			{
-				MessageControl.Show(GetString(64512));
+				ZalneNex.Dev.PublicFunc.MsgError(GetString(64512));
 				return;
 			}
 			if (!Modify)
@@ -108,11 +108,11 @@ namespace obriTro.Report
 
 		private void SetSelectedRowsChecked(bool isChecked, bool sourceGrid)
 		{
-			GridView view = sourceGrid ? ID08r7Gl4WO : bel8rY4PW55;
+			GridView view = sourceGrid ? gridViewLeft : gridViewRight;
 			int[] rowHandles = view.GetSelectedRows();
 			if (rowHandles.Length == 0)
 			{
-				MessageControl.Show(GetString(78884));
+				ZalneNex.Dev.PublicFunc.MsgError(GetString(78884));
 				return;
 			}
 			foreach (int rowHandle in rowHandles)
@@ -124,7 +124,7 @@ namespace obriTro.Report
 
 		private void ToggleSourceFocusedRow(object sender, EventArgs e)
 		{
-			DataRow row = ID08r7Gl4WO.GetFocusedDataRow();
+			DataRow row = gridViewLeft.GetFocusedDataRow();
 			if (row == null)
 			{
 				return;
@@ -135,7 +135,7 @@ namespace obriTro.Report
 
 		private void ToggleReplenishFocusedRow(object sender, EventArgs e)
 		{
-			DataRow row = bel8rY4PW55.GetFocusedDataRow();
+			DataRow row = gridViewRight.GetFocusedDataRow();
 			if (row == null)
 			{
 				return;
@@ -146,25 +146,25 @@ namespace obriTro.Report
 
 		private void chkUseQuantity_CheckedChanged(object sender, EventArgs e)
 		{
-			rcI8r6OovS1.Enabled = !wAs8rWFvkHH.Checked;
+			calcEdit1.Enabled = !checkEdit1.Checked;
 		}
 
 		private void chkCheckAllSource_CheckedChanged(object sender, EventArgs e)
 		{
-			DataTable table = Rqi8IzZNZTM.DataSource as DataTable;
+			DataTable table = gridControlLeft.DataSource as DataTable;
 			// Going through DefaultView changes only rows that pass the current filter.
 			foreach (DataRowView rowView in table.DefaultView)
 			{
-				rowView[GetString(7094)] = o2B8rRt6Bjq.Checked;
+				rowView[GetString(7094)] = checkEdit2.Checked;
 			}
 		}
 
 		private void chkCheckAllReplenish_CheckedChanged(object sender, EventArgs e)
 		{
-			DataTable table = T0H8reN24sW.DataSource as DataTable;
+			DataTable table = gridControlRight.DataSource as DataTable;
 			foreach (DataRowView rowView in table.DefaultView)
 			{
-				rowView[GetString(7094)] = oka8rt4LZkp.Checked;
+				rowView[GetString(7094)] = checkEdit3.Checked;
 			}
 		}
 
@@ -172,12 +172,12 @@ namespace obriTro.Report
 		{
 			// Guards against re-entry, because the handler writes back into cells of the same
 			// view.
-			if (bgZ8IsfKt9q)
+			if (isDataChanged)
 			{
 				return;
 			}
-			bgZ8IsfKt9q = true;
-			DataRow row = bel8rY4PW55.GetDataRow(e.RowHandle);
+			isDataChanged = true;
+			DataRow row = gridViewRight.GetDataRow(e.RowHandle);
 			if ((e.Column.FieldName == GetString(174970) || e.Column.FieldName == GetString(174982)) && e.Value is double)
 			{
 				double value = (double)e.Value;
@@ -207,32 +207,32 @@ namespace obriTro.Report
 					Modify = true;
 				}
 			}
-			bel8rY4PW55.RefreshData();
-			bgZ8IsfKt9q = false;
+			gridViewRight.RefreshData();
+			isDataChanged = false;
 		}
 
 		private void btnSave_Click(object sender, EventArgs e)
 		{
-			DataTable table = T0H8reN24sW.DataSource as DataTable;
+			DataTable table = gridControlRight.DataSource as DataTable;
 			// Save runs in one transaction; a false result rolls everything back.
-			Database.Instance.BeginTransaction();
-			bool saved = ReplenishData.Save(table);
+			obriTro.Data.DataMgr.Instance.BeginTrans();
+			bool saved = obriTro.Data.DataCRUD.SaveResplenish(table);
 			if (!saved)
 			{
-				Database.Instance.Rollback();
-				MessageControl.Show(GetString(64634));
+				obriTro.Data.DataMgr.Instance.Rollback();
+				ZalneNex.Dev.PublicFunc.MsgError(GetString(64634));
 				return;
 			}
-			Database.Instance.Commit();
-			MessageControl.ShowInfo(GetString(64656));
+			obriTro.Data.DataMgr.Instance.Commit();
+			ZalneNex.Dev.PublicFunc.MsgSuccess(GetString(64656));
 			// Cleared only after commit, so a failed save leaves the dialog marked as changed.
 			Modify = false;
 		}
 
 		private void UpdateButtonState()
 		{
-			qRj8rMkwnPr.Enabled = GBr8ImtsqBI;
-			n0b8rht3Ars.Enabled = !GBr8ImtsqBI;
+			simpleButtonSave.Enabled = isModify;
+			simpleButton3.Enabled = !isModify;
 		}
 
 		private void btnFilter_Click(object sender, EventArgs e)
@@ -249,9 +249,9 @@ namespace obriTro.Report
 		{
 			// Setting Value raises this event again, so the corrected value is filtered on that
 			// pass.
-			if (Kr68rD7VFRU.Value <= 0m)
+			if (numQuantity.Value <= 0m)
 			{
-				Kr68rD7VFRU.Value = 1m;
+				numQuantity.Value = 1m;
 				return;
 			}
 			Filter();
@@ -269,12 +269,12 @@ namespace obriTro.Report
 
 		public void Print(bool bPreview)
 		{
-			GridHelper.Print(T0H8reN24sW, Text);
+			obriTro.Data.ThisPublic.Print(gridControlRight, Text);
 		}
 
 		public void Export()
 		{
-			GridHelper.Export(T0H8reN24sW, Text);
+			obriTro.Data.ThisPublic.Export(gridControlRight, Text);
 		}
 	}
 }

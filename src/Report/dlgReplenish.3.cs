@@ -21,7 +21,7 @@ namespace obriTro.Report
             msg = (string)VeHZiJtP2iRJgtcYHtb1(256548);
             if (!UDZFiftPmXyxbbkV2Wke(msg))
                 return;
-            dt = (DataTable)k8dc6kt1n9p2x83bQgFH(SpTDqwt17tcoR2bKShaf(T0H8reN24sW.DataSource as DataTable));
+            dt = (DataTable)k8dc6kt1n9p2x83bQgFH(SpTDqwt17tcoR2bKShaf(gridControlRight.DataSource as DataTable));
             n = 0;
             // Starts true so an empty list, or one with only zero quantities, still commits and
             // reports 0.
@@ -60,7 +60,7 @@ namespace obriTro.Report
                 aGjWQrt1HiY9EHW9fuYI(J9tqfWtPlrPbWDGRWoJ8());
                 msg = (string)VeHZiJtP2iRJgtcYHtb1(256694) + n;
                 kjNGjLt1xQaO4WleQZ5a(msg);
-                vW8Ciwt1ubeKJbNM7Pee(n0b8rht3Ars, false);
+                vW8Ciwt1ubeKJbNM7Pee(simpleButton3, false);
             }
             else
             {
@@ -69,11 +69,38 @@ namespace obriTro.Report
             }
         }
 
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static object VeHZiJtP2iRJgtcYHtb1(int n) { return sESkYBEWshntw7Yheu.pjDmcmepljerU57wPe.Fc58WKhcMqM(n); }
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static bool UDZFiftPmXyxbbkV2Wke(object e) { return ZalneNex.Dev.PublicFunc.MsgQuestion((string)e); }
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static object SpTDqwt17tcoR2bKShaf(object e) { return ((DataTable)e).DefaultView; }
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static object k8dc6kt1n9p2x83bQgFH(object e) { return ((DataView)e).ToTable(); }
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static object J9tqfWtPlrPbWDGRWoJ8() { return DataMgr.Instance; }
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static bool yYR94Lt1YKG7NgqE1kqD(object e) { return ((DataMgr)e).Backup_BeforeResplenish(); }
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static void uMjVZut1ptEZCNDXxR7p(object e) { ((ZalneNex.Db.Sqlite)e).BeginTrans(); }
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static void aGjWQrt1HiY9EHW9fuYI(object e) { ((ZalneNex.Db.Sqlite)e).Commit(); }
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static void QJXeK8t1ARIKXJ1ouRYa(object e) { ((ZalneNex.Db.Sqlite)e).Rollback(); }
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static void kjNGjLt1xQaO4WleQZ5a(object e) { ZalneNex.Dev.PublicFunc.MsgSuccess((string)e); }
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static void p17iAgt1gDXXvYvRPrQ0(object e) { ZalneNex.Dev.PublicFunc.MsgError((string)e); }
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static void vW8Ciwt1ubeKJbNM7Pee(object e, bool f) { ((Control)e).Enabled = f; }
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private static string GetString(int n) { return sESkYBEWshntw7Yheu.pjDmcmepljerU57wPe.Fc58WKhcMqM(n); }
+
         protected override void Dispose(bool disposing)
         {
-            if (disposing && HAE8IgKxGaY != null)
+            if (disposing && components != null)
             {
-                HAE8IgKxGaY.Dispose();
+                components.Dispose();
             }
             base.Dispose(disposing);
         }

@@ -97,7 +97,7 @@ namespace obriTro.Report
             set
             {
                 isModify = value;
-                RefreshModifyState();
+                UpdateButtonState();
             }
             get { return isModify; }
         }
@@ -114,18 +114,18 @@ namespace obriTro.Report
         {
             this.FormClosing += 关闭事件代码;
 
-            ThisPublic.InitComboBoxItems(comboBoxEditClassLeft, GoodsPartInfo.类别);
+            ThisPublic.InitGoodsPartInfo(comboBoxEditClassLeft, GoodsPartInfo.类别);
 
-            ThisPublic.InitComboBoxItems(comboBoxEditClassRight, GoodsPartInfo.类别);
+            ThisPublic.InitGoodsPartInfo(comboBoxEditClassRight, GoodsPartInfo.类别);
 
-            ThisPublic.InitComboBoxItems(comboBoxEditSupplierLeft, GoodsPartInfo.供应商);
+            ThisPublic.InitGoodsPartInfo(comboBoxEditSupplierLeft, GoodsPartInfo.供应商);
 
-            ThisPublic.InitComboBoxItems(comboBoxEditSupplierRight, GoodsPartInfo.供应商);
+            ThisPublic.InitGoodsPartInfo(comboBoxEditSupplierRight, GoodsPartInfo.供应商);
 
-            gridViewLeft.ReadOnly(new GridColumn[0]);
+            ZalneNex.Dev.DevFunc.InitGrid(gridViewLeft, new GridColumn[0]);
             gridViewLeft.OptionsView.ShowFooter = true;
 
-            gridViewRight.ReadOnly(new GridColumn[0]);
+            ZalneNex.Dev.DevFunc.InitGrid(gridViewRight, new GridColumn[0]);
             gridViewRight.OptionsView.ShowFooter = true;
 
             GridColumn[] gc = new GridColumn[3];
@@ -138,9 +138,9 @@ namespace obriTro.Report
             ThisPublic.InitGoodsCountPattern(gc);
 
             //显示右键菜单
-            ThisPublic.GridLayout.SetGridControLocalizer(gridViewLeft, contextMenuStripDG, this.Name + "Settings.ColumnConfiguration", ThisPublic.CheckPower(PowerType.其他功能_列配置), ThisPublic.CheckPower(PowerType.其他功能_列配置));
+            ZalneNex.Dev.DevColumnConfig.Instance.InitGridColumnConfig(gridViewLeft, contextMenuStripDG, this.Name + "Settings.ColumnConfiguration", DataUser.HasPower(PowerType.其他功能_列配置), DataUser.HasPower(PowerType.其他功能_列配置));
 
-            ThisPublic.GridLayout.SetGridControLocalizer(gridViewRight, contextMenuStripRight, this.Name + "Settings.ColumnConfigurationRight", ThisPublic.CheckPower(PowerType.其他功能_列配置), ThisPublic.CheckPower(PowerType.其他功能_列配置));
+            ZalneNex.Dev.DevColumnConfig.Instance.InitGridColumnConfig(gridViewRight, contextMenuStripRight, this.Name + "Settings.ColumnConfigurationRight", DataUser.HasPower(PowerType.其他功能_列配置), DataUser.HasPower(PowerType.其他功能_列配置));
 
             // Zero or less means no position has been stored, so the designer layout is kept.
             int position = ThisPublic.ReplenishSplitterPosition;
@@ -150,7 +150,7 @@ namespace obriTro.Report
 
             // Cost columns are removed from the right view entirely for users without cost
             // permission.
-            if (!ThisPublic.CheckPower(PowerType.其他功能_查看成本))
+            if (!DataUser.HasPower(PowerType.其他功能_查看成本))
             {
                 gridViewRight.Columns.Remove(columnCostPrice);
 
@@ -176,7 +176,7 @@ namespace obriTro.Report
             // reuses the save button's click handler.
             if (f.CloseReason == CloseReason.UserClosing && isModify)
             {
-                if (ThisPublic.MsgAsk("ThisPublic.MsgAsk15"))
+                if (ZalneNex.Dev.PublicFunc.MsgQuestion("ThisPublic.MsgAsk15"))
                     simpleButtonSave.PerformClick();
             }
 
@@ -210,11 +210,11 @@ namespace obriTro.Report
             // disabled.
             string wijn = String.Format("SELECT * FROM 商品表 WHERE 是否删除 = 0 and 是否禁用 = 0 AND 商铺ID= {0}", ThisPublic.IDShop);
 
-            DataTable asd = ThisPublic.DataBase.GetDataTable(wijn);
+            DataTable asd = DataMgr.Instance.ExecuteForTable(wijn);
 
             wijn = String.Format("SELECT * FROM 商铺货品视图 WHERE 商品是否删除 = 0 and 商品是否禁用 = 0");
 
-            DataTable uiug = ThisPublic.DataBase.GetDataTable(wijn);
+            DataTable uiug = DataMgr.Instance.ExecuteForTable(wijn);
 
             // Both data sources are set before filtering, since Filter and FilterRight cast
             // DataSource to DataTable.
@@ -256,7 +256,7 @@ namespace obriTro.Report
             }
             catch (Exception ex)
             {
-                ex.ShowError(new string[] { q });
+                ZalneNex.Utility.DlLog.Log(ex, new string[] { q });
             }
         }
 
@@ -291,7 +291,7 @@ namespace obriTro.Report
             }
             catch (Exception ex)
             {
-                ex.ShowError(new string[] { q });
+                ZalneNex.Utility.DlLog.Log(ex, new string[] { q });
             }
         }
 
