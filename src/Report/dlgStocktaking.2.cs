@@ -15,27 +15,27 @@ namespace obriTro.Report
         {
             double qty;
             int[] selectedRowsHandle;
-            if (!this.VgesOWoh58.OptionsBehavior.Editable)
+            if (!this.gridView.OptionsBehavior.Editable)
             {
                 XtraMessageBox.Show("");
                 return;
             }
-            if (this.VgesOWoh58.RowCount == 0)
+            if (this.gridView.RowCount == 0)
             {
                 XtraMessageBox.Show("");
                 return;
             }
-            qty = Qsy8sGezjl();
+            qty = dlgStocktaking_Count.Show();
             // A return of double.MinValue means the quantity prompt was cancelled, so no row is
             // touched.
             if (qty == double.MinValue)
                 return;
             // Only the selected rows get the quantity. Each one has its counted quantity
             // overwritten, not added to.
-            selectedRowsHandle = (int[])this.VgesOWoh58.GetSelectedRows();
+            selectedRowsHandle = (int[])this.gridView.GetSelectedRows();
             foreach (int rowhandle in selectedRowsHandle)
             {
-                System.Data.DataRow row = (System.Data.DataRow)this.VgesOWoh58.GetDataRow(rowhandle);
+                System.Data.DataRow row = (System.Data.DataRow)this.gridView.GetDataRow(rowhandle);
                 row[clnStatus_Stocktaking.数量2] = qty; //实盘数量
                 row[clnStatus_Stocktaking.盘点数量] = qty;
                 // Surplus or loss is the counted quantity minus 数量1. For example, a count of 8
@@ -54,7 +54,7 @@ namespace obriTro.Report
 
         private void GridMoveLast(object e, EventArgs f)
         {
-            this.VgesOWoh58.MoveLast();
+            this.gridView.MoveLast();
         }
 
         private void UpdateButtonStatus()
@@ -62,44 +62,44 @@ namespace obriTro.Report
             switch (m_status)
             {
                 case StocktakingStatus.待盘:
-                    this.R0XsLFn0XZ.Enabled = true;
-                    this.wGssAc8aEA.Enabled = false;
-                    this.UopsSoybG7.Enabled = false;
-                    this.pxJsMZT6UF.Enabled = true;
-                    this.DHxslkY0rk.Enabled = false;
-                    this.x7MsYh5Y1g.Enabled = false;
+                    this.simpleButton3.Enabled = true;
+                    this.simpleButton4.Enabled = false;
+                    this.simpleButton5.Enabled = false;
+                    this.simpleButton6.Enabled = true;
+                    this.simpleButton7.Enabled = false;
+                    this.simpleButton8.Enabled = false;
                     // The grid is editable only in 开始盘点. BatchSetQty_Click checks this flag, so it
                     // acts as the gate for batch edits.
-                    this.VgesOWoh58.OptionsBehavior.Editable = false;
+                    this.gridView.OptionsBehavior.Editable = false;
                     break;
                 case StocktakingStatus.开始盘点:
-                    this.R0XsLFn0XZ.Enabled = false;
-                    this.wGssAc8aEA.Enabled = true;
-                    this.UopsSoybG7.Enabled = true;
-                    this.pxJsMZT6UF.Enabled = true;
-                    this.DHxslkY0rk.Enabled = true;
-                    this.DHxslkY0rk.Text = "";
-                    this.x7MsYh5Y1g.Enabled = false;
-                    this.VgesOWoh58.OptionsBehavior.Editable = true;
+                    this.simpleButton3.Enabled = false;
+                    this.simpleButton4.Enabled = true;
+                    this.simpleButton5.Enabled = true;
+                    this.simpleButton6.Enabled = true;
+                    this.simpleButton7.Enabled = true;
+                    this.simpleButton7.Text = "";
+                    this.simpleButton8.Enabled = false;
+                    this.gridView.OptionsBehavior.Editable = true;
                     break;
                 case StocktakingStatus.暂停盘点:
-                    this.R0XsLFn0XZ.Enabled = false;
-                    this.wGssAc8aEA.Enabled = false;
-                    this.UopsSoybG7.Enabled = false;
-                    this.pxJsMZT6UF.Enabled = true;
-                    this.DHxslkY0rk.Enabled = true;
-                    this.DHxslkY0rk.Text = "";
-                    this.VgesOWoh58.OptionsBehavior.Editable = false;
-                    this.x7MsYh5Y1g.Enabled = false;
+                    this.simpleButton3.Enabled = false;
+                    this.simpleButton4.Enabled = false;
+                    this.simpleButton5.Enabled = false;
+                    this.simpleButton6.Enabled = true;
+                    this.simpleButton7.Enabled = true;
+                    this.simpleButton7.Text = "";
+                    this.gridView.OptionsBehavior.Editable = false;
+                    this.simpleButton8.Enabled = false;
                     break;
                 case StocktakingStatus.查看盘点:
-                    this.R0XsLFn0XZ.Enabled = false;
-                    this.wGssAc8aEA.Enabled = false;
-                    this.UopsSoybG7.Enabled = false;
-                    this.pxJsMZT6UF.Enabled = false;
-                    this.DHxslkY0rk.Enabled = false;
-                    this.x7MsYh5Y1g.Enabled = true;
-                    this.VgesOWoh58.OptionsBehavior.Editable = false;
+                    this.simpleButton3.Enabled = false;
+                    this.simpleButton4.Enabled = false;
+                    this.simpleButton5.Enabled = false;
+                    this.simpleButton6.Enabled = false;
+                    this.simpleButton7.Enabled = false;
+                    this.simpleButton8.Enabled = true;
+                    this.gridView.OptionsBehavior.Editable = false;
                     break;
             }
         }
@@ -113,9 +113,9 @@ namespace obriTro.Report
         {
             if (f.KeyCode == Keys.Escape)
             {
-                this.LZ8sWxkhWB.Text = "";
-                this.XEcst7rUSh.Text = "";
-                AfterScanCleared();
+                this.buttonEdit1.Text = "";
+                this.labelControl4.Text = "";
+                ZalneNex.PublicFunc.PlayErrorSound();
                 return;
             }
             if (f.KeyCode != Keys.Return)
@@ -126,19 +126,19 @@ namespace obriTro.Report
             if (m_status != StocktakingStatus.开始盘点)
             {
                 XtraMessageBox.Show("");
-                this.LZ8sWxkhWB.Text = "";
-                this.XEcst7rUSh.Text = "";
+                this.buttonEdit1.Text = "";
+                this.labelControl4.Text = "";
                 return;
             }
 
-            string barcode = this.LZ8sWxkhWB.Text.Trim();
+            string barcode = this.buttonEdit1.Text.Trim();
             if (barcode == "")
             {
-                this.XEcst7rUSh.Text = "";
+                this.labelControl4.Text = "";
                 return;
             }
 
-            GoodsInfo gi = GoodsDataCRUD.GetGoodsInfo_Cache_Create(barcode);
+            GoodsInfo gi = DataCRUD.GetGoodsInfo(barcode);
             if (gi != null)
             {
                 double qty = 1d;
@@ -160,7 +160,7 @@ namespace obriTro.Report
                     }
                 }
 
-                DataTable dt = this.n0Hs2aHb1s.DataSource as DataTable;
+                DataTable dt = this.gridControl.DataSource as DataTable;
                 // index counts rows in DataTable order. GetRowHandle turns that into the view's
                 // handle, so focus lands on the right row even when the grid is sorted.
                 int index = 0;
@@ -181,28 +181,28 @@ namespace obriTro.Report
                             row[clnStatus_Stocktaking.盘点时间] = DateTime.Now;
                         }
 
-                        this.LZ8sWxkhWB.Text = "";
-                        this.XEcst7rUSh.Text = "" + qty.ToString("");
+                        this.buttonEdit1.Text = "";
+                        this.labelControl4.Text = "" + qty.ToString("");
 
                         // Clearing the old selection leaves only the scanned row selected.
                         // Otherwise a following batch set would also hit rows selected earlier.
-                        foreach (int rowhandle in this.VgesOWoh58.GetSelectedRows())
+                        foreach (int rowhandle in this.gridView.GetSelectedRows())
                         {
-                            this.VgesOWoh58.UnselectRow(rowhandle);
+                            this.gridView.UnselectRow(rowhandle);
                         }
-                        int focusHandle = this.VgesOWoh58.GetRowHandle(index);
-                        this.VgesOWoh58.FocusedRowHandle = focusHandle;
-                        this.VgesOWoh58.SelectRow(focusHandle);
-                        AfterScanMatched();
+                        int focusHandle = this.gridView.GetRowHandle(index);
+                        this.gridView.FocusedRowHandle = focusHandle;
+                        this.gridView.SelectRow(focusHandle);
+                        ZalneNex.PublicFunc.PlayOKSound();
                         return;
                     }
                     index++;
                 }
             }
 
-            this.LZ8sWxkhWB.Text = "";
-            this.XEcst7rUSh.Text = "";
-            AfterScanCleared();
+            this.buttonEdit1.Text = "";
+            this.labelControl4.Text = "";
+            ZalneNex.PublicFunc.PlayErrorSound();
         }
         #endregion
 
@@ -214,23 +214,23 @@ namespace obriTro.Report
             StocktakingInfo m_info;
             object obj;
 
-            dt = this.n0Hs2aHb1s.DataSource as System.Data.DataTable;
+            dt = this.gridControl.DataSource as System.Data.DataTable;
             // The end time is stamped each time GetInfo is called, not when counting stopped.
-            this.mUWmdxE6mJ = DateTime.Now;
+            this.dtEnd = DateTime.Now;
             m_info = new StocktakingInfo();
-            m_info.编号 = this.p6fmpQcNZt;
-            m_info.开始时间 = this.EEvmPMbjMV;
-            m_info.结束时间 = this.mUWmdxE6mJ;
-            m_info.备注 = this.sKisjZuGUf.Text.Trim();
+            m_info.编号 = this.strID;
+            m_info.开始时间 = this.dtStart;
+            m_info.结束时间 = this.dtEnd;
+            m_info.备注 = this.textEdit2.Text.Trim();
             m_info.收银员 = DataUser.CurrentUser.姓名;
             m_info.data = dt;
-            m_info.ID = this.vcDmvsv3Zm;
+            m_info.ID = this.nID;
 
             //计算损溢数量和金额
-            obj = this.iIiscBm5N2.SummaryItem.SummaryValue;
+            obj = this.colQty3.SummaryItem.SummaryValue;
             // The totals come from the grid's summary items. If parsing fails, TryParse leaves 0.
             double.TryParse(obj.ToString(), out m_info.盈亏数量);
-            obj = this.R2Esbm9oaH.SummaryItem.SummaryValue;
+            obj = this.gridColumn7.SummaryItem.SummaryValue;
             double.TryParse(obj.ToString(), out m_info.盈亏金额);
 
             return m_info;
@@ -251,7 +251,7 @@ namespace obriTro.Report
             if (f.Column.FieldName != clnStatus_Stocktaking.数量2)
                 return;
 
-            DataRow row = this.VgesOWoh58.GetDataRow(f.RowHandle);
+            DataRow row = this.gridView.GetDataRow(f.RowHandle);
             // The quantity is rounded to 3 decimals so that weighed amounts stay at gram
             // precision. For example, 1.23456 becomes 1.235.
             v = Math.Round(Convert.ToDouble(f.Value), 3);

@@ -1,6 +1,7 @@
 using DevExpress.XtraGrid.Columns;
 using ZalneNex;
 using ZalneNex.Db;
+using ZalneNex.Excel;
 using System;
 using System.Data;
 using System.Data.SQLite;
@@ -14,7 +15,7 @@ namespace obriTro.Report
     {
         void btnClear_Click(object sender, EventArgs e)
         {
-            l2FsRq9UNo.EditValue = null;
+            txtName.EditValue = null;
         }
 
 
@@ -26,8 +27,8 @@ namespace obriTro.Report
             {
                 if (m_status == StocktakingStatus.开始盘点)
                 {
-                    // Answering yes runs the DHxslkY0rk button's handler before the form closes.
-                    if (UIManager.AskYesNo(U_205470)) DHxslkY0rk.PerformClick();
+                    // Answering yes runs the simpleButton7 button's handler before the form closes.
+                    if (ZalneNex.Dev.PublicFunc.MsgQuestion(U_205470)) simpleButton7.PerformClick();
                 }
             }
         }
@@ -46,7 +47,7 @@ namespace obriTro.Report
             DataTable import = (DataTable)ExcelHelper.ImportTable();
             if (import == null) return;
 
-            DataTable table = n0Hs2aHb1s.DataSource as DataTable;
+            DataTable table = gridControl.DataSource as DataTable;
             int count = 0;
 
             foreach (DataRow row in table.Rows)
@@ -56,7 +57,7 @@ namespace obriTro.Report
 
                 foreach (DataRow rowImport in dt.Rows)
                 {
-                    double old = (double)Util.IsNull(row[U_91608], 0d);
+                    double old = (double)ZalneNex.PublicFunc.IsNull(row[U_91608], 0d);
                     // A cell that isn't a number throws here, and grid rows changed before it keep
                     // their new counts.
                     double add = Convert.ToDouble(rowImport[U_91608].ToString());
@@ -75,7 +76,7 @@ namespace obriTro.Report
                 }
             }
 
-            UIManager.Tip(string.Format(U_205538, count));
+            ZalneNex.Dev.PublicFunc.MsgInformation(string.Format(U_205538, count));
         }
 
         void btnPause_Click(object sender, EventArgs e)
@@ -84,7 +85,7 @@ namespace obriTro.Report
             if (m_status == StocktakingStatus.暂停盘点)
             {
                 m_status = StocktakingStatus.开始盘点;
-                UpdateButtons();
+                UpdateButtonStatus();
                 return;
             }
 
@@ -93,28 +94,28 @@ namespace obriTro.Report
 
             // The save runs in a transaction, so a failed save leaves nothing behind and the
             // status stays unchanged.
-            DBUtilSqlite.BeginTrans();
+            DataMgr.Instance.BeginTrans();
 
-            if (!info.Save())
+            if (!DataCRUD.SaveStocktaking(info))
             {
-                DBUtilSqlite.RollBackTrans();
-                MessageBoxEx.Show(U_64634);
+                DataMgr.Instance.Rollback();
+                ZalneNex.Dev.PublicFunc.MsgError(U_64634);
                 return;
             }
 
-            DBUtilSqlite.CommitTrans();
+            DataMgr.Instance.Commit();
 
             m_status = StocktakingStatus.暂停盘点;
-            // Keeps the saved record's ID in vcDmvsv3Zm.
-            vcDmvsv3Zm = info.ID;
+            // Keeps the saved record's ID in nID.
+            nID = info.ID;
 
-            UpdateButtons();
+            UpdateButtonStatus();
         }
 
         bool ExistsData()
         {
-            string sql = string.Format(U_205956, EEvmPMbjMV.ToString(U_20268));
-            long count = (long)DBUtilSqlite.ExecuteScale(sql);
+            string sql = string.Format(U_205956, dtStart.ToString(U_20268));
+            long count = (long)DataMgr.Instance.ExecuteScale(sql);
             return count > 0;
         }
 
@@ -129,7 +130,7 @@ namespace obriTro.Report
             int count = 0;
 
             sql = U_206398;
-            DBUtilSqlite.ExecuteNonQuery(sql);
+            DataMgr.Instance.ExecuteNonQuery(sql);
 
             command = Sqlite.Connection.CreateCommand();
             command.Transaction = Sqlite.Trans;
@@ -167,16 +168,16 @@ namespace obriTro.Report
 
         DataTable GetStocktakingList()
         {
-            string sql = string.Format(U_206574, EEvmPMbjMV.ToString(U_20268));
-            DataTable table = (DataTable)DBUtilSqlite.DataTable(sql);
+            string sql = string.Format(U_206574, dtStart.ToString(U_20268));
+            DataTable table = DataMgr.Instance.ExecuteForTable(sql);
 
             return table;
         }
 
         DataTable GetBarCodeList()
         {
-            string sql = string.Format(U_207504, EEvmPMbjMV.ToString(U_20268));
-            DataTable table = (DataTable)DBUtilSqlite.DataTable(sql);
+            string sql = string.Format(U_207504, dtStart.ToString(U_20268));
+            DataTable table = DataMgr.Instance.ExecuteForTable(sql);
 
             return table;
         }
@@ -192,28 +193,28 @@ namespace obriTro.Report
 
             if (m_status == StocktakingStatus.查看盘点)
             {
-                MessageBoxEx.Show(U_205576);
+                ZalneNex.Dev.PublicFunc.MsgError(U_205576);
                 return;
             }
 
-            if (!UIManager.AskYesNo(U_205604)) return;
+            if (!ZalneNex.Dev.PublicFunc.MsgQuestion(U_205604)) return;
 
-            DataTable table = n0Hs2aHb1s.DataSource as DataTable;
+            DataTable table = gridControl.DataSource as DataTable;
 
             if (!ExistsData())
             {
-                MessageBoxEx.Show(U_205674);
+                ZalneNex.Dev.PublicFunc.MsgError(U_205674);
                 return;
             }
 
             if (!ValidTime(table))
             {
-                MessageBoxEx.Show(U_205702);
+                ZalneNex.Dev.PublicFunc.MsgError(U_205702);
                 return;
             }
 
             string sql = string.Format(U_205736);
-            DataTable stock = (DataTable)DBUtilSqlite.DataTable(sql);
+            DataTable stock = DataMgr.Instance.ExecuteForTable(sql);
 
             try
             {
@@ -223,8 +224,8 @@ namespace obriTro.Report
             }
             catch (Exception ex)
             {
-                MessageBoxEx.Show(U_205896);
-                LogHelper.Error(ex);
+                ZalneNex.Dev.PublicFunc.MsgError(U_205896);
+                ZalneNex.Utility.DlLog.Log(ex);
                 return;
             }
 
@@ -248,18 +249,18 @@ namespace obriTro.Report
 
                 if (drow != null)
                 {
-                    row[U_91608] = (double)Util.IsNull(row[U_170844], 0d) + (double)Util.IsNull(drow[U_205930], 0d);
+                    row[U_91608] = (double)ZalneNex.PublicFunc.IsNull(row[U_170844], 0d) + (double)ZalneNex.PublicFunc.IsNull(drow[U_205930], 0d);
                 }
 
                 // Rows still without a count (DBNull) keep their old gain and value.
                 if (row[U_91608] is double)
                 {
-                    row[U_45184] = (double)Util.IsNull(row[U_91608], 0d) - (double)Util.IsNull(row[U_7564], 0d);
-                    row[U_45628] = Math.Round((double)row[U_45184] * (double)Util.IsNull(row[U_8158], 0d));
+                    row[U_45184] = (double)ZalneNex.PublicFunc.IsNull(row[U_91608], 0d) - (double)ZalneNex.PublicFunc.IsNull(row[U_7564], 0d);
+                    row[U_45628] = Math.Round((double)row[U_45184] * (double)ZalneNex.PublicFunc.IsNull(row[U_8158], 0d));
                 }
             }
 
-            UIManager.Tip(U_205942);
+            ZalneNex.Dev.PublicFunc.MsgInformation(U_205942);
         }
 
 
@@ -268,21 +269,21 @@ namespace obriTro.Report
         {
             m_status = StocktakingStatus.开始盘点;
 
-            p6fmpQcNZt = SCManager.GetNewBillNo();
+            strID = DataCRUD.GetNewStocktakingNo();
 
-            DataTable table = n0Hs2aHb1s.DataSource as DataTable;
+            DataTable table = gridControl.DataSource as DataTable;
 
             if (table.DefaultView.Count == 0)
             {
-                MessageBoxEx.Show(U_208506);
+                ZalneNex.Dev.PublicFunc.MsgError(U_208506);
                 return;
             }
 
             // Copies only the rows visible through the current filter, so the grid holds just
             // those items from here on.
-            n0Hs2aHb1s.DataSource = table.DefaultView.ToTable();
+            gridControl.DataSource = table.DefaultView.ToTable();
 
-            UpdateButtons();
+            UpdateButtonStatus();
         }
     }
 }

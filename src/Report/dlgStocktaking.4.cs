@@ -25,7 +25,7 @@ namespace obriTro.Report
         private void EndStocktaking_Click(object sender, EventArgs e)
         {//--------盘点结束，保存单据
 
-            if (false == ShowQuestion("确定盘点已经结束")) return;
+            if (false == ZalneNex.Dev.PublicFunc.MsgQuestion("确定盘点已经结束")) return;
 
             StocktakingInfo info = GetInfo();
 
@@ -33,35 +33,35 @@ namespace obriTro.Report
             {   //有未盘点的行时询问是否继续
                 // A row is treated as counted once its check column holds any value; the first
                 // uncounted row triggers one prompt for the whole bill.
-                if (false == Convert.IsDBNull(dr["☑"]))
+                if (false == Convert.IsDBNull(dr["盘点时间"]))
                     continue;
 
-                if (true == ShowQuestion("有商品未盘点，是否继续？"))
+                if (true == ZalneNex.Dev.PublicFunc.MsgQuestion("有商品未盘点，是否继续？"))
                     break;
                 return;
             }
-            mUWmdxE6mJ = System.DateTime.Now;
+            dtEnd = System.DateTime.Now;
 
-            BeginTransaction(GetDatabase());
-            if (false == SaveInfo(info))
+            DataMgr.Instance.BeginTrans();
+            if (false == DataCRUD.SaveStocktaking(info))
             {
-                RollbackTransaction(GetDatabase());
-                ShowError("保存失败！");
+                DataMgr.Instance.Rollback();
+                ZalneNex.Dev.PublicFunc.MsgError("保存失败！");
                 return;
             }
-            CommitTransaction(GetDatabase());
-            NotifyDataChanged();
+            DataMgr.Instance.Commit();
+            Main.Instance.RefreshAllForm();
 
             // After a successful save the dialog switches to viewing the saved bill by its ID.
             m_status = StocktakingStatus.查看盘点;
-            vcDmvsv3Zm = info.ID;
-            RefreshView();
+            nID = info.ID;
+            UpdateButtonStatus();
         }
 
         private void x7MsYh5Y1g_Click(object sender, EventArgs e)
         {//--------单据完成，执行进出库
 
-            if (false == HasPower(PowerType.系统管理_盘点调整)) return;
+            if (false == DataUser.HasPowerWithMsg(PowerType.系统管理_盘点调整)) return;
 
             string message = "确定执行盘点出入库？";
             if (m_stBillType == StocktakingType.stAdjusted) //盘点调整
@@ -69,32 +69,32 @@ namespace obriTro.Report
                 message = "确定执行盘点调整？";
             }
 
-            if (false == ShowQuestion(message)) return;
-            if (false == CanExecute(GetExecuteContext())) return;
+            if (false == ZalneNex.Dev.PublicFunc.MsgQuestion(message)) return;
+            if (false == Main.Instance.CanUse()) return;
 
             // Works on a copy of the grid's current view, so only rows passing the active filter
             // and sort are posted.
-            DataTable table = (n0Hs2aHb1s.DataSource as DataTable).DefaultView.ToTable();
+            DataTable table = (gridControl.DataSource as DataTable).DefaultView.ToTable();
             int count = 0;
             bool ok = true;
 
-            OpenDatabase(GetDatabase());
-            BeginTransaction(GetDatabase());
+            DataMgr.Instance.Backup_BeforeStocktaking();
+            DataMgr.Instance.BeginTrans();
             // The bill is marked finished inside the same transaction, so a failed posting also
             // rolls back that status change.
-            ok = SetBillFinished(vcDmvsv3Zm);     //单据状态改为'完成'
+            ok = DataCRUD.SaveAdjustStocktaking(nID);     //单据状态改为'完成'
             if (true == ok)
             {
                 foreach (DataRow dr in table.Rows)
                 {
                     // Rows never counted or with no difference are skipped and do not add to the
                     // count.
-                    if (Convert.IsDBNull(dr["盘点数量"])) continue;
+                    if (Convert.IsDBNull(dr["损溢数量"])) continue;
 
-                    double quantity = (double)dr["盘点数量"];
+                    double quantity = (double)dr["损溢数量"];
                     if (quantity == 0) continue;
 
-                    string productId = dr["P_Info_ID"].ToString();
+                    string productId = dr["编号"].ToString();
                     double costPrice = 0, costAmount = 0;
 
                     // Items whose cost price cannot be read are skipped without failing the
@@ -102,13 +102,13 @@ namespace obriTro.Report
                     if (false == obriTro.Data.ThisPublic.GetCostPrice(productId, ref costPrice, ref costAmount, 0))
                         continue;
 
-                    message = string.Format("盘点({0}→{1}){2}", ((double)dr["账面"]).ToString("f0"), ((double)dr["盘点数量"]).ToString("f0"), p6fmpQcNZt);
+                    message = string.Format("盘点({0}→{1}){2}", ((double)dr["数量1"]).ToString("f0"), ((double)dr["盘点数量"]).ToString("f0"), strID);
 
                     //盘点数量>0，入库；盘点数量<0，出库
                     if (quantity > 0)
-                        ok = DataCRUD.AddLibIn(productId, quantity, costPrice, costAmount, message, InOutType.盘点, vcDmvsv3Zm);
+                        ok = DataCRUD.AddLibIn(productId, quantity, costPrice, costAmount, message, InOutType.盘点, nID);
                     else
-                        ok = AddLibOut(productId, -quantity, costPrice, message, InOutType.盘点, vcDmvsv3Zm);
+                        ok = DataCRUD.AddLibOut(productId, -quantity, costPrice, message, InOutType.盘点, nID);
 
                     // One failed posting stops the loop; the rollback below then undoes every row
                     // posted before it and the status change.
@@ -119,23 +119,23 @@ namespace obriTro.Report
 
             if (false == ok)
             {
-                RollbackTransaction(GetDatabase());
-                ShowError("出入库操作失败！");
+                DataMgr.Instance.Rollback();
+                ZalneNex.Dev.PublicFunc.MsgError("出入库操作失败！");
                 return;
             }
 
-            CommitTransaction(GetDatabase());
-            ShowInfo(string.Format("出入库完成，共处理{0}条记录。", count));
+            DataMgr.Instance.Commit();
+            ZalneNex.Dev.PublicFunc.MsgSuccess(string.Format("出入库完成，共处理{0}条记录。", count));
             // Disabled after commit so the same differences cannot be posted twice from this
             // dialog.
-            x7MsYh5Y1g.Enabled = false;
+            simpleButton8.Enabled = false;
         }
 
         protected override void Dispose(bool disposing)
         {
-            if (disposing && (hZ5mG68ZLM != null))
+            if (disposing && (components != null))
             {
-                hZ5mG68ZLM.Dispose();
+                components.Dispose();
             }
             base.Dispose(disposing);
         }

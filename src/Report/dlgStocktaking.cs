@@ -93,32 +93,31 @@ namespace obriTro.Report
             dlgStocktaking dlg;
             dlg = new dlgStocktaking();
             dlg.nID = nID;
-            ShowDialogForm(GetMainForm(), dlg);
+            dlg.ShowDialog(Main.Instance);
         }
 
         public dlgStocktaking()
         {
-            SetSkinStyle(this);
             InitializeComponent();
         }
 
         private void dlgStocktaking_Load(object sender, EventArgs e)
         {
-            InitGrid(gridView, new GridColumn[0]);
+            DevFunc.InitGrid(gridView, new GridColumn[0]);
             obriTro.Data.ThisPublic.InitGoodsCountPattern(new GridColumn[] { colQty1, colCheckQty, colQty2, colQty3 });
             gridView.OptionsBehavior.Editable = true;
             gridView.CustomDrawCell += new RowCellCustomDrawEventHandler(gridView_CustomDrawCell);
             // Counted quantities can only be typed in when the system setting allows editing
             // during stocktaking.
             colCheckQty.OptionsColumn.AllowEdit = SysCfg.m_bEditWhenStocktaking;
-            FillComboBox(cboCategory, GoodsPartInfo.类别);
-            BindFilterEdits(new BaseEdit[] { txtName, textEdit2, cboCategory });
+            ThisPublic.InitGoodsPartInfo(cboCategory, GoodsPartInfo.类别);
+            DevBaseEdit.DobleClickClear(new BaseEdit[] { txtName, textEdit2, cboCategory });
             InitPopMenu();
             InitHelp();
 
             // With no ID given, it falls back to the count in progress.
             if (nID == 0)
-                nID = GetCurrentStocktakingID();
+                nID = DataCRUD.GetTempStocktaking();
             // This must be set before RefreshTheData below, because that method and Filter return
             // at once while it is false.
             isload = true;
@@ -127,12 +126,12 @@ namespace obriTro.Report
             // stored with it.
             if (nID <= 0)
             {
-                grpMain.Text = string.Format(GetString(204562), CreateBillNo(), DataUser.CurrentUser.姓名);
+                grpMain.Text = string.Format(GetString(204562), DataCRUD.GetNewStocktakingNo(), DataUser.CurrentUser.姓名);
                 RefreshTheData(null, EventArgs.Empty);
             }
             else
             {
-                StocktakingInfo stocktaking = (StocktakingInfo)BaseBusiness.GetInfoByID<StocktakingInfo>(nID);
+                StocktakingInfo stocktaking = DataCRUD.GetStocktakingInfo(nID);
                 strID = stocktaking.编号;
                 dtStart = stocktaking.开始时间;
                 grpMain.Text = string.Format(GetString(204562), stocktaking.编号, stocktaking.收银员);
@@ -144,15 +143,15 @@ namespace obriTro.Report
                 gridView.OptionsBehavior.Editable = m_status != StocktakingStatus.查看盘点;
             }
 
-            InitGridConfig(GetLayoutConnection(), gridView, popupMenu, Name, HasPower(obriTro.Data.PowerType.其他功能_列配置), HasPower(obriTro.Data.PowerType.其他功能_列配置));
-            AfterDataLoaded();
+            DevColumnConfig.Instance.InitGridColumnConfig(gridView, popupMenu, Name, DataUser.HasPower(obriTro.Data.PowerType.其他功能_列配置), DataUser.HasPower(obriTro.Data.PowerType.其他功能_列配置));
+            UpdateButtonStatus();
         }
 
         private void InitHelp()
         {
-            BindFormHelp(GetHelpManager(), this, ZalneNex.Utility.HelpType.库存盘点);
-            BindControlHelp(GetHelpManager(), btnHelp, ZalneNex.Utility.HelpType.库存盘点);
-            BindControlHelp(GetHelpManager(), mnuHelp, ZalneNex.Utility.HelpType.库存盘点);
+            HelpManager.Instance.Add(this, ZalneNex.Utility.HelpType.库存盘点);
+            HelpManager.Instance.AddClick(btnHelp, ZalneNex.Utility.HelpType.库存盘点);
+            HelpManager.Instance.AddClick(mnuHelp, ZalneNex.Utility.HelpType.库存盘点);
         }
 
         private void mnuPrint_Click(object sender, EventArgs e)
@@ -167,7 +166,7 @@ namespace obriTro.Report
             {
                 if (gridView.SelectedRowsCount == 0)
                 {
-                    Utils.ShowInformation(GetString(205336));
+                    ZalneNex.Dev.PublicFunc.MsgInformation(GetString(205336));
                     return;
                 }
                 else
@@ -189,7 +188,7 @@ namespace obriTro.Report
             }
             else
             {
-                Utils.ShowInformation(GetString(205280));
+                ZalneNex.Dev.PublicFunc.MsgInformation(GetString(205280));
             }
         }
 
@@ -205,9 +204,9 @@ namespace obriTro.Report
                 return;
             if (m_status != default(StocktakingStatus))
                 return;
-            string query = string.Format(GetString(204598), GetQueryParameter());
+            string query = string.Format(GetString(204598), dtStart.ToString(GetString(20268)));
             DataTable dt;
-            dt = QueryTable(GetDbConnection(), query);
+            dt = DataMgr.Instance.ExecuteForTable(query);
             gridControl.DataSource = dt;
             Filter();
         }
@@ -237,26 +236,26 @@ namespace obriTro.Report
             }
             catch (Exception ex)
             {
-                LogError(ex, new string[] { filterExpression });
+                DlLog.Log(ex, new string[] { filterExpression });
             }
         }
 
         public void Print(bool bPreview)
         {
-            PrintGrid(gridControl, this.Text);
+            ThisPublic.Print(gridControl, this.Text);
         }
 
         public void Export()
         {
-            ExportGrid(gridControl, this.Text);
+            ThisPublic.Export(gridControl, this.Text);
         }
 
         #region 显示上下文
         public void InitPopMenu()
         {
             mnuPrint.Click += new EventHandler(mnuPrint_Click);
-            toolStripMenuItem1.Click += new EventHandler(toolStripMenuItem1_Click);
-            toolStripMenuItem2.Click += new EventHandler(toolStripMenuItem2_Click);
+            toolStripMenuItem1.Click += new EventHandler(BatchSetQty_Click);
+            toolStripMenuItem2.Click += new EventHandler(GridMoveLast);
             mnuExport.Click += new EventHandler(mnuExport_Click);
             mnuClear.Click += new EventHandler(mnuClear_Click);
         }
