@@ -993,7 +993,8 @@ namespace DevExpress.XtraGrid.Views.Grid
             var pane = Pane;
             if (pane == null) return;
             pane.RowHeadersVisible = OptionsView.ShowIndicator;
-            pane.AutoSizeColumnsMode = OptionsView.ColumnAutoWidth ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
+            // WinForms refuses Fill while a column is frozen (GridColumn.Fixed): such a view keeps its widths.
+            pane.AutoSizeColumnsMode = OptionsView.ColumnAutoWidth && !pane.Columns.Cast<DataGridViewColumn>().Any(c => c.Frozen) ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
             if (OptionsView.ColumnAutoWidth) foreach (var c in Columns) if (c.GridColumnCell != null) c.GridColumnCell.FillWeight = Math.Max(1, c.Width);
             var row = pane.DefaultCellStyle;
             if (Appearance.Row.HasFont) row.Font = Appearance.Row.Font;
