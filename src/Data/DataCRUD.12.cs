@@ -23,7 +23,7 @@ namespace obriTro.Data
             bool bResult = true;
             try
             {
-                string strSQL = "";
+                string strSQL = "delete from 补货单";
                 // This statement runs before the empty check, so it runs even when dt has no rows.
                 ZalneNex.Db.Sqlite.Instance.ExecuteNonQuery(strSQL, new object[0]);
 
@@ -38,7 +38,7 @@ namespace obriTro.Data
                 // The command joins the shared transaction, so committing or rolling back the
                 // earlier rows is left to whoever owns that transaction.
                 cmd.Transaction = ZalneNex.Db.Sqlite.Trans;
-                cmd.CommandText = string.Format("");
+                cmd.CommandText = string.Format("insert into 补货单 (GoodsID, 数量, 进价, 金额, 供应商) values (?, ?, ?, ?, ?)");
 
                 // The five parameters are created once and refilled for every row. They are bound
                 // by position, so the assignment order below must match the placeholder order in
@@ -55,10 +55,10 @@ namespace obriTro.Data
                 {
                     int index = 0;
                     paras[index++].Value = row["GoodsIDD"];
-                    paras[index++].Value = row[""];
-                    paras[index++].Value = row[""];
-                    paras[index++].Value = row[""];
-                    paras[index++].Value = row[""];
+                    paras[index++].Value = row["补货数量"];
+                    paras[index++].Value = row["进价"];
+                    paras[index++].Value = row["补货金额"];
+                    paras[index++].Value = row["供应商"];
 
                     // Stops at the first row that affects no rows. Rows already written are not
                     // undone here.

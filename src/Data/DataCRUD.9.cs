@@ -146,11 +146,12 @@ namespace obriTro.Data
                 return false;
             }
             sql = $"INSERT INTO {DataConst.INFO_NAME_STOCKTAKING}([编号],[收银员],[开始时间],[结束时间],[盈亏金额],[盈亏数量],[表名],[备注],[类型]) "
-                + "VALUES(@编号,@收银员,@开始时间,@结束时间,@盈亏金额,@盈亏数量,@表名,@备注,@类型) ";
-            object[] p = new object[8]
+                + "VALUES(@编号,@收银员,@开始时间,@结束时间,@盈亏金额,@盈亏数量,@表名,@备注,@类型); select last_insert_rowid();";
+            tabName = "StocktakingDetail";
+            object[] p = new object[9]
             {
-                info.编号, info.收银员, info.开始时间.ToString(DataConst.SYS_TIME_FORMAT), info.结束时间.ToString(DataConst.SYS_TIME_FORMAT), info.盈亏数量, info.盈亏金额,
-                info.备注,info.类型
+                info.编号, info.收银员, info.开始时间.ToString(DataConst.SYS_TIME_FORMAT), info.结束时间.ToString(DataConst.SYS_TIME_FORMAT), info.盈亏金额, info.盈亏数量,
+                tabName, info.备注, info.类型
             };
             object lid = Sqlite.Instance.ExecuteScale(sql, p);//pdid
             if (lid is long)
@@ -162,46 +163,22 @@ namespace obriTro.Data
             {
                 return false;
             }
-            tabName = GetStocktakingTableName(info.ID);
-            // Drop any leftover table with this name so the new rows do not mix with older ones.
-            sql = $"DROP TABLE IF EXISTS {tabName};";
-            Sqlite.Instance.ExecuteNonQuery(sql);
-            SQLiteCommand dbcmd = (SQLiteCommand)Sqlite.Connection.CreateCommand();
-            // The command is bound to the shared transaction, so the detail rows are written in
-            // it.
-            dbcmd.Transaction = Sqlite.Trans;
-            dbcmd.CommandText = $"INSERT INTO {tabName}([商品条码],[商品名称],[商品ID],[规格],[颜色],[尺码],[购价],[售价],[数量合计],[数量_盘点],[金额_盘点],[数量_库存]) " +
-                "VALUES(@商品条码,@商品名称,@商品ID,@规格,@颜色,@尺码,@购价,@售价,@数量合计,@数量_盘点,@金额_盘点,@数量_库存);";
-            // The parameters are created once and reused for every row; only their values change
-            // per row.
-            SQLiteParameter[] ps = new SQLiteParameter[14];
-            for (int i = 0; i < ps.Length; i++)
-            {
-                ps[i] = new SQLiteParameter();
-            }
-            dbcmd.Parameters.AddRange(ps);
+            // The detail rows keep the counting grid's columns that StocktakingDetail has.
+            string[] cols = new string[] { "编号", "品名", "规格", "单位", "类别", "售价", "数量1", "数量2", "盘点数量", "损溢数量", "损溢金额", "盘点时间", "备注" };
+            cols = Array.FindAll(cols, c => info.data.Columns.Contains(c));
+            sql = $"INSERT INTO {tabName}(StocktakingID,[{string.Join("],[", cols)}]) VALUES(?{new string(',', cols.Length).Replace(",", ",?")});";
             foreach (DataRow dr in info.data.Rows)
             {
-                // The index restarts for each row, so each value goes back into the same slot in
-                // the same order.
-                int cnt = 0;
-                ps[cnt++].Value = dr[DataConst.INFO];
-                ps[cnt++].Value = dr[DataConst.INFO_NAME_COMMODITY];
-                ps[cnt++].Value = dr[DataConst.FIELD_COMMODITY_CODEBAR];
-                ps[cnt++].Value = dr[DataConst.FIELD_COMMODITY_SPEC];
-                ps[cnt++].Value = dr[DataConst.FIELD_COMMODITY_COLOR];
-                ps[cnt++].Value = dr[DataConst.FIELD_COMMODITY_SIZE];
-                ps[cnt++].Value = dr[DataConst.FIELD_COMMODITY_BUY_PRICE];
-                ps[cnt++].Value = dr[DataConst.FIELD_COMMODITY_RETAIL_PRICE];
-                ps[cnt++].Value = dr[DataConst.FIELD_COMMODITY_NUMBER];
-                ps[cnt++].Value = dr[DataConst.FIELD_COMMODITY_NUM];
-                // A row with no count time gets INVALID_STOCKING_TIME, and the cast requires a
-                // DateTime.
-                ps[cnt++].Value = (DateTime)ZalneNex.PublicFunc.IsNull(dr["盘点时间"], DataConst.INVALID_STOCKING_TIME);
-                ps[cnt++].Value = dr[DataConst.FIELD_COMMODITY_AMT];
-                ps[cnt++].Value = dr[DataConst.FIELD_COMMODITY_KCNUM];
-                ps[cnt++].Value = dr["备注"];
-                dbcmd.ExecuteNonQuery();
+                object[] values = new object[cols.Length + 1];
+                values[0] = info.ID;
+                for (int i = 0; i < cols.Length; i++)
+                {
+                    values[i + 1] = dr[cols[i]];
+                }
+                if (Sqlite.Instance.ExecuteNonQuery(sql, values) <= 0)
+                {
+                    return false;
+                }
             }
             return info.ID>0;
         }

@@ -145,10 +145,13 @@ create table 盘点单 (
     调整时间 datetime
 );
 create table StocktakingDetail (
-    ID integer primary key autoincrement, StocktakingID integer, 商品条码 text, 商品名称 text, 商品ID integer,
-    规格 text, 颜色 text, 尺码 text, 购价 real default 0, 售价 real default 0, 数量合计 real default 0,
-    数量_盘点 real default 0, 金额_盘点 real default 0, 数量_库存 real default 0, 盘点时间 datetime, 备注 text
+    ID integer primary key autoincrement, StocktakingID integer, 编号 text, 品名 text, 规格 text, 单位 text, 类别 text,
+    售价 real, 数量1 real, 数量2 real, 盘点数量 real, 损溢数量 real, 损溢金额 real, 盘点时间 datetime, 备注 text
 );
+
+-- 补货单(商品补货保存的预入库)
+create table 补货单 (ID integer primary key autoincrement, GoodsID integer, 数量 real default 0, 进价 real default 0,
+    金额 real default 0, 供应商 text default '');
 
 -- 商品拆装: 一箱(BoxGoodsID)拆成 Count 个单品(EntryGoodsID)
 create table UnboxTemp (
@@ -183,9 +186,14 @@ create view 物品资料 as select GoodsID as ID, * from T_Goods;
 create view g as select GoodsID as ID, 编号, 条码, 品名, 简拼, 货号, 单位, 规格, 类别, 品牌, 供应商, 产地, 备注, 进价, 零售价, 会员价,
     折扣率, 库存均价, 库存数量, 库存金额, 库存报警, 使用保质期, 生产日期, 保质期, 到期日期, 生产批号, 参与积分, 积分价格, 积分数量,
     参与打折, 拆装, 状态, 免税 from T_Goods;
-create view t_GOODS_INFO as select GoodsID as ID, 编号 as 编码, * from T_Goods;
-create view 商品表 as select GoodsID as ID, *, 0 as 是否删除, 状态 as 是否禁用, 0 as 商铺ID from T_Goods;
-create view 商铺货品视图 as select GoodsID as ID, *, 0 as 商品是否删除, 状态 as 商品是否禁用, 0 as 商铺ID from T_Goods;
+create view t_GOODS_INFO as select GoodsID as ID, 编号 as 编码, 品名 as 名称, 简拼 as 首拼, 简拼 as 缩写, 条码 as 标识码,
+    进价 as 批发价, 库存数量 as 库存数, 产地 as 厂家, 产地 as 商品产地, 生产批号 as 厂家批号, * from T_Goods;
+-- 商品补货: 左边是商品(商品表)，右边是保存的补货单(商铺货品视图)，两边的行有相同的列
+create view 商品表 as select GoodsID as ID, GoodsID as GoodsIDD, 编号 as 商品条码, 简拼 as 简码, 品名 as 商品名称, 产地 as 厂家,
+    类别, 供应商, 单位, 规格, 库存数量, 进价, 0 as 补货数量, 0 as 补货金额, 0 as 是否删除, 状态 as 是否禁用, 0 as 商铺ID from T_Goods;
+create view 商铺货品视图 as select g.GoodsID as ID, g.GoodsID as GoodsIDD, g.编号 as 商品条码, g.简拼 as 简码, g.品名 as 商品名称,
+    g.产地 as 厂家, g.类别, r.供应商, g.单位, g.规格, g.库存数量, r.进价, r.数量 as 补货数量, r.金额 as 补货金额,
+    0 as 商品是否删除, g.状态 as 商品是否禁用, 0 as 商铺ID from 补货单 r inner join T_Goods g on g.GoodsID = r.GoodsID;
 create view tb_GoodsInfo as select GoodsID as ID, 简拼 as 拼音, 编号, 品名, 货号, 规格, 类别, 单位,
     库存金额 as 金额, 库存数量 as 数量, 到期日期, 生产批号 from T_Goods;
 -- 最近进价: 最后一次进货(BillTypeID 0)的进价
@@ -229,6 +237,13 @@ create trigger goodsin_insert instead of insert on goodsin begin
 end;
 create view 物品购入信息 as select GoodsID as 物品ID, * from gi;
 create trigger 物品购入信息_delete instead of delete on 物品购入信息 begin delete from gi where ID = old.ID; end;
+-- 入库统计
+create view GoodsInDetail as select gi.ID, gi.日期, gi.GoodsID, gi.编号 as GoodsNo, g.条码 as BarCode, g.品名 as GoodsName,
+    g.类别 as Class, g.规格 as Kind, g.品牌 as brand, g.货号 as Position, g.单位, gi.供应商 as VendorCounter, gi.数量 as Qty,
+    gi.进价 as UnitPrice, gi.金额 as InPriceCount, gi.零售价, round(gi.数量 * gi.零售价, 2) as 零售金额,
+    round(gi.数量 * gi.零售价 - gi.金额, 2) as 利润,
+    case when gi.数量 * gi.零售价 <> 0 then round((gi.数量 * gi.零售价 - gi.金额) * 100 / (gi.数量 * gi.零售价), 2) else 0 end as 毛利率,
+    gi.生产日期, gi.到期日期, gi.生产批号, gi.备注, gi.BillTypeID from gi left join T_Goods g on g.GoodsID = gi.GoodsID;
 create view tb_GoodsLibOut as select RelatedID as ProxyID, * from tb_GoodsOutDetail;
 
 -- 销售的其它名称
@@ -321,7 +336,7 @@ create view Company as select ID, 供货商 as CompanyName, 1 as IsSupply from T
 create view SK_USER as select * from User;
 create trigger SK_USER_delete instead of delete on SK_USER begin delete from User where ID = old.ID; end;
 create view Stocktaking as select ID, 编号 as Serial, 开始时间 as BeginTime, 结束时间 as EndTime, 类型 as Type, 收银员 as Waiter,
-    盈亏数量 as CountProfit, 盈亏金额 as MoneyProfit, 备注 as Memo, 类型 as State from 盘点单;
+    盈亏数量 as CountProfit, 盈亏金额 as MoneyProfit, 备注 as Memo, case 类型 when 2 then 0 else 2 end as State from 盘点单;
 create trigger Stocktaking_delete instead of delete on Stocktaking begin
     delete from StocktakingDetail where StocktakingID = old.ID;
     delete from 盘点单 where ID = old.ID;

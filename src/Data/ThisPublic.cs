@@ -394,6 +394,20 @@ namespace obriTro.Data
         
         
         /// 计算商品种属类毛利率
+        /// <summary>
+        /// 当前商铺(单店版只有一个商铺，ID 为 0)
+        /// </summary>
+        public static long IDShop = 0;
+
+        /// <summary>
+        /// 商品补货窗口左右两栏的分隔位置(保存在数据库配置中)
+        /// </summary>
+        public static int ReplenishSplitterPosition
+        {
+            get { return ZalneNex.Db.Ini.IniDbReadInt("ReplenishSplitterPosition", 0); }
+            set { ZalneNex.Db.Ini.IniDbWriteInt("ReplenishSplitterPosition", value); }
+        }
+
         public static decimal CalcProfitPercent(decimal dcCost,decimal dcPrice)
         {
             if (SysCfg.m_nProfitRateType == 0 && dcPrice == 0)
