@@ -44,13 +44,11 @@ namespace obriTro.Report
 
         private void SetDateRange(DateTime dtBegin, DateTime dtEnd)
         {
+            // A given period is shown as the custom choice; with no beginning every date is taken.
             if (dtBegin.Date != DateTime.MinValue.Date)
-            {
                 comboDate.SelectedIndex = 6;
-                return;
-            }
-
-            comboDate.SelectedIndex = 0;
+            else
+                comboDate.SelectedIndex = 0;
 
             dateStart.EditValue = dtBegin;
 
