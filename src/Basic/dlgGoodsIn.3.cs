@@ -130,6 +130,16 @@ namespace obriTro.Basic
             this.RecalcCount();
         }
 
+        private void txt_GoodsName_DoubleClick(object sender, EventArgs e)
+        {
+            // 双击选择商品: the chosen goods is loaded as if its number had been typed.
+            string strNo = (string)ShowGoodsQuery(this.txt_GoodsName.Text.Trim());
+            if (strNo == "")
+                return;
+            this.txt_GoodsCode.Text = strNo;
+            this.txt_GoodsCode_Leave(null, EventArgs.Empty);
+        }
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected IntegralType GetIntegralType()
         {

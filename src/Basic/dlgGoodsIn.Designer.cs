@@ -528,6 +528,7 @@ namespace obriTro.Basic
             superToolTip16.Items.Add(toolTipItem16);
             this.txt_GoodsName.SuperTip = superToolTip16;
             this.txt_GoodsName.TabIndex = 5;
+            this.txt_GoodsName.DoubleClick += new System.EventHandler(this.txt_GoodsName_DoubleClick);
             // 
             // txt_Model
             // 

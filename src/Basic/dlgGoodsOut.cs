@@ -598,6 +598,7 @@ namespace obriTro.Basic
             superToolTip16.Items.Add(toolTipItem16);
             this.txtName.SuperTip = superToolTip16;
             this.txtName.TabIndex = 5;
+            this.txtName.DoubleClick += new System.EventHandler(this.txtName_DoubleClick);
             this.txtName.TabStop = false;
             // 
             // txtItemNo
@@ -999,6 +1000,16 @@ namespace obriTro.Basic
             txtBatchNo.Text = goodsInfo.生产批号;
             lblStock.Tag = goodsInfo.库存数量;
             RecalcCount();
+        }
+
+        // 双击品名选择商品
+        private void txtName_DoubleClick(object sender, EventArgs e)
+        {
+            if (m_bIsEdit) return;
+            string strNo = obriTro.POS.dlgGoodsQuery.Show(txtName.Text.Trim());
+            if (strNo == "") return;
+            txtNo.Text = strNo;
+            txtNo_Leave(null, EventArgs.Empty);
         }
 
         // 根据出库数量重新计算剩余库存
