@@ -172,7 +172,7 @@ insert into gi(日期,GoodsID,编号,进价,零售价,数量,金额,备注,使�
         /// <returns></returns>
         public static GoodsInInfo GetGoodsInInfo(long nID)
         {
-            string strSql = @"select GoodsID,gi.ID,gi.日期,g.简拼,g.编号,g.品名,g.单位,g.规格,g.类别,g.品牌,g.产地,g.货号,g.库存数量 as 数量,g.生产批号,
+            string strSql = @"select GoodsID,gi.ID,gi.日期,g.简拼,g.编号,g.品名,g.单位,g.规格,g.类别,g.品牌,g.产地,g.货号,gi.数量,g.库存数量,g.生产批号,
 gi.进价,gi.零售价,g.会员价,g.单位,gi.金额,g.积分价格,g.积分数量,g.参与积分,gi.生产日期,gi.保质期,g.库存报警,gi.备注,gi.使用保质期 , gi.到期日期, g.供应商, g.参与打折  from gi left join g on gi.GoodsID=g.ID where gi.id={0}";
             // nID is a long, so formatting it into the SQL yields a plain number.
             strSql = string.Format(strSql, nID);
@@ -192,10 +192,9 @@ gi.进价,gi.零售价,g.会员价,g.单位,gi.金额,g.积分价格,g.积分数
                 info.类别 = GetDataValue(dt.Rows[0], "类别").ToString();
                 info.品牌 = GetDataValue(dt.Rows[0], "品牌").ToString();
                 info.货号 = GetDataValue(dt.Rows[0], "货号").ToString();
-                // Both 数量 and 库存数量 come from g.库存数量, which the query renames to 数量. The intake
-                // row's own quantity is never loaded here, so 数量 holds current stock.
+                // 数量 is the intake row's own quantity, 库存数量 the goods' current stock.
                 info.数量 = (Double)GetDataValue(dt.Rows[0], "数量", 0.00);
-                info.库存数量 = (Double)GetDataValue(dt.Rows[0], "数量", 0.00);
+                info.库存数量 = (Double)GetDataValue(dt.Rows[0], "库存数量", 0.00);
                 info.生产批号 = GetDataValue(dt.Rows[0], "生产批号").ToString();
                 info.单位 = GetDataValue(dt.Rows[0], "单位").ToString();
                 info.进价 = (Double)GetDataValue(dt.Rows[0], "进价", 0.00);
