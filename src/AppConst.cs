@@ -15,9 +15,9 @@ namespace obriTro
         public static readonly Type BootDlgNodutyManage = null /*待 goods: typeof(Report.dlgGoodsTaxFreeSetup) */;
         public static readonly Type BootDlgDownProduct = null /*待 sysmanage: typeof(Report.dlgQueryNetData) */;
 
-        public static readonly Type BootDlgInput = null /*待 stock: typeof(Report.dlgGoodsInDetail) */;
+        public static readonly Type BootDlgInput = typeof(Report.dlgGoodsInDetail);
         public static readonly Type BootDlgOutput = null /*待 stock: typeof(Report.dlgGoodsOutDetail) */;
-        public static readonly Type BootDlgInPrompt = null /*待 stock: typeof(Report.dlgReplenish) */;
+        public static readonly Type BootDlgInPrompt = typeof(Report.dlgReplenish);
 
         public static readonly Type BootDlgSaleFlow = null /*待 reports: typeof(Report.dlgPosList) */;
         public static readonly Type BootDlgSaleDetail = null /*待 reports: typeof(Report.dlgPosDetail) */;

@@ -238,7 +238,7 @@ namespace obriTro
         internal static bool w7ARBafjBBRFLHKjoDi() { return false /*待 members: Member.dlgMemberBirthday.NeedToShow() */; }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static bool iuKVhNffU322soZADEJ() { return false /*待 stock: Report.dlgGoodsExpiration.NeedToShow() */; }
+        internal static bool iuKVhNffU322soZADEJ() { return Report.dlgGoodsExpiration.NeedToShow(); }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void OF7VI5fiEQPlKMVvTqw() { /*待 sysmanage: SysManage.dlgConfig.Show(); */ }

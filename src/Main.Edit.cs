@@ -340,7 +340,7 @@ namespace obriTro
                 return;
             }
 
-            ShowMdiChild(null /*待 stock: typeof(Report.dlgStocktaking) */);
+            ShowMdiChild(typeof(Report.dlgStocktaking));
         }
 
         /// <summary>
@@ -353,7 +353,7 @@ namespace obriTro
                 return;
             }
 
-            ShowMdiChild(null /*待 stock: typeof(Report.dlgStocktakingList) */);
+            ShowMdiChild(typeof(Report.dlgStocktakingList));
         }
 
         /// <summary>
@@ -439,7 +439,7 @@ namespace obriTro
 
             if (bHaveRemind == true)
             {
-                ShowMdiChild(null /*待 stock: typeof(Report.dlgGoodsExpiration) */);
+                ShowMdiChild(typeof(Report.dlgGoodsExpiration));
             }
 
             return bHaveRemind;
