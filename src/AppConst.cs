@@ -16,7 +16,7 @@ namespace obriTro
         public static readonly Type BootDlgDownProduct = null /*待 sysmanage: typeof(Report.dlgQueryNetData) */;
 
         public static readonly Type BootDlgInput = typeof(Report.dlgGoodsInDetail);
-        public static readonly Type BootDlgOutput = null /*待 stock: typeof(Report.dlgGoodsOutDetail) */;
+        public static readonly Type BootDlgOutput = typeof(Report.dlgGoodsOutDetail);
         public static readonly Type BootDlgInPrompt = typeof(Report.dlgReplenish);
 
         public static readonly Type BootDlgSaleFlow = null /*待 reports: typeof(Report.dlgPosList) */;

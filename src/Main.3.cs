@@ -212,10 +212,10 @@ namespace obriTro
         }
 
         void ShowProductModify(string strNo) { Basic.dlgGoods.Show(strNo); }
-        void ShowProductInput(string strNo) { /*待 stock: Basic.dlgGoodsIn.Show(strNo); */ }
-        void ShowInputModify(long nID) { /*待 stock: Basic.dlgGoodsIn.Show(nID); */ }
-        void ShowProductOutput(string strNo) { /*待 stock: Basic.dlgGoodsOut.Show(strNo); */ }
-        void ShowOutputModify(long nID) { /*待 stock: Basic.dlgGoodsOut.Show(nID); */ }
+        void ShowProductInput(string strNo) { Basic.dlgGoodsIn.Show(strNo); }
+        void ShowInputModify(long nID) { Basic.dlgGoodsIn.Show(nID); }
+        void ShowProductOutput(string strNo) { Basic.dlgGoodsOut.Show(strNo); }
+        void ShowOutputModify(long nID) { Basic.dlgGoodsOut.Show(nID); }
         void ShowProductTypeManage() { Basic.dlgGoodsCategory.ShowList(); }
         void ShowGuiderManage() { Basic.dlgSeller.ShowList(); }
         bool ShowMemberCharge(long nEditID, long nMemberID) { return false /*待 members: Member.dlgMemberRecharge.Show(nEditID, nMemberID) */; }

@@ -1,0 +1,288 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Views.Base;
+using DevExpress.XtraGrid.Views.Grid;
+using obriTro.Basic;
+using obriTro.Data;
+using obriTro.Data.Model;
+using obriTro.Report;
+using Xunit;
+
+namespace obriTro.Tests
+{
+    /// <summary>
+    /// Stock: receipts, issues, adjustment, replenishment, shelf-life alarm and stocktaking, through the forms' own handlers.
+    /// </summary>
+    public class StockTests : IDisposable
+    {
+        readonly string m_file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".db");
+        readonly string m_dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+
+        public StockTests()
+        {
+            string dir = AppDomain.CurrentDomain.BaseDirectory;
+            while (!File.Exists(Path.Combine(dir, "src", "Data", "Jxc.sql"))) dir = Path.GetDirectoryName(dir);
+            DataMgr.Instance.CloseDb();
+            DataMgr.Instance.OpenDb(m_file);
+            ZalneNex.Db.Sqlite.SetInstance(DataMgr.Instance);
+            DataMgr.Instance.ExecuteNonQuery(File.ReadAllText(Path.Combine(dir, "src", "Data", "Jxc.sql")));
+            DataUser.SetCurrentUser(DataCRUD.GetUserInfo(1, ""));
+            Directory.CreateDirectory(m_dir);
+            SysCfg.m_strBackupPath = m_dir + Path.DirectorySeparatorChar;
+            if (Main.Instance == null) new Main();
+        }
+
+        public void Dispose()
+        {
+            DataMgr.Instance.CloseDb();
+            File.Delete(m_file);
+            Directory.Delete(m_dir, true);
+        }
+
+        static T Get<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+        }
+
+        static object Call(object o, string name, params object[] args)
+        {
+            return o.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance, null,
+                args.Select(a => a == null ? typeof(object) : a.GetType()).ToArray(), null).Invoke(o, args);
+        }
+
+        static void Click(object o, string name)
+        {
+            Answering(() => Call(o, name, null, EventArgs.Empty));
+        }
+
+        /// <summary>
+        /// Runs the action while a timer answers Yes to every modal window (message box) it opens.
+        /// </summary>
+        static void Answering(Action action)
+        {
+            HashSet<Form> handled = new HashSet<Form>();
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible && handled.Add(f)).ToArray())
+                    f.DialogResult = DialogResult.Yes;
+            };
+            timer.Start();
+            try { action(); } finally { timer.Dispose(); }
+        }
+
+        static GoodsInfo Goods(string no)
+        {
+            return DataCRUD.GetGoodsInfo_Barcode(no);
+        }
+
+        static object Scalar(string sql)
+        {
+            return DataMgr.Instance.ExecuteScale(sql);
+        }
+
+        /// <summary>
+        /// A receipt saved the way the receipt dialog saves it (new goods are created with it).
+        /// </summary>
+        static void Receive(string no, double count, double price, int useShelfLife = 0, int shelfDays = 0)
+        {
+            GoodsInInfo info = new GoodsInInfo { 编号 = no, 品名 = "商品" + no, 单位 = "个", 数量 = count, 进价 = price, 零售价 = price * 2, 金额 = count * price, 日期 = DateTime.Now };
+            info.使用保质期 = useShelfLife;
+            info.生产日期 = DateTime.Today;
+            info.保质期 = shelfDays;
+            info.到期日期 = DateTime.Today.AddDays(shelfDays);
+            if (Goods(no) != null) info.GoodsID = Goods(no).GoodsID;
+            Assert.True(DataCRUD.SaveGoodsIn(info));
+        }
+
+        [Fact]
+        public void ReceiptCreatesGoodsAndSupplierAndEachReceiptRaisesStock()
+        {
+            dlgGoodsIn dlg = new dlgGoodsIn();
+            dlg.Show();
+            Get<TextEdit>(dlg, "txt_GoodsCode").Text = "G1";
+            Call(dlg, "txt_GoodsCode_Leave", null, EventArgs.Empty);
+            Get<TextEdit>(dlg, "txt_GoodsName").Text = "苹果";
+            Get<ComboBoxEdit>(dlg, "cmb_Supplier").Text = "鲜果行";
+            Get<CalcEdit>(dlg, "spin_Paid").Value = 2;
+            Get<CalcEdit>(dlg, "spin_Price").Value = 3;
+            Get<CalcEdit>(dlg, "spin_Qty").Value = 10;
+            Click(dlg, "btnOK_Click");
+            Assert.Equal(10, Goods("G1").库存数量);
+            Assert.Equal(1L, Scalar("select count(*) from T_CustomerInfo where 供货商 = '鲜果行'"));
+
+            // The dialog stays open: the number loads the goods, and a second receipt adds to its stock.
+            Get<TextEdit>(dlg, "txt_GoodsCode").Text = "G1";
+            Call(dlg, "txt_GoodsCode_Leave", null, EventArgs.Empty);
+            Assert.Equal("苹果", Get<TextEdit>(dlg, "txt_GoodsName").Text);
+            Get<CalcEdit>(dlg, "spin_Qty").Value = 5;
+            Click(dlg, "btnOK_Click");
+            Assert.Equal(15, Goods("G1").库存数量);
+            Assert.Equal(2L, Scalar("select count(*) from gi"));
+
+            // A receipt without a goods name is refused.
+            Get<TextEdit>(dlg, "txt_GoodsCode").Text = "G2";
+            Get<TextEdit>(dlg, "txt_GoodsName").Text = "";
+            Answering(() => Assert.False((bool)Call(dlg, "CheckInput")));
+            dlg.Close();
+        }
+
+        [Fact]
+        public void ReceiptIsEditedAndTheListDeletesTheSelectedOne()
+        {
+            Receive("G1", 10, 2);
+            Receive("G1", 4, 2);
+            dlgGoodsIn edit = new dlgGoodsIn { EditID = (long)Scalar("select min(ID) from gi") };
+            edit.Show();
+            Assert.Equal(10m, Get<CalcEdit>(edit, "spin_Qty").Value);
+            Get<CalcEdit>(edit, "spin_Qty").Value = 8;
+            Click(edit, "btnOK_Click");
+            edit.Close();
+            Assert.Equal(12, Goods("G1").库存数量);
+
+            dlgGoodsInDetail dlg = new dlgGoodsInDetail();
+            dlg.Show();
+            GridView view = Get<GridView>(dlg, "gridView1");
+            Assert.Equal(2, view.RowCount);
+            view.FocusedRowHandle = 0;
+            view.SelectRow(0);
+            Assert.Equal(8d, view.GetDataRow(0)["Qty"]);
+            Click(dlg, "Delete_Click");
+            dlg.Close();
+            Assert.Equal(1L, Scalar("select count(*) from gi"));
+            Assert.Equal(4, Goods("G1").库存数量);
+        }
+
+        [Fact]
+        public void IssueLowersStockAndDeletingItRestoresIt()
+        {
+            Receive("G1", 10, 2);
+            dlgGoodsOut dlg = new dlgGoodsOut();
+            dlg.Show();
+            Get<TextEdit>(dlg, "txtNo").Text = "G1";
+            Call(dlg, "txtNo_Leave", null, EventArgs.Empty);
+            Get<CalcEdit>(dlg, "calcCount").Value = 4;
+            Click(dlg, "btnOK_Click");
+            dlg.Close();
+            Assert.Equal(6, Goods("G1").库存数量);
+
+            // The issue list's query is a decoder string; its delete works on the rows it is given.
+            dlgGoodsOutDetail list = new dlgGoodsOutDetail();
+            list.Show();
+            Get<GridControl>(list, "gridControl1").DataSource = DataMgr.Instance.ExecuteForTable("select ID from tb_GoodsOutDetail");
+            GridView view = Get<GridView>(list, "gridView1");
+            view.FocusedRowHandle = 0;
+            view.SelectRow(0);
+            Click(list, "删除选定记录_Click");
+            list.Close();
+            Assert.Equal(10, Goods("G1").库存数量);
+        }
+
+        static void Adjust(string no, decimal counted)
+        {
+            dlgAdjustInventory dlg = new dlgAdjustInventory();
+            dlg.Show();
+            Get<TextEdit>(dlg, "txtBarCode").Text = no;
+            Call(dlg, "txtBarCode_Leave", null, EventArgs.Empty);
+            Get<CalcEdit>(dlg, "calAdjustNum").Value = counted;
+            Click(dlg, "cmdOK_Click");
+            dlg.Close();
+        }
+
+        [Fact]
+        public void AdjustmentBooksTheDifferenceAsReceiptOrIssue()
+        {
+            Receive("G1", 10, 2);
+            Adjust("G1", 12);
+            Assert.Equal(12, Goods("G1").库存数量);
+            Assert.Equal(2d, Scalar("select 数量 from gi where BillTypeID = " + (int)InOutType.调库));
+            Adjust("G1", 7);
+            Assert.Equal(7, Goods("G1").库存数量);
+            Assert.Equal(5d, Scalar("select 数量 from tb_GoodsOutDetail where BillTypeID = " + (int)InOutType.调库));
+            // No difference books nothing.
+            Adjust("G1", 7);
+            Assert.Equal(1L, Scalar("select count(*) from tb_GoodsOutDetail"));
+        }
+
+        [Fact]
+        public void ReplenishListIsSavedAsPreparedReceipts()
+        {
+            Receive("G1", 1, 2);
+            dlgReplenish dlg = new dlgReplenish();
+            dlg.Show();
+            DataTable goods = (DataTable)Get<GridControl>(dlg, "gridControlLeft").DataSource;
+            DataTable list = (DataTable)Get<GridControl>(dlg, "gridControlRight").DataSource;
+            list.ImportRow(goods.Select("商品条码 = 'G1'")[0]);
+            list.Rows[0]["补货数量"] = 5d;
+            list.Rows[0]["补货金额"] = 10d;
+            Click(dlg, "btnSave_Click");
+            dlg.Close();
+            Assert.Equal(5d, Scalar("select 数量 from 补货单 where GoodsID = " + Goods("G1").GoodsID));
+
+            dlg = new dlgReplenish();
+            dlg.Show();
+            Assert.Equal(1, ((DataTable)Get<GridControl>(dlg, "gridControlRight").DataSource).Rows.Count);
+            dlg.Close();
+        }
+
+        [Fact]
+        public void ShelfLifeAlarmFindsBatchesExpiringWithinTheAlarmDays()
+        {
+            Receive("G1", 3, 2, 1, 3);
+            SysCfg.m_bUseExpirationAlarm = true;
+            SysCfg.m_nExpirationDaysAlarm = 5;
+            Assert.True(dlgGoodsExpiration.NeedToShow());
+            SysCfg.m_nExpirationDaysAlarm = 2;
+            Assert.False(dlgGoodsExpiration.NeedToShow());
+            SysCfg.m_bUseExpirationAlarm = false;
+            Assert.False(dlgGoodsExpiration.NeedToShow());
+        }
+
+        [Fact]
+        public void StocktakingBooksTheCountedDifferences()
+        {
+            Receive("A1", 10, 2);
+            Receive("B1", 5, 2);
+            dlgStocktaking dlg = new dlgStocktaking();
+            dlg.Show();
+            // The form's own stock query is a decoder string: the count is given the stock rows here.
+            DataTable dt = DataMgr.Instance.ExecuteForTable("select 编号, 品名, 零售价 as 售价, 库存数量 as 数量1 from T_Goods where 编号 in ('A1', 'B1') order by 编号");
+            foreach (string col in new[] { "数量2", "盘点数量", "损溢数量", "损溢金额" }) dt.Columns.Add(col, typeof(double));
+            dt.Columns.Add("盘点时间", typeof(DateTime));
+            dt.Columns.Add("备注", typeof(string));
+            GridControl grid = Get<GridControl>(dlg, "gridControl");
+            grid.DataSource = dt;
+            Click(dlg, "btnStockTaking_Click");
+
+            // A1 is scanned once; B1 is typed as 8.
+            Get<ButtonEdit>(dlg, "buttonEdit1").Text = "A1";
+            Call(dlg, "Barcode_KeyDown", Get<ButtonEdit>(dlg, "buttonEdit1"), new KeyEventArgs(Keys.Enter));
+            dt = (DataTable)grid.DataSource;
+            Assert.Equal(1d, dt.Rows[0]["数量2"]);
+            Assert.Equal(-9d, dt.Rows[0]["损溢数量"]);
+            GridView view = Get<GridView>(dlg, "gridView");
+            Call(dlg, "GridView_CellValueChanged", view, new CellValueChangedEventArgs(view.GetRowHandle(1), view.Columns["数量2"], 8d));
+            Assert.Equal(3d, dt.Rows[1]["损溢数量"]);
+
+            Click(dlg, "EndStocktaking_Click");
+            Assert.Equal(2L, Scalar("select count(*) from StocktakingDetail"));
+            Click(dlg, "x7MsYh5Y1g_Click");
+            dlg.Close();
+            Assert.Equal(1, Goods("A1").库存数量);
+            Assert.Equal(8, Goods("B1").库存数量);
+            Assert.Equal(2L, Scalar("select 类型 from 盘点单"));
+
+            dlgStocktakingList list = new dlgStocktakingList();
+            list.Show();
+            Assert.Equal(1, Get<GridView>(list, "gridView").RowCount);
+            list.Close();
+        }
+    }
+}
