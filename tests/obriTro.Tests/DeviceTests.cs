@@ -188,6 +188,35 @@ namespace obriTro.Tests
             }
         }
 
+        [Fact]
+        public void TillSetupShowsTheLockKeyAndSavesTheScale()
+        {
+            using (PseudoTerminal scale = new PseudoTerminal())
+            {
+                ZalneNex.Utility.Ini ini = new ZalneNex.Utility.Ini();
+                ini.IniWriteInt("ShortcutLock", "ModKey", (int)ZalneNex.Utility.RegisterHotKeyClass.MODKEY.ALT);
+                ini.IniWriteInt("ShortcutLock", "Key", (int)Keys.K);
+                SysCfg.m_WeightScale_Use = false;
+                dlgPosSetup frm = new dlgPosSetup();
+                Call(frm, "dlgPosSetup_Load", null, EventArgs.Empty);
+                Assert.Contains("Alt", Field<DevExpress.XtraEditors.LabelControl>(frm, "lblLockHotkey").Text);
+                Assert.Contains("K", Field<DevExpress.XtraEditors.LabelControl>(frm, "lblLockHotkey").Text);
+
+                Field<DevExpress.XtraEditors.CheckEdit>(frm, "chkUseScale").Checked = true;
+                Field<DevExpress.XtraEditors.ComboBoxEdit>(frm, "cboPort").Text = scale.SlavePath;
+                Field<DevExpress.XtraEditors.ComboBoxEdit>(frm, "cboIndex6").Text = "0";
+                Field<DevExpress.XtraEditors.CheckEdit>(frm, "chkHideAfterPay").Checked = true;
+                Call(frm, "btnOK_Click", null, EventArgs.Empty);
+
+                Assert.Equal(DialogResult.OK, frm.DialogResult);
+                Assert.True(SysCfg.m_WeightScale_Use);
+                Assert.Equal(scale.SlavePath, SysCfg.m_WeightScale_Port);
+                Assert.Equal(0, SysCfg.m_WeightScale_Index6);
+                Assert.True(SysCfg.m_bPosCloseHide);
+                frm.Dispose();
+            }
+        }
+
         static bool WaitFor(Func<bool> condition)
         {
             for (int i = 0; i < 100 && !condition(); i++)
