@@ -10,7 +10,7 @@ namespace obriTro
         public static readonly Type BootDlgWelcome = typeof(dlgWelcome);
         public static readonly Type BootDlgHelp = typeof(dlgHelp);
 
-        public static readonly Type BootDlgProduct = null /*待 goods: typeof(Report.dlgGoodsView) */;
+        public static readonly Type BootDlgProduct = typeof(Report.dlgGoodsView);
         public static readonly Type BootDlgProvider = typeof(Basic.dlgCustomerList);
         public static readonly Type BootDlgNodutyManage = typeof(Report.dlgGoodsTaxFreeSetup);
         public static readonly Type BootDlgDownProduct = null /*待 sysmanage: typeof(Report.dlgQueryNetData) */;

@@ -230,5 +230,56 @@ namespace obriTro.Tests
             Assert.Equal("1", dt.Rows[0]["IsSel"]);
             dlg.Close();
         }
+        static dlgGoodsView OpenBrowser()
+        {
+            dlgGoodsView dlg = new dlgGoodsView();
+            dlg.Show();
+            Application.DoEvents();
+            return dlg;
+        }
+
+        [Fact]
+        public void BrowserListsTheGoodsAndMarksLowStockRed()
+        {
+            SysCfg.m_bUseLibAlarm = true;
+            DataMgr.Instance.ExecuteNonQuery("update T_Goods set 库存报警=20 where 编号='A1'");
+            dlgGoodsView dlg = OpenBrowser();
+            DataTable dt = (DataTable)Get<DevExpress.XtraGrid.GridControl>(dlg, "gridControl1").DataSource;
+            Assert.Equal(new[] { "A1", "B1" }, dt.Rows.Cast<DataRow>().Select(r => r["编号"].ToString()).OrderBy(x => x).ToArray());
+            Assert.Equal(1, dt.Select("编号='A1'")[0]["差值"]);
+            Assert.Equal(0, dt.Select("编号='B1'")[0]["差值"]);
+            dlg.Close();
+        }
+
+        [Fact]
+        public void BrowserRefusesToDeleteGoodsInUse()
+        {
+            GoodsInfo copy = DataCRUD.GetGoodsInfo("A1");
+            copy.编号 = "C1";
+            copy.品名 = "新品";
+            DataCRUD.SaveGoodsInfoCopy(copy);
+            dlgGoodsView dlg = OpenBrowser();
+            var view = Get<DevExpress.XtraGrid.Views.BandedGrid.BandedGridView>(dlg, "bandedGridView1");
+            for (int i = 0; i < view.RowCount; i++)
+                view.SelectRow(i);
+            Click(dlg, "barBtnDelete_ItemClick", DialogResult.Yes);
+            Assert.Equal(0L, Scalar("select count(*) from T_Goods where 编号='C1'"));
+            Assert.Equal(2L, Scalar("select count(*) from T_Goods where 编号 in ('A1','B1')"));
+            dlg.Close();
+        }
+
+        [Fact]
+        public void BrowserTakesGoodsOffTheShelfAndBack()
+        {
+            dlgGoodsView dlg = OpenBrowser();
+            var view = Get<DevExpress.XtraGrid.Views.BandedGrid.BandedGridView>(dlg, "bandedGridView1");
+            view.SelectRow(0);
+            object id = view.GetDataRow(0)["GoodsID"];
+            Click(dlg, "tsmiOutStock_Click", DialogResult.Yes);
+            Assert.Equal((long)SaleStatus.OutOfStock, Scalar("select 状态 from T_Goods where GoodsID=" + id));
+            Click(dlg, "tsmiSale_Click", DialogResult.Yes);
+            Assert.Equal((long)SaleStatus.OnSale, Scalar("select 状态 from T_Goods where GoodsID=" + id));
+            dlg.Close();
+        }
     }
 }
