@@ -43,34 +43,34 @@ namespace obriTro.Member
         {
             // The saved flag is restored only if it was set on entry, so a caller that had already
             // cleared it keeps it cleared.
-            bool canRefresh = N8Q8lcLobvX;
+            bool canRefresh = m_bLoaded;
             if (canRefresh)
-                N8Q8lcLobvX = false;
+                m_bLoaded = false;
 
-            string period = dZG8LIolF0F.Text;
+            string period = comboCardState.Text;
             if (period != null)
             {
                 if (period == "")
                 {
                     // Start and end both get the same current moment.
-                    cun8LiqT3hL.EditValue = SCU8LcTFVmB.EditValue = DateTime.Now;
+                    dateStart.EditValue = dateEnd.EditValue = DateTime.Now;
                 }
                 else if (period == "")
                 {
-                    cun8LiqT3hL.EditValue = DateTime.Now.AddDays(-30);
-                    SCU8LcTFVmB.EditValue = DateTime.Now;
+                    dateStart.EditValue = DateTime.Now.AddDays(-30);
+                    dateEnd.EditValue = DateTime.Now;
                 }
                 else if (period == "")
                 {
-                    cun8LiqT3hL.EditValue = Convert.ToDateTime(DateTime.Now.ToString(""));
+                    dateStart.EditValue = Convert.ToDateTime(DateTime.Now.ToString(""));
                     // End is the start plus one month minus one day, so a start of 1 Feb gives 28
                     // or 29 Feb.
-                    SCU8LcTFVmB.EditValue = ((DateTime)cun8LiqT3hL.EditValue).AddMonths(1).AddDays(-1);
+                    dateEnd.EditValue = ((DateTime)dateStart.EditValue).AddMonths(1).AddDays(-1);
                 }
                 else if (period == "")
                 {
-                    cun8LiqT3hL.EditValue = Convert.ToDateTime(DateTime.Now.AddMonths(-1).ToString(""));
-                    SCU8LcTFVmB.EditValue = ((DateTime)cun8LiqT3hL.EditValue).AddMonths(1).AddDays(-1);
+                    dateStart.EditValue = Convert.ToDateTime(DateTime.Now.AddMonths(-1).ToString(""));
+                    dateEnd.EditValue = ((DateTime)dateStart.EditValue).AddMonths(1).AddDays(-1);
                 }
                 else if (period == "")
                 {
@@ -78,23 +78,23 @@ namespace obriTro.Member
                     // gives 10.
                     int quarterMonth = (DateTime.Now.Month - 1) / 3 * 3 + 1;
                     string quarterStart = DateTime.Now.ToString("").Replace("", quarterMonth.ToString());
-                    cun8LiqT3hL.EditValue = Convert.ToDateTime(quarterStart);
+                    dateStart.EditValue = Convert.ToDateTime(quarterStart);
                     // Three months minus one day, so a start of 1 Apr gives 30 Jun.
-                    SCU8LcTFVmB.EditValue = ((DateTime)cun8LiqT3hL.EditValue).AddMonths(3).AddDays(-1);
+                    dateEnd.EditValue = ((DateTime)dateStart.EditValue).AddMonths(3).AddDays(-1);
                 }
                 else if (period == "")
                 {
-                    cun8LiqT3hL.EditValue = Convert.ToDateTime(DateTime.Now.ToString(""));
+                    dateStart.EditValue = Convert.ToDateTime(DateTime.Now.ToString(""));
                     // One year minus one day, so a start of 1 Jan gives 31 Dec.
-                    SCU8LcTFVmB.EditValue = ((DateTime)cun8LiqT3hL.EditValue).AddYears(1).AddDays(-1);
+                    dateEnd.EditValue = ((DateTime)dateStart.EditValue).AddYears(1).AddDays(-1);
                 }
             }
 
-            cun8LiqT3hL.Enabled = dZG8LIolF0F.Text != "";
-            SCU8LcTFVmB.Enabled = dZG8LIolF0F.Text != "";
+            dateStart.Enabled = comboCardState.Text != "";
+            dateEnd.Enabled = comboCardState.Text != "";
 
             if (canRefresh)
-                N8Q8lcLobvX = true;
+                m_bLoaded = true;
 
             // Runs after every editor is set and the flag is restored.
             RefreshTheData(null, EventArgs.Empty);
@@ -109,16 +109,16 @@ namespace obriTro.Member
         {
             // Unlike the period handler, the flag is set back to true here no matter its value on
             // entry.
-            N8Q8lcLobvX = false;
-            O1D8LrE13in.Text = "";
-            zP58LA1LaOg.Text = "";
-            n2V8LDuJLfb.EditValue = null;
-            Keu8LmSqpN2.SelectedIndex = 0;
-            fos8LG2s0Co.Value = new decimal(0);
-            dZG8LIolF0F.SelectedItem = "";
-            Gpf8LEWSeQK.Checked = true;
-            yxo8Ln5kt77.Checked = true;
-            N8Q8lcLobvX = true;
+            m_bLoaded = false;
+            comboMemberType.Text = "";
+            textName.Text = "";
+            textMobile.EditValue = null;
+            comboSearchType.SelectedIndex = 0;
+            calcDiscount.Value = new decimal(0);
+            comboCardState.SelectedItem = "";
+            checkPrintList.Checked = true;
+            checkPrint.Checked = true;
+            m_bLoaded = true;
             RefreshTheData(null, EventArgs.Empty);
         }
 
@@ -126,52 +126,52 @@ namespace obriTro.Member
         {
             // Checks run in order: permission, focused row, data-change permission. The edit runs
             // only if all pass, and the list reloads only when the edit reports success.
-            if (!Global.HasPower(PowerType.会员管理_修改))
+            if (!DataUser.HasPowerWithMsg(PowerType.会员管理_修改))
                 return;
 
-            DataRow row = tS38LugxJkp.GetFocusedDataRow();
+            DataRow row = gridViewMembers.GetFocusedDataRow();
             if (row == null)
                 return;
 
-            if (!Global.MainForm.CanModifyData())
+            if (!Main.Instance.CanUse())
                 return;
 
             // Unboxing cast: the cell must hold a boxed long. An int or DBNull throws
             // InvalidCastException.
-            if (MemberHelper.EditMember((long)row[""]))
+            if (MemberHelper.EditMember((long)row["ClientID"]))
                 RefreshTheData(null, EventArgs.Empty);
         }
 
         private void mnuAdd_Click(object sender, EventArgs e)
         {
-            Global.MainForm.AddMember();
+            Main.Instance.增加会员();
         }
 
         private void mnuDelete_Click(object sender, EventArgs e)
         {
-            if (!Global.HasPower(PowerType.会员管理_删除))
+            if (!DataUser.HasPowerWithMsg(PowerType.会员管理_删除))
                 return;
 
             // Stops before the confirmation prompt when nothing is selected.
-            if (tS38LugxJkp.SelectedRowsCount == 0)
+            if (gridViewMembers.SelectedRowsCount == 0)
             {
-                MsgBox.ShowError("");
+                PublicFunc.MsgError("");
                 return;
             }
 
-            if (!Global.MainForm.CanModifyData())
+            if (!Main.Instance.CanUse())
                 return;
 
-            if (!MsgBox.Confirm(""))
+            if (!PublicFunc.MsgQuestion(""))
                 return;
 
-            int[] rowHandles = tS38LugxJkp.GetSelectedRows();
+            int[] rowHandles = gridViewMembers.GetSelectedRows();
             string ids = "";
             foreach (int rowHandle in rowHandles)
             {
-                DataRow row = tS38LugxJkp.GetDataRow(rowHandle);
-                long id = (long)row[""];
-                ids = ids + string.Format("", id);
+                DataRow row = gridViewMembers.GetDataRow(rowHandle);
+                long id = (long)row["ClientID"];
+                ids = ids + string.Format(",{0}", id);
             }
 
             // Remove(0, 1) below would throw on an empty string.
@@ -182,27 +182,27 @@ namespace obriTro.Member
 
             // Commit and a full reload happen only when the delete reports success. A false result
             // rolls the transaction back.
-            Global.Db.BeginTransaction();
+            DataMgr.Instance.BeginTrans();
             if (MemberHelper.DeleteMembers(ids))
             {
-                Global.Db.Commit();
-                Global.MainForm.RefreshAllData();
-                MsgBox.ShowInfo("");
+                DataMgr.Instance.Commit();
+                Main.Instance.RefreshAllForm();
+                PublicFunc.MsgSuccess("");
                 return;
             }
 
-            Global.Db.Rollback();
-            MsgBox.ShowError("");
+            DataMgr.Instance.Rollback();
+            PublicFunc.MsgError("");
         }
 
         public void Print(bool bPreview)
         {
-            DevGridHelper.Print(wJU8Lh1JEW0, Text);
+            ThisPublic.Print(gridMembers, Text);
         }
 
         public void Export()
         {
-            DevGridHelper.Export(wJU8Lh1JEW0, Text);
+            ThisPublic.Export(gridMembers, Text);
         }
 
         private void mnuPrint_Click(object sender, EventArgs e)
@@ -221,67 +221,67 @@ namespace obriTro.Member
         /// </summary>
         public void InitPopMenu()
         {
-            n898LM2xgjF.Click += new EventHandler(mnuSaleRecords_Click);
-            Wxm8L35Ddgx.Click += new EventHandler(mnuRechargeRecords_Click);
-            nGZ8l5XcROg.Click += new EventHandler(mnuPointRecords_Click);
-            Q898lNvcKDD.Click += new EventHandler(mnuDetail_Click);
-            Ctl8LBpCQlx.Click += new EventHandler(mnuAdd_Click);
-            hJ58LUoVAoG.Click += new EventHandler(mnuEdit_Click);
-            Prg8lJcdDTC.Click += new EventHandler(mnuImport_Click);
-            HYs8lry2qul.Click += new EventHandler(x5g8LkAh8V3);
-            WUP8L417vBp.Click += new EventHandler(mnuDelete_Click);
-            AqB8LYnQrSS.Click += new EventHandler(mnuPrint_Click);
-            EWu8LZH5uVs.Click += new EventHandler(mnuExport_Click);
-            Vdo8l7vyt4K.Click += new EventHandler(mnuColumns_Click);
+            menuSaleRecords.Click += new EventHandler(mnuSaleRecords_Click);
+            menuRechargeRecords.Click += new EventHandler(mnuRechargeRecords_Click);
+            menuPointRecords.Click += new EventHandler(mnuPointRecords_Click);
+            menuDetail.Click += new EventHandler(mnuDetail_Click);
+            menuAdd.Click += new EventHandler(mnuAdd_Click);
+            menuEditMember.Click += new EventHandler(mnuEdit_Click);
+            menuImport.Click += new EventHandler(mnuImport_Click);
+            menuClear.Click += new EventHandler(积分清零ToolStripMenuItem_Click);
+            menuDelete.Click += new EventHandler(mnuDelete_Click);
+            menuPrint.Click += new EventHandler(mnuPrint_Click);
+            menuExport.Click += new EventHandler(mnuExport_Click);
+            menuManageColumns.Click += new EventHandler(mnuColumns_Click);
         }
 
         private void mnuImport_Click(object sender, EventArgs e)
         {
-            Global.MainForm.ImportMembers();
+            Main.Instance.导入会员信息();
         }
 
         private void mnuColumns_Click(object sender, EventArgs e)
         {
-            tS38LugxJkp.BestFitColumns();
+            gridViewMembers.BestFitColumns();
         }
 
         private void mnuSaleRecords_Click(object sender, EventArgs e)
         {
-            DataRow row = tS38LugxJkp.GetFocusedDataRow();
+            DataRow row = gridViewMembers.GetFocusedDataRow();
             if (row == null)
                 return;
 
-            string code = row[""].ToString();
+            string code = row["m_szNum"].ToString();
             MemberHelper.ShowSaleRecords(code);
         }
 
         private void mnuRechargeRecords_Click(object sender, EventArgs e)
         {
-            DataRow row = tS38LugxJkp.GetFocusedDataRow();
+            DataRow row = gridViewMembers.GetFocusedDataRow();
             if (row == null)
                 return;
 
-            string code = row[""].ToString();
+            string code = row["m_szNum"].ToString();
             MemberHelper.ShowRechargeRecords(code);
         }
 
         private void mnuPointRecords_Click(object sender, EventArgs e)
         {
-            DataRow row = tS38LugxJkp.GetFocusedDataRow();
+            DataRow row = gridViewMembers.GetFocusedDataRow();
             if (row == null)
                 return;
 
-            string code = row[""].ToString();
+            string code = row["m_szNum"].ToString();
             MemberHelper.ShowPointRecords(code);
         }
 
         private void mnuDetail_Click(object sender, EventArgs e)
         {
-            DataRow row = tS38LugxJkp.GetFocusedDataRow();
+            DataRow row = gridViewMembers.GetFocusedDataRow();
             if (row == null)
                 return;
 
-            long id = (long)row[""];
+            long id = (long)row["ClientID"];
             MemberHelper.ShowDetail(id);
         }
     }

@@ -29,7 +29,7 @@ namespace obriTro.Member
     {
         public long GetSelectedMemberID()
         {
-            var row = (DataRow)tS38LugxJkp.GetFocusedRow();
+            var row = (DataRow)gridViewMembers.GetFocusedRow();
             if (row == null)
             {
                 // 0 means no focused row.
@@ -43,22 +43,22 @@ namespace obriTro.Member
         private void 积分清零ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             //只能管理员积分清零
-            if (!GlobalData.AuthenticationOperator(PowerType.会员管理_积分清零)) return;
+            if (!DataUser.HasPowerWithMsg(PowerType.会员管理_积分清零)) return;
             //选中行 才可以清零
-            if (tS38LugxJkp.SelectedRowsCount == 0)
+            if (gridViewMembers.SelectedRowsCount == 0)
             {
-                ExtMessageBox.ShowError("");
+                PublicFunc.MsgError("");
                 return;
             }
             // The password and confirmation are asked only after a selection exists.
-            if (!GlobalData.Instance().CheckAdminPassword()) return;
-            if (!ExtMessageBox.ShowQuestion("")) return;
-            int[] selected = tS38LugxJkp.GetSelectedRows();
+            if (!MemberHelper.CheckAdminPassword()) return;
+            if (!PublicFunc.MsgQuestion("")) return;
+            int[] selected = gridViewMembers.GetSelectedRows();
 
             List<long> listSelectedMemberID = new List<long>();
             foreach (int rowhandle in selected)
             {
-                DataRow dataRow = (DataRow)tS38LugxJkp.GetRow(rowhandle);
+                DataRow dataRow = (DataRow)gridViewMembers.GetRow(rowhandle);
                 long clientID = (long)dataRow["ClientID"];
                 listSelectedMemberID.Add(clientID);
 
@@ -67,19 +67,19 @@ namespace obriTro.Member
 
             // All selected members are cleared in one transaction, so a failure rolls back every
             // clear, not just the last.
-            SqliteHelper.Instance().BeginTransaction();
+            DataMgr.Instance.BeginTrans();
             if (DataCRUD.ClearMemberPoint(listSelectedMemberID.ToArray()))
             {
-                SqliteHelper.Instance().Commit();
+                DataMgr.Instance.Commit();
                 // Members are reloaded only after the commit, so the reload sees the cleared
                 // points.
-                GlobalData.Instance().ReloadMembers();
-                ExtMessageBox.ShowSuccess("会员积分已清零");
+                Main.Instance.RefreshAllForm();
+                PublicFunc.MsgSuccess("会员积分已清零");
             }
             else
             {
-                SqliteHelper.Instance().Rollback();
-                ExtMessageBox.ShowError("会员积分清零失败");
+                DataMgr.Instance.Rollback();
+                PublicFunc.MsgError("会员积分清零失败");
             }
         }
 
@@ -87,7 +87,7 @@ namespace obriTro.Member
 
         private void chkFilterQy_CheckedChanged_1(object sender, EventArgs e)
         {
-            if (Gpf8LEWSeQK.Checked || yxo8Ln5kt77.Checked)
+            if (checkPrintList.Checked || checkPrint.Checked)
             {
                 Filter();
             }
@@ -95,13 +95,13 @@ namespace obriTro.Member
             {
                 // Unchecking the last filter option re-checks this one instead of filtering, so at
                 // least one option always stays checked.
-                Gpf8LEWSeQK.Checked = true;
+                checkPrintList.Checked = true;
             }
         }
 
         private void usingWuli_CheckedChanged(object sender, EventArgs e)
         {
-            if (Gpf8LEWSeQK.Checked || yxo8Ln5kt77.Checked)
+            if (checkPrintList.Checked || checkPrint.Checked)
             {
                 Filter();
             }
@@ -109,21 +109,21 @@ namespace obriTro.Member
             {
                 // Same rule as the other option: with both unchecked, this one is checked again
                 // rather than filtering on nothing.
-                yxo8Ln5kt77.Checked = true;
+                checkPrint.Checked = true;
             }
         }
         #endregion
 
         private void 应收ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            n898LM2xgjF.PerformClick();
+            menuSaleRecords.PerformClick();
         }
 
         #region
 
         private void 客户更改ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            n898LM2xgjF.PerformClick();
+            menuSaleRecords.PerformClick();
         }
         #endregion
     }

@@ -62,6 +62,14 @@ namespace obriTro.Member
             this.menuRefresh = new System.Windows.Forms.ToolStripMenuItem();
             this.menuSeparator4 = new System.Windows.Forms.ToolStripSeparator();
             this.menuClear = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuAdd = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuDelete = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuPrint = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuImport = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuSaleRecords = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuRechargeRecords = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuPointRecords = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuDetail = new System.Windows.Forms.ToolStripMenuItem();
             this.groupFilter = new DevExpress.XtraEditors.GroupControl();
             this.calcDiscount = new DevExpress.XtraEditors.CalcEdit();
             this.checkPrintList = new DevExpress.XtraEditors.CheckEdit();
@@ -148,7 +156,15 @@ namespace obriTro.Member
             this.menuQuery,
             this.menuRefresh,
             this.menuSeparator4,
-            this.menuClear});
+            this.menuClear,
+            this.menuAdd,
+            this.menuDelete,
+            this.menuPrint,
+            this.menuImport,
+            this.menuSaleRecords,
+            this.menuRechargeRecords,
+            this.menuPointRecords,
+            this.menuDetail});
             this.contextMenuGrid.Name = "contextMenuStrip1";
             this.contextMenuGrid.Size = new System.Drawing.Size(165, 314);
             // 
@@ -251,6 +267,54 @@ namespace obriTro.Member
             this.menuClear.Size = new System.Drawing.Size(164, 22);
             this.menuClear.Text = "清空";
             // 
+            // menuAdd
+            // 
+            this.menuAdd.Name = "menuAdd";
+            this.menuAdd.Size = new System.Drawing.Size(164, 22);
+            this.menuAdd.Text = "新增会员(&A)";
+            // 
+            // menuDelete
+            // 
+            this.menuDelete.Name = "menuDelete";
+            this.menuDelete.Size = new System.Drawing.Size(164, 22);
+            this.menuDelete.Text = "删除会员(&D)";
+            // 
+            // menuPrint
+            // 
+            this.menuPrint.Name = "menuPrint";
+            this.menuPrint.Size = new System.Drawing.Size(164, 22);
+            this.menuPrint.Text = "打印(&P)";
+            // 
+            // menuImport
+            // 
+            this.menuImport.Name = "menuImport";
+            this.menuImport.Size = new System.Drawing.Size(164, 22);
+            this.menuImport.Text = "导入会员(&I)";
+            // 
+            // menuSaleRecords
+            // 
+            this.menuSaleRecords.Name = "menuSaleRecords";
+            this.menuSaleRecords.Size = new System.Drawing.Size(164, 22);
+            this.menuSaleRecords.Text = "消费记录";
+            // 
+            // menuRechargeRecords
+            // 
+            this.menuRechargeRecords.Name = "menuRechargeRecords";
+            this.menuRechargeRecords.Size = new System.Drawing.Size(164, 22);
+            this.menuRechargeRecords.Text = "充值记录";
+            // 
+            // menuPointRecords
+            // 
+            this.menuPointRecords.Name = "menuPointRecords";
+            this.menuPointRecords.Size = new System.Drawing.Size(164, 22);
+            this.menuPointRecords.Text = "积分记录";
+            // 
+            // menuDetail
+            // 
+            this.menuDetail.Name = "menuDetail";
+            this.menuDetail.Size = new System.Drawing.Size(164, 22);
+            this.menuDetail.Text = "收支明细";
+            // 
             // groupFilter
             // 
             this.groupFilter.Controls.Add(this.calcDiscount);
@@ -299,20 +363,20 @@ namespace obriTro.Member
             this.calcDiscount.Properties.Precision = 2;
             this.calcDiscount.Size = new System.Drawing.Size(65, 21);
             this.calcDiscount.TabIndex = 13;
-            this.calcDiscount.EditValueChanged += new System.EventHandler(this.gya8ApuNPiQ);
+            this.calcDiscount.EditValueChanged += new System.EventHandler(this.btnFilter_Click);
             // 
             // checkPrintList
             // 
             this.checkPrintList.EditValue = true;
             this.checkPrintList.Location = new System.Drawing.Point(543, 56);
             this.checkPrintList.Name = "checkPrintList";
-            this.checkPrintList.Properties.Caption = "保存后打印";
+            this.checkPrintList.Properties.Caption = "显示停用";
             this.checkPrintList.Size = new System.Drawing.Size(55, 19);
             toolTipItem1.Text = "保存后打印";
             superToolTip1.Items.Add(toolTipItem1);
             this.checkPrintList.SuperTip = superToolTip1;
             this.checkPrintList.TabIndex = 15;
-            this.checkPrintList.CheckedChanged += new System.EventHandler(this.gOn8LJ0Ul1v);
+            this.checkPrintList.CheckedChanged += new System.EventHandler(this.chkFilterQy_CheckedChanged_1);
             // 
             // checkPrint
             // 
@@ -326,7 +390,7 @@ namespace obriTro.Member
             this.checkPrint.SuperTip = superToolTip2;
             this.checkPrint.TabIndex = 14;
             this.checkPrint.Visible = false;
-            this.checkPrint.CheckedChanged += new System.EventHandler(this.wUp8LOw02nQ);
+            this.checkPrint.CheckedChanged += new System.EventHandler(this.usingWuli_CheckedChanged);
             // 
             // btnPromoCode
             // 
@@ -338,7 +402,6 @@ namespace obriTro.Member
             this.btnPromoCode.SuperTip = superToolTip3;
             this.btnPromoCode.TabIndex = 16;
             this.btnPromoCode.Text = "生成推广码";
-            this.btnPromoCode.Click += new System.EventHandler(this.UcY8LocCbXP);
             // 
             // btnBatchEdit
             // 
@@ -350,7 +413,6 @@ namespace obriTro.Member
             this.btnBatchEdit.SuperTip = superToolTip4;
             this.btnBatchEdit.TabIndex = 17;
             this.btnBatchEdit.Text = "批量修改";
-            this.btnBatchEdit.Click += new System.EventHandler(this.drN8APPYpiG);
             // 
             // btnRefresh
             // 
@@ -362,7 +424,7 @@ namespace obriTro.Member
             this.btnRefresh.SuperTip = superToolTip5;
             this.btnRefresh.TabIndex = 23;
             this.btnRefresh.Text = "刷新(&F5)";
-            this.btnRefresh.Click += new System.EventHandler(this.dTk8AyVDxjT);
+            this.btnRefresh.Click += new System.EventHandler(this.RefreshTheData);
             // 
             // btnQuery
             // 
@@ -374,7 +436,7 @@ namespace obriTro.Member
             this.btnQuery.SuperTip = superToolTip6;
             this.btnQuery.TabIndex = 22;
             this.btnQuery.Text = "查询(&R)";
-            this.btnQuery.Click += new System.EventHandler(this.sb18AGWhcSU);
+            this.btnQuery.Click += new System.EventHandler(this.btnFilter_Click);
             // 
             // btnClear
             // 
@@ -387,6 +449,7 @@ namespace obriTro.Member
             this.btnClear.SuperTip = superToolTip7;
             this.btnClear.TabIndex = 21;
             this.btnClear.Text = "清空";
+            this.btnClear.Click += new System.EventHandler(this.btnReset_Click);
             // 
             // btnCardLock
             // 
@@ -398,7 +461,6 @@ namespace obriTro.Member
             this.btnCardLock.SuperTip = superToolTip8;
             this.btnCardLock.TabIndex = 19;
             this.btnCardLock.Text = "使用次卡锁定(&U)";
-            this.btnCardLock.Click += new System.EventHandler(this.MZ68Aq1s9ll);
             // 
             // btnAdd
             // 
@@ -410,7 +472,7 @@ namespace obriTro.Member
             this.btnAdd.SuperTip = superToolTip9;
             this.btnAdd.TabIndex = 20;
             this.btnAdd.Text = "新增";
-            this.btnAdd.Click += new System.EventHandler(this.GUX8AdSiFb9);
+            this.btnAdd.Click += new System.EventHandler(this.mnuAdd_Click);
             // 
             // btnReadCard
             // 
@@ -422,7 +484,6 @@ namespace obriTro.Member
             this.btnReadCard.SuperTip = superToolTip10;
             this.btnReadCard.TabIndex = 18;
             this.btnReadCard.Text = "读卡";
-            this.btnReadCard.Click += new System.EventHandler(this.bu48ADwDmBP);
             // 
             // comboCardState
             // 
@@ -448,7 +509,7 @@ namespace obriTro.Member
             this.comboMemberType.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.HideTextEditor;
             this.comboMemberType.Size = new System.Drawing.Size(51, 21);
             this.comboMemberType.TabIndex = 12;
-            this.comboMemberType.EditValueChanged += new System.EventHandler(this.gya8ApuNPiQ);
+            this.comboMemberType.EditValueChanged += new System.EventHandler(this.btnFilter_Click);
             // 
             // comboSearchType
             // 
@@ -463,7 +524,7 @@ namespace obriTro.Member
             superToolTip12.Items.Add(toolTipItem12);
             this.comboSearchType.SuperTip = superToolTip12;
             this.comboSearchType.TabIndex = 1;
-            this.comboSearchType.EditValueChanged += new System.EventHandler(this.gya8ApuNPiQ);
+            this.comboSearchType.EditValueChanged += new System.EventHandler(this.btnFilter_Click);
             // 
             // labelCode
             // 
@@ -531,7 +592,7 @@ namespace obriTro.Member
             this.textName.Properties.NullText = "请输入会员名";
             this.textName.Size = new System.Drawing.Size(122, 21);
             this.textName.TabIndex = 5;
-            this.textName.EditValueChanged += new System.EventHandler(this.gya8ApuNPiQ);
+            this.textName.EditValueChanged += new System.EventHandler(this.btnFilter_Click);
             // 
             // textMobile
             // 
@@ -540,7 +601,7 @@ namespace obriTro.Member
             this.textMobile.Name = "textMobile";
             this.textMobile.Size = new System.Drawing.Size(142, 21);
             this.textMobile.TabIndex = 3;
-            this.textMobile.EditValueChanged += new System.EventHandler(this.gya8ApuNPiQ);
+            this.textMobile.EditValueChanged += new System.EventHandler(this.btnFilter_Click);
             // 
             // labelAddress
             // 
@@ -596,7 +657,7 @@ namespace obriTro.Member
             this.gridViewMembers.OptionsView.ColumnAutoWidth = false;
             this.gridViewMembers.OptionsView.EnableAppearanceEvenRow = true;
             this.gridViewMembers.OptionsView.ShowGroupPanel = false;
-            this.gridViewMembers.DoubleClick += new System.EventHandler(this.RYr8LQXMM8V);
+            this.gridViewMembers.DoubleClick += new System.EventHandler(this.mnuEdit_Click);
             // 
             // colCode
             // 
@@ -870,7 +931,7 @@ namespace obriTro.Member
             this.Controls.Add(this.groupFilter);
             this.Name = "dlgMemberList";
             this.Text = "会员列表";
-            this.Load += new System.EventHandler(this.Tq28A1aUity);
+            this.Load += new System.EventHandler(this.dlgMemberList_Load);
             this.contextMenuGrid.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.groupFilter)).EndInit();
             this.groupFilter.ResumeLayout(false);
@@ -944,6 +1005,14 @@ namespace obriTro.Member
         private System.Windows.Forms.ToolStripMenuItem menuCardLock;
         private System.Windows.Forms.ToolStripMenuItem menuCreatePromoCode;
         private System.Windows.Forms.ToolStripMenuItem menuClear;
+        private System.Windows.Forms.ToolStripMenuItem menuAdd;
+        private System.Windows.Forms.ToolStripMenuItem menuDelete;
+        private System.Windows.Forms.ToolStripMenuItem menuPrint;
+        private System.Windows.Forms.ToolStripMenuItem menuImport;
+        private System.Windows.Forms.ToolStripMenuItem menuSaleRecords;
+        private System.Windows.Forms.ToolStripMenuItem menuRechargeRecords;
+        private System.Windows.Forms.ToolStripMenuItem menuPointRecords;
+        private System.Windows.Forms.ToolStripMenuItem menuDetail;
         private System.Windows.Forms.ToolStripSeparator menuSeparator4;
         private System.Windows.Forms.ToolStripMenuItem menuRefresh;
         private System.Windows.Forms.ToolStripSeparator menuSeparator2;

@@ -24,13 +24,13 @@ namespace obriTro.Member
             // The flag's value on entry is saved. It is cleared while the dates are rewritten and
             // set back afterwards only if it was set on entry, so a caller that had it cleared
             // keeps it cleared.
-            bool bForMinControl  = oSiC8sGlAb ;
+            bool bForMinControl  = m_bShowUserSelect ;
             if ( bForMinControl )
             {
-                oSiC8sGlAb  = false;
+                m_bShowUserSelect  = false;
             }
             // ------------------------------------------------
-            string e0  = (string)kcvlRIPb8yQVoM3Ioalp(wSdCOcRbwC) ;
+            string e0  = (string)kcvlRIPb8yQVoM3Ioalp(cboPeriod) ;
             // If the range text is null or not in the lookup, c stays 0 but the switch is skipped,
             // so both dates keep their current values.
             int c=0;
@@ -61,16 +61,16 @@ namespace obriTro.Member
                         {
                             // Both ends get the same value, so the range is a single day.
                             object oNow  = (object)lEhfkUPb36HjpaQANcLw() ;
-                            Cy0S3lPbZMCq8u9muxXn(SYVC5aaHBw, oNow);
-                            Cy0S3lPbZMCq8u9muxXn(VGNCNWPADo, oNow);
+                            Cy0S3lPbZMCq8u9muxXn(dtEndDate, oNow);
+                            Cy0S3lPbZMCq8u9muxXn(dtBeginDate, oNow);
                         }
                         break; 
                         case 1:
                         {
                             // Start is 30 days before the current value and end is the current
                             // value, so the range covers 31 calendar days.
-                            Cy0S3lPbZMCq8u9muxXn(VGNCNWPADo, (object)lEhfkUPb36HjpaQANcLw().AddDays(-30d));
-                            Cy0S3lPbZMCq8u9muxXn(SYVC5aaHBw, (object)lEhfkUPb36HjpaQANcLw());
+                            Cy0S3lPbZMCq8u9muxXn(dtBeginDate, (object)lEhfkUPb36HjpaQANcLw().AddDays(-30d));
+                            Cy0S3lPbZMCq8u9muxXn(dtEndDate, (object)lEhfkUPb36HjpaQANcLw());
                         }
                         break; 
                         case 2: 
@@ -78,8 +78,8 @@ namespace obriTro.Member
                             // The end is computed from the start read back from the control, so
                             // the start must be set first. A start on the 1st of a 31-day month
                             // gives an end on the 31st.
-                            Cy0S3lPbZMCq8u9muxXn(VGNCNWPADo, (object)UIPkdpPbAKUIx1mL1pVL(lEhfkUPb36HjpaQANcLw().ToString((string)CiTBtwPbc1Wy7Wr3kr4g(20926))));
-                            Cy0S3lPbZMCq8u9muxXn(SYVC5aaHBw, (object)((DateTime)QGUjm1PbCRfLTVFXFXU8(VGNCNWPADo)).AddMonths(1).AddDays(-1d));
+                            Cy0S3lPbZMCq8u9muxXn(dtBeginDate, (object)UIPkdpPbAKUIx1mL1pVL(lEhfkUPb36HjpaQANcLw().ToString((string)CiTBtwPbc1Wy7Wr3kr4g(20926))));
+                            Cy0S3lPbZMCq8u9muxXn(dtEndDate, (object)((DateTime)QGUjm1PbCRfLTVFXFXU8(dtBeginDate)).AddMonths(1).AddDays(-1d));
                         }
                         break; 
                         case 3:
@@ -87,8 +87,8 @@ namespace obriTro.Member
                             // This is the same as the case above, but one month earlier. AddMonths
                             // clamps the day, so taking a month off the 31st of a month lands on
                             // the last day of the shorter month.
-                            Cy0S3lPbZMCq8u9muxXn(VGNCNWPADo, (object)UIPkdpPbAKUIx1mL1pVL(lEhfkUPb36HjpaQANcLw().AddMonths(-1).ToString((string)CiTBtwPbc1Wy7Wr3kr4g(20926))));
-                            Cy0S3lPbZMCq8u9muxXn(SYVC5aaHBw, (object)((DateTime)QGUjm1PbCRfLTVFXFXU8(VGNCNWPADo)).AddMonths(1).AddDays(-1d));
+                            Cy0S3lPbZMCq8u9muxXn(dtBeginDate, (object)UIPkdpPbAKUIx1mL1pVL(lEhfkUPb36HjpaQANcLw().AddMonths(-1).ToString((string)CiTBtwPbc1Wy7Wr3kr4g(20926))));
+                            Cy0S3lPbZMCq8u9muxXn(dtEndDate, (object)((DateTime)QGUjm1PbCRfLTVFXFXU8(dtBeginDate)).AddMonths(1).AddDays(-1d));
                         }
                         break; 
                         case 4:
@@ -101,29 +101,29 @@ namespace obriTro.Member
                             // The quarter's first month is put into the formatted date text before
                             // it is parsed back into the start date.
                             string sQuarterStart  = (string)NxhyY2PbHTREWDNposbs(lEhfkUPb36HjpaQANcLw().ToString((string)CiTBtwPbc1Wy7Wr3kr4g(20950)), CiTBtwPbc1Wy7Wr3kr4g(20974), iQuarter.ToString ( ));
-                            Cy0S3lPbZMCq8u9muxXn(VGNCNWPADo, (object)UIPkdpPbAKUIx1mL1pVL(sQuarterStart));
+                            Cy0S3lPbZMCq8u9muxXn(dtBeginDate, (object)UIPkdpPbAKUIx1mL1pVL(sQuarterStart));
                             // Three months from the quarter start, minus one day. A start in month
                             // 7 ends on the last day of month 9.
-                            Cy0S3lPbZMCq8u9muxXn(SYVC5aaHBw, (object)((DateTime)QGUjm1PbCRfLTVFXFXU8(VGNCNWPADo)).AddMonths(3).AddDays(-1d));
+                            Cy0S3lPbZMCq8u9muxXn(dtEndDate, (object)((DateTime)QGUjm1PbCRfLTVFXFXU8(dtBeginDate)).AddMonths(3).AddDays(-1d));
                         }
                         break; 
                         case 5:
                         {
                             // The end is one year after the start minus a day, again read back
                             // from the start control.
-                            Cy0S3lPbZMCq8u9muxXn(VGNCNWPADo, (object)UIPkdpPbAKUIx1mL1pVL(lEhfkUPb36HjpaQANcLw().ToString((string)CiTBtwPbc1Wy7Wr3kr4g(20982))));
-                            Cy0S3lPbZMCq8u9muxXn(SYVC5aaHBw, (object)((DateTime)QGUjm1PbCRfLTVFXFXU8(VGNCNWPADo)).AddYears(1).AddDays(-1d));
+                            Cy0S3lPbZMCq8u9muxXn(dtBeginDate, (object)UIPkdpPbAKUIx1mL1pVL(lEhfkUPb36HjpaQANcLw().ToString((string)CiTBtwPbc1Wy7Wr3kr4g(20982))));
+                            Cy0S3lPbZMCq8u9muxXn(dtEndDate, (object)((DateTime)QGUjm1PbCRfLTVFXFXU8(dtBeginDate)).AddYears(1).AddDays(-1d));
                         }
                         break; 
                     }
                 }
             }
             // -----------------------------
-            zl0kGHPbxbNUynTb1Oct(VGNCNWPADo, qNwqJYPbOWbb4OfHC3sR(kcvlRIPb8yQVoM3Ioalp(wSdCOcRbwC), CiTBtwPbc1Wy7Wr3kr4g(11352)));
-            zl0kGHPbxbNUynTb1Oct(SYVC5aaHBw, qNwqJYPbOWbb4OfHC3sR(kcvlRIPb8yQVoM3Ioalp(wSdCOcRbwC), CiTBtwPbc1Wy7Wr3kr4g(11352)));
+            zl0kGHPbxbNUynTb1Oct(dtBeginDate, qNwqJYPbOWbb4OfHC3sR(kcvlRIPb8yQVoM3Ioalp(cboPeriod), CiTBtwPbc1Wy7Wr3kr4g(11352)));
+            zl0kGHPbxbNUynTb1Oct(dtEndDate, qNwqJYPbOWbb4OfHC3sR(kcvlRIPb8yQVoM3Ioalp(cboPeriod), CiTBtwPbc1Wy7Wr3kr4g(11352)));
             if ( bForMinControl )
             {
-                oSiC8sGlAb  = true;
+                m_bShowUserSelect  = true;
             }
             // The data is refreshed once, after both ends of the range are set.
             RefreshTheData(null, EventArgs.Empty);
@@ -144,17 +144,17 @@ namespace obriTro.Member
         {
             // Unlike the range handler, the flag is set back to true at the end whatever it was
             // before.
-            oSiC8sGlAb  = false;
-            laHDFYPpMZgbO43pgoFj(JKaCJvyOtp, "");
-            laHDFYPpMZgbO43pgoFj(BHqC2XniLJ, "");
-            Cy0S3lPbZMCq8u9muxXn(C5oCXC92iM, null);
-            hXwr2wPb9iDRjYfbNUC5(pekCCbjw9c, 0);
-            jcmRQRPbdCIZ6HKhQZN6(CyWCV4F9O4, new decimal(0));
-            laHDFYPpMZgbO43pgoFj(acSCft8O4u, "");
+            m_bShowUserSelect  = false;
+            laHDFYPpMZgbO43pgoFj(cboCreateUser, "");
+            laHDFYPpMZgbO43pgoFj(txtCardNo, "");
+            Cy0S3lPbZMCq8u9muxXn(textEdit1, null);
+            hXwr2wPb9iDRjYfbNUC5(cboCompare, 0);
+            jcmRQRPbdCIZ6HKhQZN6(calcAmount, new decimal(0));
+            laHDFYPpMZgbO43pgoFj(textEdit2, "");
             // The range text is reset to the seventh lookup entry, which leaves the dates as they
             // are.
-            GKsrvhPbFXlAdxGLPbFP(wSdCOcRbwC, CiTBtwPbc1Wy7Wr3kr4g(11352));
-            oSiC8sGlAb  = true;
+            GKsrvhPbFXlAdxGLPbFP(cboPeriod, CiTBtwPbc1Wy7Wr3kr4g(11352));
+            m_bShowUserSelect  = true;
             RefreshTheData(null, EventArgs.Empty);
         }
         //  ------------------------------------------------------------------------------------------
@@ -168,7 +168,7 @@ namespace obriTro.Member
             {
                 return;
             }
-            DataRow drRow  = (DataRow ) NSDMqRPbU2dFKYFHgCfw(r3ZCBqNkGP) ;
+            DataRow drRow  = (DataRow ) NSDMqRPbU2dFKYFHgCfw(gridView1) ;
             if ( drRow  == null )
             {
                 return;
@@ -196,7 +196,7 @@ namespace obriTro.Member
             {
                 return;
             }
-            DataRow drRow  = (DataRow ) NSDMqRPbU2dFKYFHgCfw(r3ZCBqNkGP) ;
+            DataRow drRow  = (DataRow ) NSDMqRPbU2dFKYFHgCfw(gridView1) ;
             if ( drRow  == null )
             {
                 // A new top-up needs a focused row to take the member id from. Without one, the
@@ -220,7 +220,7 @@ namespace obriTro.Member
             {
                 return;
             }
-            if ( BE7jlcPbhFAJ0W2OKRTJ(r3ZCBqNkGP) == 0 )
+            if ( BE7jlcPbhFAJ0W2OKRTJ(gridView1) == 0 )
             {
                 XUlKRgPbLC5QWsjl1KgE ( CiTBtwPbc1Wy7Wr3kr4g (121100 ) )        ;
                 return ;
@@ -236,13 +236,13 @@ namespace obriTro.Member
             bool bOk  = true;
             // The first selected handle is captured before any deletion, because deleting shifts
             // the handles.
-            int[] pp  = (int[])EvyOqHPblxPPdH4lS1ij(r3ZCBqNkGP) ;
+            int[] pp  = (int[])EvyOqHPblxPPdH4lS1ij(gridView1) ;
             int iFirstHandle  = pp[0] ;
             // Every deletion runs inside one transaction on this connection.
             Ob1Ya5PbM8j4fixX9Wrl(NyZZlDPbWuClBsDrhK20());
             for ( int i  = 0 ; i < pp.Length ; i ++ )
             {
-                DataRow drRow  = (DataRow)yGLmygPb4EMuDrKos29h(r3ZCBqNkGP, pp[i]) ;
+                DataRow drRow  = (DataRow)yGLmygPb4EMuDrKos29h(gridView1, pp[i]) ;
                 long lID  = (long ) wFY0hWPbopcbTlLtYG91(drRow , CiTBtwPbc1Wy7Wr3kr4g(21388));
 
                 // The loop stops at the first failed deletion, and the rows before it are undone
@@ -265,14 +265,14 @@ namespace obriTro.Member
             DGjXEwPbzODPhueBZWZT(NyZZlDPbWuClBsDrhK20());
             uP1BdIPAIN9FQQe6FgYf(Fi3HFCPbnYMVISfqyCjt());
             // Focus moves to the row just above the first deleted one.
-            YOuDlpPAPm4so6Yn1Wht(r3ZCBqNkGP, iFirstHandle - 1);
+            YOuDlpPAPm4so6Yn1Wht(gridView1, iFirstHandle - 1);
             UX2KOjPA1ZFML5NRQWkX(CiTBtwPbc1Wy7Wr3kr4g(21396));
         }
         //  ------------------------------------------------------------------------------------------
         // 导出
         public void Export()
         {
-            fEUQPfPA7UlUb1Mx7ot1(aXLCZnumGW, kcvlRIPb8yQVoM3Ioalp(this));
+            fEUQPfPA7UlUb1Mx7ot1(gridControl1, kcvlRIPb8yQVoM3Ioalp(this));
         }
         //  ------------------------------------------------------------------------------------------
         // ---------------------------------------------------------------------------
@@ -285,7 +285,7 @@ namespace obriTro.Member
         // 打印
         public void Print(bool bPreview)
         {
-            qjlXB4PAEN59pcbVPmfP(aXLCZnumGW, kcvlRIPb8yQVoM3Ioalp(this));
+            qjlXB4PAEN59pcbVPmfP(gridControl1, kcvlRIPb8yQVoM3Ioalp(this));
         }
         //  ------------------------------------------------------------------------------------------
         // ---------------------------------------------------------------------------
@@ -299,27 +299,27 @@ namespace obriTro.Member
         public void InitPopMenu()
         {
             // 新增
-            yrtbjYPAc5Be8Zbrqk7u(jVACjH1vt8, new EventHandler(tsmiNew_Click));
+            yrtbjYPAc5Be8Zbrqk7u(toolStripMenuItem1, new EventHandler(tsmiNew_Click));
             // 修改
-            yrtbjYPAc5Be8Zbrqk7u(M5KC9E7xGJ, new EventHandler(tsmiEdit_Click));
+            yrtbjYPAc5Be8Zbrqk7u(toolStripMenuItem2, new EventHandler(tsmiEdit_Click));
             // 删除
-            yrtbjYPAc5Be8Zbrqk7u(IwiCRhIrkY, new EventHandler(tsmiDelete_Click));
+            yrtbjYPAc5Be8Zbrqk7u(toolStripMenuItem3, new EventHandler(tsmiDelete_Click));
             // 预览
-            yrtbjYPAc5Be8Zbrqk7u(a25CtO8Qob, new EventHandler(tsmiPreview_Click));
+            yrtbjYPAc5Be8Zbrqk7u(toolStripMenuItem4, new EventHandler(tsmiPreview_Click));
             // 导出
-            yrtbjYPAc5Be8Zbrqk7u(ImmC3NMlOm, new EventHandler(tsmiExportToExcel_Click));
-            yrtbjYPAc5Be8Zbrqk7u(G0nCndRajY, new EventHandler(tsmiGridView_Click));
-            yrtbjYPAc5Be8Zbrqk7u(adOCvx2OOW, new EventHandler(tsmiRecord_Click));
+            yrtbjYPAc5Be8Zbrqk7u(toolStripMenuItem5, new EventHandler(tsmiExportToExcel_Click));
+            yrtbjYPAc5Be8Zbrqk7u(toolStripMenuItem6, new EventHandler(tsmiGridView_Click));
+            yrtbjYPAc5Be8Zbrqk7u(toolStripMenuItem7, new EventHandler(tsmiRecord_Click));
         }
         //  ------------------------------------------------------------------------------------------
         private void tsmiGridView_Click(object sender, EventArgs e)
         {
-            fp88CgPAK1Z4MP3cZUWw(r3ZCBqNkGP);
+            fp88CgPAK1Z4MP3cZUWw(gridView1);
         }
         //  ------------------------------------------------------------------------------------------
         private void tsmiRecord_Click(object sender, EventArgs e)
         {
-            DataRow drRow  = (DataRow ) NSDMqRPbU2dFKYFHgCfw(r3ZCBqNkGP) ;
+            DataRow drRow  = (DataRow ) NSDMqRPbU2dFKYFHgCfw(gridView1) ;
             if ( drRow  == null )
             {
                 return;
@@ -330,7 +330,7 @@ namespace obriTro.Member
         //  ------------------------------------------------------------------------------------------
         private void tsmiBlank_Click(object sender, EventArgs e)
         {
-            DataRow drRow  = (DataRow ) NSDMqRPbU2dFKYFHgCfw(r3ZCBqNkGP) ;
+            DataRow drRow  = (DataRow ) NSDMqRPbU2dFKYFHgCfw(gridView1) ;
             if ( drRow  == null )
             {
                 return;
@@ -340,7 +340,7 @@ namespace obriTro.Member
         }
         private void tsmiDownloadFile_Click(object sender, EventArgs e)
         {
-            DataRow drRow  = (DataRow ) NSDMqRPbU2dFKYFHgCfw(r3ZCBqNkGP) ;
+            DataRow drRow  = (DataRow ) NSDMqRPbU2dFKYFHgCfw(gridView1) ;
             if ( drRow  == null )
             {
                 return;
@@ -353,15 +353,15 @@ namespace obriTro.Member
         {
             // A double-click goes through the edit menu item, so the edit rights check still
             // applies.
-            bLLAetPAqJu3O0mZ8dXt(M5KC9E7xGJ);
+            bLLAetPAqJu3O0mZ8dXt(toolStripMenuItem2);
         }
         //  ------------------------------------------------------------------------------------------
         protected override void Dispose(bool disposing)
         {
             // Only managed components are released, and only when disposing is true.
-            if (disposing && (JAWCkmfDhU != null))
+            if (disposing && (components != null))
             {
-                JAWCkmfDhU.Dispose();
+                components.Dispose();
             }
             base.Dispose(disposing);
         }
