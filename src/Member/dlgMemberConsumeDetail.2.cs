@@ -96,7 +96,7 @@ namespace obriTro.Member
 
                 // The end is read back from rMoqU5Ni90, so the start must be written first. If the
                 // start is 1 March 00:00:00, the end is 31 March 23:59:59.
-                Cw6tWu1i0oRtxrdRrRx4(rMoqU5Ni90,hY0eTq18supZKvpP2GAG(dTime.ToString((string)GetString(20926))).Date);
+                Cw6tWu1i0oRtxrdRrRx4(rMoqU5Ni90,ParseDate(dTime.ToString((string)GetString(20926))).Date);
 
                 Cw6tWu1i0oRtxrdRrRx4(IsxqBgvcrk,((DateTime)pDl6ed18JwSjWS1PcPi1(rMoqU5Ni90)).AddMonths(1).AddSeconds(-1));
 
@@ -108,7 +108,7 @@ namespace obriTro.Member
 
                 // This case formats the value one month earlier before parsing. The end is again
                 // that start plus one month minus one second.
-                Cw6tWu1i0oRtxrdRrRx4(rMoqU5Ni90,hY0eTq18supZKvpP2GAG(dTime.AddMonths(-1).ToString((string)GetString(20926))));
+                Cw6tWu1i0oRtxrdRrRx4(rMoqU5Ni90,ParseDate(dTime.AddMonths(-1).ToString((string)GetString(20926))));
 
                 Cw6tWu1i0oRtxrdRrRx4(IsxqBgvcrk,((DateTime)pDl6ed18JwSjWS1PcPi1(rMoqU5Ni90)).AddMonths(1).AddSeconds(-1));
 
@@ -124,9 +124,9 @@ namespace obriTro.Member
 
                 dTime=mxFGbX18WVQLhIypXCJD();
 
-                strDate=(string)NpUTxH18flD8Bmb3KGgh(dTime.ToString((string)GetString(20950)),GetString(20974),nQuarterMonth.ToString());
+                strDate=(string)ReplaceText(dTime.ToString((string)GetString(20950)),GetString(20974),nQuarterMonth.ToString());
 
-                Cw6tWu1i0oRtxrdRrRx4(rMoqU5Ni90,hY0eTq18supZKvpP2GAG(strDate));
+                Cw6tWu1i0oRtxrdRrRx4(rMoqU5Ni90,ParseDate(strDate));
 
                 // Three months minus one second. A start of 1 July 00:00:00 ends at 30 September
                 // 23:59:59.
@@ -136,7 +136,7 @@ namespace obriTro.Member
 
                 case 5:
 
-                Cw6tWu1i0oRtxrdRrRx4(rMoqU5Ni90,hY0eTq18supZKvpP2GAG(mxFGbX18WVQLhIypXCJD().ToString((string)GetString(20982))));
+                Cw6tWu1i0oRtxrdRrRx4(rMoqU5Ni90,ParseDate(mxFGbX18WVQLhIypXCJD().ToString((string)GetString(20982))));
 
                 // One year minus one second. A start of 1 January 00:00:00 ends at 31 December
                 // 23:59:59.
@@ -148,9 +148,9 @@ namespace obriTro.Member
 
             // Both date editors take the result of comparing the combo text with the same last
             // filter entry that ModifyFilter sets.
-            sEWqrY18XrSgBZliWQwa(rMoqU5Ni90, Hs3T5W189BjAwEpEmXel(qUBeiC18KHNTSSFat8WN(pxFqTGAYdC), GetString(11352)));
+            SetEnabled(rMoqU5Ni90, Hs3T5W189BjAwEpEmXel(qUBeiC18KHNTSSFat8WN(pxFqTGAYdC), GetString(11352)));
 
-            sEWqrY18XrSgBZliWQwa(IsxqBgvcrk, Hs3T5W189BjAwEpEmXel(qUBeiC18KHNTSSFat8WN(pxFqTGAYdC), GetString(11352)));
+            SetEnabled(IsxqBgvcrk, Hs3T5W189BjAwEpEmXel(qUBeiC18KHNTSSFat8WN(pxFqTGAYdC), GetString(11352)));
 
             if(bUpdateDate)
 
@@ -190,7 +190,7 @@ namespace obriTro.Member
 
             // The combo is set to the last filter entry. That entry has no date case in
             // comboFilter_SelectedIndexChanged.
-            kkeAb518VyrlsZctAiWk(pxFqTGAYdC,GetString(11352));
+            SetSelectedItem(pxFqTGAYdC,GetString(11352));
 
             Cw6tWu1i0oRtxrdRrRx4(tMVqrhK8ok,null);
 
@@ -198,9 +198,9 @@ namespace obriTro.Member
 
             // Both boxes are checked again, which meets the rule kept by the two CheckedChanged
             // handlers that at least one is checked.
-            qoIUct18rHaqeIR1LAPi(IBtqon0sBK,true);
+            SetChecked(IBtqon0sBK,true);
 
-            qoIUct18rHaqeIR1LAPi(TjKq5Z29NF,true);
+            SetChecked(TjKq5Z29NF,true);
 
             GYWqeGN03k=true;
 
@@ -222,13 +222,13 @@ namespace obriTro.Member
             // call.
             memo="";
 
-            dr=(DataRow)Tbxh051831oJ0Eh87bhE(GTkDVuaG9B);
+            dr=(DataRow)GetFocusedRow(GTkDVuaG9B);
 
             if(dr != null)
 
-               memo=waorR318Z3beLYgUP7ZY(dr,GetString(7220)).ToString();
+               memo=GetRowValue(dr,GetString(7220)).ToString();
 
-            woXEOq18N9o1BHoXNgNc(lgt3YT1ibNZyqvVQM8Ke(),memo);
+            OpenInStore(lgt3YT1ibNZyqvVQM8Ke(),memo);
 
         }
 
@@ -237,7 +237,7 @@ namespace obriTro.Member
 
         {
 
-            TOekWN182cZG3D0x1BYQ(lgt3YT1ibNZyqvVQM8Ke());
+            OpenCashier(lgt3YT1ibNZyqvVQM8Ke());
 
         }
 
@@ -248,28 +248,28 @@ namespace obriTro.Member
         public void Print(bool bPreview)
 
         {
-            guuJst186DF73lAIJoFe(DyqDbJW41m, qUBeiC18KHNTSSFat8WN(this));
+            PrintGrid(DyqDbJW41m, qUBeiC18KHNTSSFat8WN(this));
         }
 
         public void Export()
 
         {
-            X04W5l18p60UCOhHvWB5(DyqDbJW41m, qUBeiC18KHNTSSFat8WN(this));
+            ExportGrid(DyqDbJW41m, qUBeiC18KHNTSSFat8WN(this));
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void InitPopMenu()
 
         {
-            G9JPWt18b8TPQXFknIbp(XFcDyRkQ1O,new System.EventHandler(RefreshMenu_Click));
+            AddItemClick(XFcDyRkQ1O,new System.EventHandler(RefreshMenu_Click));
 
-            G9JPWt18b8TPQXFknIbp(AgIDmjag9y,new System.EventHandler(CopyRow));
+            AddItemClick(AgIDmjag9y,new System.EventHandler(CopyRow));
 
-            G9JPWt18b8TPQXFknIbp(gQFDgcR0wb,new System.EventHandler(PrintMenu_Click));
+            AddItemClick(gQFDgcR0wb,new System.EventHandler(PrintMenu_Click));
 
-            G9JPWt18b8TPQXFknIbp(dw7Dz9d7lv,new System.EventHandler(ExportMenu_Click));
+            AddItemClick(dw7Dz9d7lv,new System.EventHandler(ExportMenu_Click));
 
-            G9JPWt18b8TPQXFknIbp(PJxqA8EPsm,new System.EventHandler(DefaultColumnsMenu_Click));
+            AddItemClick(PJxqA8EPsm,new System.EventHandler(DefaultColumnsMenu_Click));
 
         }
 
@@ -280,7 +280,7 @@ namespace obriTro.Member
 
         {
 
-            uD0vX118AtUfD3v2gPAA(GTkDVuaG9B);
+            CopyGrid(GTkDVuaG9B);
 
         }
 
@@ -315,11 +315,11 @@ namespace obriTro.Member
             DataRow dr;
 
             // Calls that carry -999997 are skipped before any row lookup.
-            if(KVOqgw18HITgyttNSh8H(e) == -999997)
+            if(GetRowHandle(e) == -999997)
 
               return;
 
-            dr=(DataRow)PWAEeN18xYalanW0FsgC(GTkDVuaG9B,KVOqgw18HITgyttNSh8H(e));
+            dr=(DataRow)GetDataRow(GTkDVuaG9B,GetRowHandle(e));
 
             if(dr == null)
 
@@ -327,11 +327,11 @@ namespace obriTro.Member
 
             // The unboxing cast needs a boxed long. An int or DBNull in this column throws
             // InvalidCastException. Only rows whose value is 1 reach the drawing call.
-            if((long)waorR318Z3beLYgUP7ZY(dr,GetString(197424)) != 1)
+            if((long)GetRowValue(dr,GetString(197424)) != 1)
 
               return;
 
-            b4rksq18m733YdW2P97A(DeOFLC18d2UoiKlaepCs(e),dx6jsW18Fl5fdJgsaDlV());
+            SetForeColor(GetAppearance(e),GetRedColor());
 
           }
 
@@ -362,7 +362,7 @@ namespace obriTro.Member
 
             }
 
-            qoIUct18rHaqeIR1LAPi(IBtqon0sBK,true);
+            SetChecked(IBtqon0sBK,true);
 
         }
 
@@ -393,7 +393,7 @@ namespace obriTro.Member
 
             }
 
-            qoIUct18rHaqeIR1LAPi(TjKq5Z29NF,true);
+            SetChecked(TjKq5Z29NF,true);
 
         }
 
@@ -474,6 +474,15 @@ namespace obriTro.Member
         /// <summary>
         /// Every text id used in this form is looked up through this method.
         /// </summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] internal static void Cw6tWu1i0oRtxrdRrRx4(object e, object f) { ((DevExpress.XtraEditors.BaseEdit)e).EditValue = f; }
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] internal static System.DateTime mxFGbX18WVQLhIypXCJD() { return System.DateTime.Now; }
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] internal static object qUBeiC18KHNTSSFat8WN(object e) { return ((System.Windows.Forms.Control)e).Text; }
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] internal static object pDl6ed18JwSjWS1PcPi1(object e) { return ((DevExpress.XtraEditors.BaseEdit)e).EditValue; }
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] internal static bool IvulMK18jrX0OwYlndtM(object e) { return ((DevExpress.XtraEditors.CheckEdit)e).Checked; }
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] internal static object lgt3YT1ibNZyqvVQM8Ke() { return obriTro.Main.Instance; }
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] internal static void hLmNwy1i9vV0xZjLR1ma(object e, object f) { ((System.Windows.Forms.Control)e).Text = (string)f; }
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] internal static bool Hs3T5W189BjAwEpEmXel(object e, object f) { return (string)e != (string)f; }
+
         internal static object GetString(int id)
         {
             return sESkYBEWshntw7Yheu.pjDmcmepljerU57wPe.Fc58WKhcMqM(id);

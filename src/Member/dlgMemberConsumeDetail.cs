@@ -1,3 +1,4 @@
+using ZalneNex.Dev;
 using ZalneNex.Utility;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
@@ -31,7 +32,8 @@ namespace obriTro.Member
             dlgMemberConsume.OKuq2AKj0m.Text = strMemberNo;
             // A MinValue start date makes DateEdit_Choose select entry 6 and ignore both dates.
             dlgMemberConsume.DateEdit_Choose(DateTime.MinValue, DateTime.MinValue);
-            DevExpressClass.XtraFormInShowBase(ThisPublic.MainForm, dlgMemberConsume);
+            dlgMemberConsume.MdiParent = Main.Instance;
+            dlgMemberConsume.Show();
         }
 
         public dlgMemberConsumeDetail()
@@ -46,18 +48,18 @@ namespace obriTro.Member
         /// </summary>
         private void InitControlValue(object sender, EventArgs e)
         {
-            DevGridViewHelper.InitGridViewColumns(GTkDVuaG9B, true, true, true, lxBqMe5S6I);
+            DevFunc.InitGrid(GTkDVuaG9B, true, true, true, lxBqMe5S6I);
             ThisPublic.InitGoodsCountPattern(PutDxw1FDC);
-            GTkDVuaG9B.CustomDrawCell += new RowCellCustomDrawEventHandler(grvMemberConsume_CustomDrawCell);
-            ThisPublic.InitMemberGradeCombo(bIrqNE7Kk5);
+            GTkDVuaG9B.CustomDrawCell += new RowCellCustomDrawEventHandler(gridView_CustomDrawCell);
+            ThisPublic.InitMemberTypeInfo(bIrqNE7Kk5);
             InitPopMenu();
             InitHelp();
             // Without permission the cost column is removed from the grid, not just hidden.
-            if (!ThisPublic.IsAuthorized(PowerType.其他功能_查看成本))
+            if (!DataUser.HasPower(PowerType.其他功能_查看成本))
             {
                 GTkDVuaG9B.Columns.Remove(Iwdq9M87JG);
             }
-            if (ThisPublic.IsAuthorized(PowerType.其他功能_查看利润))
+            if (DataUser.HasPower(PowerType.其他功能_查看利润))
             {
                 tCkqwkMNmy.SummaryItem.SummaryType = SummaryItemType.Custom;
                 // The custom summary handler is attached only when profit may be viewed, so it
@@ -70,7 +72,7 @@ namespace obriTro.Member
                 GTkDVuaG9B.Columns.Remove(TfAqSYH58s);
                 GTkDVuaG9B.Columns.Remove(tCkqwkMNmy);
             }
-            GridLayoutManager.Instance.InitLayout(GTkDVuaG9B, QBQDGdX919, this.Name, ThisPublic.IsAuthorized(PowerType.其他功能_列配置), ThisPublic.IsAuthorized(PowerType.其他功能_列配置));
+            DevColumnConfig.Instance.InitGridColumnConfig(GTkDVuaG9B, QBQDGdX919, this.Name, DataUser.HasPower(PowerType.其他功能_列配置), DataUser.HasPower(PowerType.其他功能_列配置));
             // Must be set before the refresh below, because RefreshTheData, Filter and the summary
             // handler all return early while it is false.
             GYWqeGN03k = true;
@@ -82,7 +84,7 @@ namespace obriTro.Member
             ZalneNex.Utility.HelpManager.Instance.SetHelp(this, ZalneNex.Utility.HelpType.会员消费明细);
             ZalneNex.Utility.HelpManager.Instance.SetHelp(oChDPiWvXS, ZalneNex.Utility.HelpType.会员消费明细);
             ZalneNex.Utility.HelpManager.Instance.SetHelp(B31q8Dv5Wi, ZalneNex.Utility.HelpType.会员消费明细);
-            CommUIFunction.InitComboBoxEdit(pxFqTGAYdC);
+            DevComboBoxEdit.InitComboBox(pxFqTGAYdC);
         }
 
         private void InitDateRegion()
@@ -102,7 +104,7 @@ namespace obriTro.Member
             pxFqTGAYdC.Properties.Items.Add("");
             pxFqTGAYdC.Properties.Items.Add("");
             // Attached before the index is set, so selecting entry 1 runs the handler.
-            pxFqTGAYdC.SelectedIndexChanged += new EventHandler(txtDateRegion_ComSelectChanged);
+            pxFqTGAYdC.SelectedIndexChanged += new EventHandler(comboFilter_SelectedIndexChanged);
             pxFqTGAYdC.SelectedIndex = 1;
         }
         #endregion
@@ -128,7 +130,7 @@ namespace obriTro.Member
                 {
                     e.TotalValue = ((mMoney - mProifit) / mMoney).ToString("######") + "";
                 }
-                DalSum.SetFooterText(e, true);
+                e.TotalValueReady = true;
             }
         }
         /// <summary>
@@ -140,15 +142,15 @@ namespace obriTro.Member
             System.Data.DataTable _dt = null;
             if (GYWqeGN03k == false) return;
 
-            _sql = string.Format("");
+            _sql = string.Format("select p.ID, p.日期, p.流水号, m.卡号 as MemberNo, m.姓名 as MemberName, m.电话 as MemberTel, m.证件号码 as IDCard, m.类型 as mgid, p.数量, p.金额, p.金额 - p.利润 as 成本, p.利润, (case when p.金额 <> 0 then p.利润 / p.金额 * 100 else 0 end) as 利润率, p.积分, p.现金, p.储值卡, p.收银员, p.备注, (case when p.类型ID = 0 then 1 else 0 end) as issales, p.日期 as InStoreDate from tb_posinfo p inner join MemberInfo m on m.ID = p.会员ID where 1=1");
             if (pxFqTGAYdC.Text != "")
             {
                 // The date range is applied only when the period combo shows text.
-                _sql += string.Format(" and Convert(DateTime,InStoreDate,120){0}", ZalneNex.Sys.SqlPub.DateBetween(rMoqU5Ni90, IsxqBgvcrk));
+                _sql += string.Format(" and InStoreDate{0}", DevDateEdit.FormatBetweenDateTime(rMoqU5Ni90, IsxqBgvcrk));
             }
-            _sql += "";
+            _sql += " order by p.日期 desc";
 
-            _dt = obriTro.GetInfo.Instance.Query(_sql);
+            _dt = DataMgr.Instance.ExecuteForTable(_sql);
 
             DyqDbJW41m.DataSource = _dt;
             Filter();
@@ -163,7 +165,7 @@ namespace obriTro.Member
             string strTemp = "";
 
             if (!bIrqNE7Kk5.Text.Trim().Equals(""))
-                strTemp += string.Format("mgid={0} and ", bIrqNE7Kk5.Text.Trim());
+                strTemp += string.Format("mgid='{0}' and ", bIrqNE7Kk5.Text.Trim().Replace("'", "''"));
             if (!OKuq2AKj0m.Text.Trim().Equals(""))
                 strTemp += string.Format("MemberTel like '%{0}%' and ", OKuq2AKj0m.Text.Trim().Replace("'", "''"));
             if (tMVqrhK8ok.EditValue != null && !tMVqrhK8ok.Text.Trim().Equals(""))
@@ -197,7 +199,7 @@ namespace obriTro.Member
             {
                 // A filter expression that fails to parse is logged together with the expression
                 // text and is not rethrown.
-                ZalneNex.Sys.StackManager.Save(ex, strTemp);
+                DlLog.Log(ex, new string[] { strTemp });
             }
         }
         #endregion
