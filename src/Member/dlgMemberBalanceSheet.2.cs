@@ -18,35 +18,35 @@ namespace obriTro.Member
         {
             // Remember the flag so it can be put back as found. When btnReset calls in with it
             // cleared, it stays cleared.
-            bool wasReady = MjWV8uqLC1;
+            bool wasReady = bLoaded;
             if (wasReady)
             {
                 // Cleared while both date editors are set, so LookUp_EditValueChanged, which
                 // checks it, does not refresh on each change.
-                MjWV8uqLC1 = false;
+                bLoaded = false;
             }
 
-            string mode = YP6VOGSFhr.Text;
+            string mode = cbDateRange.Text;
             if (mode == GetString(20874))
             {
-                POWVohMdmL.EditValue = vIPVJKiZZg.EditValue = DateTime.Now;
+                dtBegin.EditValue = dtEnd.EditValue = DateTime.Now;
             }
             else if (mode == GetString(20882))
             {
-                POWVohMdmL.EditValue = DateTime.Now.AddDays(-30);
-                vIPVJKiZZg.EditValue = DateTime.Now;
+                dtBegin.EditValue = DateTime.Now.AddDays(-30);
+                dtEnd.EditValue = DateTime.Now;
             }
             else if (mode == GetString(20894))
             {
-                POWVohMdmL.EditValue = DateTime.Parse(DateTime.Now.ToString(GetString(20926)));
+                dtBegin.EditValue = DateTime.Parse(DateTime.Now.ToString(GetString(20926)));
                 // The end is one day before the same date a month later. A start of 1 March gives
                 // 31 March.
-                vIPVJKiZZg.EditValue = ((DateTime)POWVohMdmL.EditValue).AddMonths(1).AddDays(-1);
+                dtEnd.EditValue = ((DateTime)dtBegin.EditValue).AddMonths(1).AddDays(-1);
             }
             else if (mode == GetString(20902))
             {
-                POWVohMdmL.EditValue = DateTime.Parse(DateTime.Now.AddMonths(-1).ToString(GetString(20926)));
-                vIPVJKiZZg.EditValue = ((DateTime)POWVohMdmL.EditValue).AddMonths(1).AddDays(-1);
+                dtBegin.EditValue = DateTime.Parse(DateTime.Now.AddMonths(-1).ToString(GetString(20926)));
+                dtEnd.EditValue = ((DateTime)dtBegin.EditValue).AddMonths(1).AddDays(-1);
             }
             else if (mode == GetString(20910))
             {
@@ -54,24 +54,24 @@ namespace obriTro.Member
                 // August (8) gives (7/3)*3+1 = 7.
                 int quarterMonth = (DateTime.Now.Month - 1) / 3 * 3 + 1;
                 string quarterStart = DateTime.Now.ToString(GetString(20950)).Replace(GetString(20974), quarterMonth.ToString());
-                POWVohMdmL.EditValue = DateTime.Parse(quarterStart);
+                dtBegin.EditValue = DateTime.Parse(quarterStart);
                 // Three months on, less a day. 1 July gives 30 September.
-                vIPVJKiZZg.EditValue = ((DateTime)POWVohMdmL.EditValue).AddMonths(3).AddDays(-1);
+                dtEnd.EditValue = ((DateTime)dtBegin.EditValue).AddMonths(3).AddDays(-1);
             }
             else if (mode == GetString(20918))
             {
-                POWVohMdmL.EditValue = DateTime.Parse(DateTime.Now.ToString(GetString(20982)));
-                vIPVJKiZZg.EditValue = ((DateTime)POWVohMdmL.EditValue).AddYears(1).AddDays(-1);
+                dtBegin.EditValue = DateTime.Parse(DateTime.Now.ToString(GetString(20982)));
+                dtEnd.EditValue = ((DateTime)dtBegin.EditValue).AddYears(1).AddDays(-1);
             }
 
             // Dates are editable only in the mode btnReset selects. No branch above assigns dates
             // for that mode, so the user's own range stays.
-            POWVohMdmL.Enabled = YP6VOGSFhr.Text == GetString(11352);
-            vIPVJKiZZg.Enabled = YP6VOGSFhr.Text == GetString(11352);
+            dtBegin.Enabled = cbDateRange.Text == GetString(11352);
+            dtEnd.Enabled = cbDateRange.Text == GetString(11352);
 
             if (wasReady)
             {
-                MjWV8uqLC1 = true;
+                bLoaded = true;
             }
             // Always refreshes once, whatever the flag, after both dates are final.
             RefreshTheData(null, System.EventArgs.Empty);
@@ -84,11 +84,11 @@ namespace obriTro.Member
 
         private void btnReset_Click(object e, System.EventArgs f)
         {
-            MjWV8uqLC1 = false;
-            nrOVZHvT7U.SelectedIndex = 0;
-            fIvVYNCZ9L.Value = new decimal(0);
-            YP6VOGSFhr.Text = GetString(11352);
-            MjWV8uqLC1 = true;
+            bLoaded = false;
+            cbCondition.SelectedIndex = 0;
+            calcAmount.Value = new decimal(0);
+            cbDateRange.Text = GetString(11352);
+            bLoaded = true;
             RefreshTheData(null, System.EventArgs.Empty);
         }
 
@@ -96,25 +96,25 @@ namespace obriTro.Member
         {
             // At least one of the two boxes stays checked. Unchecking the last one re-checks the
             // other, whose own handler then filters.
-            if (cFgVnkckWU.Checked || llvVEgTTi2.Checked)
+            if (checkEdit1.Checked || checkEdit2.Checked)
             {
                 Filter();
             }
             else
             {
-                llvVEgTTi2.Checked = true;
+                checkEdit2.Checked = true;
             }
         }
 
         private void ckbIsNated_CheckedChanged(object e, System.EventArgs f)
         {
-            if (cFgVnkckWU.Checked || llvVEgTTi2.Checked)
+            if (checkEdit1.Checked || checkEdit2.Checked)
             {
                 Filter();
             }
             else
             {
-                cFgVnkckWU.Checked = true;
+                checkEdit1.Checked = true;
             }
         }
 
@@ -124,7 +124,7 @@ namespace obriTro.Member
             {
                 return;
             }
-            DataRow rowget = dBWVHUcYDZ.GetFocusedDataRow();
+            DataRow rowget = gridView1.GetFocusedDataRow();
             if (rowget == null)
             {
                 return;
@@ -154,7 +154,7 @@ namespace obriTro.Member
             {
                 return;
             }
-            DataRow rowget = dBWVHUcYDZ.GetFocusedDataRow();
+            DataRow rowget = gridView1.GetFocusedDataRow();
             if (rowget == null)
             {
                 MessageBox.Show(GetString(119358));
@@ -169,12 +169,12 @@ namespace obriTro.Member
 
         public void Print(bool bPreview)
         {
-            PrintGrid(H8tVBNJlTm, this.Text);
+            PrintGrid(gridControl1, this.Text);
         }
 
         public void Export()
         {
-            ExportGrid(H8tVBNJlTm, this.Text);
+            ExportGrid(gridControl1, this.Text);
         }
 
         private void pmprint_Click(object e, System.EventArgs f)
@@ -189,31 +189,31 @@ namespace obriTro.Member
 
         public void InitPopMenu()
         {
-            oolQvGP6G1Z5ZXET9hgd(mGXVLjlrfa, new System.EventHandler(dei2_Click));
-            oolQvGP6G1Z5ZXET9hgd(vwmVlm5biU, new System.EventHandler(dei_Click));
-            oolQvGP6G1Z5ZXET9hgd(BH2VWsNoFe, new System.EventHandler(pmprint_Click));
-            oolQvGP6G1Z5ZXET9hgd(D1GVjt4eij, new System.EventHandler(pmexport_Click));
-            oolQvGP6G1Z5ZXET9hgd(YDQVu70Vfa, new System.EventHandler(pmview_Click));
+            oolQvGP6G1Z5ZXET9hgd(toolStripMenuItem1, new System.EventHandler(dei2_Click));
+            oolQvGP6G1Z5ZXET9hgd(toolStripMenuItem2, new System.EventHandler(dei_Click));
+            oolQvGP6G1Z5ZXET9hgd(toolStripMenuItem3, new System.EventHandler(pmprint_Click));
+            oolQvGP6G1Z5ZXET9hgd(toolStripMenuItem4, new System.EventHandler(pmexport_Click));
+            oolQvGP6G1Z5ZXET9hgd(toolStripMenuItem5, new System.EventHandler(pmview_Click));
         }
 
         private void pmview_Click(object e, System.EventArgs f)
         {
-            SetupView(dBWVHUcYDZ);
+            SetupView(gridView1);
         }
 
         private void grid_DoubleClick(object e, System.EventArgs f)
         {
             // Double-click goes through the edit menu item, so the same power and setting checks
             // apply.
-            vwmVlm5biU.PerformClick();
+            toolStripMenuItem2.PerformClick();
         }
 
         private void LookUp_EditValueChanged(object e, System.EventArgs f)
         {
-            if (MjWV8uqLC1)
+            if (bLoaded)
             {
                 // Only a long value triggers a refresh, so a cleared lookup does not reload.
-                if (ydfVChmwx6.EditValue is long)
+                if (lookupMember.EditValue is long)
                 {
                     RefreshTheData(null, System.EventArgs.Empty);
                 }
@@ -222,9 +222,9 @@ namespace obriTro.Member
 
         protected override void Dispose(bool disposing)
         {
-            if (disposing && (UqxVkCcvOp != null))
+            if (disposing && (components != null))
             {
-                UqxVkCcvOp.Dispose();
+                components.Dispose();
             }
             base.Dispose(disposing);
         }

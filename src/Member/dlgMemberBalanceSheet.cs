@@ -196,7 +196,7 @@ namespace obriTro.Member
             cbDateRange.Properties.Items.Add(GetString(20918));
             cbDateRange.Properties.Items.Add(GetString(11352));
 
-            cbDateRange.SelectedIndexChanged += new System.EventHandler(cbDateRange_SelectedIndexChanged);
+            cbDateRange.SelectedIndexChanged += new System.EventHandler(TimeMode_SelectedIndexChanged);
             cbDateRange.SelectedIndex = 1;
         }
 

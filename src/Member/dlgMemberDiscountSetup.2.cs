@@ -9,13 +9,7 @@ using DevExpress.XtraGrid.Repository;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraTreeList;
 using ZalneNex;
-using ZalneNex.Entity;
-using ZalneNex.Set;
-using ZalneNex.Win;
-using obriTro.BaseData.ProductInput;
-using obriTro.Entity;
-using obriTro.Properties;
-using obriTro.Repository;
+using obriTro.Data;
 
 namespace obriTro.Member
 {
@@ -29,7 +23,7 @@ namespace obriTro.Member
         /// </summary>
 		private void chkAll_CheckedChanged(object sender, EventArgs e)
         {
-            DataTable dt = this.grid.DataSource as DataTable;
+            DataTable dt = this.kQLlQrXwLx.DataSource as DataTable;
             // Walks the table's default view, so rows hidden by its RowFilter keep their tick.
             foreach (DataRowView row in dt.DefaultView)
             {
@@ -49,7 +43,7 @@ namespace obriTro.Member
                 return;
             }
             dataChangeFlag = true;
-            DataRow dr = this.gridView.GetDataRow(e.RowHandle);
+            DataRow dr = this.M8tlOO9MZL.GetDataRow(e.RowHandle);
             double newValue = 0;
             if (e.Column.FieldName == ProJxc_xyf7.XF_ZK && e.Value is double)
             {
@@ -65,7 +59,7 @@ namespace obriTro.Member
                     dr[ProJxc_xyf7.XF_ZK] = Math.Round(newValue);
                 }
             }
-            gridView.UpdateCurrentRow();
+            M8tlOO9MZL.UpdateCurrentRow();
             dataChangeFlag = false;
         }
 
@@ -74,16 +68,16 @@ namespace obriTro.Member
         /// </summary>
 		private void btnBatchSet_Click(object sender, EventArgs e)
         {
-            DataTable dt = this.grid.DataSource as DataTable;
+            DataTable dt = this.kQLlQrXwLx.DataSource as DataTable;
 
             // With no products, warn and return before a transaction is opened.
             if (dt.Rows.Count == 0)
             {
-                ZalneNex.Win.Tools.ShowWarning("未检测到商品");
+                ZalneNex.Dev.PublicFunc.MsgError("未检测到商品");
                 return;
             }
 
-            DbHelper.Instance.BeginTransaction();
+            BeginTrans(GetDataManager());
             bool success = true;
             foreach (DataRow picode in dt.Rows)
             {
@@ -91,7 +85,7 @@ namespace obriTro.Member
                 // A rate of exactly 100 is saved as having no discount.
                 bool hasDiscount = !(discount == 100d);
                 bool enabled = (bool)picode[ProJxc_xyf7.XF_QY];
-                if (!MemberDiscountRepository.SaveDiscount(picode[ProJxc_xyf7.XF_CXJ].ToString(), discount, hasDiscount, enabled))
+                if (!SaveMemberDiscount(picode[ProJxc_xyf7.XF_CXJ].ToString(), discount, hasDiscount, enabled))
                 {
                     success = false;
                     // Saving stops at the first failure, and the whole batch is rolled back below
@@ -102,13 +96,13 @@ namespace obriTro.Member
 
             if (success)
             {
-                DbHelper.Instance.Commit();
-                ZalneNex.Win.Tools.ShowInfo("保存成功");
+                Commit(GetDataManager());
+                ShowSuccess("保存成功");
             }
             else
             {
-                DbHelper.Instance.Rollback();
-                ZalneNex.Win.Tools.ShowWarning("保存失败");
+                Rollback(GetDataManager());
+                ZalneNex.Dev.PublicFunc.MsgError("保存失败");
             }
         }
 
@@ -117,7 +111,7 @@ namespace obriTro.Member
         /// </summary>
 		private void chkZk_CheckedChanged(object sender, EventArgs e)
         {
-            this.edZkl.Enabled = this.chkZk.Checked;
+            SetEnabled(this.KQoLvydkPi, this.vj8lldOPxA.Checked);
         }
     }
 }

@@ -16,13 +16,15 @@ namespace obriTro.Member
 
         private void dlgMemberDiscountSetup_Load(object sender, EventArgs e)
         {
-            dMisc.SetGridViewReadOnly(R7pL4newy9, new GridColumn[0]);
+            InitGrid(R7pL4newy9, new GridColumn[0]);
+            SetEditable(GetOptionsBehavior(R7pL4newy9), false);
             R7pL4newy9.OptionsSelection.MultiSelect = true;
-            dMisc.SetGridViewReadOnly(M8tlOO9MZL, new GridColumn[0]);
+            InitGrid(M8tlOO9MZL, new GridColumn[0]);
+            SetEditable(GetOptionsBehavior(M8tlOO9MZL), false);
             M8tlOO9MZL.OptionsSelection.MultiSelect = true;
             InitUI();
-            dMisc.UpdateListToListControl(jxhl2FcuHV);
-            dMisc.UpdateListToListControl(oI3liL9aGy);
+            InitMemberType(jxhl2FcuHV);
+            InitMemberType(oI3liL9aGy);
             // Refresh and both filters return early until this flag is set, so events raised while
             // the lists are being filled do nothing.
             PfulW7Fo8f = true;
@@ -31,9 +33,9 @@ namespace obriTro.Member
 
         private void InitUI()
         {
-            helpPb.SetHelpLink(this, HelpType.会员折扣设置);
-            helpPb.SetHelpLink(rUbLmUE4PE, HelpType.会员折扣设置);
-            helpPb.SetHelpLink(PiyLVy51VX, HelpType.会员折扣设置);
+            AddHelp(GetHelpManager(), this, HelpType.会员折扣设置);
+            AddHelpClick(GetHelpManager(), rUbLmUE4PE, HelpType.会员折扣设置);
+            AddHelpClick(GetHelpManager(), PiyLVy51VX, HelpType.会员折扣设置);
         }
 
         // 载入数据
@@ -41,12 +43,12 @@ namespace obriTro.Member
         {
             if (!PfulW7Fo8f)
                 return;
-            string strSQL = dDAO.DAOController.GetSql(75285);
-            DataTable table = dDAO.GetData(strSQL);
+            string strSQL = (string)sESkYBEWshntw7Yheu.pjDmcmepljerU57wPe.Fc58WKhcMqM(75285);
+            DataTable table = (DataTable)ExecuteForTable(GetDataManager(), strSQL);
             KyZLUSZT6G.DataSource = table;
             // The right table is built from the left table's columns, so ImportRow between the two
             // keeps every column.
-            kQLlQrXwLx.DataSource = dModel.PriceModel.GetTableColumnSama(table);
+            kQLlQrXwLx.DataSource = CloneTable(table);
             Filter();
         }
 
@@ -71,7 +73,7 @@ namespace obriTro.Member
             }
             catch (Exception ex)
             {
-                ShowSystemErro(ex, strFilter);
+                LogError(ex, new string[] { strFilter });
             }
         }
 
@@ -94,7 +96,7 @@ namespace obriTro.Member
             }
             catch (Exception ex)
             {
-                ShowSystemErro(ex, strFilter);
+                LogError(ex, new string[] { strFilter });
             }
         }
 
@@ -105,7 +107,7 @@ namespace obriTro.Member
 
         private void SearchLeftGotFocus(object sender, EventArgs e)
         {
-            dMisc.SelectAll(y91LdxhpFQ, null);
+            y91LdxhpFQ.SelectAll();
         }
 
         private void FilterRight(object sender, EventArgs e)
@@ -115,7 +117,7 @@ namespace obriTro.Member
 
         private void SearchRightGotFocus(object sender, EventArgs e)
         {
-            dMisc.SelectAll(XQLlkTgAOj, null);
+            XQLlkTgAOj.SelectAll();
         }
 
         private void LeftTypeChanged(object sender, EventArgs e)

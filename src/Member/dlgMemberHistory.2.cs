@@ -5,11 +5,8 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Views.Grid;
-using ZalneNex.BLL;
-using ZalneNex.DAL;
-using ZalneNex.Helper;
-using ZalneNex.Plugin;
-using System.Data.SqlClient;
+using ZalneNex.Utility;
+using obriTro.Properties;
 using DevExpress.XtraGrid.Columns;
 using ZalneNex;
 using ZalneNex.Sys;
@@ -27,37 +24,37 @@ namespace obriTro.Member
     {
         /// <summary>
         /// Builds SQL from the period and member box, then hands the rest of the filtering to
-        /// Filter on the loaded table. Returns at once until lpMfUocnKj is set.
+        /// Filter on the loaded table. Returns at once until m_bLoaded is set.
         /// </summary>
         [Obsolete("原始计算函数，已被淘汰, 请使用： RefreshTheData")]
         public void RefreshTheData2(object sender, EventArgs e)
         {
-            if (!lpMfUocnKj)
+            if (!m_bLoaded)
             {
                 return;
             }
             var cmdText = "";
             // "All" skips the date bounds entirely; any other period reads both date editors.
-            if (N60KBVUurc.Text == Res.StrQuanbu)
+            if (cbDateType.Text == Resources.StrQuanbu)
             {
-                cmdText = string.Format(Res.SqlGetMemberHistoryAll);
+                cmdText = string.Format(Resources.SqlGetMemberHistoryAll);
             }
             else
             {
                 // Both bounds go into the query as yyyyMMddHHmmss text, e.g. 2024-03-05 14:07:09
                 // becomes 20240305140709.
-                cmdText = string.Format(Res.SqlGetMemberHistory, ((DateTime)vU9K47TU8L.EditValue).ToString("yyyyMMddHHmmss"), ((DateTime)q4BKUNyZlA.EditValue).ToString("yyyyMMddHHmmss"));
+                cmdText = string.Format(Resources.SqlGetMemberHistory, ((DateTime)dtFrom.EditValue).ToString("yyyyMMddHHmmss"), ((DateTime)dtTo.EditValue).ToString("yyyyMMddHHmmss"));
             }
-            if (mLGK2cCfKq.Text.Trim() != "")
+            if (txtCardID.Text.Trim() != "")
             {
                 // Single quotes are doubled here because this text lands inside a SQL literal.
-                cmdText += string.Format(Res.StrFilterMember, mLGK2cCfKq.Text.Trim().Replace("'", "''"));
+                cmdText += string.Format(Resources.StrFilterMember, txtCardID.Text.Trim().Replace("'", "''"));
             }
             // The tail must come after any member condition so that condition sits inside the
             // query.
-            cmdText += Res.SqlGetMemberHistoryTail;
-            var dt = SQLiteHelper.Instance.Table(cmdText);
-            v9VK77HhKE.DataSource = dt;
+            cmdText += Resources.SqlGetMemberHistoryTail;
+            var dt = obriTro.Data.DataMgr.Instance.ExecuteForTable(cmdText);
+            gridControl2.DataSource = dt;
             Filter();
         }
 
@@ -67,52 +64,52 @@ namespace obriTro.Member
         /// </summary>
         protected void Filter()
         {
-            if (!lpMfUocnKj)
+            if (!m_bLoaded)
             {
                 return;
             }
             string filter = "";
-            if (fmBKNMVnNX.Text.Trim() != "")
+            if (cbType.Text.Trim() != "")
             {
-                filter += string.Format(Res.StrFilterType, fmBKNMVnNX.Text.Trim());
+                filter += string.Format(Resources.StrFilterType, cbType.Text.Trim());
             }
-            if (mLGK2cCfKq.Text.Trim() != "")
+            if (txtCardID.Text.Trim() != "")
             {
-                filter += string.Format(Res.StrFilterMember, mLGK2cCfKq.Text.Trim());
+                filter += string.Format(Resources.StrFilterMember, txtCardID.Text.Trim());
             }
-            if (gFqKrWGRts.EditValue != null && gFqKrWGRts.Text.Trim() != "")
+            if (txtShopNo.EditValue != null && txtShopNo.Text.Trim() != "")
             {
-                filter += string.Format(Res.StrFilterItem, gFqKrWGRts.Text.Trim());
+                filter += string.Format(Resources.StrFilterItem, txtShopNo.Text.Trim());
             }
-            if (By8fYegEoa.Text.Trim() != "")
+            if (txtStaffNo.Text.Trim() != "")
             {
-                filter += string.Format(Res.StrFilterMemo, By8fYegEoa.Text.Trim());
+                filter += string.Format(Resources.StrFilterMemo, txtStaffNo.Text.Trim());
             }
             // Only one of the two status boxes checked adds a state condition; both or neither
             // show every state.
-            if (EoOKQ8R9sK.Checked && !k5RKkH216u.Checked)
+            if (checkDate.Checked && !checkMemberNo.Checked)
             {
-                filter += string.Format(Res.StrFilterState, 0L);
+                filter += string.Format(Resources.StrFilterState, 0L);
             }
-            else if (!EoOKQ8R9sK.Checked && k5RKkH216u.Checked)
+            else if (!checkDate.Checked && checkMemberNo.Checked)
             {
-                filter += string.Format(Res.StrFilterState, 1L);
+                filter += string.Format(Resources.StrFilterState, 1L);
             }
-            // Every fragment begins with Res.StrAnd, so the first one is cut off; an empty filter
+            // Every fragment begins with Resources.StrAnd, so the first one is cut off; an empty filter
             // shows all rows.
             if (filter.Length > 0)
             {
-                filter = filter.Remove(0, Res.StrAnd.Length);
+                filter = filter.Remove(0, Resources.StrAnd.Length);
             }
             // A filter the view cannot parse is logged with its text, and the view keeps its
             // previous filter.
             try
             {
-                (v9VK77HhKE.DataSource as DataTable).DefaultView.RowFilter = filter;
+                (gridControl2.DataSource as DataTable).DefaultView.RowFilter = filter;
             }
             catch (Exception err)
             {
-                LogHelper.WriteLog(err, filter);
+                DlLog.Log(err, new string[] { filter });
             }
         }
 
@@ -122,22 +119,22 @@ namespace obriTro.Member
         /// </summary>
         private void InitPeriod()
         {
-            vU9K47TU8L.DateTime = DateTime.Now;
-            q4BKUNyZlA.DateTime = DateTime.Now;
-            vU9K47TU8L.DateTimeChanged += new EventHandler(RefreshTheData);
-            q4BKUNyZlA.DateTimeChanged += new EventHandler(RefreshTheData);
-            N60KBVUurc.Properties.TextEditStyle = TextEditStyles.HideTextEditor;
-            N60KBVUurc.Properties.Items.Add(Res.StrJintian);
-            N60KBVUurc.Properties.Items.Add(Res.StrTheLast30Days);
-            N60KBVUurc.Properties.Items.Add(Res.StrBenyue);
-            N60KBVUurc.Properties.Items.Add(Res.StrShangyue);
-            N60KBVUurc.Properties.Items.Add(Res.StrBenjidu);
-            N60KBVUurc.Properties.Items.Add(Res.StrBennian);
-            N60KBVUurc.Properties.Items.Add(Res.StrQuanbu);
-            N60KBVUurc.SelectedIndexChanged += new EventHandler(PeriodSelectedIndexChanged);
+            dtFrom.DateTime = DateTime.Now;
+            dtTo.DateTime = DateTime.Now;
+            dtFrom.DateTimeChanged += new EventHandler(RefreshTheData);
+            dtTo.DateTimeChanged += new EventHandler(RefreshTheData);
+            cbDateType.Properties.TextEditStyle = TextEditStyles.HideTextEditor;
+            cbDateType.Properties.Items.Add(Resources.StrJintian);
+            cbDateType.Properties.Items.Add(Resources.StrTheLast30Days);
+            cbDateType.Properties.Items.Add(Resources.StrBenyue);
+            cbDateType.Properties.Items.Add(Resources.StrShangyue);
+            cbDateType.Properties.Items.Add(Resources.StrBenjidu);
+            cbDateType.Properties.Items.Add(Resources.StrBennian);
+            cbDateType.Properties.Items.Add(Resources.StrQuanbu);
+            cbDateType.SelectedIndexChanged += new EventHandler(PeriodSelectedIndexChanged);
             // Set after the handler is attached, so the dialog opens on the last 30 days through
             // PeriodSelectedIndexChanged.
-            N60KBVUurc.SelectedIndex = 1;
+            cbDateType.SelectedIndex = 1;
         }
 
         private void SetDateRange(DateTime start, DateTime end)
@@ -145,38 +142,38 @@ namespace obriTro.Member
             // DateTime.MinValue as start means "all"; index 6 is the "all" item.
             if (start == DateTime.MinValue)
             {
-                N60KBVUurc.SelectedIndex = 6;
+                cbDateType.SelectedIndex = 6;
                 return;
             }
             // Index 0 first fills in today's range, which the two given dates then overwrite.
-            N60KBVUurc.SelectedIndex = 0;
-            vU9K47TU8L.EditValue = start;
-            q4BKUNyZlA.EditValue = end;
+            cbDateType.SelectedIndex = 0;
+            dtFrom.EditValue = start;
+            dtTo.EditValue = end;
         }
 
         private void PeriodSelectedIndexChanged(object sender, EventArgs e)
         {
-            // lpMfUocnKj is lowered while both dates are set and restored only if it was already
+            // m_bLoaded is lowered while both dates are set and restored only if it was already
             // set, so a change made before loading finishes does not mark the dialog loaded.
-            bool loaded = lpMfUocnKj;
+            bool loaded = m_bLoaded;
             if (loaded)
             {
-                lpMfUocnKj = false;
+                m_bLoaded = false;
             }
-            string period = N60KBVUurc.Text;
+            string period = cbDateType.Text;
             if (period != null)
             {
                 // Built once and kept in a.ah, keyed by the displayed period text.
                 if (a.ah == null)
                 {
                     Dictionary<string, int> d = new Dictionary<string, int>(7);
-                    d.Add(Res.StrJintian, 0);
-                    d.Add(Res.StrTheLast30Days, 1);
-                    d.Add(Res.StrBenyue, 2);
-                    d.Add(Res.StrShangyue, 3);
-                    d.Add(Res.StrBenjidu, 4);
-                    d.Add(Res.StrBennian, 5);
-                    d.Add(Res.StrQuanbu, 6);
+                    d.Add(Resources.StrJintian, 0);
+                    d.Add(Resources.StrTheLast30Days, 1);
+                    d.Add(Resources.StrBenyue, 2);
+                    d.Add(Resources.StrShangyue, 3);
+                    d.Add(Resources.StrBenjidu, 4);
+                    d.Add(Resources.StrBennian, 5);
+                    d.Add(Resources.StrQuanbu, 6);
                     a.ah = d;
                 }
                 int s;
@@ -185,43 +182,43 @@ namespace obriTro.Member
                     switch (s)
                     {
                         case 0:
-                            vU9K47TU8L.EditValue = DateTime.Now.Date;
+                            dtFrom.EditValue = DateTime.Now.Date;
                             // The end is the last second of the day, e.g. today 00:00:00 to
                             // 23:59:59.
-                            q4BKUNyZlA.EditValue = DateTime.Now.Date.AddDays(1).AddSeconds(-1);
+                            dtTo.EditValue = DateTime.Now.Date.AddDays(1).AddSeconds(-1);
                             break;
                         case 1:
-                            vU9K47TU8L.EditValue = DateTime.Now.AddDays(-30).Date;
-                            q4BKUNyZlA.EditValue = DateTime.Now.Date.AddDays(1).AddSeconds(-1);
+                            dtFrom.EditValue = DateTime.Now.AddDays(-30).Date;
+                            dtTo.EditValue = DateTime.Now.Date.AddDays(1).AddSeconds(-1);
                             break;
                         case 2:
-                            vU9K47TU8L.EditValue = Convert.ToDateTime(DateTime.Now.ToString(Res.StrMonthStartFormat)).Date;
-                            q4BKUNyZlA.EditValue = ((DateTime)vU9K47TU8L.EditValue).AddMonths(1).AddSeconds(-1);
+                            dtFrom.EditValue = Convert.ToDateTime(DateTime.Now.ToString(Resources.StrMonthStartFormat)).Date;
+                            dtTo.EditValue = ((DateTime)dtFrom.EditValue).AddMonths(1).AddSeconds(-1);
                             break;
                         case 3:
-                            vU9K47TU8L.EditValue = Convert.ToDateTime(DateTime.Now.AddMonths(-1).ToString(Res.StrMonthStartFormat));
-                            q4BKUNyZlA.EditValue = ((DateTime)vU9K47TU8L.EditValue).AddMonths(1).AddSeconds(-1);
+                            dtFrom.EditValue = Convert.ToDateTime(DateTime.Now.AddMonths(-1).ToString(Resources.StrMonthStartFormat));
+                            dtTo.EditValue = ((DateTime)dtFrom.EditValue).AddMonths(1).AddSeconds(-1);
                             break;
                         case 4:
                             // First month of the current quarter, e.g. August: (8-1)/3*3+1 = 7.
                             int m = (DateTime.Now.Month - 1) / 3 * 3 + 1;
-                            string y = DateTime.Now.ToString(Res.StrYearFormat) + Res.StrDateSeparator + m.ToString();
-                            vU9K47TU8L.EditValue = Convert.ToDateTime(y);
-                            q4BKUNyZlA.EditValue = ((DateTime)vU9K47TU8L.EditValue).AddMonths(3).AddSeconds(-1);
+                            string y = DateTime.Now.ToString(Resources.StrYearFormat) + Resources.StrDateSeparator + m.ToString();
+                            dtFrom.EditValue = Convert.ToDateTime(y);
+                            dtTo.EditValue = ((DateTime)dtFrom.EditValue).AddMonths(3).AddSeconds(-1);
                             break;
                         case 5:
-                            vU9K47TU8L.EditValue = Convert.ToDateTime(DateTime.Now.ToString(Res.StrYearStartFormat));
-                            q4BKUNyZlA.EditValue = ((DateTime)vU9K47TU8L.EditValue).AddYears(1).AddSeconds(-1);
+                            dtFrom.EditValue = Convert.ToDateTime(DateTime.Now.ToString(Resources.StrYearStartFormat));
+                            dtTo.EditValue = ((DateTime)dtFrom.EditValue).AddYears(1).AddSeconds(-1);
                             break;
                     }
                 }
             }
             // With "all" the dates do not apply, so both editors are disabled.
-            vU9K47TU8L.Enabled = N60KBVUurc.Text != Res.StrQuanbu;
-            q4BKUNyZlA.Enabled = N60KBVUurc.Text != Res.StrQuanbu;
+            dtFrom.Enabled = cbDateType.Text != Resources.StrQuanbu;
+            dtTo.Enabled = cbDateType.Text != Resources.StrQuanbu;
             if (loaded)
             {
-                lpMfUocnKj = true;
+                m_bLoaded = true;
             }
             // One refresh after both dates are set.
             RefreshTheData(null, EventArgs.Empty);
@@ -234,29 +231,29 @@ namespace obriTro.Member
 
         private void ResetClick(object sender, EventArgs e)
         {
-            // lpMfUocnKj is lowered so each cleared field does not filter again; a single refresh
+            // m_bLoaded is lowered so each cleared field does not filter again; a single refresh
             // follows.
-            lpMfUocnKj = false;
-            fmBKNMVnNX.Text = "";
-            mLGK2cCfKq.Text = "";
-            gFqKrWGRts.Text = "";
-            By8fYegEoa.Text = "";
-            N60KBVUurc.SelectedItem = Res.StrQuanbu;
+            m_bLoaded = false;
+            cbType.Text = "";
+            txtCardID.Text = "";
+            txtShopNo.Text = "";
+            txtStaffNo.Text = "";
+            cbDateType.SelectedItem = Resources.StrQuanbu;
             // Both status boxes checked means no state condition.
-            k5RKkH216u.Checked = true;
-            EoOKQ8R9sK.Checked = true;
-            lpMfUocnKj = true;
+            checkMemberNo.Checked = true;
+            checkDate.Checked = true;
+            m_bLoaded = true;
             RefreshTheData(null, EventArgs.Empty);
         }
 
         private void ExportClick(object sender, EventArgs e)
         {
-            Global.MainForm.Export("");
+            Export();
         }
 
         private void PrintClick(object sender, EventArgs e)
         {
-            Global.MainForm.Print();
+            Print(true);
         }
     }
 }
