@@ -53,7 +53,7 @@ namespace obriTro.Member
 				this.teMemberName.Text = this.cloneModel.姓名;
 				this.teZuoJi.Text = this.cloneModel.电话;
 				this.deShengRi.EditValue = this.cloneModel.生日;
-				this.cboxMemberDiQu.SelectedItem = GetBirthdayInform(this.cloneModel);
+				this.cboxMemberDiQu.SelectedItem = this.cloneModel.GetBirthdayInformType();
 				this.terenWuYuanMa.Text = this.cloneModel.证件号码;
 				this.teMemberName.Text = this.cloneModel.姓名;
 				this.teZuoJi.Text = this.cloneModel.电话;
@@ -62,8 +62,8 @@ namespace obriTro.Member
 				this.teMemberWeixin.Text = this.cloneModel.邮箱;
 				this.teQianDan.Text = this.cloneModel.QQ;
 				this.meBeiZhu.Text = this.cloneModel.备注;
-				this.ceNei.Checked = GetMemberStatus(this.cloneModel) == MemberStatus.正常;
-				this.ceWai.Checked = GetMemberStatus(this.cloneModel) == MemberStatus.停用;
+				this.ceNei.Checked = this.cloneModel.GetMemberStatus() == MemberStatus.正常;
+				this.ceWai.Checked = this.cloneModel.GetMemberStatus() == MemberStatus.停用;
 				this.ceJJJ.Value = (decimal)this.cloneModel.初始积分;
 				this.lblHuoKuan.Text = this.cloneModel.积分.ToString("0.000");
 				this.ceQianKuan.Value = (decimal)this.cloneModel.初始余额;

@@ -83,7 +83,7 @@ namespace obriTro.Member
 				return false;
 			}
 
-			string sql = string.Format("select *,(ProvideDate-STRFTIME('%Y-%m-%d','{0}')) as 剩余天数 from FAndMemberInfo where isnull(μμμ这是一个Demo版本的assembly,无法反编译方法.!!!", DateTime.Now.Year);
+			string sql = string.Format("select *, cast(julianday('{0}' || strftime('-%m-%d', ProvideDate)) - julianday(date('now', 'localtime')) as integer) as 剩余天数 from FAndMemberInfo where ifnull(ProvideDate, '') <> ''", DateTime.Now.Year);
 			DataTable dt = (DataMgr.Instance.ExecuteForTable(sql));
 			// Rows must be recalculated before the row filter runs, or lunar rows would be judged
 			// on the SQL value.
@@ -185,7 +185,7 @@ namespace obriTro.Member
 				return;
 			}
 
-			string sql = string.Format("select *, (ProvideDate- STRFTIME('%Y-%m-%d', '{0}')) as 剩余天数 from FAndMemberInfo where isnull(μμμ这是一个Demo版本的assembly,无法反编译方法.!!!", DateTime.Now.Year);
+			string sql = string.Format("select *, cast(julianday('{0}' || strftime('-%m-%d', ProvideDate)) - julianday(date('now', 'localtime')) as integer) as 剩余天数 from FAndMemberInfo where ifnull(ProvideDate, '') <> ''", DateTime.Now.Year);
 			DataTable dt = (DataMgr.Instance.ExecuteForTable(sql));
 			CalcBirthdayDayItem(dt);
 			gridControl.DataSource = dt;

@@ -142,7 +142,7 @@ namespace obriTro.Member
             System.Data.DataTable _dt = null;
             if (GYWqeGN03k == false) return;
 
-            _sql = string.Format("select p.ID, p.日期, p.流水号, m.卡号 as MemberNo, m.姓名 as MemberName, m.电话 as MemberTel, m.证件号码 as IDCard, m.类型 as mgid, p.数量, p.金额, p.金额 - p.利润 as 成本, p.利润, (case when p.金额 <> 0 then p.利润 / p.金额 * 100 else 0 end) as 利润率, p.积分, p.现金, p.储值卡, p.收银员, p.备注, (case when p.类型ID = 0 then 1 else 0 end) as issales, p.日期 as InStoreDate from tb_posinfo p inner join MemberInfo m on m.ID = p.会员ID where 1=1");
+            _sql = string.Format("select p.ID, p.日期, p.流水号, m.卡号 as MemberNo, m.姓名 as MemberName, m.电话 as MemberTel, m.证件号码 as IDCard, m.类型 as mgid, p.数量, p.金额, p.金额 - p.利润 as 成本, p.利润, (case when p.金额 <> 0 then p.利润 / p.金额 * 100 else 0 end) as 利润率, p.积分, p.现金, p.储值卡, p.收银员, p.备注, (case when p.类型ID = 0 then 1 else 0 end) as issales, replace(p.日期, 'T', ' ') as InStoreDate from tb_posinfo p inner join MemberInfo m on m.ID = p.会员ID where 1=1");
             if (pxFqTGAYdC.Text != "")
             {
                 // The date range is applied only when the period combo shows text.

@@ -86,7 +86,7 @@ namespace obriTro.Member
 			// "其他" means no period, so the date range is only applied for the other entries.
 			if (this.comboCardState.Text != "其他")
 			{
-				text += string.Format(" and m_dIn {0}", DevDateEdit.FormatBetweenDate(this.dateStart, this.dateEnd));
+				text += string.Format(" and m_dIn {0}", DevDateEdit.FormatBetweenDate(this.dateStart.DateTime, this.dateEnd.DateTime));
 			}
 			text += " order by m_dIn desc";
 			DataTable sourceTable = DataMgr.Instance.ExecuteForTable(text);

@@ -629,7 +629,7 @@ namespace obriTro.Member
 			string strSql = String.Format("select r.auto as ID, r.会员id as MemberID, r.流水号, r.日期, m.卡号, m.姓名, m.类型 as 会员类型, r.支付方式, r.付款金额, r.充值金额, r.操作员, r.备注 from 会员充值表 r left join MemberInfo m on m.ID = r.会员id where 1=1");
 			// The date condition is added only while a period is shown.
 			if (this.cboPeriod.Text != "")
-                strSql += String.Format(" and r.日期 {0}", DevDateEdit.FormatBetweenDate(this.dtBeginDate, this.dtEndDate));
+                strSql += String.Format(" and r.日期 {0}", DevDateEdit.FormatBetweenDate(this.dtBeginDate.DateTime, this.dtEndDate.DateTime));
 			strSql += " order by r.日期 desc, r.auto desc";
 
 			DataTable dt = DataMgr.Instance.ExecuteForTable(strSql);

@@ -196,6 +196,14 @@ namespace obriTro.SysManage.Import
             m_worker.ReportProgress(0, new MsgInfo(type, data, strMsg));
         }
 
+        /// <summary>
+        /// 导入时发现的错误数据，由 DoImport 报告
+        /// </summary>
+        protected void PostErrorData(string strMsg)
+        {
+            Report(MsgType.errorData, null, strMsg);
+        }
+
         private void worker_DoWork(object sender, DoWorkEventArgs e)
         {
             e.Result = false;

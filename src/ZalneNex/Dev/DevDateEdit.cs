@@ -150,11 +150,11 @@ namespace ZalneNex.Dev
         #region SQL 日期条件
 
         /// <summary>
-        /// " between '开始日 00:00:00' and '结束日 23:59:59'"，对只存日期的字段同样适用
+        /// " between '开始日' and '结束日 23:59:59'"，对只存日期的字段同样适用
         /// </summary>
         public static string FormatBetweenDate(DateTime dtBegin, DateTime dtEnd)
         {
-            return string.Format(" between '{0}' and '{1}'", dtBegin.Date.ToString(DATE_TIME), dtEnd.Date.AddDays(1).AddSeconds(-1).ToString(DATE_TIME));
+            return string.Format(" between '{0}' and '{1}'", dtBegin.Date.ToString(DATE), dtEnd.Date.AddDays(1).AddSeconds(-1).ToString(DATE_TIME));
         }
 
         /// <summary>
