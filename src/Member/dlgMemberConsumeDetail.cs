@@ -11,11 +11,8 @@ using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 using SQLHWnd = System.Int32;
-using ZalneNex.Sys;
 using ZalneNex.Interface;
 using DevExpress.XtraGrid.Views.Base;
-using ZalneNex.Utility.TypeEx;
-using obriTro.Cls;
 using obriTro.Data;
 namespace obriTro.Member
 {
@@ -48,7 +45,7 @@ namespace obriTro.Member
         /// </summary>
         private void InitControlValue(object sender, EventArgs e)
         {
-            DevFunc.InitGrid(GTkDVuaG9B, true, true, true, lxBqMe5S6I);
+            DevFunc.InitGrid(GTkDVuaG9B, true, true, true, new GridColumn[] { lxBqMe5S6I });
             ThisPublic.InitGoodsCountPattern(PutDxw1FDC);
             GTkDVuaG9B.CustomDrawCell += new RowCellCustomDrawEventHandler(gridView_CustomDrawCell);
             ThisPublic.InitMemberTypeInfo(bIrqNE7Kk5);

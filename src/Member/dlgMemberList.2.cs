@@ -25,9 +25,6 @@ using DevExpress.XtraGrid.Registrator;
 using ZalneNex;
 using obriTro.Data;
 using obriTro.Properties;
-using ZalneNex.Excel;
-using ZalneNex.DataBase;
-using ZalneNex.IO;
 using ZalneNex.Interface;
 
 namespace obriTro.Member
@@ -155,14 +152,14 @@ namespace obriTro.Member
             // Stops before the confirmation prompt when nothing is selected.
             if (gridViewMembers.SelectedRowsCount == 0)
             {
-                PublicFunc.MsgError("");
+                ZalneNex.Dev.PublicFunc.MsgError("");
                 return;
             }
 
             if (!Main.Instance.CanUse())
                 return;
 
-            if (!PublicFunc.MsgQuestion(""))
+            if (!ZalneNex.Dev.PublicFunc.MsgQuestion(""))
                 return;
 
             int[] rowHandles = gridViewMembers.GetSelectedRows();
@@ -187,12 +184,12 @@ namespace obriTro.Member
             {
                 DataMgr.Instance.Commit();
                 Main.Instance.RefreshAllForm();
-                PublicFunc.MsgSuccess("");
+                ZalneNex.Dev.PublicFunc.MsgSuccess("");
                 return;
             }
 
             DataMgr.Instance.Rollback();
-            PublicFunc.MsgError("");
+            ZalneNex.Dev.PublicFunc.MsgError("");
         }
 
         public void Print(bool bPreview)

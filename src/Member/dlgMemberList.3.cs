@@ -8,16 +8,8 @@ using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using ZalneNex.Interface;
-using ZalneNex.ListExp;
-using ZalneNex.ObjExt;
-using obriTro.Admin;
 using obriTro.Data;
-using obriTro.datasetBillTableAdapters;
-using obriTro.DataSetMemberTableAdapters;
-using obriTro.DataSetPosTableAdapters;
-using obriTro.Finace;
 using obriTro.Properties;
-using t_BillTableAdapter = obriTro.DataSetMemberTableAdapters.t_BillTableAdapter;
 
 #endregion
 
@@ -47,12 +39,12 @@ namespace obriTro.Member
             //选中行 才可以清零
             if (gridViewMembers.SelectedRowsCount == 0)
             {
-                PublicFunc.MsgError("");
+                ZalneNex.Dev.PublicFunc.MsgError("");
                 return;
             }
             // The password and confirmation are asked only after a selection exists.
             if (!MemberHelper.CheckAdminPassword()) return;
-            if (!PublicFunc.MsgQuestion("")) return;
+            if (!ZalneNex.Dev.PublicFunc.MsgQuestion("")) return;
             int[] selected = gridViewMembers.GetSelectedRows();
 
             List<long> listSelectedMemberID = new List<long>();
@@ -74,12 +66,12 @@ namespace obriTro.Member
                 // Members are reloaded only after the commit, so the reload sees the cleared
                 // points.
                 Main.Instance.RefreshAllForm();
-                PublicFunc.MsgSuccess("会员积分已清零");
+                ZalneNex.Dev.PublicFunc.MsgSuccess("会员积分已清零");
             }
             else
             {
                 DataMgr.Instance.Rollback();
-                PublicFunc.MsgError("会员积分清零失败");
+                ZalneNex.Dev.PublicFunc.MsgError("会员积分清零失败");
             }
         }
 

@@ -72,7 +72,7 @@ namespace obriTro.Member
 			HelpManager.Instance.Add(this, HelpType.会员信息);
 			HelpManager.Instance.Add(this.gridMembers, HelpType.会员信息);
 			HelpManager.Instance.Add(this.groupFilter, HelpType.会员信息);
-			Uti.CheckPowerAndEnabledControl(this.comboCardState);
+			DevComboBoxEdit.InitComboBox(this.comboCardState);
 		}
 
 		public void RefreshTheData(object sender, EventArgs e)

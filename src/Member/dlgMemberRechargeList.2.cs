@@ -4,7 +4,6 @@ using System.Data;
 using System.Windows.Forms;
 using ZalneNex;
 using ZalneNex.Interface;
-using ZalneNex.Lib;
 using ZalneNex.Utility;
 
 namespace obriTro.Member

@@ -1,0 +1,14 @@
+using System.Collections.Generic;
+
+namespace obriTro.Member
+{
+    /// <summary>
+    /// The look-up tables of the period lists (dlgMemberRechargeList, dlgMemberHistory), built on
+    /// first use: period text to its place in the list.
+    /// </summary>
+    internal static class a
+    {
+        internal static Dictionary<string, int> ag;
+        internal static Dictionary<string, int> ah;
+    }
+}
