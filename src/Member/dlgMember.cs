@@ -65,6 +65,11 @@ namespace obriTro.Member
         private obriTro.Data.Model.MemberInfo cloneModel;
 
         private string fromWhere;
+
+        public dlgMember()
+        {
+            InitializeComponent();
+        }
         /// <summary>
         /// Marks the method as non-user code, so the debugger steps over it by default when Just My
         /// Code is on.
@@ -213,6 +218,7 @@ namespace obriTro.Member
             // 
             this.deOpenTime.Location = new System.Drawing.Point(94, 86);
             this.deOpenTime.Name = "deOpenTime";
+            this.deOpenTime.EditValue = System.DateTime.Today;
             this.deOpenTime.Size = new System.Drawing.Size(150, 21);
             // 
             // lblRenWuYuanMa
@@ -239,6 +245,7 @@ namespace obriTro.Member
             // 
             this.deShengRi.Location = new System.Drawing.Point(94, 114);
             this.deShengRi.Name = "deShengRi";
+            this.deShengRi.EditValue = System.DateTime.Today;
             this.deShengRi.Size = new System.Drawing.Size(150, 21);
             // 
             // lblMemberDiQu

@@ -330,12 +330,12 @@ namespace obriTro.Member
 			}
 			else
 			{
-				sFileter += string.Format(" and 剩余天数 between 0 and {0}", (int)calcDays.Value);
+				sFileter += string.Format(" and 剩余天数 >= 0 and 剩余天数 <= {0}", (int)calcDays.Value);
 			}
 
 			if (combMemberType.Text.Trim() != "")
 			{
-				sFileter += string.Format(" and MemberType in (select typeId from FMemberType where TypeName like '%{0}%')", EscapeFilterValue(combMemberType.Text.Trim()));
+				sFileter += string.Format(" and 会员类型 like '%{0}%'", EscapeFilterValue(combMemberType.Text.Trim()));
 			}
 
 			if (txtMemberNo.Text.Trim() != "")

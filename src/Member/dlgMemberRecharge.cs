@@ -20,6 +20,11 @@ namespace obriTro.Member
         private long m_nMemberID;           // 会员ID
         private double m_dOldBalance;       // 会员原始余额
 
+        public dlgMemberRecharge()
+        {
+            InitializeComponent();
+        }
+
         //----------------------------------------------------------------------
         /// <summary>
         /// 显示 会员充值 对话框
