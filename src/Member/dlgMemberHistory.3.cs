@@ -65,7 +65,7 @@ namespace obriTro.Member
             for (int i = 0; i < sels.Length; i++)
             {
                 int j = sels[i];
-                DataRow dr = (DataRow)gridView3.GetRow(j);
+                DataRow dr = gridView3.GetDataRow(j);
                 lsSdID.Add(Convert.ToInt64(dr["ID"]));
             }
 
@@ -140,7 +140,7 @@ namespace obriTro.Member
                 return;
             }
 
-            DataRow dr = (DataRow)gridView3.GetFocusedRow();
+            DataRow dr = gridView3.GetFocusedDataRow();
             if (dr != null)
             {
                 long cbbCEID = Convert.ToInt64(dr["ID"]);
@@ -150,7 +150,7 @@ namespace obriTro.Member
 
         private void QueAppStockDetail_Click(object sender, EventArgs e)
         {
-            DataRow dr = (DataRow)gridView3.GetFocusedRow();
+            DataRow dr = gridView3.GetFocusedDataRow();
             if (dr != null)
             {
                 long cbbCEID = Convert.ToInt64(dr["ID"]);

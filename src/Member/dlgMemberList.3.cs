@@ -21,7 +21,7 @@ namespace obriTro.Member
     {
         public long GetSelectedMemberID()
         {
-            var row = (DataRow)gridViewMembers.GetFocusedRow();
+            var row = gridViewMembers.GetFocusedDataRow();
             if (row == null)
             {
                 // 0 means no focused row.
@@ -50,7 +50,7 @@ namespace obriTro.Member
             List<long> listSelectedMemberID = new List<long>();
             foreach (int rowhandle in selected)
             {
-                DataRow dataRow = (DataRow)gridViewMembers.GetRow(rowhandle);
+                DataRow dataRow = gridViewMembers.GetDataRow(rowhandle);
                 long clientID = (long)dataRow["ClientID"];
                 listSelectedMemberID.Add(clientID);
 
