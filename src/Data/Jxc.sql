@@ -284,10 +284,13 @@ create view ClientTyp as select distinct 类型 as FID, 类型 as FullName from 
 create view 会员信息表 as select ID as auto, 卡号 as 会员编号, 卡号, 姓名, 类型 as 会员类型, 电话 as 手机, 证件号码 as 证件号,
     开卡日期 as 登记日期, 生日, 积分 as 返积分, 账户余额 as 充值金额, 备注, '' as 流水号 from MemberInfo;
 create trigger 会员信息表_update instead of update on 会员信息表 begin
-    update MemberInfo set 账户余额 = ifnull(new.充值金额, 0) where ID = old.auto;
+    update MemberInfo set 账户余额 = 初始余额 + ifnull(new.充值金额, 0) where ID = old.auto;
 end;
 create view 会员基础设置 as select ID, 姓名 as MEMBER_NAME_ALLOW_REPEAT from MemberInfo;
-create view cst_member as select *, 开卡日期 as m_dIn from MemberInfo;
+create view cst_member as select ID as ClientID, 卡号 as m_szNum, 姓名 as m_szName, 类型 as m_szType, 状态 as m_ckLost,
+    会员折扣 as m_szLevel, 积分 as m_mCash, 账户余额 as m_mOverplus, 开卡日期 as m_dIn,
+    卡号 as Code, 姓名 as 会员名, 电话 as 手机号码, 会员折扣, 账户余额 as 余额, 积分 as LockIntegral, 开卡日期,
+    生日 as 出生日期, 类型 as 会员类型, 备注, 证件号码 as 身份证, 地址 from MemberInfo;
 create view viewMemberQueryList as select ID as MemberID, 卡号 as MemberNo, 卡号 as MemberCard, 姓名 as Name, 电话 as Mobile, *
     from MemberInfo;
 create view MemberRechargeRec as select * from 会员充值表;
@@ -308,7 +311,7 @@ create trigger tb_groupInfo_update instead of update on tb_groupInfo begin
             substr(substr(new.联系人电话, instr(new.联系人电话, ',') + 1), instr(substr(new.联系人电话, instr(new.联系人电话, ',') + 1), ',') + 1),
             instr(substr(substr(new.联系人电话, instr(new.联系人电话, ',') + 1), instr(substr(new.联系人电话, instr(new.联系人电话, ',') + 1), ',') + 1), ',') + 1)
             as real) as v) where v <> 0;
-    update MemberInfo set 账户余额 = (select ifnull(sum(充值金额), 0) from 会员充值表 where 会员id = old.ID and dependFlag <> 1 and deletedFlag <> 1)
+    update MemberInfo set 账户余额 = 初始余额 + (select ifnull(sum(充值金额), 0) from 会员充值表 where 会员id = old.ID and dependFlag <> 1 and deletedFlag <> 1)
         where ID = old.ID;
 end;
 
@@ -345,3 +348,11 @@ insert into MemberConfig (ID, 积分抵现率) values (1, 0);
 insert into T_Goods (GoodsID, 编号, 品名, 参与打折, 参与积分) values (1, '99', '特殊商品', 0, 0), (2, '#', '换货商品', 0, 0);
 -- 数据库版本(升级链上的最新版本)
 insert into tblIni (Key, Value) values ('DbVersion', '2.48');
+
+-- ---------------------------------------------------------------- 会员(members)
+-- 生日提醒(dlgMemberBirthday): ProvideDate 为生日, MemberType 为 2 时按农历
+create view FAndMemberInfo as select m.ID, m.ID as 编号, m.卡号 as 会员号, m.姓名, m.电话 as 手机, m.积分, m.账户余额 as Balance,
+    m.消费金额 as 累计消费, m.会员折扣 as 折扣率, m.消费次数,
+    (select total(r.充值金额) from 会员充值表 r where r.会员id = m.ID and r.充值金额 > 0) as 累计充值,
+    m.生日 as ProvideDate, strftime('%Y', 'now', 'localtime') || strftime('-%m-%d', m.生日) as 今年生日,
+    m.类型 as 会员类型, m.地址, m.邮箱, m.备注, m.状态, case m.生日提醒 when 1 then 2 else 1 end as MemberType from MemberInfo m;

@@ -57,6 +57,27 @@ namespace obriTro.Properties
         internal static string VERSION_1_2 { get { return "1.2"; } }
         internal static string VERSION_2_1 { get { return "2.1"; } }
         internal static string SQL_2_1_Test1 { get { return ""; } }
+        // 会员积分历史(dlgMemberHistory)
+        internal static string StrJintian { get { return "今天"; } }
+        internal static string StrTheLast30Days { get { return "最近30天"; } }
+        internal static string StrBenyue { get { return "本月"; } }
+        internal static string StrShangyue { get { return "上月"; } }
+        internal static string StrBenjidu { get { return "本季度"; } }
+        internal static string StrBennian { get { return "本年"; } }
+        internal static string StrQuanbu { get { return "全部"; } }
+        internal static string StrMonthStartFormat { get { return "yyyy-MM-01"; } }
+        internal static string StrYearFormat { get { return "yyyy"; } }
+        internal static string StrDateSeparator { get { return "-"; } }
+        internal static string StrYearStartFormat { get { return "yyyy-01-01"; } }
+        internal static string StrAnd { get { return " and "; } }
+        internal static string StrFilterType { get { return " and 会员类型 like '%{0}%'"; } }
+        internal static string StrFilterMember { get { return " and 卡号 like '%{0}%'"; } }
+        internal static string StrFilterItem { get { return " and 流水号 like '%{0}%'"; } }
+        internal static string StrFilterMemo { get { return " and 备注 like '%{0}%'"; } }
+        internal static string StrFilterState { get { return " and 还原撤消 = {0}"; } }
+        internal static string SqlGetMemberHistoryAll { get { return "select p.ID, p.日期, p.流水号, m.卡号, m.姓名, m.类型 as 会员类型, p.金额, p.积分, p.备注, p.类型ID as 还原撤消 from tb_posinfo p inner join MemberInfo m on m.ID = p.会员ID where 1 = 1"; } }
+        internal static string SqlGetMemberHistory { get { return "select p.ID, p.日期, p.流水号, m.卡号, m.姓名, m.类型 as 会员类型, p.金额, p.积分, p.备注, p.类型ID as 还原撤消 from tb_posinfo p inner join MemberInfo m on m.ID = p.会员ID where strftime('%Y%m%d%H%M%S', p.日期) between '{0}' and '{1}'"; } }
+        internal static string SqlGetMemberHistoryTail { get { return " order by p.日期"; } }
         #endregion
 
         #region 图片
