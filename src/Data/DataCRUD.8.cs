@@ -86,13 +86,15 @@ namespace obriTro.Data
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static double GetMemberBalance(long nMemberID, DateTime dtLastTime, bool bEqualLastTime)
         {
-            string strSql = $"select sum(付款金额)-sum(消费金额) from 会员充值表 where 会员id= {nMemberID}";
+            // The balance as the top-up trigger keeps it: the opening balance plus every top-up (card
+            // sales are negative top-ups).
+            string strSql = $"select 初始余额 + (select total(充值金额) from 会员充值表 where 会员id= {nMemberID}) from MemberInfo where ID = {nMemberID}";
 
             // DateTime.MinValue means no date cutoff. bEqualLastTime decides whether that day
             // itself is counted.
             if (dtLastTime != DateTime.MinValue)
             {
-                strSql = $"select sum(付款金额)-sum(消费金额) from 会员充值表 where 会员id= {nMemberID} and 日期 {(bEqualLastTime ? "<=":"<")} '{dtLastTime.ToString("yyyy-MM-dd")}'";
+                strSql = $"select 初始余额 + (select total(充值金额) from 会员充值表 where 会员id= {nMemberID} and 日期 {(bEqualLastTime ? "<=":"<")} '{dtLastTime.ToString("yyyy-MM-dd")}') from MemberInfo where ID = {nMemberID}";
 
             }
 
