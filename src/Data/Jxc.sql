@@ -161,6 +161,7 @@ create table UnboxTemp (
 -- 商品的其它名称
 create view goods as select GoodsID as ID, *,
     编号 as GS_ID, 品名 as GS_Name, 简拼 as GS_Field, 编号 as GS_BarCode, 0 as GS_CodeType,
+    零售价 as GS_PriceOut, 库存数量 as GS_Stock, 到期日期 as GS_GoodDate, 备注 as GS_Note,
     编号 as goods_no, 类别 as class_name, 供应商 as supplier
     from T_Goods;
 create trigger goods_insert instead of insert on goods begin
@@ -258,9 +259,9 @@ create trigger PosMember_delete instead of delete on PosMember begin
 end;
 create view pos销售记录 as select ID, 流水号, 会员ID, 日期, 积分 as 积分金额 from tb_posinfo;
 create view PosSalesRec as select ID, case when 会员ID > 0 then 1 else 0 end as IsHyk, 会员ID as HykID from tb_posinfo;
-create view 售货单 as select p.流水号 as 销售单号, g.品名, g.单位, d.数量, d.单价, d.金额
+create view 售货单 as select p.流水号 as 销售单号, d.编号 as 编码, g.规格, g.品名, g.单位, d.数量, d.单价, d.金额
     from tb_posdetail d inner join tb_posinfo p on p.ID = d.PosID left join T_Goods g on g.GoodsID = d.GoodsID where p.类型ID = 0;
-create view 退货清单 as select p.流水号 as 销售单号, g.品名, g.单位, -d.数量 as 数量, d.单价, -d.金额 as 金额
+create view 退货清单 as select p.流水号 as 销售单号, d.编号 as 编码, g.规格, g.品名, g.单位, -d.数量 as 数量, d.单价, -d.金额 as 金额
     from tb_posdetail d inner join tb_posinfo p on p.ID = d.PosID left join T_Goods g on g.GoodsID = d.GoodsID where p.类型ID = 1;
 -- 销售报表(Report/dlgPos*)读的视图: 日期取 datetime(日期) 的文本, 与 between 'd1 00:00:00' and 'd2 23:59:59' 比较时含最后一天
 create view sales as select p.ID as ROW_ID, p.ID as 小票ID, 0 as posID, p.流水号 as 销售单号, datetime(p.日期) as datetime,
@@ -299,7 +300,9 @@ create view cst_member as select ID as ClientID, 卡号 as m_szNum, 姓名 as m_
     会员折扣 as m_szLevel, 积分 as m_mCash, 账户余额 as m_mOverplus, 开卡日期 as m_dIn,
     卡号 as Code, 姓名 as 会员名, 电话 as 手机号码, 会员折扣, 账户余额 as 余额, 积分 as LockIntegral, 开卡日期,
     生日 as 出生日期, 类型 as 会员类型, 备注, 证件号码 as 身份证, 地址 from MemberInfo;
-create view viewMemberQueryList as select ID as MemberID, 卡号 as MemberNo, 卡号 as MemberCard, 姓名 as Name, 电话 as Mobile, *
+create view viewMemberQueryList as select ID as MemberID, 卡号 as MemberNo, 卡号 as MemberCard, 姓名 as Name, 电话 as Mobile,
+    类型 as GradeName, 账户余额 as "Sum", 会员折扣 as "Sort", 消费金额 as Amount, 积分 as Integration, 初始余额 as OrigSum,
+    地址 as btnadr, 备注 as Note, *
     from MemberInfo;
 create view MemberRechargeRec as select * from 会员充值表;
 -- 会员消费: 联系人电话 写入 "会员ID,积分,应收,储值卡"，加积分与消费额，储值卡付款从余额扣除并记入会员充值表
@@ -325,7 +328,9 @@ end;
 
 -- 供应商的其它名称
 create view 供货商 as select * from T_CustomerInfo;
-create view Supplier as select 供货商 as SupplyName, 简拼 as Abbreviation, 0 as IsDel, * from T_CustomerInfo;
+create view Supplier as select 供货商 as SupplyName, 简拼 as Abbreviation, 0 as IsDel, '0' as IsSel, 0 as TaxFree,
+    '' as PartType, '' as PartClass, '' as PartName, 联系人 as Name, '' as Model, '' as Unit, '' as PriceFrom, '' as BarCode,
+    备注 as Remark, (select count(*) from T_Goods g where g.供应商 = T_CustomerInfo.供货商) as Count, * from T_CustomerInfo;
 create view Company as select ID, 供货商 as CompanyName, 1 as IsSupply from T_CustomerInfo;
 
 -- 用户、盘点的其它名称

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Columns;
 using System.Drawing;
-using obriTro.bll;
 using obriTro.Properties;
 
 namespace obriTro.POS
@@ -589,6 +588,26 @@ namespace obriTro.POS
         internal static System.Drawing.Color GetBlack()
         {
             return System.Drawing.Color.Black;
+        }
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static System.Drawing.Color NoteBackColor()
+        {
+            return GetSilver();
+        }
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static System.Drawing.Color NoteForeColor()
+        {
+            return GetNavy();
+        }
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static System.Drawing.Color HintForeColor()
+        {
+            return GetBlack();
+        }
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static System.Drawing.Image TopIconImage()
+        {
+            return (System.Drawing.Image)GetResourceImage();
         }
         /// <summary>
         /// An enum value outside ToolTipIcon throws InvalidEnumArgumentException.

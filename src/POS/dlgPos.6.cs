@@ -5,16 +5,7 @@ using DevExpress.XtraEditors;
 using ZalneNex;
 using ZalneNex.Dev;
 using ZalneNex.Dev.DevForm;
-using ZalneNex.Dev.DevGrid;
-using ZalneNex.Dev.Print;
-using ZalneNex.Win32;
-using ZalneNex.XmlLib;
-using ZalneNex.Dev.DevEdit;
-using ZalneNex.Dev.PrintMgr;
-using ZalneNex.Type;
-using ZalneNex.Dev.DevRpt;
 using System.Timers;
-using ZalneNex.Dev.DevCtrl;
 using obriTro.Data.Model;
 using obriTro.Data;
 
@@ -30,45 +21,43 @@ namespace obriTro.POS
         void btnOK_Click(object sender, EventArgs e)
         {
             // A zero amount is rejected first, because the rate below divides by it.
-            if (this.PZoA0SHEjK == 0){ DevMsg.WarningMessage("未知打折（没有选择打折率）"); return; }
+            if (this.PZoA0SHEjK == 0){ MsgInformation("未知打折（没有选择打折率）"); return; }
 
-            if (DataUser.CheckPower(PowerType.商品销售_销售打折) == false)
+            if (HasPowerWithMsg(PowerType.商品销售_销售打折) == false)
                 return;
             // Discount as a percentage of the full amount. Example: 200 with 30 off gives 85.
-            double dbZhekou = Base.SubNumber((this.PZoA0SHEjK - this.wXnAuWj6Ld) / this.PZoA0SHEjK * 100);
-            if (dlgZheKou.ShowZheKou(this.PZoA0SHEjK, dbZhekou, false) == false)
+            double dbZhekou = RoundDouble((this.PZoA0SHEjK - this.wXnAuWj6Ld) / this.PZoA0SHEjK * 100, 2);
+            if (ShowDiscount(this.PZoA0SHEjK, dbZhekou, false) == false)
                 return;
-            BindFillTotal();
-            this.K4sSSBFc9H.Select();
-            this.K4sSSBFc9H.SelectAll();
+            ApplyOrderDiscount();
+            this.txtAmount2.Select();
+            this.txtAmount2.SelectAll();
         }
         /// <summary>
         /// 保存结账单
         /// </summary>
         void btnJiezhang_Click()
         {
-            DataLocalSys.CheckDb(DataLocalSys.m_dbSqlite);
-            if (DataLocalSys.IsOpen() == false && DataLocalSys.OpenDb(DataLocalSys.m_dbSqlite) == false)
-                return;
-
             PosInfo xmlSale = this.CreateXmlSale();
             // The drawer opens before the save is attempted, whenever any net cash or change is
             // involved, even if the save then fails.
             if (xmlSale.现金 > 0 || xmlSale.找零 > 0)
-                PosHeper.OpenDrawer(false);
+                P5AUbWNBKBa3iZI4DeG(false);
 
             // 保存数据
-            DataLocalSys.BeginTrans(DataLocalSys.m_sqlHelper);
+            BeginTrans(aaEyEcZYfKhbXJTKPS6());
             // Both inserts share one transaction, so a failure in either rolls back the whole
             // sale. The customer display, printing and screen clearing run only after the commit.
-            if (DataPos.AddPos(xmlSale) == false || DataPos.AddGuideSale(this.i4ySGNpUKN.Text.Trim()) == false)
+            // Pieces the sale takes below zero are made up by opening their boxes (拆装).
+            if (SavePosInfo(xmlSale) == false || SaveSeller(this.cboTop.Text.Trim()) == false
+                || DataCRUD.HandleUnbox(xmlSale.ID, xmlSale.流水号) == false)
             {
-                DataLocalSys.Rollback(DataLocalSys.m_sqlHelper);
-                DevMsg.WarningMessage("保存结账数据失败！");
-                this.zcgS849jTZ.Focus();
+                RollbackTrans(aaEyEcZYfKhbXJTKPS6());
+                MsgInformation("保存结账数据失败！");
+                this.buttonEditTop.Focus();
                 return;
             }
-            DataLocalSys.Commit(DataLocalSys.m_sqlHelper);
+            CommitTrans(aaEyEcZYfKhbXJTKPS6());
             obriTro.POS.Print.DisplayHandler.SendData(obriTro.POS.Print.DisplayHandler.DisplayCommand.saleRefreshDisplay, new object[] { xmlSale.实收, xmlSale.找零 });
             YRjAnv8vlV = xmlSale.流水号;
             qCXA1P0rvL = xmlSale.ID;
@@ -82,12 +71,12 @@ namespace obriTro.POS
                 }
             }
             if (string.IsNullOrEmpty(this.xSrAp9T89k) == false)
-                Sys.PlaySound(this.xSrAp9T89k);
-            PosHeper.ClearDisplay();
+                DeletePosInfoReset(this.xSrAp9T89k);
+            obriTro.POS.Print.DisplayHandler.SendData(obriTro.POS.Print.DisplayHandler.DisplayCommand.Clear, new object[] { 0d, 0d });
             if (SysCfg.m_bShowPosOK)
-                dlgPosOk.ShowPosOk(xmlSale.实收, xmlSale.找零);
-            this.ClearPos();
-            this.zcgS849jTZ.Focus();
+                ShowPosOK(xmlSale.实收, xmlSale.找零);
+            this.CmdReset();
+            this.buttonEditTop.Focus();
         }
         /// <summary>
         /// 现金付款
@@ -100,22 +89,22 @@ namespace obriTro.POS
             decimal dcCash = 0;
             // Empty input counts as zero, so the sale can still go through the card, auto pay or
             // bank card branches.
-            if (this.K4sSSBFc9H.Text.Trim() == "")
-                this.K4sSSBFc9H.Text = "0";
-            if (decimal.TryParse(this.K4sSSBFc9H.Text.Trim(), out dcCash) == false)
+            if (this.txtAmount2.Text.Trim() == "")
+                this.txtAmount2.Text = "0";
+            if (decimal.TryParse(this.txtAmount2.Text.Trim(), out dcCash) == false)
             {
-                this.K4sSSBFc9H.ErrorText = "输入的金额无效";
+                this.txtAmount2.ErrorText = "输入的金额无效";
                 return;
             }
             // A negative entry is taken as the same positive amount.
             dcCash = Math.Abs(dcCash);
             if (dcCash > DataConst.MAX_COUNT)
             {
-                this.K4sSSBFc9H.ErrorText = "输入的金额过大";
+                this.txtAmount2.ErrorText = "输入的金额过大";
                 return;
             }
-            this.K4sSSBFc9H.Text = dcCash.ToString("0.00");
-            this.QvPSAgv1a6.Text = (dcCash - this.rnKAvtyLJQ.dcShoudPay).ToString("0.00");
+            this.txtAmount2.Text = dcCash.ToString("0.00");
+            this.txtAmount3.Text = (dcCash - this.rnKAvtyLJQ.dcShoudPay).ToString("0.00");
             this.rnKAvtyLJQ.dcCash = dcCash;
             if (this.rnKAvtyLJQ.dcCash < this.rnKAvtyLJQ.dcShoudPay && this.eYrAPcHXAT != null)
             {  //储值卡支付金额=应收-现金支付额
@@ -136,7 +125,7 @@ namespace obriTro.POS
                     // given.
                     this.rnKAvtyLJQ.dcCash = this.rnKAvtyLJQ.dcShoudPay - this.rnKAvtyLJQ.dcStore;
                     this.rnKAvtyLJQ.dcReturn = 0;
-                    this.K4sSSBFc9H.Text = this.lRmAEOSEXQ.ToString("0.00");
+                    this.txtAmount2.Text = this.lRmAEOSEXQ.ToString("0.00");
                 }
                 else if (SysCfg.m_bUseUnionPay)
                 {
@@ -145,7 +134,7 @@ namespace obriTro.POS
                 }
                 else
                 {
-                    this.K4sSSBFc9H.ErrorText = "付款金额不足";
+                    this.txtAmount2.ErrorText = "付款金额不足";
                     return;
                 }
             }
@@ -189,17 +178,17 @@ namespace obriTro.POS
 
         private bool CheckPosDataIsOk()
         {
-            DataTable dt = this.WQnSOTFHCM.DataSource as DataTable;
+            DataTable dt = this.gridMain.DataSource as DataTable;
             if (dt.Rows.Count == 0)
             {
-                this.zcgS849jTZ.ErrorText = "没有销售商品";
+                this.buttonEditTop.ErrorText = "没有销售商品";
                 return false;
             }
-            if (SysCfg.m_bPosGuideEmptyConfirm && this.i4ySGNpUKN.Text.Trim() == "")
+            if (SysCfg.m_bPosGuideEmptyConfirm && this.cboTop.Text.Trim() == "")
             {
-                if (DevMsg.AskMessage("没有选择导购员，是否继续？") == false)
+                if (e8WQpfZUNJTglTxrTXU("没有选择导购员，是否继续？") == false)
                 {
-                    this.i4ySGNpUKN.Focus();
+                    this.cboTop.Focus();
                     return false;
                 }
             }
@@ -208,35 +197,35 @@ namespace obriTro.POS
 
         private PosInfo CreateXmlSale()
         {
-            DataTable dt = this.WQnSOTFHCM.DataSource as DataTable;
-            Convert.ToDouble(this.K4sSSBFc9H.Text.Trim());
+            DataTable dt = this.gridMain.DataSource as DataTable;
+            Convert.ToDouble(this.txtAmount2.Text.Trim());
             PosInfo xmlSale = new PosInfo();
-            xmlSale.流水号 = this.gORSQb4NRZ.Text;
+            xmlSale.流水号 = this.lblTop1.Text;
             xmlSale.收银员 = DataUser.CurrentUser.姓名;
             xmlSale.数量 = this.tAeAa1y5Yf;
             xmlSale.金额 = this.PZoA0SHEjK;
             xmlSale.折扣额 = this.wXnAuWj6Ld;
             xmlSale.商品额 = this.zUrAX6Lvu3;
-            xmlSale.计税方式 = this.e0CAVXLpyU;
+            xmlSale.税类型 = this.e0CAVXLpyU;
             xmlSale.税额 = this.cMZACv84Ta;
-            if (xmlSale.计税方式 != TaxType.不计税)
+            if (xmlSale.税类型 != TaxType.无)
                 xmlSale.税率 = obriTro.POS.Print.LangManage.Instance.m_dbTax;
             xmlSale.税后额 = this.ouGAhQfqv1;
             // Both rounding adjustments are stored together as one amount.
             xmlSale.抹零 = this.m_dbMaLing + this.m_dbRound;
             xmlSale.应收 = this.lRmAEOSEXQ;
-            xmlSale.实收 = Convert.ToDouble(this.rnKAvtyLJQ.dcRealPay);
+            xmlSale.实收 = ToDouble(GetTotalPay(this.rnKAvtyLJQ));
             // Cash is stored net of change. Example: 100.00 tendered on 86.50 due gives change
             // 13.50 and stores 86.50 cash.
             xmlSale.现金 = Convert.ToDouble(this.rnKAvtyLJQ.dcCash - this.rnKAvtyLJQ.dcReturn);
             xmlSale.储值卡 = Convert.ToDouble(this.rnKAvtyLJQ.dcStore);
-            this.rnKAvtyLJQ.GetCustomPay(xmlSale.CustomPay);
+            CopyCustomPays(this.rnKAvtyLJQ, xmlSale.CustomPay);
             xmlSale.付款方式 = GetPayType(xmlSale.现金, xmlSale.储值卡, xmlSale.CustomPay);
             xmlSale.找零 = Convert.ToDouble(this.rnKAvtyLJQ.dcReturn);
             xmlSale.利润 = this.DXCAbuQaaT;
             xmlSale.类型 = PosType.销售;
-            xmlSale.结账方式 = this.b1nSqP7lnZ.Text.Trim();
-            xmlSale.导购员 = this.i4ySGNpUKN.Text.Trim();
+            xmlSale.结账方式 = this.cboPay.Text.Trim();
+            xmlSale.导购员 = this.cboTop.Text.Trim();
             xmlSale.备注 = this.UqIAf7uBhE;
             if (this.eYrAPcHXAT != null)
             {

@@ -24,18 +24,18 @@ namespace obriTro.POS
             // database.
             if (SysCfg.m_bPosQueryImediately)
             {//直输查询时,在查询结果中查找
-                dtGoods = FindGoodsInTable(TableGoodsQuery, strBarCode);
+                dtGoods = DataCRUD.GetGoodsInfo_Pos(TableGoodsQuery, strBarCode);
             }
             else
             {
-                dtGoods = DataCRUD.FindGoodsByCode(strBarCode);
+                dtGoods = DataCRUD.GetGoodsInfo_Pos(strBarCode);
             }
 
             if (dtGoods == null || dtGoods.Rows.Count == 0)
             {
                 strMsg = "未找到商品：" + strBarCode;
-                zcgS849jTZ.ErrorText = strMsg;
-                zcgS849jTZ.Text = "";
+                buttonEditTop.ErrorText = strMsg;
+                buttonEditTop.Text = "";
                 return null;
             }
 
@@ -43,14 +43,14 @@ namespace obriTro.POS
             // returned, so the caller must not add anything.
             if (dtGoods.Rows.Count > 1)
             {//多个商品时显示查询结果供选择
-                ORdA2SlIwY.Visible = true;
-                ORdA2SlIwY.DataSource = dtGoods;
-                ORdA2SlIwY.Focus();
-                aBfAcqSgPK.FocusedRowHandle = 0;
+                gridTop.Visible = true;
+                gridTop.DataSource = dtGoods;
+                gridTop.Focus();
+                gridViewTop.FocusedRowHandle = 0;
                 return null;
             }
 
-            gInfo = new GoodsInfo(dtGoods.Rows[0]);
+            gInfo = (GoodsInfo)GetGoodsInfoById((long)dtGoods.Rows[0]["GoodsID"]);
             return CreateRowGoodsSelected(strBarCode, gInfo);
         }
 
@@ -105,7 +105,7 @@ namespace obriTro.POS
                         {
                             if (dPrice == 0)
                             {
-                                zcgS849jTZ.Text = "";
+                                buttonEditTop.Text = "";
                                 return null;
                             }
                             //用金额和单价计算重量
@@ -118,11 +118,11 @@ namespace obriTro.POS
                         dNum = dScaleWeight;
                         if (dNum == 0)
                         {
-                            zcgS849jTZ.Text = "";
+                            buttonEditTop.Text = "";
                             return null;
                         }
                         //用金额和重量计算单价
-                        dPrice = RoundMoney(dMoney / dNum);
+                        dPrice = ZalneNex.Utility.DlMath.Round(dMoney / dNum);
                         if (SysCfg.m_bUseScaleBarPriceAsDetailPrice)
                         {
                             dOriginalPrice = dPrice;
@@ -160,7 +160,7 @@ namespace obriTro.POS
                     if (SysCfg.m_bUseScaleBar_Weight)
                     {
                         dNum = dScaleWeight;
-                        dMoney = RoundMoney(dNum * dPrice);
+                        dMoney = ZalneNex.Utility.DlMath.Round(dNum * dPrice);
                     }
                     else
                     {
@@ -173,28 +173,28 @@ namespace obriTro.POS
                     dNum = dScaleWeight;
                     dOriginalPrice = gInfo.零售价;
                     dPrice = gInfo.零售价;
-                    dMoney = RoundMoney(dNum * dPrice);
+                    dMoney = ZalneNex.Utility.DlMath.Round(dNum * dPrice);
                 }
                 else
                 {
-                    zcgS849jTZ.Text = "";
+                    buttonEditTop.Text = "";
                     return null;
                 }
                 bScaleBar = true;
             }
 
-            DataTable dtSelected = WQnSOTFHCM.DataSource as DataTable;
+            DataTable dtSelected = gridMain.DataSource as DataTable;
 
             //合并相同商品
             if ((bScaleBar && SysCfg.m_bScaleBarCombine) || (!bScaleBar && SysCfg.m_bPosAutoCombineNo))
             {
                 foreach (DataRow rowExist in dtSelected.Rows)
                 {
-                    // Matching is on the goods code stored in 条形码, not on the scanned string. So
+                    // Matching is on the goods code stored in 编号, not on the scanned string. So
                     // different scale barcodes for the same item merge into one line.
-                    if (rowExist["条形码"].ToString() != gInfo.编号)
+                    if (rowExist["编号"].ToString() != gInfo.编号)
                         continue;
-                    zcgS849jTZ.Text = "";
+                    buttonEditTop.Text = "";
                     // A merge that would break the negative-stock rule returns the existing row
                     // unchanged. The caller gets a non-null row even though nothing was added.
                     if (!CanSaleWhenNegativeInventory((long)rowExist["GoodsID"], (double)rowExist["数量"] + dNum))
@@ -206,13 +206,13 @@ namespace obriTro.POS
                     // times unit price. For dtMoney lines the quantity grows but the amount stays
                     // as it was, because the scanned money defines it.
                     if ((DiscountType)(long)rowExist["折扣类型"] == DiscountType.dtDiscountPrice)
-                        rowExist["金额"] = (double)rowExist["金额"] + RoundMoney(dNum * (double)rowExist["单价"]);
+                        rowExist["金额"] = (double)rowExist["金额"] + ZalneNex.Utility.DlMath.Round(dNum * (double)rowExist["单价"]);
 
                     ShowLibNegMsg(gInfo.编号, (double)rowExist["数量"]);
                     if (SysCfg.m_bUseScannerSound)
                         Console.Beep();
-                    FocusRowByGoodsID(CEXSJY40Et, gInfo.GoodsID);
-                    RecalcRowDiscount(rowExist, true);
+                    SelectRowById(gridViewMain, gInfo.GoodsID);
+                    CalculateRow(rowExist, true);
                     return rowExist;
                 }
             }
@@ -221,31 +221,32 @@ namespace obriTro.POS
             // merged.
             if (!CanSaleWhenNegativeInventory(gInfo.GoodsID, dNum))
             {
-                zcgS849jTZ.Text = "";
+                buttonEditTop.Text = "";
                 return null;
             }
 
             DataRow row = dtSelected.NewRow();
             row["GoodsID"] = gInfo.GoodsID;
-            row["条形码"] = gInfo.编号;
+            row["编号"] = gInfo.编号;
             row["品名"] = gInfo.品名;
             row["规格"] = gInfo.规格;
             row["单位"] = gInfo.单位;
             row["货号"] = gInfo.货号;
             row["数量"] = dNum;
-            row["原价"] = dOriginalPrice;
+            row["出库价"] = dOriginalPrice;
             row["单价"] = dPrice;
             row["会员价"] = dVipPrice;
             // Discount rate is a percentage of the original price: 4.50 against 5.00 gives 90. A
             // zero original price makes this division unguarded.
-            row["折扣率"] = RoundMoney(dPrice / dOriginalPrice * 100d);
+            row["折扣"] = ZalneNex.Utility.DlMath.Round(dPrice / dOriginalPrice * 100d);
             row["成本价"] = GetCostPrice(gInfo.进价, gInfo.库存均价);
             row["金额"] = dMoney;
             row["参与打折"] = gInfo.参与打折;
             row["参与积分"] = gInfo.参与积分;
             row["积分价格"] = gInfo.积分价格;
             row["积分数量"] = gInfo.积分数量;
-            row["折扣"] = 0d;
+            row["折扣额"] = 0d;
+            row["积分"] = 0d;
             row["供应商"] = gInfo.供应商;
             row["备注"] = gInfo.备注;
             // Date fields are filled only for goods that use shelf life. Otherwise they keep the
@@ -262,12 +263,12 @@ namespace obriTro.POS
             dtSelected.Rows.Add(row);
 
             ShowLibNegMsg(gInfo.编号, dNum);
-            zcgS849jTZ.Text = "";
+            buttonEditTop.Text = "";
             if (SysCfg.m_bUseScannerSound)
                 Console.Beep();
-            FocusRowByDataRow(CEXSJY40Et, row);
-            ApplyVipDiscount(row, true);
-            UpdateSummary();
+            SelectRowByRow(gridViewMain, row);
+            ApplyMemberPrice(row, true);
+            RecalcSaleTotals();
             return row;
         }
     }
