@@ -27,11 +27,11 @@ namespace obriTro
         public static readonly Type BootDlgSaleByGuider = typeof(Report.dlgPosAnalyse_Seller);
         public static readonly Type BootDlgSaleProduct = typeof(Report.dlgPosAnalyse_Goods);
 
-        public static readonly Type BootDlgMemberManage = null /*待 members: typeof(Member.dlgMemberList) */;
-        public static readonly Type BootDlgIntegralHistory = null /*待 members: typeof(Member.dlgMemberHistory) */;
-        public static readonly Type BootDlgConsumeDetail = null /*待 members: typeof(Member.dlgMemberConsumeDetail) */;
-        public static readonly Type BootDlgMemberChargeRecord = null /*待 members: typeof(Member.dlgMemberRechargeList) */;
-        public static readonly Type BootDlgMemberScoreRecord = null /*待 members: typeof(Member.dlgMemberBalanceSheet) */;
+        public static readonly Type BootDlgMemberManage = typeof(Member.dlgMemberList);
+        public static readonly Type BootDlgIntegralHistory = null /*待 reports: typeof(Member.dlgMemberHistory) */;
+        public static readonly Type BootDlgConsumeDetail = typeof(Member.dlgMemberConsumeDetail);
+        public static readonly Type BootDlgMemberChargeRecord = typeof(Member.dlgMemberRechargeList);
+        public static readonly Type BootDlgMemberScoreRecord = typeof(Member.dlgMemberBalanceSheet);
 
         public const string url_html = "http://www.vendor.example";
         public const string url_beta = "http://www.vendor.example/forum/index.php";

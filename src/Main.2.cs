@@ -8,8 +8,8 @@ using ZalneNex.Interface;
 using ZalneNex.Utility;
 using obriTro.Data;
 using obriTro.SysManage;
-/*待 members: using obriTro.Member;
-*/using Newtonsoft.Json;
+using obriTro.Member;
+using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 
 namespace obriTro
@@ -330,14 +330,14 @@ namespace obriTro
             ShowMdiChild(AppConst.BootDlgMemberManage);
         }
         public void 增加会员()
-        {/*待 members:
+        {
             if (!HaveAuthorizeOrTip(PowerType.会员管理_添加))
             {
                 return;
             }
             dlgMember dlg = new dlgMember();
             dlg.ShowDialog();
-        */}
+        }
         public void 积分历史()
         {
             if (!HaveAuthorizeOrTip(PowerType.会员管理_积分历史))
@@ -355,7 +355,7 @@ namespace obriTro
             ShowMdiChild(AppConst.BootDlgConsumeDetail);
         }
         public void 会员充值()
-        {/*待 members:
+        {
             if (!HaveAuthorizeOrTip(PowerType.会员管理_会员充值))
             {
                 return;
@@ -395,7 +395,7 @@ namespace obriTro
                     dlg.RefreshTheData(null, EventArgs.Empty);
                 }
             }
-        */}
+        }
         public void 充值统计()
         {
             if (!HaveAuthorizeOrTip(PowerType.会员管理_充值统计))
@@ -413,14 +413,14 @@ namespace obriTro
             ShowMdiChild(AppConst.BootDlgMemberScoreRecord);
         }
         public void 会员配置()
-        {/*待 members:
+        {
             if (!HaveAuthorizeOrTip(PowerType.会员管理_配置))
             {
                 return;
             }
             dlgMemberConfig dlg = new dlgMemberConfig();
             dlg.ShowDialog();
-        */}
+        }
         #endregion
     }
 }

@@ -218,7 +218,7 @@ namespace obriTro
         void ShowOutputModify(long nID) { /*待 stock: Basic.dlgGoodsOut.Show(nID); */ }
         void ShowProductTypeManage() { Basic.dlgGoodsCategory.ShowList(); }
         void ShowGuiderManage() { Basic.dlgSeller.ShowList(); }
-        bool ShowMemberCharge(long nEditID, long nMemberID) { return false /*待 members: Member.dlgMemberRecharge.Show(nEditID, nMemberID) */; }
+        bool ShowMemberCharge(long nEditID, long nMemberID) { return Member.dlgMemberRecharge.Show(nEditID, nMemberID); }
         #endregion
 
         #region 代理
@@ -235,7 +235,7 @@ namespace obriTro
         internal static void NiFB5nslYQJevAxi9AY(string strUrl) { DlWeb.ExecWeb(strUrl); }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static bool w7ARBafjBBRFLHKjoDi() { return false /*待 members: Member.dlgMemberBirthday.NeedToShow() */; }
+        internal static bool w7ARBafjBBRFLHKjoDi() { return Member.dlgMemberBirthday.NeedToShow(); }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static bool iuKVhNffU322soZADEJ() { return false /*待 stock: Report.dlgGoodsExpiration.NeedToShow() */; }

@@ -10,6 +10,7 @@ using ZalneNex.Dev.Utility;
 
 using obriTro.Data;
 using obriTro.SysManage;
+using obriTro.SysManage.Import;
 /*待 sysmanage: using obriTro.SysManage.Import;
 */
 namespace obriTro
@@ -50,7 +51,7 @@ namespace obriTro
 
             if (bHaveRemind == true)
             {
-                ShowMdiChild(null /*待 members: typeof(Member.dlgMemberBirthday) */);
+                ShowMdiChild(typeof(Member.dlgMemberBirthday));
             }
 
             return bHaveRemind;
@@ -66,7 +67,7 @@ namespace obriTro
                 return;
             }
 
-            ShowMdiChild(null /*待 members: typeof(Member.dlgMemberDiscountSetup) */);
+            ShowMdiChild(typeof(Member.dlgMemberDiscountSetup));
         }
 
         /// <summary>
@@ -290,7 +291,7 @@ namespace obriTro
         /// 导入会员信息
         /// </summary>
         public void 导入会员信息()
-        {/*待 members:
+        {
             frmImportSelect_Member frm = null;
 
             if (HaveAuthorizeOrTip(PowerType.系统管理_导入信息) == false)
@@ -302,7 +303,7 @@ namespace obriTro
             aKPk5QsMfKulrBvZpmp(frm);
 
             RefreshAllForm(); // 刷新所有打开form的数据 避免编辑数据时将导入的数据覆盖
-        */}
+        }
 
         /// <summary>
         /// 交班结算
