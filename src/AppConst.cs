@@ -10,19 +10,19 @@ namespace obriTro
         public static readonly Type BootDlgWelcome = typeof(dlgWelcome);
         public static readonly Type BootDlgHelp = typeof(dlgHelp);
 
-        public static readonly Type BootDlgProduct = null /*待 goods: typeof(Report.dlgGoodsView) */;
+        public static readonly Type BootDlgProduct = typeof(Report.dlgGoodsView);
         public static readonly Type BootDlgProvider = typeof(Basic.dlgCustomerList);
         public static readonly Type BootDlgNodutyManage = typeof(Report.dlgGoodsTaxFreeSetup);
         public static readonly Type BootDlgDownProduct = null /*待 sysmanage: typeof(Report.dlgQueryNetData) */;
 
-        public static readonly Type BootDlgInput = null /*待 stock: typeof(Report.dlgGoodsInDetail) */;
-        public static readonly Type BootDlgOutput = null /*待 stock: typeof(Report.dlgGoodsOutDetail) */;
-        public static readonly Type BootDlgInPrompt = null /*待 stock: typeof(Report.dlgReplenish) */;
+        public static readonly Type BootDlgInput = typeof(Report.dlgGoodsInDetail);
+        public static readonly Type BootDlgOutput = typeof(Report.dlgGoodsOutDetail);
+        public static readonly Type BootDlgInPrompt = typeof(Report.dlgReplenish);
 
-        public static readonly Type BootDlgSaleFlow = null /*待 reports: typeof(Report.dlgPosList) */;
-        public static readonly Type BootDlgSaleDetail = null /*待 reports: typeof(Report.dlgPosDetail) */;
+        public static readonly Type BootDlgSaleFlow = typeof(Report.dlgPosList);
+        public static readonly Type BootDlgSaleDetail = typeof(Report.dlgPosDetail);
         public static readonly Type BootDlgSaleAnalyse = typeof(Report.dlgPosAnalyse);
-        public static readonly Type BootDlgSaleByType = null /*待 reports: typeof(Report.dlgPosCategoryList) */;
+        public static readonly Type BootDlgSaleByType = typeof(Report.dlgPosCategoryList);
         public static readonly Type BootDlgSaleByDayMonth = typeof(Report.dlgPosAnalyse_Date);
         public static readonly Type BootDlgSaleByGuider = typeof(Report.dlgPosAnalyse_Seller);
         public static readonly Type BootDlgSaleProduct = typeof(Report.dlgPosAnalyse_Goods);

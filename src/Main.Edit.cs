@@ -328,7 +328,7 @@ namespace obriTro
                 return;
             }
 
-            ShowMdiChild(null /*待 reports: typeof(Report.dlgSettlementList) */);
+            ShowMdiChild(typeof(Report.dlgSettlementList));
         }
 
         /// <summary>
@@ -341,7 +341,7 @@ namespace obriTro
                 return;
             }
 
-            ShowMdiChild(null /*待 stock: typeof(Report.dlgStocktaking) */);
+            ShowMdiChild(typeof(Report.dlgStocktaking));
         }
 
         /// <summary>
@@ -354,7 +354,7 @@ namespace obriTro
                 return;
             }
 
-            ShowMdiChild(null /*待 stock: typeof(Report.dlgStocktakingList) */);
+            ShowMdiChild(typeof(Report.dlgStocktakingList));
         }
 
         /// <summary>
@@ -440,7 +440,7 @@ namespace obriTro
 
             if (bHaveRemind == true)
             {
-                ShowMdiChild(null /*待 stock: typeof(Report.dlgGoodsExpiration) */);
+                ShowMdiChild(typeof(Report.dlgGoodsExpiration));
             }
 
             return bHaveRemind;
