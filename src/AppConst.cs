@@ -28,7 +28,7 @@ namespace obriTro
         public static readonly Type BootDlgSaleProduct = typeof(Report.dlgPosAnalyse_Goods);
 
         public static readonly Type BootDlgMemberManage = typeof(Member.dlgMemberList);
-        public static readonly Type BootDlgIntegralHistory = null /*待 reports: typeof(Member.dlgMemberHistory) */;
+        public static readonly Type BootDlgIntegralHistory = typeof(Member.dlgMemberHistory);
         public static readonly Type BootDlgConsumeDetail = typeof(Member.dlgMemberConsumeDetail);
         public static readonly Type BootDlgMemberChargeRecord = typeof(Member.dlgMemberRechargeList);
         public static readonly Type BootDlgMemberScoreRecord = typeof(Member.dlgMemberBalanceSheet);

@@ -41,7 +41,7 @@ namespace obriTro.Member
         /// <summary>积分记录</summary>
         public static void ShowPointRecords(string strCardNo)
         {
-            /*待 reports: dlgMemberHistory.ShowDetail(strCardNo); */
+            dlgMemberHistory.ShowDetail(strCardNo);
         }
 
         /// <summary>收支明细</summary>

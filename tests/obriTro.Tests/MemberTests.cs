@@ -214,6 +214,19 @@ namespace obriTro.Tests
         }
 
         [Fact]
+        public void PointsHistoryRunsEachMembersPointsBalance()
+        {
+            long id = AddMember("6001", "己", 0, 10);
+            AddSale(id, "P1", DateTime.Today.AddDays(-2).ToString("s"), 50, 5, 0);
+            AddSale(id, "P2", DateTime.Today.AddDays(-1).ToString("s"), 20, 2, 0);
+            dlgMemberHistory dlg = new dlgMemberHistory();
+            dlg.Show();
+            DataTable dt = (DataTable)Get<DevExpress.XtraGrid.GridControl>(dlg, "gridControl2").DataSource;
+            Assert.Equal(new[] { 17.0, 15.0, 10.0 }, dt.DefaultView.Cast<DataRowView>().Select(r => (double)r["POINTS_BALANCE"]).ToArray());
+            dlg.Close();
+        }
+
+        [Fact]
         public void SpendingListsOnlyMembersSales()
         {
             long id = AddMember("6002", "庚", 0, 0);
