@@ -5,7 +5,6 @@ using DevExpress.XtraEditors;
 using ZalneNex;
 using ZalneNex.Dev.DevForm;
 using xyQry;
-using xyQry.Report;
 
 namespace obriTro.Report
 {

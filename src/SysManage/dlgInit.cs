@@ -260,7 +260,7 @@ namespace obriTro.SysManage
             }
             else
             {
-                if (!DevForm.dlgNumberConfirm.Show())
+                if (!ZalneNex.Dev.DevForm.dlgNumberConfirm.Show())
                 {
                     return;
                 }

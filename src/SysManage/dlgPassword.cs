@@ -344,11 +344,11 @@ namespace obriTro.SysManage
             b_Ret = obriTro.Data.DataCRUD.EditUserPswd(userInfo);
             if(b_Ret == false)
             {
-                PublicFunc.MsgError("修改登录密码失败.");
+                ZalneNex.Dev.PublicFunc.MsgError("修改登录密码失败.");
             }
             else
             {
-                PublicFunc.MsgSuccess("修改登录密码成功.");
+                ZalneNex.Dev.PublicFunc.MsgSuccess("修改登录密码成功.");
                 DataUser.CurrentUser.密码 = userInfo.密码;
                 this.Close();
             }

@@ -53,7 +53,7 @@ namespace obriTro.SysManage
             // KeyPreview lets Escape reach the form even while a child editor has focus.
             KeyPreview = true;
             KeyDown += new KeyEventHandler(DlgReg_KeyDown);
-            teHardID.Text = SysCfg.HardID;
+            teHardID.Text = ZalneNex.Reg.VerifyHandler.m_strHardID;
             Text = string.Format("{0} - 系统注册", SysCfg.AppCaptionVersion);
             lblVer.Text = string.Format("<b>软件注册</b>", new object[0]);
 

@@ -5,7 +5,6 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 
 
-using obriTro.DevEx;
 using obriTro.SysManage.Upgrade;
 using obriTro.Data;
 

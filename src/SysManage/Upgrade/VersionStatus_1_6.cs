@@ -4,16 +4,9 @@ using System.Runtime.CompilerServices;
 using ZalneNex;
 using ZalneNex.Db;
 using ZalneNex.Utility;
-using ZalneNex.Excel;
 using ZalneNex.Dev;
 
-using obriTro.Db.Table;
-using obriTro.Temp;
 using obriTro.Data;
-using obriTro.Data.Spec;
-using obriTro.Data.Spec.Json;
-using obriTro.Data.Spec.Excel;
-using obriTro.Data.Spec.SQL;
 
 
 

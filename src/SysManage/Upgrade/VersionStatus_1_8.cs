@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 
 using ZalneNex.Utility;
-using ZalneNex.Extension;
 
 using obriTro.Data;
 using obriTro.Data.Model;

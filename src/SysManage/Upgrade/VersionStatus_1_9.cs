@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using ZalneNex;
 using ZalneNex.Db;
-using ZalneNex.UI;
 using ZalneNex.Utility;
 using obriTro.Data;
 

@@ -1,7 +1,6 @@
 using System;
 using ZalneNex;
 using ZalneNex.Db;
-using ZalneNex.UI;
 using ZalneNex.Utility;
 using obriTro.Data;
 

@@ -1,7 +1,6 @@
 using System;
 
 using ZalneNex.Utility;
-using ZalneNex.Extension;
 
 namespace obriTro.SysManage.Upgrade
 {

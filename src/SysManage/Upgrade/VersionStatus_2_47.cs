@@ -1,10 +1,6 @@
 using System;
 using System.Windows.Forms;
-using ZalneNex.Win32;
 using ZalneNex.Dev;
-using ZalneNex.SysManage;
-using ZalneNex.DevDataMap;
-using obriTro.DataMap;
 using obriTro.SysManage.Upgrade;
 using DevExpress.XtraEditors;
 

@@ -17,7 +17,7 @@ using obriTro.Data.Model;
 using obriTro.SysManage.Upgrade;
 
 
-namespace obriTro.SyaManage
+namespace obriTro.SysManage
 {
     public class dlgBackup : DevExpress.XtraEditors.XtraForm
     {
@@ -380,7 +380,7 @@ namespace obriTro.SyaManage
 
                 // VersionLatest skips the upgrade and is copied as is. VersionOld is upgraded in
                 // the temp copy, never in the user's original file.
-                if (UpgradeVersion.GetDbVersion() == VersionType.VersionOld && UpgradeVersion.UpgradeDb() == false)
+                if (UpgradeVersion.GetDbVersion() == VersionType.VersionExist && UpgradeVersion.UpgradeDb() == false)
                 {
                     ZalneNex.Dev.PublicFunc.MsgError("");
                     return;
