@@ -206,7 +206,7 @@ namespace obriTro.SysManage
             // 
             // labelControlPass
             // 
-            this.labelControlPass.Location = new System.Drawing.Point(91, 127);
+            this.labelControlPass.Location = new System.Drawing.Point(91, 98);
             this.labelControlPass.Name = "labelControlPass";
             this.labelControlPass.Size = new System.Drawing.Size(60, 14);
             this.labelControlPass.TabIndex = 4;
@@ -214,7 +214,7 @@ namespace obriTro.SysManage
             // 
             // labelControlUser
             // 
-            this.labelControlUser.Location = new System.Drawing.Point(91, 98);
+            this.labelControlUser.Location = new System.Drawing.Point(91, 127);
             this.labelControlUser.Name = "labelControlUser";
             this.labelControlUser.Size = new System.Drawing.Size(60, 14);
             this.labelControlUser.TabIndex = 2;
