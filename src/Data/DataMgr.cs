@@ -325,18 +325,15 @@ namespace obriTro.Data
         public bool ValidateDb()
         {
             string[] strArray = new string[]{
-            "array this is is to check the data type beacause array is special type in view , you should use tablewidget to instead",
-            "float1 need to check the db framework",
-            "tblOutForGoods",
-            "tblTaxDiscount",
-            "tblXmlTemplate",
-            "GoodsOut",
-            "GoodsOuts",
-            "GoodsOutsinfos",
-            "WebGoodsOut",
-            "WebGoodsIn",
-            "tblImportTemplate",
-            "JxcGoodsOuts"
+            "T_Goods",
+            "gi",
+            "tb_GoodsOutDetail",
+            "tb_posinfo",
+            "tb_posdetail",
+            "MemberInfo",
+            "T_CustomerInfo",
+            "User",
+            "tblIni"
             };
 
             string sql = "";

@@ -161,7 +161,7 @@ namespace obriTro.SysManage
             OpenFileDialog dlg = new OpenFileDialog();
 
             dlg.InitialDirectory = SysCfg.m_strBackupPath;
-            dlg.FileName = "" + DateTime.Now.ToString("");
+            dlg.FileName = "" + DateTime.Now.ToString(DataConst.DATE_FORMAT);
             dlg.Filter = "";
 
             if (dlg.ShowDialog() == DialogResult.OK)
@@ -263,7 +263,7 @@ namespace obriTro.SysManage
             // The chosen file is copied to a timestamped temp file in the application folder, so
             // validation never opens or alters the user's backup. The copy does not overwrite, so
             // an existing temp file throws and is caught below.
-            strTempFile = ZalneNex.Utility.Ini.IniAppPath() + DateTime.Now.ToString("") + "";
+            strTempFile = ZalneNex.Utility.Ini.IniAppPath() + DateTime.Now.ToString(DataConst.DATE_FORMAT) + "";
 
             try
             {
@@ -352,7 +352,7 @@ namespace obriTro.SysManage
 
             DataMgr.Instance.Backup_BeforeRestore();
 
-            strTempFile = ZalneNex.Utility.Ini.IniAppPath() + DateTime.Now.ToString("") + "";
+            strTempFile = ZalneNex.Utility.Ini.IniAppPath() + DateTime.Now.ToString(DataConst.DATE_FORMAT) + "";
             strDbFile = DataConst.DbFilePath;
 
             try
@@ -434,7 +434,7 @@ namespace obriTro.SysManage
         {
             OpenFileDialog dlg_new = new OpenFileDialog();
             dlg_new.InitialDirectory = SysCfg.m_strBackupPath;
-            dlg_new.FileName = "" + DateTime.Now.ToString("");
+            dlg_new.FileName = "" + DateTime.Now.ToString(DataConst.DATE_FORMAT);
             dlg_new.Filter = "";
 
             if (dlg_new.ShowDialog() == DialogResult.OK)

@@ -152,16 +152,15 @@ namespace obriTro.SysManage.Import
         }
 
         /// <summary>
-        /// 数值，舍入到 nDigits 位小数；空或不是数值时为 0
+        /// 数值，舍入到 nDigits 位小数；空时为 0，不是数值时抛出 FormatException，这一行作为错误数据列出
         /// </summary>
         protected double GetDoubleValue(string strValue, int nDigits)
         {
-            double dbValue;
-            if (!double.TryParse(strValue, out dbValue))
+            if (strValue == "")
             {
                 return 0;
             }
-            return DlMath.Round(dbValue, nDigits);
+            return DlMath.Round(double.Parse(strValue), nDigits);
         }
 
         /// <summary>

@@ -31,28 +31,29 @@ namespace obriTro.SysManage.Import
             AddCol("进  价", true);
             AddCol("积分价格", true);
             AddCol("单  位", true);
-            AddCol("库存均价", true);
+            AddCol("数  量", true);
             AddCol("库存报警", true);
             AddCol("生产日期", true);
             AddCol("保质期(天)", true);
             AddCol("生产批号", true);
             AddCol("规  格", true);
             AddCol("供应商", true);
-            AddCol("类  别", true);
+            AddCol("日  期", true);
             AddCol("品  牌", true);
             AddCol("备  注", true);
-            AddCol("使用保质期", true);
+            AddCol("参与打折", true);
 
         }
 
          /// <summary>
-         /// The import only goes ahead when the goods table is empty. Otherwise it reports up to 11
+         /// The import only goes ahead when the goods table holds no goods besides the program's special
+         /// goods (ThisPublic.GetSpecialGoods), which every database has. Otherwise it reports up to 11
          /// existing codes: the counter is checked after each code is added, so the loop stops once
          /// the 11th is in.
          /// </summary>
          protected override bool BeforeGetData()
          {
-             string sqlGoods = string.Format(@"select * from goods");
+             string sqlGoods = string.Format(@"select * from goods where 编号 not in {0}", ThisPublic.GetSpecialGoods());
              DataTable dt = DataMgr.Instance.ExecuteForTable(sqlGoods);
 
              string msg = "";
@@ -104,13 +105,13 @@ namespace obriTro.SysManage.Import
                  //取出符合条件的值
                  switch (colName)
                  {
-                     case "类别名称":
+                     case "商品编号":
                          goods.编号 = strVal;
                          break;
                      case "品  名":
                          goods.品名 = strVal;
                          break;
-                     case "货  号":
+                     case "日  期":
                          DateTime dt = GetDateValue(strVal);
                          if (dt == DateTime.MinValue)
                          {
@@ -118,37 +119,37 @@ namespace obriTro.SysManage.Import
                          }
                          goods.日期 = dt;
                          break;
-                     case "商品编号":
+                     case "类别名称":
                          goods.类别 = strVal;
                          break;
-                     case "零售价":
+                     case "货  号":
                          goods.货号 = strVal;
                          break;
-                     case "会员价":
+                     case "规  格":
                          goods.规格 = strVal;
                          break;
-                     case "进  价":
+                     case "品  牌":
                          goods.品牌 = strVal;
                          break;
-                     case "积分价格":
+                     case "单  位":
                          goods.单位 = strVal;
                          break;
-                     case "单  位":
+                     case "进  价":
                          goods.进价 = GetDoubleValue(strVal, 2);
                          break;
-                     case "库存均价":
+                     case "零售价":
                          goods.零售价 = GetDoubleValue(strVal, 2);
                          break;
-                     case "库存报警":
+                     case "会员价":
                          goods.会员价 = GetDoubleValue(strVal, 2);
                          break;
-                     case "生产日期":
+                     case "数  量":
                          goods.数量 = GetDoubleValue(strVal, 3);
                          break;
-                     case "保质期(天)":
+                     case "供应商":
                          goods.供应商 = strVal;
                          break;
-                     case "生产批号":
+                     case "生产日期":
                          // A date that fails to parse falls back to now and leaves 使用保质期 unset.
                          // Only a parsed date turns it on, and that is what later enables the
                          // expiry date.
@@ -163,18 +164,18 @@ namespace obriTro.SysManage.Import
                          }
                          goods.生产日期 = ddt;
                          break;
-                     case "规  格":
+                     case "保质期(天)":
                          // The value is rounded to 0 decimals and then cast to long, so the number
                          // of days is always whole.
                          goods.保质期 = (long)GetDoubleValue(strVal, 0);
                          break;
-                     case "供应商":
+                     case "生产批号":
                          goods.生产批号 = strVal;
                          break;
-                     case "类  别":
+                     case "库存报警":
                          goods.库存报警 = GetDoubleValue(strVal, 3);
                          break;
-                     case "品  牌":
+                     case "积分价格":
                          goods.积分价格 = GetDoubleValue(strVal, 2);
                          // 参与积分 is only ever set to 1 here and never cleared, so a zero or blank
                          // price leaves the default.
@@ -183,12 +184,12 @@ namespace obriTro.SysManage.Import
                              goods.参与积分 = 1;
                          }
                          break;
-                     case "备  注":
+                     case "参与打折":
                          // A blank cell counts the same as "是", so discounting is on unless the
                          // cell holds some other text.
                          goods.参与打折 = (strVal == "是" || strVal == "") ? 1 : 0;
                          break;
-                     case "使用保质期":
+                     case "备  注":
                          goods.备注 = strVal;
                          break;
                      default:
