@@ -6,6 +6,7 @@ using System.IO.Ports;
 
 using DevExpress.XtraEditors;
 using obriTro.Data;
+using obriTro.POS.Print;
 
 namespace obriTro.SysManage
 {
@@ -38,7 +39,7 @@ namespace obriTro.SysManage
                     // End is inclusive: position 8 with length 5 covers columns 8 through 12,
                     // hence the minus one.
                     o = new KeyValuePair<decimal, decimal>(this.spinBarWidthPos3.Value, this.spinBarWidthPos3.Value + this.spinBarWidthLen3.Value - 1);
-                    if (!CompareKeyValuePair(lstKeyValuePair, o))
+                    if (!IsAllPriceRangeBetween(lstKeyValuePair, o))
                     {
                         this.spinBarWidthPos3.ErrorText = "设置的打印列间距有冲突，请重新设置！";
                         // The error text is set on the conflicting position editor and the dialog
@@ -54,7 +55,7 @@ namespace obriTro.SysManage
                     // Weight is checked after price, so a clash between the two is reported on the
                     // weight position editor.
                     o = new KeyValuePair<decimal, decimal>(this.spinBarWidthPos1.Value, this.spinBarWidthPos1.Value + this.spinBarWidthLen1.Value - 1);
-                    if (!CompareKeyValuePair(lstKeyValuePair, o))
+                    if (!IsAllPriceRangeBetween(lstKeyValuePair, o))
                     {
                         this.spinBarWidthPos1.ErrorText = "设置的打印列间距有冲突，请重新设置！";
                         return;
@@ -67,7 +68,7 @@ namespace obriTro.SysManage
                     // Amount is checked last and is compared against the goods code and whichever
                     // of price and weight are enabled.
                     o = new KeyValuePair<decimal, decimal>(this.spinBarWidthPos2.Value, this.spinBarWidthPos2.Value + this.spinBarWidthLen2.Value - 1);
-                    if (!CompareKeyValuePair(lstKeyValuePair, o))
+                    if (!IsAllPriceRangeBetween(lstKeyValuePair, o))
                     {
                         this.spinBarWidthPos2.ErrorText = "设置的打印列间距有冲突，请重新设置！";
                         return;
@@ -169,9 +170,9 @@ namespace obriTro.SysManage
             #region 语言选项
             // The language option goes to the local configuration rather than SysCfg and is saved
             // immediately, before the reload, so that the reload can read the new setting.
-            m_localCfg.m_bUseLang = this.cbUseLang.Checked;
-            m_localCfg.Save();
-            LangHelper.GetInstance().Reload();
+            m_langManage.m_bUseLang = this.cbUseLang.Checked;
+            m_langManage.SaveConfig();
+            LangManage.Instance.LoadConfig();
             #endregion
 
             SysCfg.m_bImeInform = this.cbImeInform.Checked;
@@ -258,18 +259,17 @@ namespace obriTro.SysManage
             // user confirmed even before SysCfg.Save runs.
             if (SysCfg.m_bUseBackupTiming)
             {
-                BackupTimer.GetInstance().Start();
+                AutoBackup.Instance.Start();
             }
             else
             {
-                BackupTimer.GetInstance().Stop();
+                AutoBackup.Instance.Stop();
             }
 
-            // Saving happens only after every field is assigned. The animation and main-window
-            // status are refreshed afterwards, so they read the new values.
+            // Saving happens only after every field is assigned. The main window's open windows are
+            // refreshed afterwards, so they read the new values (in till mode there is no main window).
             SysCfg.Save();
-            KCTX.SetAnimation();
-            KCTX.GetMainForm().RefreshStatus();
+            Main.Instance?.RefreshAllForm();
             // Setting DialogResult closes the modal dialog and reports OK to the caller.
             this.DialogResult = DialogResult.OK;
         }

@@ -3,7 +3,7 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using ZalneNex;
 using ZalneNex.Dev;
-using obriTro.Funcs;
+using ZalneNex.Utility;
 
 namespace obriTro.SysManage
 {
@@ -12,9 +12,9 @@ namespace obriTro.SysManage
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void dlgConfig_Load()
         {
-            this.SetBackgroundImage(this, Utility.HelpType.参数配置);
-            // The same help background goes on the form and on hdc8iqgixE2.
-            this.SetBackgroundImage(hdc8iqgixE2, Utility.HelpType.参数配置);
+            HelpManager.Instance.SetHelp(this, HelpType.参数配置);
+            // The same help topic goes on the form and on its help button.
+            HelpManager.Instance.AddClick(btnHelp, HelpType.参数配置);
         }
 
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 
 using ZalneNex;
-using ZalneNex.Lang;
 
 using obriTro.Data;
 using obriTro.POS.Print;
@@ -20,44 +19,10 @@ namespace obriTro.SysManage
     {
         #region UI事件
 
-        private void rbTurnPageWithCount_CheckedChanged(object sender, EventArgs e)
-        {
-            edRecordsCount.Enabled = rbTurnPageWithCount.Checked;
-        }
-
-
-        private void rbTurnPageWithScrollWheel_CheckedChanged(object sender, EventArgs e)
-        {
-            edTurnRows.Enabled = rbTurnPageWithScrollWheel.Checked;
-            lblTurnRows.Enabled = rbTurnPageWithScrollWheel.Checked;
-        }
-
-        private void btnOK_Click(object sender, EventArgs e)
-        {
-            double nTemp = 0;
-            try
-            {
-                // The value is parsed through its string form so that a non-numeric entry is
-                // reported to the user instead of raising an error.
-                nTemp = double.Parse(WsdDecimals.Value.ToString());
-            }
-            catch
-            {
-                MessageBox.Show("价格保留小数位数输入错误, 请重新输入!");
-                return;
-            }
-            
-            if(nTemp < 0)
-            {
-                MessageBox.Show("价格保留小数位数不得小于0!");
-                return;
-            }
-        }
-
         private void cbBackup_CheckedChanged(object sender, EventArgs e)
         {
-            edBackupPath.Enabled = cbBackup.Checked;
-            lblBackupDataName.Enabled = cbBackup.Checked;
+            txtBackupPath.Enabled = cbAutoBackup.Checked;
+            lblBackupPath.Enabled = cbAutoBackup.Checked;
         }
 
         /// <summary>
@@ -72,7 +37,7 @@ namespace obriTro.SysManage
             {
                 // The chosen folder always ends with exactly one backslash, so a file name can be
                 // appended directly.
-                edBackupPath.Text = dlg.SelectedPath.TrimEnd('\\') + "\\";
+                txtBackupPath.Text = dlg.SelectedPath.TrimEnd('\\') + "\\";
             }
         }
 
@@ -87,7 +52,7 @@ namespace obriTro.SysManage
         {
             // Preview only makes sense for the port-based printer, so it is refused while that
             // printer is off.
-            if (!cbbPrinterProc.Checked)
+            if (!cbPrint.Checked)
             {
                 XtraMessageBox.Show("请先启用打印机!");
                 return;
@@ -126,73 +91,71 @@ namespace obriTro.SysManage
                 bUsePrinter = SysCfg.m_bUsePrinter;
                 strTemp21 = SysCfg.m_strPrinterPort;
                 // The language settings are cloned rather than referenced, because
-                // LangManage.Current is replaced below and the restore needs the previous object.
-                m_OldLangConfig = (LangManage)LangManage.Current.Clone();
+                // LangManage.Instance is replaced below and the restore needs the previous object.
+                m_OldLangConfig = LangManage.Instance.Copy();
                 m_bPrintSettingSaved = true;
             }
 
-            LangConfig.m_bUseLang = ckbUseLang.Checked;
-            LangManage.Current = LangConfig;
+            m_langManage.m_bUseLang = cbUseLang.Checked;
+            LangManage.Instance = m_langManage;
 
-            SysCfg.m_strBill_Header = edHeader.Text;
+            SysCfg.m_strBill_Header = txtBillTitle.Text;
 
-            SysCfg.m_strBill_HeaderFree = edHeaderFree.Text;
+            SysCfg.m_strBill_HeaderFree = txtBillTitle.Text;
 
-            SysCfg.m_strBill_Footer = edFooter.Text;
+            SysCfg.m_strBill_Footer = txtBillFooter.Text;
 
-            SysCfg.m_strBill_FooterFree = this.edFooterFree.Text;
+            SysCfg.m_strBill_FooterFree = this.txtBillFooter.Text;
 
-            SysCfg.m_bPrintProductionDate = ckbPrintProductionDate.Checked;
+            SysCfg.m_bPrintProductionDate = IsPrintItemChecked(3);
 
-            SysCfg.m_bPrintShelfLife = cbPrintShelfLife.Checked;
+            SysCfg.m_bPrintShelfLife = IsPrintItemChecked(4);
 
-            SysCfg.m_bPrintProductionBatch = cbPrintBatchNO.Checked;
+            SysCfg.m_bPrintProductionBatch = IsPrintItemChecked(5);
 
-            SysCfg.m_bPrintSalerName = cbPrintSalerName.Checked;
+            SysCfg.m_bPrintSalerName = IsPrintItemChecked(0);
 
-            SysCfg.m_bPrintAssistantName = cbPrintAssistant.Checked;
+            SysCfg.m_bPrintAssistantName = IsPrintItemChecked(1);
 
-            SysCfg.m_bPrintPayType = cbPrintPayType.Checked;
+            SysCfg.m_bPrintPayType = IsPrintItemChecked(2);
 
-            SysCfg.m_bPrintDefaultFont = cbbUseDefaultFont.Checked;
+            SysCfg.m_bPrintDefaultFont = cbPrintDefaultFont.Checked;
 
-            // The title, info and footer sizes are cast to float, while the bill font size below
-            // keeps the editor's own numeric type.
-            SysCfg.m_dcPrintFont_Title_Size = (float)cbnPrintFont_Title_Size.Value;
+                        SysCfg.m_dcPrintFont_Title_Size = spinPrintTitleFontSize.Value;
 
-            SysCfg.m_strPrintFont_Title_Name = edPrintFont_Title_Name.Text.Trim();
+            SysCfg.m_strPrintFont_Title_Name = cboPrintTitleFont.Text.Trim();
 
-            SysCfg.m_bPrintFont_Title_Bold = cbBPrintFont_Title_Bold.Checked;
+            SysCfg.m_bPrintFont_Title_Bold = cbPrintTitleBold.Checked;
 
-            SysCfg.m_dcPrintFont_Info_Size = (float)cbnPrintFont_Info_Size.Value;
+            SysCfg.m_dcPrintFont_Info_Size = spinPrintInfoFontSize.Value;
 
-            SysCfg.m_strPrintFont_Info_Name = edtPrintFont_Info_Name.Text.Trim();
+            SysCfg.m_strPrintFont_Info_Name = cboPrintInfoFont.Text.Trim();
 
-            SysCfg.m_bPrintFont_Info_Bold = cbBPrintFont_Info_Bold.Checked;
+            SysCfg.m_bPrintFont_Info_Bold = cbPrintInfoBold.Checked;
 
             // The bill font size is kept to two decimals with halves rounded up in magnitude, e.g.
             // 9.125 becomes 9.13.
-            SysCfg.m_dcBill_FontSize = Math.Round(nBillFontSize.Value, 2, MidpointRounding.AwayFromZero);
+            SysCfg.m_dcBill_FontSize = Math.Round(spinBillFontSize.Value, 2, MidpointRounding.AwayFromZero);
 
-            SysCfg.m_dcPrintFont_Footer_Size = (float)nPrintFont_Footer_Size.Value;
+            SysCfg.m_dcPrintFont_Footer_Size = spinPrintFooterFontSize.Value;
 
-            SysCfg.m_strPrintFont_Footer_Name = edPrintFont_Footer_Name.Text.Trim();
+            SysCfg.m_strPrintFont_Footer_Name = cboPrintFooterFont.Text.Trim();
 
-            SysCfg.m_bPrintFont_Footer_Bold = cbBPrintFont_Footer_Bold.Checked;
+            SysCfg.m_bPrintFont_Footer_Bold = cbPrintFooterBold.Checked;
 
-            SysCfg.m_nPrintAdditionalLines = (int)nPrintAdditionalLines.Value;
+            SysCfg.m_nPrintAdditionalLines = (int)spinEditPrintAdditionalLines.Value;
 
-            SysCfg.m_bUsePrinter = cbbPrinterProc.Checked;
+            SysCfg.m_bUsePrinter = cbPrint.Checked;
 
-            SysCfg.m_nPrintLenCharCount = (int)nPrintLenCharCount.Value;
+            SysCfg.m_nPrintLenCharCount = (int)spinPrintLenCharCount.Value;
 
-            SysCfg.m_nPrintStyle = rgPrintStyle.SelectedIndex;
+            SysCfg.m_nPrintStyle = cboPrintStyle.SelectedIndex;
 
             // An empty port stops here after every other setting has already been written, so
             // SysCfg keeps the new values but no preview is shown.
-            if (edtPrinterPort.Text.Trim() != "")
+            if (cboPrinterPort.Text.Trim() != "")
             {
-                SysCfg.m_strPrinterPort = edtPrinterPort.Text.Trim();
+                SysCfg.m_strPrinterPort = cboPrinterPort.Text.Trim();
             }
             else
             {
@@ -200,7 +163,7 @@ namespace obriTro.SysManage
                 return;
             }
 
-            BillPreview.ShowPreview(TitleSections, InfoSections);
+            PrinterHandler.DoPrintPOS_Preview();
         }
 
         /// <summary>
@@ -209,7 +172,7 @@ namespace obriTro.SysManage
         /// </summary>
         private void dlgConfig_FormClosed(object sender, FormClosedEventArgs e)
         {
-            PrintPreview.CloseAll();
+            dlgPrintPreview.CloseWin();
 
             if (this.DialogResult == DialogResult.OK)
                 return;
@@ -249,19 +212,7 @@ namespace obriTro.SysManage
             SysCfg.m_bUsePrinter = bUsePrinter;
             SysCfg.m_strPrinterPort = strTemp21;
             // Restores the cloned language settings taken with the first preview.
-            LangManage.Current = m_OldLangConfig;
-        }
-
-        private void cbbPrinterProc_CheckedChanged(object sender, EventArgs e)
-        {
-            edtPrinterPort.Enabled = cbbPrinterProc.Checked;
-            lblPrinterPort.Enabled = cbbPrinterProc.Checked;
-            // The system printer panel and the port-based printer settings are mutually exclusive:
-            // enabling one disables the other.
-            pnlSystemPrinter.Enabled = !cbbPrinterProc.Checked;
-            lblPrintLenCharCount.Enabled = cbbPrinterProc.Checked;
-            btnTestPrinter.Enabled = cbbPrinterProc.Checked;
-            btnSavePrintSetting.Enabled = cbbPrinterProc.Checked;
+            LangManage.Instance = m_OldLangConfig;
         }
 
         #endregion

@@ -38,6 +38,11 @@ namespace obriTro.SysManage.User
         protected SimpleButton buttonSave;
         private IContainer components;
 
+        public dlgUser()
+        {
+            this.InitializeComponent();
+        }
+
         public static DialogResult Show(long nEditID)
         {
             dlgUser dlg = new dlgUser();
@@ -88,7 +93,7 @@ namespace obriTro.SysManage.User
             UserInfo info = this.BuildUserInfo();
             if (!DataCRUD.SaveUser(info))
             {
-                PublicFunc.MsgError("保存失败");
+                ZalneNex.Dev.PublicFunc.MsgError("保存失败");
                 return false;
             }
             this.DialogResult = DialogResult.OK;
@@ -104,7 +109,7 @@ namespace obriTro.SysManage.User
             UserInfo info = this.BuildUserInfo();
             if (!DataCRUD.SaveUser(info))
             {
-                PublicFunc.MsgError("修改失败");
+                ZalneNex.Dev.PublicFunc.MsgError("修改失败");
                 return false;
             }
             this.DialogResult = DialogResult.OK;

@@ -293,7 +293,7 @@ namespace obriTro.SysManage.User
 			// The logged-in user cannot change their own permissions.
 			if ((long)m_drCurrent[GetText(21388)] == DataUser.CurrentUser.ID)
 			{
-				ZalneNex.PublicFunc.MsgError(GetText(302374));
+				ZalneNex.Dev.PublicFunc.MsgError(GetText(302374));
 				return;
 			}
 			m_powerManage.SetPowerTable(dt);
@@ -304,7 +304,7 @@ namespace obriTro.SysManage.User
 			// A result of zero or less counts as failure, and nothing is refreshed.
 			if (DataCRUD.SaveUserPower(user) <= 0L)
 			{
-				ZalneNex.PublicFunc.MsgError(GetText(302408));
+				ZalneNex.Dev.PublicFunc.MsgError(GetText(302408));
 				return;
 			}
 			RefreshTheData(null, System.EventArgs.Empty);
