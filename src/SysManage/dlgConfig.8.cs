@@ -32,7 +32,7 @@ namespace obriTro.SysManage
 
         internal static bool ExecFile(object fileName, bool wait, object args)
         {
-            return PublicFunc.ExecFile((string)fileName, wait, (string[])args);
+            return ZalneNex.PublicFunc.ExecFile((string)fileName, wait, (string[])args);
         }
 
         internal static obriTro.Data.AppType GetThisAppType()

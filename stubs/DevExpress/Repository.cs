@@ -76,6 +76,7 @@ namespace DevExpress.XtraEditors.Controls
     {
         public new int Add(object item) { base.Add(item); return Count - 1; }
         public void AddRange(object[] items) { base.AddRange(items); }
+        public void AddRange(System.Collections.ICollection items) { var list = new object[items.Count]; items.CopyTo(list, 0); base.AddRange(list); }
     }
 
     public class CheckedListBoxItem
