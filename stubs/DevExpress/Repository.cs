@@ -95,7 +95,7 @@ namespace DevExpress.XtraEditors.Controls
         public CheckedListBoxItem Add(object value, string description, CheckState checkState, bool enabled)
         {
             var i = new CheckedListBoxItem(value, description, checkState, enabled);
-            Add(i);
+            base.Add(i);
             return i;
         }
     }
