@@ -145,10 +145,13 @@ create table 盘点单 (
     调整时间 datetime
 );
 create table StocktakingDetail (
-    ID integer primary key autoincrement, StocktakingID integer, 商品条码 text, 商品名称 text, 商品ID integer,
-    规格 text, 颜色 text, 尺码 text, 购价 real default 0, 售价 real default 0, 数量合计 real default 0,
-    数量_盘点 real default 0, 金额_盘点 real default 0, 数量_库存 real default 0, 盘点时间 datetime, 备注 text
+    ID integer primary key autoincrement, StocktakingID integer, 编号 text, 品名 text, 规格 text, 单位 text, 类别 text,
+    售价 real, 数量1 real, 数量2 real, 盘点数量 real, 损溢数量 real, 损溢金额 real, 盘点时间 datetime, 备注 text
 );
+
+-- 补货单(商品补货保存的预入库)
+create table 补货单 (ID integer primary key autoincrement, GoodsID integer, 数量 real default 0, 进价 real default 0,
+    金额 real default 0, 供应商 text default '');
 
 -- 商品拆装: 一箱(BoxGoodsID)拆成 Count 个单品(EntryGoodsID)
 create table UnboxTemp (
@@ -161,6 +164,7 @@ create table UnboxTemp (
 -- 商品的其它名称
 create view goods as select GoodsID as ID, *,
     编号 as GS_ID, 品名 as GS_Name, 简拼 as GS_Field, 编号 as GS_BarCode, 0 as GS_CodeType,
+    零售价 as GS_PriceOut, 库存数量 as GS_Stock, 到期日期 as GS_GoodDate, 备注 as GS_Note,
     编号 as goods_no, 类别 as class_name, 供应商 as supplier
     from T_Goods;
 create trigger goods_insert instead of insert on goods begin
@@ -183,9 +187,14 @@ create view 物品资料 as select GoodsID as ID, * from T_Goods;
 create view g as select GoodsID as ID, 编号, 条码, 品名, 简拼, 货号, 单位, 规格, 类别, 品牌, 供应商, 产地, 备注, 进价, 零售价, 会员价,
     折扣率, 库存均价, 库存数量, 库存金额, 库存报警, 使用保质期, 生产日期, 保质期, 到期日期, 生产批号, 参与积分, 积分价格, 积分数量,
     参与打折, 拆装, 状态, 免税 from T_Goods;
-create view t_GOODS_INFO as select GoodsID as ID, 编号 as 编码, * from T_Goods;
-create view 商品表 as select GoodsID as ID, *, 0 as 是否删除, 状态 as 是否禁用, 0 as 商铺ID from T_Goods;
-create view 商铺货品视图 as select GoodsID as ID, *, 0 as 商品是否删除, 状态 as 商品是否禁用, 0 as 商铺ID from T_Goods;
+create view t_GOODS_INFO as select GoodsID as ID, 编号 as 编码, 品名 as 名称, 简拼 as 首拼, 简拼 as 缩写, 条码 as 标识码,
+    进价 as 批发价, 库存数量 as 库存数, 产地 as 厂家, 产地 as 商品产地, 生产批号 as 厂家批号, * from T_Goods;
+-- 商品补货: 左边是商品(商品表)，右边是保存的补货单(商铺货品视图)，两边的行有相同的列
+create view 商品表 as select GoodsID as ID, GoodsID as GoodsIDD, 编号 as 商品条码, 简拼 as 简码, 品名 as 商品名称, 产地 as 厂家,
+    类别, 供应商, 单位, 规格, 库存数量, 进价, 0 as 补货数量, 0 as 补货金额, 0 as 是否删除, 状态 as 是否禁用, 0 as 商铺ID from T_Goods;
+create view 商铺货品视图 as select g.GoodsID as ID, g.GoodsID as GoodsIDD, g.编号 as 商品条码, g.简拼 as 简码, g.品名 as 商品名称,
+    g.产地 as 厂家, g.类别, r.供应商, g.单位, g.规格, g.库存数量, r.进价, r.数量 as 补货数量, r.金额 as 补货金额,
+    0 as 商品是否删除, g.状态 as 商品是否禁用, 0 as 商铺ID from 补货单 r inner join T_Goods g on g.GoodsID = r.GoodsID;
 create view tb_GoodsInfo as select GoodsID as ID, 简拼 as 拼音, 编号, 品名, 货号, 规格, 类别, 单位,
     库存金额 as 金额, 库存数量 as 数量, 到期日期, 生产批号 from T_Goods;
 -- 最近进价: 最后一次进货(BillTypeID 0)的进价
@@ -229,6 +238,13 @@ create trigger goodsin_insert instead of insert on goodsin begin
 end;
 create view 物品购入信息 as select GoodsID as 物品ID, * from gi;
 create trigger 物品购入信息_delete instead of delete on 物品购入信息 begin delete from gi where ID = old.ID; end;
+-- 入库统计
+create view GoodsInDetail as select gi.ID, gi.日期, gi.GoodsID, gi.编号 as GoodsNo, g.条码 as BarCode, g.品名 as GoodsName,
+    g.类别 as Class, g.规格 as Kind, g.品牌 as brand, g.货号 as Position, g.单位, gi.供应商 as VendorCounter, gi.数量 as Qty,
+    gi.进价 as UnitPrice, gi.金额 as InPriceCount, gi.零售价, round(gi.数量 * gi.零售价, 2) as 零售金额,
+    round(gi.数量 * gi.零售价 - gi.金额, 2) as 利润,
+    case when gi.数量 * gi.零售价 <> 0 then round((gi.数量 * gi.零售价 - gi.金额) * 100 / (gi.数量 * gi.零售价), 2) else 0 end as 毛利率,
+    gi.生产日期, gi.到期日期, gi.生产批号, gi.备注, gi.BillTypeID from gi left join T_Goods g on g.GoodsID = gi.GoodsID;
 create view tb_GoodsLibOut as select RelatedID as ProxyID, * from tb_GoodsOutDetail;
 
 -- 销售的其它名称
@@ -258,24 +274,32 @@ create trigger PosMember_delete instead of delete on PosMember begin
 end;
 create view pos销售记录 as select ID, 流水号, 会员ID, 日期, 积分 as 积分金额 from tb_posinfo;
 create view PosSalesRec as select ID, case when 会员ID > 0 then 1 else 0 end as IsHyk, 会员ID as HykID from tb_posinfo;
-create view sales as select p.*, p.ID as 小票ID, p.流水号 as 小票号, p.日期 as datetime, p.收银员 as userName,
-    pt.PayName as payType, '' as shopName, '' as barcode, 0 as isdel, '' as retailCustomer, p.备注 as 销售备注
-    from tb_posinfo p left join PayType pt on pt.ID = p.付款方式;
-create view 销售明细 as select d.ID, d.PosID, d.GoodsID, d.编号, d.数量, d.金额, d.单价, d.利润, p.日期 as 查询日期,
-    p.流水号 as 销售单号, g.品名, g.单位, g.货号, g.条码 as 条形码, g.规格 as 型号, g.规格 as 规格型号, g.进价, g.库存数量 as 库存
-    from tb_posdetail d inner join tb_posinfo p on p.ID = d.PosID left join T_Goods g on g.GoodsID = d.GoodsID;
-create view 售货单 as select p.流水号 as 销售单号, g.品名, g.单位, d.数量, d.单价, d.金额
+create view 售货单 as select p.流水号 as 销售单号, d.编号 as 编码, g.规格, g.品名, g.单位, d.数量, d.单价, d.金额
     from tb_posdetail d inner join tb_posinfo p on p.ID = d.PosID left join T_Goods g on g.GoodsID = d.GoodsID where p.类型ID = 0;
-create view 退货清单 as select p.流水号 as 销售单号, g.品名, g.单位, -d.数量 as 数量, d.单价, -d.金额 as 金额
+create view 退货清单 as select p.流水号 as 销售单号, d.编号 as 编码, g.规格, g.品名, g.单位, -d.数量 as 数量, d.单价, -d.金额 as 金额
     from tb_posdetail d inner join tb_posinfo p on p.ID = d.PosID left join T_Goods g on g.GoodsID = d.GoodsID where p.类型ID = 1;
-create view pos_bill as select ID, 流水号 as bill_no, 日期 as bill_date, 收银员 as user_name, 会员ID as member_id from tb_posinfo;
-create view pos_bill_detail as select d.ID, d.流水号 as bill_no, g.编号 as goods_no, d.数量 as gcount, d.金额 as money,
-    d.成本价 * d.数量 as cost, d.金额 as real_money from tb_posdetail d left join T_Goods g on g.GoodsID = d.GoodsID;
-create view GoodsSelledPosDetail as select d.ID as rowid, d.ID, d.GoodsID as gpid, d.编号 as gpno, d.PosID, d.数量 as Amount,
-    d.单价 as Price, d.成本价 as Cost, d.出库价 as OutPrice, g.品名 as title, g.类别 as typename
-    from tb_posdetail d left join T_Goods g on g.GoodsID = d.GoodsID;
-create view GoodsPosInfo as select p.ID as PosID, p.流水号, p.日期 as SelledTime, p.导购员 as SaleManName,
-    ifnull(m.姓名, '') as unitName, 0 as billstatus from tb_posinfo p left join MemberInfo m on m.ID = p.会员ID;
+-- 销售报表(Report/dlgPos*)读的视图: 日期取 datetime(日期) 的文本, 与 between 'd1 00:00:00' and 'd2 23:59:59' 比较时含最后一天
+create view sales as select p.ID as ROW_ID, p.ID as 小票ID, 0 as posID, p.流水号 as 销售单号, datetime(p.日期) as datetime,
+    p.收银员 as userName, p.导购员 as shopName,
+    case p.付款方式 when 0 then '现金' when 1 then '储值卡' when 2 then '其它' else '联合结账' end as payType,
+    d.编号 as barcode, g.品名 as goodsName, d.出库价 as price, d.数量 as numbers, d.成本价 as cbjxs, d.利润 as profit,
+    p.利润 as ticketProfit, p.税额 as tax, p.税后额 as afterTax, p.现金 as cash, p.储值卡 as card,
+    p.CustomPay1 + p.CustomPay2 + p.CustomPay3 + p.CustomPay4 + p.CustomPay5 + p.CustomPay6 + p.CustomPay7 + p.CustomPay8 + p.CustomPay9 + p.CustomPay10 as otherPay,
+    m.姓名 as retailCustomer, p.备注 as 销售备注, 0 as isdel, ifnull(p.标记, 0) as checkState,
+    p.CustomPay1, p.CustomPay2, p.CustomPay3, p.CustomPay4, p.CustomPay5, p.CustomPay6, p.CustomPay7, p.CustomPay8, p.CustomPay9, p.CustomPay10
+  from tb_posinfo p join tb_posdetail d on d.PosID = p.ID left join T_Goods g on g.GoodsID = d.GoodsID left join MemberInfo m on m.ID = p.会员ID;
+create view GoodsSelledPosDetail as select d.ID as rowid, d.PosID as PosID, d.GoodsID as gpid, d.编号 as gpno, d.数量 as Amount, d.单价 as Price,
+    d.成本价 as Cost, d.出库价 as OutPrice, g.品名 as title, g.类别 as typename, d.供应商 as supplier
+  from tb_posdetail d left join T_Goods g on g.GoodsID = d.GoodsID;
+create view GoodsPosInfo as select p.ID as PosID, p.流水号 as 流水号, datetime(p.日期) as SelledTime, p.收银员 as SaleManName, m.姓名 as unitName,
+    0 as billstatus, p.类型ID as isreturn, p.备注 as memo, m.类型 as membertype
+  from tb_posinfo p left join MemberInfo m on m.ID = p.会员ID;
+create view pos_bill as select p.ID as bill_id, p.流水号 as bill_no, datetime(p.日期) as bill_date from tb_posinfo p;
+create view pos_bill_detail as select d.流水号 as bill_no, d.编号 as goods_no, d.数量 as gcount, d.金额 as money, d.成本价 * d.数量 as cost, d.金额 as real_money
+  from tb_posdetail d;
+create view 销售明细 as select datetime(p.日期) as 查询日期, g.单位 as 单位, g.货号 as 货号, d.编号 as 编号, g.条码 as 条形码, g.规格 as 型号,
+    g.规格 as 规格型号, g.进价 as 进价, g.库存数量 as 库存, d.数量 as 数量, d.金额 as 金额, m.类型 as 会员等级
+  from tb_posinfo p join tb_posdetail d on d.PosID = p.ID left join T_Goods g on g.GoodsID = d.GoodsID left join MemberInfo m on m.ID = p.会员ID;
 create view PosBill as select ID as PosFID, 会员ID as clientFID from tb_posinfo;
 create view Client as select ID as FID, 类型 as CTypeFID from MemberInfo;
 create view ClientTyp as select distinct 类型 as FID, 类型 as FullName from MemberInfo;
@@ -288,7 +312,9 @@ create trigger 会员信息表_update instead of update on 会员信息表 begin
 end;
 create view 会员基础设置 as select ID, 姓名 as MEMBER_NAME_ALLOW_REPEAT from MemberInfo;
 create view cst_member as select *, 开卡日期 as m_dIn from MemberInfo;
-create view viewMemberQueryList as select ID as MemberID, 卡号 as MemberNo, 卡号 as MemberCard, 姓名 as Name, 电话 as Mobile, *
+create view viewMemberQueryList as select ID as MemberID, 卡号 as MemberNo, 卡号 as MemberCard, 姓名 as Name, 电话 as Mobile,
+    类型 as GradeName, 账户余额 as "Sum", 会员折扣 as "Sort", 消费金额 as Amount, 积分 as Integration, 初始余额 as OrigSum,
+    地址 as btnadr, 备注 as Note, *
     from MemberInfo;
 create view MemberRechargeRec as select * from 会员充值表;
 -- 会员消费: 联系人电话 写入 "会员ID,积分,应收,储值卡"，加积分与消费额，储值卡付款从余额扣除并记入会员充值表
@@ -314,14 +340,16 @@ end;
 
 -- 供应商的其它名称
 create view 供货商 as select * from T_CustomerInfo;
-create view Supplier as select 供货商 as SupplyName, 简拼 as Abbreviation, 0 as IsDel, * from T_CustomerInfo;
+create view Supplier as select 供货商 as SupplyName, 简拼 as Abbreviation, 0 as IsDel, '0' as IsSel, 0 as TaxFree,
+    '' as PartType, '' as PartClass, '' as PartName, 联系人 as Name, '' as Model, '' as Unit, '' as PriceFrom, '' as BarCode,
+    备注 as Remark, (select count(*) from T_Goods g where g.供应商 = T_CustomerInfo.供货商) as Count, * from T_CustomerInfo;
 create view Company as select ID, 供货商 as CompanyName, 1 as IsSupply from T_CustomerInfo;
 
 -- 用户、盘点的其它名称
 create view SK_USER as select * from User;
 create trigger SK_USER_delete instead of delete on SK_USER begin delete from User where ID = old.ID; end;
 create view Stocktaking as select ID, 编号 as Serial, 开始时间 as BeginTime, 结束时间 as EndTime, 类型 as Type, 收银员 as Waiter,
-    盈亏数量 as CountProfit, 盈亏金额 as MoneyProfit, 备注 as Memo, 类型 as State from 盘点单;
+    盈亏数量 as CountProfit, 盈亏金额 as MoneyProfit, 备注 as Memo, case 类型 when 2 then 0 else 2 end as State from 盘点单;
 create trigger Stocktaking_delete instead of delete on Stocktaking begin
     delete from StocktakingDetail where StocktakingID = old.ID;
     delete from 盘点单 where ID = old.ID;
