@@ -13,7 +13,7 @@ namespace obriTro
         public static readonly Type BootDlgProduct = null /*待 goods: typeof(Report.dlgGoodsView) */;
         public static readonly Type BootDlgProvider = typeof(Basic.dlgCustomerList);
         public static readonly Type BootDlgNodutyManage = typeof(Report.dlgGoodsTaxFreeSetup);
-        public static readonly Type BootDlgDownProduct = null /*待 sysmanage: typeof(Report.dlgQueryNetData) */;
+        public static readonly Type BootDlgDownProduct = typeof(Report.dlgQueryNetData);
 
         public static readonly Type BootDlgInput = typeof(Report.dlgGoodsInDetail);
         public static readonly Type BootDlgOutput = typeof(Report.dlgGoodsOutDetail);

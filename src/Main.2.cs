@@ -24,9 +24,9 @@ namespace obriTro
         // 客户服务
         public void 客户服务() { dlgService dlg = new dlgService(); dlg.ShowDialog(); }
         // 注册认证
-        public void 注册认证() { /*待 sysmanage: dlgReg dlg = new dlgReg(); dlg.ShowDialog(); */ }
+        public void 注册认证() { dlgReg dlg = new dlgReg(); dlg.ShowDialog(); }
         // 修改密码
-        public void 修改密码() { /*待 sysmanage: dlgPassword dlg = new dlgPassword(); dlg.ShowDialog(); */ }
+        public void 修改密码() { dlgPassword dlg = new dlgPassword(); dlg.ShowDialog(); }
         // 退出
         public void 退出() { this.Close(); }
         // 关于
@@ -90,7 +90,7 @@ namespace obriTro
         {
             ShowMdiChild(AppConst.BootDlgHelp);
         }
-        public void 检查更新() { /*待 sysmanage: dlgUpdate dlg = new dlgUpdate(); dlg.ShowDialog(); */ }
+        public void 检查更新() { dlgUpdate dlg = new dlgUpdate(); dlg.ShowDialog(); }
         #endregion
 
         #region 基本信息窗口

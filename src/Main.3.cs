@@ -241,7 +241,7 @@ namespace obriTro
         internal static bool iuKVhNffU322soZADEJ() { return Report.dlgGoodsExpiration.NeedToShow(); }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void OF7VI5fiEQPlKMVvTqw() { /*待 sysmanage: SysManage.dlgConfig.Show(); */ }
+        internal static void OF7VI5fiEQPlKMVvTqw() { SysManage.dlgConfig.Show(); }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static bool OZE6RPf83g4PgLbWNGo() { return DataUser.HasAdminPowerWithMsg(); }

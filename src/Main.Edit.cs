@@ -10,8 +10,7 @@ using ZalneNex.Dev.Utility;
 
 using obriTro.Data;
 using obriTro.SysManage;
-/*待 sysmanage: using obriTro.SysManage.Import;
-*/
+using obriTro.SysManage.Import;
 namespace obriTro
 {
     public partial class Main : DevExpress.XtraBars.Ribbon.RibbonForm
@@ -92,7 +91,7 @@ namespace obriTro
                 return;
             }
 
-            ShowMdiChild(null /*待 sysmanage: typeof(SysManage.User.dlgUserList) */);
+            ShowMdiChild(typeof(SysManage.User.dlgUserList));
         }
 
         /// <summary>
@@ -108,7 +107,7 @@ namespace obriTro
         /// 数据初始化
         /// </summary>
         public void 数据初始化()
-        {/*待 sysmanage:
+        {
             dlgInit dlg = null;
 
             // 权限检查
@@ -126,7 +125,7 @@ namespace obriTro
 
             CloseAllChild();
             mOhjSgfODNpRf4sKAVq(O0wcx6HPnf);
-        */}
+        }
 
         /// <summary>
         /// 数据检查
@@ -271,7 +270,7 @@ namespace obriTro
         /// 导入商品信息
         /// </summary>
         public void 导入商品信息()
-        {/*待 sysmanage:
+        {
             frmImportSelect_Goods frm = null;
 
             if (HaveAuthorizeOrTip(PowerType.系统管理_导入信息) == false)
@@ -284,7 +283,7 @@ namespace obriTro
             aKPk5QsMfKulrBvZpmp(frm);
 
             RefreshAllForm(); // 刷新所有打开form的数据 避免编辑数据时将导入的数据覆盖
-        */}
+        }
 
         /// <summary>
         /// 导入会员信息
@@ -392,7 +391,7 @@ namespace obriTro
                 return;
             }
 
-            ShowMdiChild(null /*待 sysmanage: typeof(SysManage.dlgBackup) */);
+            ShowMdiChild(typeof(SysManage.dlgBackup));
         }
 
         /// <summary>
