@@ -96,6 +96,7 @@ namespace obriTro.Data
         public static int m_nMemberPriceStratage = 0;             // MemberPriceType
         public static bool m_bIgnorePointDecimal = false;
         public static bool m_bUseUnionPay = false;
+        public static string m_strCustomPay = "";                 // 自定义付款方式(CustomPayConfig.m_sysConfig)，以 # 分隔
         #endregion
 
         #region 前台收银
@@ -284,10 +285,13 @@ namespace obriTro.Data
                 field.SetValue(null, FromText(ZalneNex.Db.Ini.IniDbReadString(field.Name, ToText(field.GetValue(null))), field));
             }
             m_strBackupPath = ZalneNex.Db.Ini.IniDbReadString(REG_BACKUP_PATH, m_strBackupPath);
+            ZalneNex.Dev.DevForm.CustomPayConfig.m_sysConfig = ZalneNex.Dev.DevForm.CustomPayConfig.Parse(m_strCustomPay);
         }
 
         public static void SaveDbConfig()
         {
+            if (ZalneNex.Dev.DevForm.CustomPayConfig.m_sysConfig != null)
+                m_strCustomPay = ZalneNex.Dev.DevForm.CustomPayConfig.m_sysConfig.ToString();
             foreach (FieldInfo field in GetDbFields())
             {
                 ZalneNex.Db.Ini.IniDbWriteString(field.Name, ToText(field.GetValue(null)));

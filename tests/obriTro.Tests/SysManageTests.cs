@@ -99,10 +99,20 @@ namespace obriTro.Tests
         [Fact]
         public void SettingsSavedByTheDialogComeBackAfterARestart()
         {
+            SysCfg.LoadDbConfig();
             using (dlgConfig dlg = new dlgConfig())
             {
                 dlg.CreateControl();
                 Call(dlg, "dlgConfig_Load");
+                Answering(() => Call(dlg, "OnConfigButtonClick"), f =>
+                {
+                    Get<SpinEdit>(f, "cost").Value = 2;
+                    List<Control> items = Get<List<Control>>(f, "dcConfig");
+                    items[1].Text = "会员卡";
+                    items[3].Text = "购物券";
+                    Call(f, "OKBtn_Click");
+                    return true;
+                });
                 Get<CheckEdit>(dlg, "cbUseLibAlarm").Checked = true;
                 Get<CalcEdit>(dlg, "spinAlarmCount").EditValue = 7m;
                 Get<CheckEdit>(dlg, "cbUpdateInform").Checked = false;
@@ -117,8 +127,10 @@ namespace obriTro.Tests
             SysCfg.m_bUpdateInform = true;
             SysCfg.SetBillTitle("");
             SysCfg.m_bPrintAssistantName = true;
+            ZalneNex.Dev.DevForm.CustomPayConfig.m_sysConfig = null;
             SysCfg.LoadConfig();
             SysCfg.LoadDbConfig();
+            Assert.Equal(new[] { "会员卡", "购物券" }, ZalneNex.Dev.DevForm.CustomPayConfig.m_sysConfig.m_list);
             Assert.True(SysCfg.m_bUseLibAlarm);
             Assert.Equal(7d, SysCfg.m_dbAlarmCount);
             Assert.False(SysCfg.m_bUpdateInform);
