@@ -71,12 +71,12 @@ namespace obriTro.SysManage
             this.btnDelete.Click += new EventHandler(this.btnDelete_Click);
             lblTax.Text = "税率(%)";
             lblTax.Location = new Point(8, 318);
-            this.rgTaxType.SetBounds(60, 312, 220, 26);
+            this.rgTaxType.SetBounds(60, 312, 240, 26);
             this.rgTaxType.Properties.Items.AddRange(new DevExpress.XtraEditors.Controls.RadioGroupItem[] {
                 new DevExpress.XtraEditors.Controls.RadioGroupItem(TaxType.不适用, "不计税"),
                 new DevExpress.XtraEditors.Controls.RadioGroupItem(TaxType.价内税, "价内税"),
                 new DevExpress.XtraEditors.Controls.RadioGroupItem(TaxType.价外税, "价外税") });
-            this.spinTax.SetBounds(288, 315, 80, 21);
+            this.spinTax.SetBounds(304, 315, 64, 21);
             this.spinTax.Properties.MaxValue = 100;
             this.btnHelp.Text = "帮助(&H)";
             this.btnHelp.SetBounds(8, 350, 75, 23);

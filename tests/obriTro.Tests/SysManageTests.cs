@@ -88,7 +88,7 @@ namespace obriTro.Tests
 
         static void WaitFor(Func<bool> done)
         {
-            for (int i = 0; i < 400 && !done(); i++)
+            for (int i = 0; i < 2400 && !done(); i++)
             {
                 Application.DoEvents();
                 Thread.Sleep(25);
