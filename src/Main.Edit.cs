@@ -49,7 +49,7 @@ namespace obriTro
 
             if (bHaveRemind == true)
             {
-                ShowMdiChild(null /*待 members: typeof(Member.dlgMemberBirthday) */);
+                ShowMdiChild(typeof(Member.dlgMemberBirthday));
             }
 
             return bHaveRemind;
@@ -65,7 +65,7 @@ namespace obriTro
                 return;
             }
 
-            ShowMdiChild(null /*待 members: typeof(Member.dlgMemberDiscountSetup) */);
+            ShowMdiChild(typeof(Member.dlgMemberDiscountSetup));
         }
 
         /// <summary>
@@ -289,7 +289,7 @@ namespace obriTro
         /// 导入会员信息
         /// </summary>
         public void 导入会员信息()
-        {/*待 members:
+        {
             frmImportSelect_Member frm = null;
 
             if (HaveAuthorizeOrTip(PowerType.系统管理_导入信息) == false)
@@ -301,7 +301,7 @@ namespace obriTro
             aKPk5QsMfKulrBvZpmp(frm);
 
             RefreshAllForm(); // 刷新所有打开form的数据 避免编辑数据时将导入的数据覆盖
-        */}
+        }
 
         /// <summary>
         /// 交班结算
