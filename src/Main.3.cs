@@ -218,7 +218,7 @@ namespace obriTro
         void ShowOutputModify(long nID) { Basic.dlgGoodsOut.Show(nID); }
         void ShowProductTypeManage() { Basic.dlgGoodsCategory.ShowList(); }
         void ShowGuiderManage() { Basic.dlgSeller.ShowList(); }
-        bool ShowMemberCharge(long nEditID, long nMemberID) { return false /*待 members: Member.dlgMemberRecharge.Show(nEditID, nMemberID) */; }
+        bool ShowMemberCharge(long nEditID, long nMemberID) { return Member.dlgMemberRecharge.Show(nEditID, nMemberID); }
         #endregion
 
         #region 代理
@@ -235,13 +235,13 @@ namespace obriTro
         internal static void NiFB5nslYQJevAxi9AY(string strUrl) { DlWeb.ExecWeb(strUrl); }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static bool w7ARBafjBBRFLHKjoDi() { return false /*待 members: Member.dlgMemberBirthday.NeedToShow() */; }
+        internal static bool w7ARBafjBBRFLHKjoDi() { return Member.dlgMemberBirthday.NeedToShow(); }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static bool iuKVhNffU322soZADEJ() { return Report.dlgGoodsExpiration.NeedToShow(); }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void OF7VI5fiEQPlKMVvTqw() { /*待 sysmanage: SysManage.dlgConfig.Show(); */ }
+        internal static void OF7VI5fiEQPlKMVvTqw() { SysManage.dlgConfig.Show(); }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static bool OZE6RPf83g4PgLbWNGo() { return DataUser.HasAdminPowerWithMsg(); }
