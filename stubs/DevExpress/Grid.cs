@@ -671,6 +671,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public object GetRow(int rowHandle) => GetDataRowObject(rowHandle);
         public DataRow GetFocusedDataRow() => GetDataRow(FocusedRowHandle);
         public object GetFocusedRow() => GetDataRowObject(FocusedRowHandle);
+        int rowFocusedWithoutCell = GridControl.InvalidRowHandle;
         public int FocusedRowHandle
         {
             get
@@ -678,6 +679,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 var pane = Pane;
                 if (pane == null || pane.RowCount == 0) return GridControl.InvalidRowHandle;
                 if (pane.CurrentCell != null) return pane.CurrentCell.RowIndex;
+                if (IsValidRowHandle(rowFocusedWithoutCell)) return rowFocusedWithoutCell;
                 return pane.CurrentRow?.Index ?? GridControl.InvalidRowHandle;
             }
             set
@@ -686,8 +688,10 @@ namespace DevExpress.XtraGrid.Views.Base
                 if (pane == null || !IsValidRowHandle(value)) return;
                 var col = pane.CurrentCell?.OwningColumn;
                 if (col == null || !col.Visible) col = pane.Columns.GetFirstColumn(DataGridViewElementStates.Visible);
-                if (col == null) return;
-                pane.CurrentCell = pane.Rows[value].Cells[col.Index];
+                // With no visible column there is no cell to make current: the view keeps the row itself.
+                rowFocusedWithoutCell = col == null ? value : GridControl.InvalidRowHandle;
+                if (col != null)
+                    pane.CurrentCell = pane.Rows[value].Cells[col.Index];
                 if (!OptionsSelection.MultiSelect) { pane.ClearSelection(); pane.Rows[value].Selected = true; }
                 RaiseFocusedIfChanged();
             }
