@@ -166,7 +166,7 @@ namespace obriTro
                 return;
             }
             // As with checkout, the refresh of all windows runs after the return dialog closes.
-            /*待 devices: POS.dlgPosReturn.Show(false, strFlowNo); */
+            POS.dlgPosReturn.Show(false, strFlowNo);
             RefreshAllForm();
         }
         public void 销售统计()
