@@ -196,8 +196,9 @@ namespace obriTro.Data
 
         public static DataTable GetGoodsInfo_Pos(string strGoodsNo)
         {
+            // Whole goods rows: the till and the return read each match with GetGoodsInfo(DataRow).
             DataTable tabGoods = new DataTable();
-            string cmd = "select GoodsID,品名,简拼,规格,零售价,编号,积分价格 from T_Goods where 编号='{0}'";
+            string cmd = "select * from T_Goods where 编号='{0}'";
             cmd = string.Format(cmd, EscapeQuotes(strGoodsNo));
             tabGoods = GetDb().ExecuteForTable(cmd);
             if (tabGoods.Rows.Count > 0)
@@ -209,7 +210,7 @@ namespace obriTro.Data
             string strBarcode = GetScaleBarNo(strGoodsNo);
             if (strBarcode != "")
             {
-                cmd = "select GoodsID,品名,简拼,规格,零售价,编号,积分价格 from T_Goods where 编号='{0}'";
+                cmd = "select * from T_Goods where 编号='{0}'";
                 cmd = string.Format(cmd, EscapeQuotes(strBarcode));
                 tabGoods = GetDb().ExecuteForTable(cmd);
                 if (tabGoods.Rows.Count > 0)
@@ -217,7 +218,7 @@ namespace obriTro.Data
                     return tabGoods;
                 }
             }
-            cmd = "select GoodsID,品名,简拼,规格,零售价,编号,积分价格 from T_Goods where 品名 like '%{0}%' or 简拼 like '{0}%' or 货号='{0}' ";
+            cmd = "select * from T_Goods where 品名 like '%{0}%' or 简拼 like '{0}%' or 货号='{0}' ";
             cmd = string.Format(cmd, EscapeQuotes(strGoodsNo));
             tabGoods = GetDb().ExecuteForTable(cmd);
             if (tabGoods.Rows.Count > 0)
