@@ -173,7 +173,6 @@ namespace obriTro
         /// </summary>
         public void ShowMdiChild(Type type)
         {
-            if (type == null) return; // 待: 窗口还没有进入编译
             foreach (Form frm in GetMdiChildren(this))
             {
                 if (frm.GetType() == type)
