@@ -2,43 +2,16 @@ using System;
 using System.Data;
 using System.IO;
 using Xunit;
-using ZalneNex.Db;
 using obriTro.Data;
 using obriTro.Data.Model;
-
-// The program keeps one database connection in static singletons (DataMgr.Instance, Sqlite.Instance).
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace obriTro.Tests
 {
     /// <summary>
     /// The data layer's jobs through DataCRUD and DataMgr, each on a fresh database made from Jxc.sql.
     /// </summary>
-    public class DataTests : IDisposable
+    public class DataTests : TestDb
     {
-        readonly string m_strDir = Path.Combine(Path.GetTempPath(), "jxc" + Guid.NewGuid().ToString("N"));
-
-        public DataTests()
-        {
-            Directory.CreateDirectory(m_strDir);
-            string strSqlFile = AppDomain.CurrentDomain.BaseDirectory;
-            while (!File.Exists(Path.Combine(strSqlFile, "src", "Data", "Jxc.sql")))
-                strSqlFile = Path.GetDirectoryName(strSqlFile.TrimEnd(Path.DirectorySeparatorChar));
-            File.Delete(DataConst.DbFilePath);
-            Assert.True(DataMgr.Instance.OpenDb() && DataMgr.Instance.IsOpened);
-            Sqlite.SetInstance(DataMgr.Instance);
-            Assert.True(DataMgr.Instance.ExecuteNonQuery(File.ReadAllText(Path.Combine(strSqlFile, "src", "Data", "Jxc.sql"))) > 0);
-            DataUser.SetCurrentUser(DataCRUD.GetUserInfo(0, "admin"));
-            SysCfg.m_strBackupPath = m_strDir + Path.DirectorySeparatorChar;
-        }
-
-        public void Dispose()
-        {
-            DataMgr.Instance.CloseDb();
-            File.Delete(DataConst.DbFilePath);
-            Directory.Delete(m_strDir, true);
-        }
-
         static GoodsInInfo NewGoodsIn(string strNo, double dbCount, double dbPrice)
         {
             GoodsInInfo info = new GoodsInInfo();
@@ -64,48 +37,11 @@ namespace obriTro.Tests
             pos.现金 = pos.实收 - dbCard;
             pos.会员ID = nMemberID;
             pos.积分 = dbCount;
-            DataTable dt = new DataTable();
-            foreach (string strCol in new[] { "编号", "生产批号", "供应商" })
-                dt.Columns.Add(strCol, typeof(string));
-            foreach (string strCol in new[] { "出库价", "数量", "金额", "单价", "利润", "折扣", "折扣额", "成本价" })
-                dt.Columns.Add(strCol, typeof(double));
-            dt.Columns.Add("GoodsID", typeof(long));
-            dt.Columns.Add("保质期", typeof(long));
-            dt.Columns.Add("生产日期", typeof(object));
-            dt.Columns.Add("到期日期", typeof(object));
+            DataTable dt = NewPosDetail();
             dt.Rows.Add(goods.编号, "", "", goods.零售价, dbCount, pos.金额, goods.零售价, pos.金额 - dbCount * goods.进价, 100, 0, goods.进价,
                 goods.GoodsID, 0L, DBNull.Value, DBNull.Value);
             pos.DataPosDetail = dt;
             return pos;
-        }
-
-        [Fact]
-        public void AdministratorLogsInWithTheHashedPassword()
-        {
-            UserInfo user = DataCRUD.GetUserInfo(0, "admin");
-            Assert.Equal(ZalneNex.Utility.MD5Hashing.HashString("admin"), user.密码);
-            Assert.True(user.IsAdmin && DataUser.HasPower(PowerType.系统管理_参数配置));
-        }
-
-        [Fact]
-        public void GoodsReceiptSavesTheGoodsAndRaisesStock()
-        {
-            Assert.True(DataCRUD.SaveGoodsIn(NewGoodsIn("A1", 10, 2)));
-            GoodsInfo goods = DataCRUD.GetGoodsInfo("A1");
-            Assert.Equal("苹果A1", goods.品名);
-            Assert.Equal(10, goods.库存数量);
-            Assert.Equal(20, goods.库存金额);
-
-            // A second receipt at another price: stock adds up, the average cost is weighted.
-            Assert.True(DataCRUD.AddLibIn("A1", 10, 4, 8, "", InOutType.InSupply, 0));
-            goods = DataCRUD.GetGoodsInfo(goods.GoodsID);
-            Assert.Equal(20, goods.库存数量);
-            Assert.Equal(3, goods.库存均价);
-
-            // The receipt reads back with the goods' own unit and member price.
-            GoodsInInfo goodsIn = DataCRUD.GetGoodsInInfo((long)DataMgr.Instance.ExecuteScale("select min(ID) from gi"));
-            Assert.Equal("A1", goodsIn.编号);
-            Assert.Equal("个", goodsIn.单位);
         }
 
         [Fact]
@@ -119,20 +55,6 @@ namespace obriTro.Tests
             goods.编号 = "A1";
             Assert.False(DataCRUD.SaveGoodsInfo(goods, "B1"));
             Assert.Equal("梨", DataCRUD.GetGoodsInfo(goods.GoodsID).品名);
-        }
-
-        [Fact]
-        public void GoodsIssueLowersStockAndDeletingItRestoresIt()
-        {
-            DataCRUD.SaveGoodsIn(NewGoodsIn("A1", 10, 2));
-            GoodsInfo goods = DataCRUD.GetGoodsInfo("A1");
-            Assert.True(DataCRUD.AddLibOut(goods.GoodsID, "A1", 3, 2, "", InOutType.调库, 0));
-            Assert.Equal(7, DataCRUD.GetGoodsInfo(goods.GoodsID).库存数量);
-
-            GoodsOutInfo goodsOut = DataCRUD.GetGoodsOutInfo((long)DataMgr.Instance.ExecuteScale("select max(ID) from tb_GoodsOutDetail"));
-            Assert.Equal(3, goodsOut.数量);
-            Assert.True(DataCRUD.DeleteGoodsOut(goodsOut.ID));
-            Assert.Equal(10, DataCRUD.GetGoodsInfo(goods.GoodsID).库存数量);
         }
 
         [Fact]
@@ -224,23 +146,6 @@ namespace obriTro.Tests
         }
 
         [Fact]
-        public void SettlementReadsBackIntoTheSameFields()
-        {
-            SettlementInfo info = new SettlementInfo();
-            info.收银员 = "admin";
-            info.销售_会员积分 = 1;
-            info.销售_小票数量 = 2;
-            info.销售_实收金额 = 3;
-            info.退货_实退金额 = 4;
-            info.退货_小票数量 = 5;
-            Assert.True(DataCRUD.SaveSettlement(info));
-            SettlementInfo read = DataCRUD.GetSettlementInfo(info.ID);
-            Assert.Equal(new object[] { 1d, 2L, 3d, 4d, 5L },
-                new object[] { read.销售_会员积分, read.销售_小票数量, read.销售_实收金额, read.退货_实退金额, read.退货_小票数量 });
-            Assert.True(DataCRUD.DeleteSettlementInfo(info.ID));
-        }
-
-        [Fact]
         public void BackupCleaningDeletesOnlyOldFullBackups()
         {
             SysCfg.m_nCleanBackupFileDays = 30;
@@ -257,13 +162,6 @@ namespace obriTro.Tests
                 Assert.True(File.Exists(Path.Combine(m_strDir, strFile)), strFile);
             foreach (string strFile in strDeleted)
                 Assert.False(File.Exists(Path.Combine(m_strDir, strFile)), strFile);
-        }
-
-        [Fact]
-        public void BackupCopiesTheDatabase()
-        {
-            Assert.True(DataMgr.Instance.Backup_BeforeImport());
-            Assert.Single(Directory.GetFiles(m_strDir, DataConst.BACKUP_FILE_FORMAT_BEFORE_IMPORT + "-*" + DataConst.DB_BACKUP_FILE_EXT));
         }
 
         [Fact]
@@ -284,15 +182,7 @@ namespace obriTro.Tests
         }
 
         [Fact]
-        public void MaLingAlternatesBetweenYuanAndJiao()
-        {
-            Assert.Equal(0.37, SysCfg.GetMaLing(12.37, 0));
-            Assert.Equal(0.07, SysCfg.GetMaLing(12.37, 0.37));
-            Assert.Equal(0.37, SysCfg.GetMaLing(12.37, 0.07));
-        }
-
-        [Fact]
-        public void CostFollowsTheSettleTypeAndTillAmountsFollowTheDecimalRule()
+        public void CostFollowsTheSettleTypeAndTillAmountsFollowTheDecimalAndMaLingRules()
         {
             DataCRUD.SaveGoodsIn(NewGoodsIn("A1", 10, 2));
             DataCRUD.AddLibIn("A1", 10, 4, 8, "", InOutType.InSupply, 0);
@@ -314,19 +204,11 @@ namespace obriTro.Tests
             Assert.Equal(12.3, ThisPublic.GetPosShoudPay(12.39));
             SysCfg.m_PosDecimalCount = DecimalCountType.二位;
             SysCfg.m_PosDecimalType = DecimalHandleType.四舍五入;
-        }
 
-        [Fact]
-        public void PowersComeFromTheStoredListUnlessAdministrator()
-        {
-            PowerManage power = new PowerManage("101#10101#abc#999");
-            Assert.True(power.HasPower(PowerType.商品管理_修改));
-            Assert.False(power.HasPower(PowerType.商品管理_删除));
-            Assert.Equal("101#10101", power.GetPowerConfig());
-            UserInfo user = new UserInfo();
-            user.ID = 2;
-            user.权限 = "101";
-            Assert.False(user.IsInPower(PowerType.商品管理_删除));
+            // 抹零 alternates between the yuan and the jiao.
+            Assert.Equal(0.37, SysCfg.GetMaLing(12.37, 0));
+            Assert.Equal(0.07, SysCfg.GetMaLing(12.37, 0.37));
+            Assert.Equal(0.37, SysCfg.GetMaLing(12.37, 0.07));
         }
     }
 }

@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.IO;
-using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Text;
 using System.Threading;
@@ -20,43 +19,19 @@ namespace obriTro.Tests
     /// Mono opens a terminal as a serial port only with stubs/SerialLines preloaded (the test
     /// project does that).
     /// </summary>
-    public class DeviceTests : IDisposable
+    public class DeviceTests : TestDb
     {
-        readonly string m_strDir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
         readonly string m_strOldDir = Environment.CurrentDirectory;
 
         public DeviceTests()
         {
-            Directory.CreateDirectory(m_strDir);
             Environment.CurrentDirectory = m_strDir;
-            // A fresh database made from Jxc.sql, as DataTests do.
-            string strSqlFile = AppDomain.CurrentDomain.BaseDirectory;
-            while (!File.Exists(Path.Combine(strSqlFile, "src", "Data", "Jxc.sql")))
-                strSqlFile = Path.GetDirectoryName(strSqlFile.TrimEnd(Path.DirectorySeparatorChar));
-            File.Delete(DataConst.DbFilePath);
-            Assert.True(DataMgr.Instance.OpenDb());
-            ZalneNex.Db.Sqlite.SetInstance(DataMgr.Instance);
-            DataMgr.Instance.ExecuteNonQuery(File.ReadAllText(Path.Combine(strSqlFile, "src", "Data", "Jxc.sql")));
-            DataUser.SetCurrentUser(DataCRUD.GetUserInfo(0, "admin"));
         }
 
-        public void Dispose()
+        public override void Dispose()
         {
             Environment.CurrentDirectory = m_strOldDir;
-            DataMgr.Instance.CloseDb();
-            File.Delete(DataConst.DbFilePath);
-            Directory.Delete(m_strDir, true);
-        }
-
-        /// <summary>
-        /// Printing asks Main.Instance.CanUse() (the licence gate): the main window must exist.
-        /// </summary>
-        static void NeedMain()
-        {
-            if (Main.Instance == null)
-            {
-                new Main();
-            }
+            base.Dispose();
         }
 
         [Fact]
@@ -102,7 +77,7 @@ namespace obriTro.Tests
                 info.退货_商品数量 = 2;
                 info.退货_实退金额 = 30.5;
                 Assert.True(DataCRUD.SaveSettlement(info));
-                long nID = (long)DataMgr.Instance.ExecuteScale("select max(ID) from 交班结算");
+                long nID = (long)Scalar("select max(ID) from 交班结算");
 
                 SysCfg.m_bUsePrinter = true;
                 SysCfg.m_strPrinterPort = "USB001";
@@ -128,9 +103,9 @@ namespace obriTro.Tests
             {
                 printer.LinkAs("USB002");
                 DataMgr.Instance.ExecuteNonQuery("insert into T_Goods(编号, 品名, 规格) values('6900000000021', '面包', '袋')");
-                long nGoodsID = (long)DataMgr.Instance.ExecuteScale("select max(GoodsID) from T_Goods");
+                long nGoodsID = (long)Scalar("select max(GoodsID) from T_Goods");
                 DataMgr.Instance.ExecuteNonQuery("insert into tb_posinfo(流水号, 类型ID) values('202401020001', 0)");
-                long nPosID = (long)DataMgr.Instance.ExecuteScale("select max(ID) from tb_posinfo");
+                long nPosID = (long)Scalar("select max(ID) from tb_posinfo");
                 DataMgr.Instance.ExecuteNonQuery("insert into tb_posdetail(PosID, 流水号, GoodsID, 编号, 数量, 单价, 金额) values(?, '202401020001', ?, '6900000000021', 3, 4.5, 13.5)", nPosID, nGoodsID);
                 DataMgr.Instance.ExecuteNonQuery("insert into tb_posdetail(PosID, 流水号, GoodsID, 编号, 数量, 单价, 金额) values(?, '202401020001', ?, '6900000000021', 1, 4.5, 4.5)", nPosID, nGoodsID);
 
@@ -155,9 +130,9 @@ namespace obriTro.Tests
         public void ReturnPutsStockBackAndTakesThePointsOff()
         {
             DataMgr.Instance.ExecuteNonQuery("insert into T_Goods(编号, 品名, 零售价, 进价, 库存数量) values('6900000000011', '矿泉水', 2, 1, 10)");
-            long nGoodsID = (long)DataMgr.Instance.ExecuteScale("select max(GoodsID) from T_Goods");
+            long nGoodsID = (long)Scalar("select max(GoodsID) from T_Goods");
             DataMgr.Instance.ExecuteNonQuery("insert into MemberInfo(卡号, 姓名, 积分, 账户余额, 开卡日期, 生日) values('M001', '李四', 50, 0, '2024-01-01', '2000-01-01')");
-            long nMemberID = (long)DataMgr.Instance.ExecuteScale("select max(ID) from MemberInfo");
+            long nMemberID = (long)Scalar("select max(ID) from MemberInfo");
             obriTro.Data.Model.MemberInfo member = DataCRUD.GetMemberInfo(nMemberID);
 
             SysCfg.m_bPosGuideEmptyConfirm = false;
@@ -165,7 +140,7 @@ namespace obriTro.Tests
             dlgPosReturn frm = new dlgPosReturn();
             Call(frm, "InitBill");
             frm.SetMemberInfo(member);
-            DataTable table = (DataTable)Field<DevExpress.XtraGrid.GridControl>(frm, "gcGoods").DataSource;
+            DataTable table = (DataTable)Get<DevExpress.XtraGrid.GridControl>(frm, "gcGoods").DataSource;
             DataRow row = table.NewRow();
             row["GoodsID"] = nGoodsID;
             row["编号"] = "6900000000011";
@@ -182,9 +157,9 @@ namespace obriTro.Tests
             Call(frm, "btnCheckout_Click", null, EventArgs.Empty);
 
             Assert.Equal(DialogResult.OK, frm.DialogResult);
-            Assert.Equal(13d, Convert.ToDouble(DataMgr.Instance.ExecuteScale("select 库存数量 from T_Goods where GoodsID = ?", nGoodsID)));
+            Assert.Equal(13d, Convert.ToDouble(Scalar("select 库存数量 from T_Goods where GoodsID = ?", nGoodsID)));
             Assert.Equal(44d, DataCRUD.GetMemberInfo(nMemberID).积分);
-            PosInfo saved = DataCRUD.GetPosInfo((long)DataMgr.Instance.ExecuteScale("select max(ID) from tb_posinfo"));
+            PosInfo saved = DataCRUD.GetPosInfo((long)Scalar("select max(ID) from tb_posinfo"));
             Assert.Equal(PosType.退货, saved.类型);
             Assert.Equal(-3d, Convert.ToDouble(saved.DataPosDetail.Rows[0]["数量"]));
             frm.Dispose();
@@ -238,13 +213,13 @@ namespace obriTro.Tests
                 SysCfg.m_WeightScale_Use = false;
                 dlgPosSetup frm = new dlgPosSetup();
                 Call(frm, "dlgPosSetup_Load", null, EventArgs.Empty);
-                Assert.Contains("Alt", Field<DevExpress.XtraEditors.LabelControl>(frm, "lblLockHotkey").Text);
-                Assert.Contains("K", Field<DevExpress.XtraEditors.LabelControl>(frm, "lblLockHotkey").Text);
+                Assert.Contains("Alt", Get<DevExpress.XtraEditors.LabelControl>(frm, "lblLockHotkey").Text);
+                Assert.Contains("K", Get<DevExpress.XtraEditors.LabelControl>(frm, "lblLockHotkey").Text);
 
-                Field<DevExpress.XtraEditors.CheckEdit>(frm, "chkUseScale").Checked = true;
-                Field<DevExpress.XtraEditors.ComboBoxEdit>(frm, "cboPort").Text = scale.SlavePath;
-                Field<DevExpress.XtraEditors.ComboBoxEdit>(frm, "cboIndex6").Text = "0";
-                Field<DevExpress.XtraEditors.CheckEdit>(frm, "chkHideAfterPay").Checked = true;
+                Get<DevExpress.XtraEditors.CheckEdit>(frm, "chkUseScale").Checked = true;
+                Get<DevExpress.XtraEditors.ComboBoxEdit>(frm, "cboPort").Text = scale.SlavePath;
+                Get<DevExpress.XtraEditors.ComboBoxEdit>(frm, "cboIndex6").Text = "0";
+                Get<DevExpress.XtraEditors.CheckEdit>(frm, "chkHideAfterPay").Checked = true;
                 Call(frm, "btnOK_Click", null, EventArgs.Empty);
 
                 Assert.Equal(DialogResult.OK, frm.DialogResult);
@@ -254,25 +229,6 @@ namespace obriTro.Tests
                 Assert.True(SysCfg.m_bPosCloseHide);
                 frm.Dispose();
             }
-        }
-
-        static bool WaitFor(Func<bool> condition)
-        {
-            for (int i = 0; i < 100 && !condition(); i++)
-            {
-                Thread.Sleep(50);
-            }
-            return condition();
-        }
-
-        static T Field<T>(object obj, string name)
-        {
-            return (T)obj.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(obj);
-        }
-
-        static object Call(object obj, string name, params object[] args)
-        {
-            return obj.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(obj, args);
         }
     }
 

@@ -1,12 +1,9 @@
 using System;
 using System.Data;
-using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using Xunit;
-using ZalneNex.Db;
 using obriTro.Basic;
 using obriTro.Data;
 using obriTro.Data.Model;
@@ -18,20 +15,11 @@ namespace obriTro.Tests
     /// <summary>
     /// Goods and master data: each job through its form's own handlers, on a fresh database made from Jxc.sql.
     /// </summary>
-    public class GoodsTests : IDisposable
+    public class GoodsTests : TestDb
     {
         public GoodsTests()
         {
-            string strDir = AppDomain.CurrentDomain.BaseDirectory;
-            while (!File.Exists(Path.Combine(strDir, "src", "Data", "Jxc.sql")))
-                strDir = Path.GetDirectoryName(strDir.TrimEnd(Path.DirectorySeparatorChar));
-            File.Delete(DataConst.DbFilePath);
-            Assert.True(DataMgr.Instance.OpenDb());
-            Sqlite.SetInstance(DataMgr.Instance);
-            DataMgr.Instance.ExecuteNonQuery(File.ReadAllText(Path.Combine(strDir, "src", "Data", "Jxc.sql")));
-            DataUser.SetCurrentUser(DataCRUD.GetUserInfo(0, "admin"));
-            if (Main.Instance == null)
-                new Main();
+            NeedMain();
             foreach (string strNo in new[] { "A1", "B1" })
             {
                 GoodsInInfo info = new GoodsInInfo();
@@ -44,44 +32,6 @@ namespace obriTro.Tests
                 info.日期 = DateTime.Now;
                 Assert.True(DataCRUD.SaveGoodsIn(info));
             }
-        }
-
-        public void Dispose()
-        {
-            DataMgr.Instance.CloseDb();
-            File.Delete(DataConst.DbFilePath);
-        }
-
-        static T Get<T>(object form, string strField)
-        {
-            return (T)form.GetType().GetField(strField, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
-        }
-
-        /// <summary>
-        /// Runs a handler of the form, answering every message box it shows with <paramref name="answer"/>.
-        /// </summary>
-        static void Click(object form, string strHandler, DialogResult answer = DialogResult.OK)
-        {
-            Timer timer = new Timer { Interval = 50 };
-            timer.Tick += delegate
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
-                    f.DialogResult = answer;
-            };
-            timer.Start();
-            try
-            {
-                form.GetType().GetMethod(strHandler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
-            }
-            finally
-            {
-                timer.Dispose();
-            }
-        }
-
-        static object Scalar(string strSql)
-        {
-            return DataMgr.Instance.ExecuteScale(strSql);
         }
 
         [Fact]
@@ -127,7 +77,7 @@ namespace obriTro.Tests
             txtName.Text = "李四";
             Click(dlg, "btnEdit_Click");
             Assert.Equal("李四", Scalar("select group_concat(销售员) from T_Seller"));
-            Click(dlg, "btnDelete_Click", DialogResult.Yes);
+            Click(dlg, "btnDelete_Click");
             Assert.Equal(0L, Scalar("select count(*) from T_Seller"));
         }
 
@@ -135,7 +85,7 @@ namespace obriTro.Tests
         public void GoodsCopyMakesANewGoodsAndRefusesATakenNumber()
         {
             dlgGoodsCopy dlg = new dlgGoodsCopy();
-            dlg.GetType().GetField("m_info", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(dlg, DataCRUD.GetGoodsInfo("A1"));
+            Set(dlg, "m_info", DataCRUD.GetGoodsInfo("A1"));
             Click(dlg, "dlgGoodsCopy_Load");
             Get<TextEdit>(dlg, "txtNo").Text = "B1";
             Click(dlg, "btnOK_Click");
@@ -150,7 +100,7 @@ namespace obriTro.Tests
         public void GoodsEditorSavesTheEditedGoods()
         {
             dlgGoods dlg = new dlgGoods();
-            dlg.GetType().GetField("sStartNo", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(dlg, "A1");
+            Set(dlg, "sStartNo", "A1");
             Click(dlg, "dlgGoods_Load");
             Get<TextEdit>(dlg, "edtEditName").Text = "红苹果";
             Get<CalcEdit>(dlg, "edtPriceOutput").Value = 6.5m;
@@ -190,7 +140,7 @@ namespace obriTro.Tests
             Click(dlg, "btnEdit_Click");
             Assert.Equal("鲜果", Scalar("select group_concat(CategoryName) from GoodsCategory"));
             Assert.Equal("鲜果", Scalar("select 类别 from T_Goods where 编号='A1'"));
-            Click(dlg, "btnDelete_Click", DialogResult.Yes);
+            Click(dlg, "btnDelete_Click");
             Assert.Equal(0L, Scalar("select count(*) from GoodsCategory"));
         }
 
@@ -239,7 +189,7 @@ namespace obriTro.Tests
         }
 
         [Fact]
-        public void BrowserListsTheGoodsAndMarksLowStockRed()
+        public void BrowserListsTheGoodsMarksLowStockRedAndTakesGoodsOffTheShelfAndBack()
         {
             SysCfg.m_bUseLibAlarm = true;
             DataMgr.Instance.ExecuteNonQuery("update T_Goods set 库存报警=20 where 编号='A1'");
@@ -248,6 +198,14 @@ namespace obriTro.Tests
             Assert.Equal(new[] { "A1", "B1" }, dt.Rows.Cast<DataRow>().Select(r => r["编号"].ToString()).OrderBy(x => x).ToArray());
             Assert.Equal(1, dt.Select("编号='A1'")[0]["差值"]);
             Assert.Equal(0, dt.Select("编号='B1'")[0]["差值"]);
+
+            var view = Get<DevExpress.XtraGrid.Views.BandedGrid.BandedGridView>(dlg, "bandedGridView1");
+            view.SelectRow(0);
+            object id = view.GetDataRow(0)["GoodsID"];
+            Click(dlg, "tsmiOutStock_Click");
+            Assert.Equal((long)SaleStatus.OutOfStock, Scalar("select 状态 from T_Goods where GoodsID=" + id));
+            Click(dlg, "tsmiSale_Click");
+            Assert.Equal((long)SaleStatus.OnSale, Scalar("select 状态 from T_Goods where GoodsID=" + id));
             dlg.Close();
         }
 
@@ -262,23 +220,9 @@ namespace obriTro.Tests
             var view = Get<DevExpress.XtraGrid.Views.BandedGrid.BandedGridView>(dlg, "bandedGridView1");
             for (int i = 0; i < view.RowCount; i++)
                 view.SelectRow(i);
-            Click(dlg, "barBtnDelete_ItemClick", DialogResult.Yes);
+            Click(dlg, "barBtnDelete_ItemClick");
             Assert.Equal(0L, Scalar("select count(*) from T_Goods where 编号='C1'"));
             Assert.Equal(2L, Scalar("select count(*) from T_Goods where 编号 in ('A1','B1')"));
-            dlg.Close();
-        }
-
-        [Fact]
-        public void BrowserTakesGoodsOffTheShelfAndBack()
-        {
-            dlgGoodsView dlg = OpenBrowser();
-            var view = Get<DevExpress.XtraGrid.Views.BandedGrid.BandedGridView>(dlg, "bandedGridView1");
-            view.SelectRow(0);
-            object id = view.GetDataRow(0)["GoodsID"];
-            Click(dlg, "tsmiOutStock_Click", DialogResult.Yes);
-            Assert.Equal((long)SaleStatus.OutOfStock, Scalar("select 状态 from T_Goods where GoodsID=" + id));
-            Click(dlg, "tsmiSale_Click", DialogResult.Yes);
-            Assert.Equal((long)SaleStatus.OnSale, Scalar("select 状态 from T_Goods where GoodsID=" + id));
             dlg.Close();
         }
     }

@@ -1,82 +1,23 @@
 using System;
-using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
-using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using NPOI.HSSF.UserModel;
-using NPOI.SS.UserModel;
 using obriTro.Data;
 using obriTro.Data.Model;
 using MemberInfo = obriTro.Data.Model.MemberInfo;
 using obriTro.Member;
 using obriTro.SysManage.Import;
 using Xunit;
-using ZalneNex.Db;
 
 namespace obriTro.Tests
 {
-    public class MemberTests : IDisposable
+    public class MemberTests : TestDb
     {
-        readonly string m_file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".db");
-
         public MemberTests()
         {
-            string dir = AppDomain.CurrentDomain.BaseDirectory;
-            while (!File.Exists(Path.Combine(dir, "src", "Data", "Jxc.sql"))) dir = Path.GetDirectoryName(dir);
-            DataMgr.Instance.CloseDb();
-            DataMgr.Instance.OpenDb(m_file);
-            DataMgr.Instance.ExecuteNonQuery(File.ReadAllText(Path.Combine(dir, "src", "Data", "Jxc.sql")));
-            Sqlite.SetInstance(DataMgr.Instance);
-            DataUser.SetCurrentUser(DataCRUD.GetUserInfo(1, ""));
-            new Main();
-        }
-
-        public void Dispose()
-        {
-            Main.Instance.Dispose();
-            DataMgr.Instance.CloseDb();
-            File.Delete(m_file);
-        }
-
-        static T Get<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
-        }
-
-        static object Call(object o, string name, params object[] args)
-        {
-            return o.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance, null,
-                args.Select(a => a == null ? typeof(object) : a.GetType()).ToArray(), null).Invoke(o, args);
-        }
-
-        /// <summary>
-        /// Runs the action while a timer answers the modal windows it opens: each one is offered
-        /// once to the handler, whatever it leaves (message boxes) is answered Yes, and a window
-        /// still open two seconds later is cancelled.
-        /// </summary>
-        static void Answering(Action action, Func<Form, bool> handle = null)
-        {
-            Dictionary<Form, int> handled = new Dictionary<Form, int>();
-            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
-            timer.Tick += delegate
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToArray())
-                {
-                    if (handled.ContainsKey(f))
-                    {
-                        if (++handled[f] == 40) f.DialogResult = DialogResult.Cancel;
-                        continue;
-                    }
-                    handled[f] = 0;
-                    if (handle == null || !handle(f)) f.DialogResult = DialogResult.Yes;
-                }
-            };
-            timer.Start();
-            try { action(); } finally { timer.Dispose(); }
+            NeedMain();
         }
 
         static long AddMember(string no, string name, double balance, double points)
@@ -87,7 +28,7 @@ namespace obriTro.Tests
         }
 
         [Fact]
-        public void RegisterMemberSavesOpeningBalanceAndPoints()
+        public void RegisterMemberSavesOpeningBalanceAndPointsAndRefusesADuplicateCardOrNoName()
         {
             dlgMember dlg = new dlgMember();
             dlg.Show();
@@ -95,20 +36,15 @@ namespace obriTro.Tests
             Get<TextEdit>(dlg, "teMemberName").Text = "王一";
             Get<CalcEdit>(dlg, "ceQianKuan").Value = 100;
             Get<CalcEdit>(dlg, "ceJJJ").Value = 10;
-            Answering(() => Call(dlg, "btnOK_Click", null, EventArgs.Empty));
+            Click(dlg, "btnOK_Click");
             dlg.Close();
 
             MemberInfo info = DataCRUD.GetMemberInfo(0, "2001");
             Assert.Equal("王一", info.姓名);
             Assert.Equal(100, info.账户余额);
             Assert.Equal(10, info.积分);
-        }
 
-        [Fact]
-        public void DuplicateCardNumberAndEmptyNameAreRefused()
-        {
-            AddMember("2001", "王一", 0, 0);
-            dlgMember dlg = new dlgMember();
+            dlg = new dlgMember();
             dlg.Show();
             Get<TextEdit>(dlg, "teCode").Text = "2001";
             Get<TextEdit>(dlg, "teMemberName").Text = "王二";
@@ -122,10 +58,10 @@ namespace obriTro.Tests
         }
 
         [Fact]
-        public void MemberListShowsMembersAndDeletesTheSelected()
+        public void MemberListShowsMembersClearsPointsOnlyWithTheAdministratorPasswordAndDeletesTheSelected()
         {
-            AddMember("3001", "甲", 0, 0);
-            AddMember("3002", "乙", 0, 0);
+            AddMember("3001", "甲", 0, 30);
+            AddMember("3002", "乙", 0, 30);
             dlgMemberList list = new dlgMemberList();
             list.Show();
             DevExpress.XtraGrid.Views.Grid.GridView view = Get<DevExpress.XtraGrid.Views.Grid.GridView>(list, "gridViewMembers");
@@ -133,21 +69,7 @@ namespace obriTro.Tests
             view.FocusedRowHandle = 0;
             view.SelectRow(0);
             string no = view.GetFocusedDataRow()["m_szNum"].ToString();
-            Answering(() => Call(list, "mnuDelete_Click", null, EventArgs.Empty));
-            list.Close();
-
-            Assert.Null(DataCRUD.GetMemberInfo(0, no));
-            Assert.Equal(1L, DataMgr.Instance.ExecuteScale("select count(*) from MemberInfo"));
-        }
-
-        [Fact]
-        public void PointsAreClearedOnlyWithTheAdministratorPassword()
-        {
-            long id = AddMember("4001", "丙", 0, 30);
-            dlgMemberList list = new dlgMemberList();
-            list.Show();
-            DevExpress.XtraGrid.Views.Grid.GridView view = Get<DevExpress.XtraGrid.Views.Grid.GridView>(list, "gridViewMembers");
-            view.SelectRow(0);
+            long id = DataCRUD.GetMemberInfo(0, no).ID;
             foreach (string password in new[] { "wrong", "admin" })
             {
                 Answering(() => Call(list, "积分清零ToolStripMenuItem_Click", null, EventArgs.Empty), f =>
@@ -160,7 +82,11 @@ namespace obriTro.Tests
                 });
                 Assert.Equal(password == "admin" ? 0 : 30, DataCRUD.GetMemberInfo(id).积分);
             }
+            Click(list, "mnuDelete_Click");
             list.Close();
+
+            Assert.Null(DataCRUD.GetMemberInfo(0, no));
+            Assert.Equal(1L, Scalar("select count(*) from MemberInfo"));
         }
 
         /// <summary>
@@ -183,7 +109,7 @@ namespace obriTro.Tests
         }
 
         [Fact]
-        public void TopUpIsRecordedAndRaisesTheBalance()
+        public void TopUpIsRecordedAndRaisesTheBalanceAndAnEditedOrDeletedTopUpMovesIt()
         {
             long id = AddMember("5001", "丁", 100, 0);
             Assert.Equal(150, TopUp(0, id, 50));
@@ -192,15 +118,9 @@ namespace obriTro.Tests
             Assert.Equal(1, dt.Rows.Count);
             Assert.Equal(50.0, Convert.ToDouble(dt.Rows[0]["充值金额"]));
             Assert.StartsWith("MR" + DateTime.Now.ToString("yyyyMMdd"), dt.Rows[0]["流水号"].ToString());
-        }
 
-        [Fact]
-        public void EditedOrDeletedTopUpMovesTheBalance()
-        {
-            long id = AddMember("5002", "戊", 100, 0);
-            TopUp(0, id, 50);
             TopUp(0, id, 20);
-            long rechargeID = (long)DataMgr.Instance.ExecuteScale("select min(auto) from 会员充值表");
+            long rechargeID = (long)Scalar("select min(auto) from 会员充值表");
             TopUp(rechargeID, 0, 80);
             Assert.Equal(200, DataCRUD.GetMemberInfo(id).账户余额);
             Assert.True(DataCRUD.DeleteMemberRechargeInfo(rechargeID));
@@ -248,7 +168,7 @@ namespace obriTro.Tests
             right.Columns.Add("卡号"); right.Columns.Add("折扣", typeof(double)); right.Columns.Add("全无", typeof(bool)); right.Columns.Add("选择", typeof(bool));
             right.Rows.Add("7001", 85.0, false, false);
             Get<DevExpress.XtraGrid.GridControl>(dlg, "kQLlQrXwLx").DataSource = right;
-            Answering(() => Call(dlg, "btnBatchSet_Click", null, EventArgs.Empty));
+            Click(dlg, "btnBatchSet_Click");
             dlg.Dispose();
 
             MemberInfo info = DataCRUD.GetMemberInfo(id);
@@ -290,34 +210,18 @@ namespace obriTro.Tests
         }
 
         [Fact]
-        public void ExcelImportAddsMembersAndStopsAtAKnownCard()
+        public void ExcelImportAddsMembersAndStopsAtAKnownCardOrAMissingColumn()
         {
-            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xls");
-            Func<string[][], ImportFromExcelEx.MsgType> import = rows =>
-            {
-                HSSFWorkbook book = new HSSFWorkbook();
-                ISheet sheet = book.CreateSheet("会员");
-                for (int r = 0; r < rows.Length; r++)
-                    for (int c = 0; c < rows[r].Length; c++) (sheet.GetRow(r) ?? sheet.CreateRow(r)).CreateCell(c).SetCellValue(rows[r][c]);
-                using (FileStream fs = File.Create(file)) book.Write(fs);
-                ImportFromExcel_Member member = new ImportFromExcel_Member();
-                ManualResetEvent done = new ManualResetEvent(false);
-                ImportFromExcelEx.MsgType last = ImportFromExcelEx.MsgType.normal;
-                member.PostMessageHandler += (type, data, msg) =>
-                {
-                    if (type == ImportFromExcelEx.MsgType.complete || type == ImportFromExcelEx.MsgType.stop) { last = type; done.Set(); }
-                };
-                member.Init(file);
-                member.Start();
-                // The worker reports to this thread's message loop once a form has run on it.
-                for (int i = 0; i < 200 && !done.WaitOne(50); i++) Application.DoEvents();
-                return last;
-            };
-            Assert.Equal(ImportFromExcelEx.MsgType.complete, import(new[] { new[] { "卡号", "姓名", "初始余额" }, new[] { "9001", "子", "20" }, new[] { "9002", "丑", "" } }));
+            string file = Path.Combine(m_strDir, "members.xls"), msg;
+            WriteXls(file, new[] { "姓名" }, new[] { "子" });
+            Assert.Equal(ImportFromExcelEx.MsgType.errorData, Import(new ImportFromExcel_Member(), file, out msg));
+            Assert.Contains("卡号", msg);
+            WriteXls(file, new[] { "卡号", "姓名", "初始余额" }, new[] { "9001", "子", "20" }, new[] { "9002", "丑", "" });
+            Assert.Equal(ImportFromExcelEx.MsgType.complete, Import(new ImportFromExcel_Member(), file, out msg));
             Assert.Equal(20, DataCRUD.GetMemberInfo(0, "9001").账户余额);
-            Assert.Equal(ImportFromExcelEx.MsgType.stop, import(new[] { new[] { "卡号", "姓名" }, new[] { "9003", "寅" }, new[] { "9001", "卯" } }));
+            WriteXls(file, new[] { "卡号", "姓名" }, new[] { "9003", "寅" }, new[] { "9001", "卯" });
+            Assert.Equal(ImportFromExcelEx.MsgType.stop, Import(new ImportFromExcel_Member(), file, out msg));
             Assert.Null(DataCRUD.GetMemberInfo(0, "9003"));
-            File.Delete(file);
         }
     }
 }

@@ -1,12 +1,9 @@
 using System;
 using System.Data;
-using System.IO;
-using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using Xunit;
-using ZalneNex.Db;
 using obriTro.Basic;
 using obriTro.Data;
 using obriTro.Data.Model;
@@ -17,22 +14,13 @@ namespace obriTro.Tests
     /// <summary>
     /// Sales reports and shift settlement, each on a fresh database made from Jxc.sql with sales saved by DataCRUD.SavePosInfo.
     /// </summary>
-    public class ReportTests : IDisposable
+    public class ReportTests : TestDb
     {
         static readonly DateTime Day1 = DateTime.Today.AddDays(-3).AddHours(10), Day2 = DateTime.Today.AddDays(-1).AddHours(15);
 
         public ReportTests()
         {
-            string strDir = AppDomain.CurrentDomain.BaseDirectory;
-            while (!File.Exists(Path.Combine(strDir, "src", "Data", "Jxc.sql")))
-                strDir = Path.GetDirectoryName(strDir.TrimEnd(Path.DirectorySeparatorChar));
-            File.Delete(DataConst.DbFilePath);
-            Assert.True(DataMgr.Instance.OpenDb());
-            Sqlite.SetInstance(DataMgr.Instance);
-            DataMgr.Instance.ExecuteNonQuery(File.ReadAllText(Path.Combine(strDir, "src", "Data", "Jxc.sql")));
-            DataUser.SetCurrentUser(DataCRUD.GetUserInfo(0, "admin"));
-            if (Main.Instance == null)
-                new Main();
+            NeedMain();
             foreach (string strNo in new[] { "A1", "B1" })
             {
                 GoodsInInfo goodsIn = new GoodsInInfo();
@@ -48,12 +36,6 @@ namespace obriTro.Tests
             }
         }
 
-        public void Dispose()
-        {
-            DataMgr.Instance.CloseDb();
-            File.Delete(DataConst.DbFilePath);
-        }
-
         /// <summary>A ticket through the till's own save; a return has negative counts and amounts.</summary>
         static PosInfo Sale(DateTime dtWhen, string strUser, PosType type, params object[] goodsAndCounts)
         {
@@ -62,15 +44,7 @@ namespace obriTro.Tests
             pos.日期 = dtWhen;
             pos.收银员 = strUser;
             pos.类型 = type;
-            DataTable dt = new DataTable();
-            foreach (string strCol in new[] { "编号", "生产批号", "供应商" })
-                dt.Columns.Add(strCol, typeof(string));
-            foreach (string strCol in new[] { "出库价", "数量", "金额", "单价", "利润", "折扣", "折扣额", "成本价" })
-                dt.Columns.Add(strCol, typeof(double));
-            dt.Columns.Add("GoodsID", typeof(long));
-            dt.Columns.Add("保质期", typeof(long));
-            dt.Columns.Add("生产日期", typeof(object));
-            dt.Columns.Add("到期日期", typeof(object));
+            DataTable dt = NewPosDetail();
             for (int i = 0; i < goodsAndCounts.Length; i += 2)
             {
                 GoodsInfo goods = DataCRUD.GetGoodsInfo((string)goodsAndCounts[i]);
@@ -84,16 +58,6 @@ namespace obriTro.Tests
             pos.DataPosDetail = dt;
             Assert.True(DataCRUD.SavePosInfo(pos));
             return pos;
-        }
-
-        static T Get<T>(object form, string strName)
-        {
-            return (T)form.GetType().GetField(strName, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);
-        }
-
-        static object Call(object form, string strName, params object[] args)
-        {
-            return form.GetType().GetMethod(strName, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(form, args);
         }
 
         static DataView Rows(object form, string strGrid)
@@ -132,28 +96,12 @@ namespace obriTro.Tests
             list = new dlgPosList();
             Call(list, "dlgPosList_Load", null, EventArgs.Empty);
             Get<DevExpress.XtraGrid.Views.Grid.GridView>(list, "MjpxVHkDhU").FocusedRowHandle = 0;
-            CloseMessages(DialogResult.Yes, () => Call(list, "tsmiDelete_Click", null, EventArgs.Empty));
+            Click(list, "tsmiDelete_Click");
             Assert.Null(DataCRUD.GetPosInfo(mine.ID));
             list.RefreshTheData(null, EventArgs.Empty);
             rows = Rows(list, "Pt6xxVKTL1");
             Assert.Equal(1, rows.Count);
             Assert.Equal("clerk", rows[0]["userName"]);
-        }
-
-        /// <summary>Runs a handler that ends with a message box, closing the box as soon as it shows.</summary>
-        static void CloseMessages(DialogResult answer, Action action)
-        {
-            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
-            timer.Interval = 50;
-            timer.Tick += delegate
-            {
-                foreach (Form form in new System.Collections.ArrayList(Application.OpenForms))
-                    if (form.Modal)
-                        form.DialogResult = answer;
-            };
-            timer.Start();
-            try { action(); }
-            finally { timer.Dispose(); }
         }
 
         [Fact]
@@ -164,7 +112,7 @@ namespace obriTro.Tests
             bill.LoadRecord(ticket.流水号);
             Assert.Equal(2, ((DataTable)Get<GridControl>(bill, "gridDetail").DataSource).Rows.Count);
             Get<TextEdit>(bill, "txtMemo").Text = "换货";
-            CloseMessages(DialogResult.OK, () => Call(bill, "btnSave_Click", null, EventArgs.Empty));
+            Click(bill, "btnSave_Click", DialogResult.OK);
             Assert.Equal("换货", DataCRUD.GetPosInfo(ticket.ID).备注);
             bill.Close();
         }
@@ -262,7 +210,7 @@ namespace obriTro.Tests
             Assert.Equal(DateTime.Today, Get<DateEdit>(dlg, "dt上班时间").DateTime);
             // The cashier's password is asked before the shift is summed.
             Get<TextEdit>(dlg, "txt密码").Text = "wrong";
-            CloseMessages(DialogResult.OK, () => Call(dlg, "btn查询_Click", null, EventArgs.Empty));
+            Click(dlg, "btn查询_Click", DialogResult.OK);
             Assert.Null(Get<SettlementInfo>(dlg, "settlement"));
 
             // A shift with two sales, a return and a top-up, as 查询 leaves it.
@@ -280,9 +228,9 @@ namespace obriTro.Tests
             info.退货_实退金额 = 5;
             info.销售_充值收款 = 100;
             info.销售_充值金额 = 120;
-            dlg.GetType().GetField("settlement", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(dlg, info);
+            Set(dlg, "settlement", info);
             Get<DateEdit>(dlg, "tm时间").DateTime = info.下班时间;
-            CloseMessages(DialogResult.OK, () => Call(dlg, "btn结算_Click", null, EventArgs.Empty));
+            Click(dlg, "btn结算_Click", DialogResult.OK);
             Assert.True(info.ID > 0);
             Assert.False(Get<SimpleButton>(dlg, "btn结算").Enabled);
 
@@ -313,10 +261,10 @@ namespace obriTro.Tests
             clerk.ID = 2;
             clerk.权限 = ((int)PowerType.系统管理_交班结算).ToString();
             DataUser.SetCurrentUser(clerk);
-            CloseMessages(DialogResult.Yes, () => Call(list, "mnuDelete_Click", null, EventArgs.Empty));
+            Click(list, "mnuDelete_Click");
             Assert.NotNull(DataCRUD.GetSettlementInfo(info.ID));
             DataUser.SetCurrentUser(DataCRUD.GetUserInfo(0, "admin"));
-            CloseMessages(DialogResult.Yes, () => Call(list, "mnuDelete_Click", null, EventArgs.Empty));
+            Click(list, "mnuDelete_Click");
             Assert.Null(DataCRUD.GetSettlementInfo(info.ID));
             list.RefreshTheData(null, EventArgs.Empty);
             Assert.Equal(0, Rows(list, "gridControl").Count);

@@ -1,7 +1,4 @@
-using System;
-using System.IO;
 using Xunit;
-using ZalneNex.Db;
 using obriTro.Data;
 using obriTro.Data.Model;
 using obriTro.SysManage;
@@ -11,39 +8,24 @@ namespace obriTro.Tests
     /// <summary>
     /// The start: the login through dlgLogin's own code, and the permission check the main window uses.
     /// </summary>
-    public class StartTests
+    public class StartTests : TestDb
     {
         [Fact]
         public void LoginChecksThePasswordAgainstTheUserTable()
         {
-            string strSqlFile = AppDomain.CurrentDomain.BaseDirectory;
-            while (!File.Exists(Path.Combine(strSqlFile, "src", "Data", "Jxc.sql")))
-                strSqlFile = Path.GetDirectoryName(strSqlFile.TrimEnd(Path.DirectorySeparatorChar));
-            File.Delete(DataConst.DbFilePath);
-            Assert.True(DataMgr.Instance.OpenDb());
-            Sqlite.SetInstance(DataMgr.Instance);
-            DataMgr.Instance.ExecuteNonQuery(File.ReadAllText(Path.Combine(strSqlFile, "src", "Data", "Jxc.sql")));
             DataMgr.Instance.CloseDb();
-            try
+            Assert.True(dlgLogin.OpenData());
+            Assert.Contains("admin", dlgLogin.GetUserNames());
+            using (dlgLogin dlg = new dlgLogin())
             {
-                Assert.True(dlgLogin.OpenData());
-                Assert.Contains("admin", dlgLogin.GetUserNames());
-                using (dlgLogin dlg = new dlgLogin())
-                {
-                    DataUser.CurrentUser = null;
-                    Assert.False(dlg.CheckLogin("admin", "wrong"));
-                    Assert.False(dlg.CheckLogin("", "admin"));
-                    Assert.False(dlg.CheckLogin("nobody", "admin"));
-                    Assert.Null(DataUser.CurrentUser);
+                DataUser.CurrentUser = null;
+                Assert.False(dlg.CheckLogin("admin", "wrong"));
+                Assert.False(dlg.CheckLogin("", "admin"));
+                Assert.False(dlg.CheckLogin("nobody", "admin"));
+                Assert.Null(DataUser.CurrentUser);
 
-                    Assert.True(dlg.CheckLogin("admin", "admin"));
-                    Assert.Equal(1, DataUser.CurrentUser.ID);
-                }
-            }
-            finally
-            {
-                DataMgr.Instance.CloseDb();
-                File.Delete(DataConst.DbFilePath);
+                Assert.True(dlg.CheckLogin("admin", "admin"));
+                Assert.Equal(1, DataUser.CurrentUser.ID);
             }
         }
 
@@ -57,6 +39,14 @@ namespace obriTro.Tests
             Assert.True(Main.HaveAuthorize(PowerType.商品管理_统计));
             Assert.True(Main.HaveAuthorize(PowerType.商品销售_收银台));
             Assert.False(Main.HaveAuthorize(PowerType.商品入库_添加));
+
+            // The stored list skips what is no power, and is written back with the powers alone.
+            PowerManage power = new PowerManage("101#10101#abc#999");
+            Assert.True(power.HasPower(PowerType.商品管理_修改));
+            Assert.False(power.HasPower(PowerType.商品管理_删除));
+            Assert.Equal("101#10101", power.GetPowerConfig());
+            user.权限 = "101";
+            Assert.False(user.IsInPower(PowerType.商品管理_删除));
 
             UserInfo admin = new UserInfo();
             admin.ID = 1;

@@ -1,9 +1,6 @@
 using System;
-using System.Collections.Generic;
 using System.Data;
-using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
@@ -20,72 +17,16 @@ namespace obriTro.Tests
     /// <summary>
     /// Stock: receipts, issues, adjustment, replenishment, shelf-life alarm and stocktaking, through the forms' own handlers.
     /// </summary>
-    public class StockTests : IDisposable
+    public class StockTests : TestDb
     {
-        readonly string m_file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".db");
-        readonly string m_dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
-
         public StockTests()
         {
-            string dir = AppDomain.CurrentDomain.BaseDirectory;
-            while (!File.Exists(Path.Combine(dir, "src", "Data", "Jxc.sql"))) dir = Path.GetDirectoryName(dir);
-            DataMgr.Instance.CloseDb();
-            DataMgr.Instance.OpenDb(m_file);
-            ZalneNex.Db.Sqlite.SetInstance(DataMgr.Instance);
-            DataMgr.Instance.ExecuteNonQuery(File.ReadAllText(Path.Combine(dir, "src", "Data", "Jxc.sql")));
-            DataUser.SetCurrentUser(DataCRUD.GetUserInfo(1, ""));
-            Directory.CreateDirectory(m_dir);
-            SysCfg.m_strBackupPath = m_dir + Path.DirectorySeparatorChar;
-            if (Main.Instance == null) new Main();
-        }
-
-        public void Dispose()
-        {
-            DataMgr.Instance.CloseDb();
-            File.Delete(m_file);
-            Directory.Delete(m_dir, true);
-        }
-
-        static T Get<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
-        }
-
-        static object Call(object o, string name, params object[] args)
-        {
-            return o.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance, null,
-                args.Select(a => a == null ? typeof(object) : a.GetType()).ToArray(), null).Invoke(o, args);
-        }
-
-        static void Click(object o, string name)
-        {
-            Answering(() => Call(o, name, null, EventArgs.Empty));
-        }
-
-        /// <summary>
-        /// Runs the action while a timer answers Yes to every modal window (message box) it opens.
-        /// </summary>
-        static void Answering(Action action)
-        {
-            HashSet<Form> handled = new HashSet<Form>();
-            Timer timer = new Timer { Interval = 50 };
-            timer.Tick += delegate
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible && handled.Add(f)).ToArray())
-                    f.DialogResult = DialogResult.Yes;
-            };
-            timer.Start();
-            try { action(); } finally { timer.Dispose(); }
+            NeedMain();
         }
 
         static GoodsInfo Goods(string no)
         {
             return DataCRUD.GetGoodsInfo_Barcode(no);
-        }
-
-        static object Scalar(string sql)
-        {
-            return DataMgr.Instance.ExecuteScale(sql);
         }
 
         /// <summary>

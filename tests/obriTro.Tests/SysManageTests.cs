@@ -5,12 +5,8 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Net;
-using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using NPOI.HSSF.UserModel;
-using NPOI.SS.UserModel;
 using Xunit;
 using ZalneNex.Db;
 using obriTro.Data;
@@ -25,77 +21,8 @@ namespace obriTro.Tests
     /// System management: settings, users and passwords, backup and restore, data upkeep, the goods import,
     /// registration, the version check and the goods download, each through the forms' own handlers.
     /// </summary>
-    public class SysManageTests : IDisposable
+    public class SysManageTests : TestDb
     {
-        readonly string m_strDir = Path.Combine(Path.GetTempPath(), "sys" + Guid.NewGuid().ToString("N"));
-        readonly string m_strRoot;
-
-        public SysManageTests()
-        {
-            Directory.CreateDirectory(m_strDir);
-            m_strRoot = AppDomain.CurrentDomain.BaseDirectory;
-            while (!File.Exists(Path.Combine(m_strRoot, "src", "Data", "Jxc.sql")))
-                m_strRoot = Path.GetDirectoryName(m_strRoot.TrimEnd(Path.DirectorySeparatorChar));
-            DataMgr.Instance.CloseDb();
-            File.Delete(DataConst.DbFilePath);
-            DataMgr.Instance.OpenDb();
-            Sqlite.SetInstance(DataMgr.Instance);
-            DataMgr.Instance.ExecuteNonQuery(File.ReadAllText(Path.Combine(m_strRoot, "src", "Data", "Jxc.sql")));
-            DataUser.SetCurrentUser(DataCRUD.GetUserInfo(0, "admin"));
-            SysCfg.m_strBackupPath = m_strDir + Path.DirectorySeparatorChar;
-        }
-
-        public void Dispose()
-        {
-            DataMgr.Instance.CloseDb();
-            File.Delete(DataConst.DbFilePath);
-            Directory.Delete(m_strDir, true);
-        }
-
-        static T Get<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(o);
-        }
-
-        static void Call(object o, string name)
-        {
-            o.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(object), typeof(EventArgs) }, null)
-                .Invoke(o, new object[] { null, EventArgs.Empty });
-        }
-
-        /// <summary>
-        /// Runs the action while a timer answers the modal windows it opens: each is offered once to the handler;
-        /// whatever the handler leaves is answered Yes (message boxes) or OK; returns the texts of their controls.
-        /// </summary>
-        static List<string> Answering(Action action, Func<Form, bool> handle = null)
-        {
-            List<string> texts = new List<string>();
-            HashSet<Form> handled = new HashSet<Form>();
-            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
-            timer.Tick += delegate
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToArray())
-                {
-                    if (!handled.Add(f)) continue;
-                    texts.Add(string.Join("|", f.Controls.Cast<Control>().Select(c => c.Text)));
-                    if (handle == null || !handle(f)) f.DialogResult = f.GetType().Name == "MessageBoxForm" ? DialogResult.Yes : DialogResult.OK;
-                }
-            };
-            timer.Start();
-            try { action(); } finally { timer.Dispose(); }
-            return texts;
-        }
-
-        static void WaitFor(Func<bool> done)
-        {
-            for (int i = 0; i < 2400 && !done(); i++)
-            {
-                Application.DoEvents();
-                Thread.Sleep(25);
-            }
-            Assert.True(done());
-        }
-
         [Fact]
         public void SettingsSavedByTheDialogComeBackAfterARestart()
         {
@@ -103,14 +30,14 @@ namespace obriTro.Tests
             using (dlgConfig dlg = new dlgConfig())
             {
                 dlg.CreateControl();
-                Call(dlg, "dlgConfig_Load");
-                Answering(() => Call(dlg, "OnConfigButtonClick"), f =>
+                Click(dlg, "dlgConfig_Load");
+                Answering(() => Call(dlg, "OnConfigButtonClick", null, EventArgs.Empty), f =>
                 {
                     Get<SpinEdit>(f, "cost").Value = 2;
                     List<Control> items = Get<List<Control>>(f, "dcConfig");
                     items[1].Text = "会员卡";
                     items[3].Text = "购物券";
-                    Call(f, "OKBtn_Click");
+                    Call(f, "OKBtn_Click", null, EventArgs.Empty);
                     return true;
                 });
                 Get<CheckEdit>(dlg, "cbUseLibAlarm").Checked = true;
@@ -118,7 +45,7 @@ namespace obriTro.Tests
                 Get<CheckEdit>(dlg, "cbUpdateInform").Checked = false;
                 Get<MemoEdit>(dlg, "txtBillTitle").Text = "欢迎光临";
                 Get<CheckedComboBoxEdit>(dlg, "cboPrintItems").EditValue = "收银员, 支付方式";
-                Call(dlg, "btnOK_Click");
+                Click(dlg, "btnOK_Click");
                 Assert.Equal(DialogResult.OK, dlg.DialogResult);
             }
 
@@ -141,7 +68,7 @@ namespace obriTro.Tests
             using (dlgConfig dlg = new dlgConfig())
             {
                 dlg.CreateControl();
-                Call(dlg, "dlgConfig_Load");
+                Click(dlg, "dlgConfig_Load");
                 Assert.True(Get<CheckEdit>(dlg, "cbUseLibAlarm").Checked);
                 Assert.Equal(7m, Get<CalcEdit>(dlg, "spinAlarmCount").Value);
                 Assert.False(Get<CheckEdit>(dlg, "cbUpdateInform").Checked);
@@ -149,11 +76,6 @@ namespace obriTro.Tests
                 SysCfg.m_bUpdateInform = true;
                 SysCfg.SaveConfig();
             }
-        }
-
-        static long Count(string strSql)
-        {
-            return (long)DataMgr.Instance.ExecuteScale(strSql);
         }
 
         [Fact]
@@ -165,10 +87,10 @@ namespace obriTro.Tests
                 Get<TextEdit>(dlg, "txtUserName").Text = "Clerk";
                 Get<TextEdit>(dlg, "txtPassword").Text = "123";
                 Get<TextEdit>(dlg, "txtRePassword").Text = "124";
-                Call(dlg, "buttonSave_Click");
+                Click(dlg, "buttonSave_Click");
                 Assert.Null(DataCRUD.GetUserInfo(0, "clerk"));
                 Get<TextEdit>(dlg, "txtRePassword").Text = "123";
-                Call(dlg, "buttonSave_Click");
+                Click(dlg, "buttonSave_Click");
                 Assert.Equal(DialogResult.OK, dlg.DialogResult);
             }
             Assert.Equal(ZalneNex.Utility.MD5Hashing.HashString("123"), DataCRUD.GetUserInfo(0, "clerk").密码);
@@ -181,7 +103,7 @@ namespace obriTro.Tests
             using (obriTro.SysManage.User.dlgUserList list = new obriTro.SysManage.User.dlgUserList())
             {
                 list.CreateControl();
-                Call(list, "dlgUserList_Load");
+                Click(list, "dlgUserList_Load");
                 Assert.False(Get<SimpleButton>(list, "btnAdd").Enabled);
                 Assert.False(Get<SimpleButton>(list, "btnSavePower").Enabled);
             }
@@ -195,14 +117,14 @@ namespace obriTro.Tests
                 dlg.CreateControl();
                 Get<TextEdit>(dlg, "textOldPass").Text = "wrong";
                 Get<TextEdit>(dlg, "textPass").Text = Get<TextEdit>(dlg, "textRetypePass").Text = "new1";
-                Call(dlg, "MySubmit");
+                Click(dlg, "MySubmit");
                 Get<TextEdit>(dlg, "textOldPass").Text = "admin";
                 Get<TextEdit>(dlg, "textRetypePass").Text = "new2";
-                Call(dlg, "MySubmit");
+                Click(dlg, "MySubmit");
                 Assert.Equal(ZalneNex.Utility.MD5Hashing.HashString("admin"), DataCRUD.GetUserInfo(1, "").密码);
 
                 Get<TextEdit>(dlg, "textRetypePass").Text = "new1";
-                Answering(() => Call(dlg, "MySubmit"));
+                Click(dlg, "MySubmit");
                 Assert.Equal(ZalneNex.Utility.MD5Hashing.HashString("new1"), DataCRUD.GetUserInfo(1, "").密码);
             }
         }
@@ -214,21 +136,21 @@ namespace obriTro.Tests
             using (dlgBackup dlg = new dlgBackup())
             {
                 dlg.CreateControl();
-                Call(dlg, "BackupDlg_Load");
+                Click(dlg, "BackupDlg_Load");
                 string strBackup = Get<TextEdit>(dlg, "edtDbFile").Text;
-                Answering(() => Call(dlg, "btnBackup_Click"));
+                Click(dlg, "btnBackup_Click");
                 Assert.True(File.Exists(strBackup));
 
                 DataMgr.Instance.ExecuteNonQuery("insert into T_Goods (编号, 品名) values ('A1', '苹果')");
                 string strNoBackup = Path.Combine(m_strDir, "no.FastB");
                 File.WriteAllText(strNoBackup, "这不是备份文件");
                 Get<TextEdit>(dlg, "edtDbFile2").Text = strNoBackup;
-                Answering(() => Call(dlg, "btnRestore_Click"));
-                Assert.Equal(1L, Count("select count(*) from T_Goods where 编号 = 'A1'"));
+                Click(dlg, "btnRestore_Click");
+                Assert.Equal(1L, Scalar("select count(*) from T_Goods where 编号 = 'A1'"));
 
                 Get<TextEdit>(dlg, "edtDbFile2").Text = strBackup;
-                Answering(() => Call(dlg, "btnRestore_Click"));
-                Assert.Equal(0L, Count("select count(*) from T_Goods where 编号 = 'A1'"));
+                Click(dlg, "btnRestore_Click");
+                Assert.Equal(0L, Scalar("select count(*) from T_Goods where 编号 = 'A1'"));
             }
 
             ZalneNex.Db.Ini.IniDbWriteString(UpgradeVersion.DB_VERSION_KEY, "2.47");
@@ -245,51 +167,41 @@ namespace obriTro.Tests
             {
                 dlg.CreateControl();
                 Get<TextEdit>(dlg, "txt1").Text = "wrong";
-                Call(dlg, "btnOk_Click");
-                Assert.Equal(1L, Count("select count(*) from gi"));
+                Click(dlg, "btnOk_Click");
+                Assert.Equal(1L, Scalar("select count(*) from gi"));
 
                 Get<TextEdit>(dlg, "txt1").Text = "admin";
-                Answering(() => Call(dlg, "btnOk_Click"), f =>
+                Answering(() => Call(dlg, "btnOk_Click", null, EventArgs.Empty), f =>
                 {
                     if (!(f is ZalneNex.Dev.DevForm.dlgNumberConfirm))
                         return false;
                     Get<TextEdit>(f, "m_txtNumber").Text = Get<string>(f, "m_strNumber");
-                    Call(f, "btnOK_Click");
+                    Call(f, "btnOK_Click", null, EventArgs.Empty);
                     return true;
                 });
                 Assert.Equal(DialogResult.OK, dlg.DialogResult);
             }
-            Assert.Equal(0L, Count("select count(*) from gi"));
-            Assert.Equal(2L, Count("select count(*) from T_Goods"));
+            Assert.Equal(0L, Scalar("select count(*) from gi"));
+            Assert.Equal(2L, Scalar("select count(*) from T_Goods"));
         }
 
         [Fact]
         public void GoodsImportReadsEachColumnIntoItsFieldAndRefusesARowWithABadPrice()
         {
             string strFile = Path.Combine(m_strDir, "goods.xls");
-            HSSFWorkbook book = new HSSFWorkbook();
-            ISheet sheet = book.CreateSheet("商品");
-            string[][] rows = { new[] { "商品编号", "品  名", "类别名称", "单  位", "进  价", "零售价", "数  量" },
-                new[] { "6901", "可乐", "饮料", "瓶", "2", "3.5", "10" }, new[] { "6902", "雪碧", "饮料", "瓶", "2", "三元", "5" } };
-            for (int i = 0; i < rows.Length; i++)
-            {
-                IRow row = sheet.CreateRow(i);
-                for (int j = 0; j < rows[i].Length; j++)
-                    row.CreateCell(j).SetCellValue(rows[i][j]);
-            }
-            using (FileStream fs = File.Create(strFile))
-                book.Write(fs);
+            WriteXls(strFile, new[] { "商品编号", "品  名", "类别名称", "单  位", "进  价", "零售价", "数  量" },
+                new[] { "6901", "可乐", "饮料", "瓶", "2", "3.5", "10" }, new[] { "6902", "雪碧", "饮料", "瓶", "2", "三元", "5" });
 
             DataTable dtInvalid = null;
             using (frmImportSelect_Goods frm = new frmImportSelect_Goods())
             {
                 frm.CreateControl();
-                Call(frm, "frmImportSelect_Goods_Load");
+                Click(frm, "frmImportSelect_Goods_Load");
                 Get<TextEdit>(frm, "txtFileName").Text = strFile;
                 Answering(() =>
                 {
-                    Call(frm, "btnSave_Click");
-                    WaitFor(() => Get<LabelControl>(frm, "lbl_Msg").Text == "导入完成");
+                    Call(frm, "btnSave_Click", null, EventArgs.Empty);
+                    Assert.True(WaitFor(() => Get<LabelControl>(frm, "lbl_Msg").Text == "导入完成"));
                 }, f =>
                 {
                     if (!(f is frmInvalidData))
@@ -307,6 +219,8 @@ namespace obriTro.Tests
             Assert.Equal(2, goods.进价);
             Assert.Equal(10, goods.库存数量);
             Assert.Null(DataCRUD.GetGoodsInfo("6902"));
+            // The database was backed up before the import.
+            Assert.Single(Directory.GetFiles(m_strDir, DataConst.BACKUP_FILE_FORMAT_BEFORE_IMPORT + "-*" + DataConst.DB_BACKUP_FILE_EXT));
         }
 
         [Fact]
@@ -315,7 +229,7 @@ namespace obriTro.Tests
             using (dlgReg dlg = new dlgReg())
             {
                 dlg.CreateControl();
-                Call(dlg, "DlgReg_Load");
+                Click(dlg, "DlgReg_Load");
                 Assert.Equal(ZalneNex.Reg.VerifyHandler.m_strHardID, Get<TextEdit>(dlg, "teHardID").Text);
                 Assert.NotEqual("", Get<TextEdit>(dlg, "teHardID").Text);
                 Get<TextEdit>(dlg, "teName").Text = "示例商店";
@@ -323,7 +237,7 @@ namespace obriTro.Tests
                 Answering(() =>
                 {
                     Get<CheckEdit>(dlg, "ceAgree").Checked = true;
-                    Call(dlg, "BtnSigIn_Click");
+                    Call(dlg, "BtnSigIn_Click", null, EventArgs.Empty);
                 });
                 Assert.Equal(DialogResult.OK, dlg.DialogResult);
             }
@@ -334,7 +248,7 @@ namespace obriTro.Tests
         [Fact]
         public void UpdateCheckReadsTheVersionFromTheVersionServerStandIn()
         {
-            Process server = Process.Start(new ProcessStartInfo("python3", "\"" + Path.Combine(m_strRoot, "stubs", "VersionServer", "version_server.py") + "\" 0")
+            Process server = Process.Start(new ProcessStartInfo("python3", "\"" + Path.Combine(Root, "stubs", "VersionServer", "version_server.py") + "\" 0")
                 { UseShellExecute = false, RedirectStandardOutput = true });
             IWebProxy proxy = WebRequest.DefaultWebProxy;
             try
@@ -343,8 +257,8 @@ namespace obriTro.Tests
                 using (dlgUpdate dlg = new dlgUpdate())
                 {
                     IntPtr handle = dlg.Handle;
-                    Call(dlg, "OnLoad");
-                    WaitFor(() => Get<LabelControl>(dlg, "lblStatus").Text != "状态提示：");
+                    Click(dlg, "OnLoad");
+                    Assert.True(WaitFor(() => Get<LabelControl>(dlg, "lblStatus").Text != "状态提示："));
                     Assert.Equal("发现最新版本: 9.9.0.0", Get<LabelControl>(dlg, "lblStatus").Text);
                     Assert.Equal("http://update.example/download/jxc-free.exe", Get<HyperLinkEdit>(dlg, "httpSite1").Text);
                 }
@@ -362,9 +276,9 @@ namespace obriTro.Tests
             using (obriTro.Report.dlgQueryNetData dlg = new obriTro.Report.dlgQueryNetData())
             {
                 dlg.CreateControl();
-                Call(dlg, "dlgQueryNetData_Load");
+                Click(dlg, "dlgQueryNetData_Load");
                 Get<TextEdit>(dlg, "txtQuery").Text = "6901234567890";
-                Assert.Single(Answering(() => Call(dlg, "sbtFilterQuery_Click")));
+                Assert.Single(Answering(() => Call(dlg, "sbtFilterQuery_Click", null, EventArgs.Empty)));
                 Assert.Empty(Get<DataTable>(dlg, "m_dtData").Rows);
             }
         }
