@@ -8,7 +8,6 @@ using System.Net;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using Xunit;
-using ZalneNex.Db;
 using obriTro.Data;
 using obriTro.Data.Model;
 using obriTro.SysManage;

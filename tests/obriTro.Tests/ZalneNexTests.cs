@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using Xunit;
 using ZalneNex.Reg;
 using ZalneNex.Utility;
