@@ -156,7 +156,7 @@ namespace obriTro
                 return;
             }
             // All windows are refreshed only after the till window is shown.
-            /*待 till: POS.dlgPos.Show(); */
+            POS.dlgPos.Show();
             RefreshAllForm();
         }
         public void 退货(string strFlowNo)

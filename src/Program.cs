@@ -78,9 +78,9 @@ namespace obriTro
                         // paint is restored once it closes.
                         XPaint.ForceTextRenderPaint();
 
-/*待 till:                         var frmpos = new POS.dlgPos();
+                        var frmpos = new POS.dlgPos();
                         frmpos.StartPosition = FormStartPosition.CenterScreen;
-                        System.Windows.Forms.Application.Run(frmpos); */
+                        System.Windows.Forms.Application.Run(frmpos);
 
                         XPaint.ForceAPIPaint();
                     }

@@ -81,7 +81,7 @@ namespace obriTro.Data
         public static bool m_bUseExpirationAlarm = false;
         public static int m_nExpirationDaysAlarm = 30;
         public static bool m_bSettleOnlySeller = false;
-        public static bool m_bGiftGoodsDisc = false;
+        public static string m_bGiftGoodsDisc = "";               // dlgPos 以窗体名与之比较(同 m_IsSalebook 与列名)
         public static string m_IsSalebook = "";
         public static int m_nLastBuildID = 0;                     // 连锁上传的最后一条(tblIni 键 BuildID)
         #endregion
