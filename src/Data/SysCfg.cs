@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Globalization;
 using System.Reflection;
@@ -260,21 +261,22 @@ namespace obriTro.Data
         #region 读写
         public static void LoadConfig()
         {
-            Ini ini = new Ini();
+            MemIni ini = new Ini().ReadAll();
             foreach (string strName in m_strIniFields)
             {
                 FieldInfo field = typeof(SysCfg).GetField(strName);
-                field.SetValue(null, FromText(ini.IniReadValue(INI_SECTION, strName, ToText(field.GetValue(null))), field));
+                field.SetValue(null, FromText(ini.ReadValue(INI_SECTION, strName, ToText(field.GetValue(null))), field));
             }
         }
 
         public static void SaveConfig()
         {
-            Ini ini = new Ini();
+            List<KeyValuePair<string, string>> values = new List<KeyValuePair<string, string>>();
             foreach (string strName in m_strIniFields)
             {
-                ini.IniWriteValue(INI_SECTION, strName, ToText(typeof(SysCfg).GetField(strName).GetValue(null)));
+                values.Add(new KeyValuePair<string, string>(strName, ToText(typeof(SysCfg).GetField(strName).GetValue(null))));
             }
+            new Ini().IniWriteValues(INI_SECTION, values);
             SaveDbConfig();
         }
 
@@ -304,9 +306,9 @@ namespace obriTro.Data
             SaveConfig();
         }
 
-        static System.Collections.Generic.List<FieldInfo> GetDbFields()
+        static List<FieldInfo> GetDbFields()
         {
-            System.Collections.Generic.List<FieldInfo> list = new System.Collections.Generic.List<FieldInfo>();
+            List<FieldInfo> list = new List<FieldInfo>();
             foreach (FieldInfo field in typeof(SysCfg).GetFields(BindingFlags.Public | BindingFlags.Static))
             {
                 if (!field.Name.StartsWith("m_") || field.IsInitOnly || field.IsLiteral)

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
@@ -57,10 +58,10 @@ namespace ZalneNex.Dev
 
         static void LoadLayout(ColumnView view, string strSection)
         {
-            Ini ini = new Ini(Ini.IniAppPath() + LAYOUT_FILE);
+            MemIni ini = new Ini(Ini.IniAppPath() + LAYOUT_FILE).ReadAll();
             foreach (GridColumn column in view.Columns)
             {
-                string[] values = ini.IniReadValue(strSection, GetColumnKey(column)).Split(',');
+                string[] values = ini.ReadValue(strSection, GetColumnKey(column), "").Split(',');
                 int nIndex, nWidth;
                 if (values.Length != 3 || !int.TryParse(values[1], out nIndex) || !int.TryParse(values[2], out nWidth))
                 {
@@ -77,12 +78,13 @@ namespace ZalneNex.Dev
 
         static void SaveLayout(ColumnView view, string strSection)
         {
-            Ini ini = new Ini(Ini.IniAppPath() + LAYOUT_FILE);
+            List<KeyValuePair<string, string>> values = new List<KeyValuePair<string, string>>();
             foreach (GridColumn column in view.Columns)
             {
-                ini.IniWriteValue(strSection, GetColumnKey(column),
-                    string.Format("{0},{1},{2}", column.Visible ? 1 : 0, column.VisibleIndex, column.Width));
+                values.Add(new KeyValuePair<string, string>(GetColumnKey(column),
+                    string.Format("{0},{1},{2}", column.Visible ? 1 : 0, column.VisibleIndex, column.Width)));
             }
+            new Ini(Ini.IniAppPath() + LAYOUT_FILE).IniWriteValues(strSection, values);
         }
 
         static string GetColumnKey(GridColumn column)

@@ -88,36 +88,20 @@ namespace ZalneNex.Utility
         /// </summary>
         public long IniWriteValue(string strSection, string strKey, string strValue)
         {
+            return IniWriteValues(strSection, new KeyValuePair<string, string>[] { new KeyValuePair<string, string>(strKey, strValue) });
+        }
+
+        /// <summary>
+        /// 把一节的多个键值依次写入，文件只读写一次；成功返回非 0
+        /// </summary>
+        public long IniWriteValues(string strSection, IEnumerable<KeyValuePair<string, string>> values)
+        {
             try
             {
                 List<string> lines = ReadLines();
-                string strLine = strKey + "=" + strValue;
-                int nLine = FindKey(lines, strSection, strKey);
-                if (nLine >= 0)
+                foreach (KeyValuePair<string, string> pair in values)
                 {
-                    lines[nLine] = strLine;
-                }
-                else
-                {
-                    int nSection = FindSection(lines, strSection);
-                    if (nSection < 0)
-                    {
-                        lines.Add("[" + strSection + "]");
-                        lines.Add(strLine);
-                    }
-                    else
-                    {
-                        // 放在本节最后一个非空行之后
-                        int nInsert = nSection + 1;
-                        for (int i = nSection + 1; i < lines.Count && !IsSection(lines[i]); i++)
-                        {
-                            if (lines[i].Trim() != "")
-                            {
-                                nInsert = i + 1;
-                            }
-                        }
-                        lines.Insert(nInsert, strLine);
-                    }
+                    SetValue(lines, strSection, pair.Key, pair.Value);
                 }
                 string strDir = Path.GetDirectoryName(m_strPath);
                 if (strDir != "" && !Directory.Exists(strDir))
@@ -131,6 +115,48 @@ namespace ZalneNex.Utility
             {
                 DlLog.Log(ex, m_strPath);
                 return 0;
+            }
+        }
+
+        /// <summary>
+        /// 整个文件读入内存，读多个键时只读一次文件
+        /// </summary>
+        public MemIni ReadAll()
+        {
+            MemIni ini = new MemIni();
+            ini.LoadFromString(string.Join("\n", ReadLines().ToArray()));
+            return ini;
+        }
+
+        private static void SetValue(List<string> lines, string strSection, string strKey, string strValue)
+        {
+            string strLine = strKey + "=" + strValue;
+            int nLine = FindKey(lines, strSection, strKey);
+            if (nLine >= 0)
+            {
+                lines[nLine] = strLine;
+            }
+            else
+            {
+                int nSection = FindSection(lines, strSection);
+                if (nSection < 0)
+                {
+                    lines.Add("[" + strSection + "]");
+                    lines.Add(strLine);
+                }
+                else
+                {
+                    // 放在本节最后一个非空行之后
+                    int nInsert = nSection + 1;
+                    for (int i = nSection + 1; i < lines.Count && !IsSection(lines[i]); i++)
+                    {
+                        if (lines[i].Trim() != "")
+                        {
+                            nInsert = i + 1;
+                        }
+                    }
+                    lines.Insert(nInsert, strLine);
+                }
             }
         }
 
