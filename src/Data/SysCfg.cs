@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.Drawing;
 using System.Globalization;
 using System.Reflection;
@@ -282,11 +283,25 @@ namespace obriTro.Data
 
         public static void LoadDbConfig()
         {
+            // tblIni 一次读完；没有的键或值为 NULL 的保持原值
+            Dictionary<string, string> values = new Dictionary<string, string>();
+            DataTable table = ZalneNex.Db.Sqlite.Instance.ExecuteForTable("select Key, Value from tblIni");
+            if (table != null)
+            {
+                foreach (DataRow row in table.Rows)
+                {
+                    if (!(row["Key"] is DBNull) && !(row["Value"] is DBNull))
+                        values[row["Key"].ToString()] = row["Value"].ToString();
+                }
+            }
+            string strValue;
             foreach (FieldInfo field in GetDbFields())
             {
-                field.SetValue(null, FromText(ZalneNex.Db.Ini.IniDbReadString(field.Name, ToText(field.GetValue(null))), field));
+                if (values.TryGetValue(field.Name, out strValue))
+                    field.SetValue(null, FromText(strValue, field));
             }
-            m_strBackupPath = ZalneNex.Db.Ini.IniDbReadString(REG_BACKUP_PATH, m_strBackupPath);
+            if (values.TryGetValue(REG_BACKUP_PATH, out strValue))
+                m_strBackupPath = strValue;
             ZalneNex.Dev.DevForm.CustomPayConfig.m_sysConfig = ZalneNex.Dev.DevForm.CustomPayConfig.Parse(m_strCustomPay);
         }
 
@@ -294,11 +309,24 @@ namespace obriTro.Data
         {
             if (ZalneNex.Dev.DevForm.CustomPayConfig.m_sysConfig != null)
                 m_strCustomPay = ZalneNex.Dev.DevForm.CustomPayConfig.m_sysConfig.ToString();
-            foreach (FieldInfo field in GetDbFields())
+            // 各键在一个事务中写入(调用方已开了事务时并入其中)
+            ZalneNex.Db.Sqlite db = ZalneNex.Db.Sqlite.Instance;
+            bool bTrans = db.IsOpened && !db.IsInTrans;
+            if (bTrans)
+                db.BeginTrans();
+            try
             {
-                ZalneNex.Db.Ini.IniDbWriteString(field.Name, ToText(field.GetValue(null)));
+                foreach (FieldInfo field in GetDbFields())
+                {
+                    ZalneNex.Db.Ini.IniDbWriteString(field.Name, ToText(field.GetValue(null)));
+                }
+                ZalneNex.Db.Ini.IniDbWriteString(REG_BACKUP_PATH, m_strBackupPath);
             }
-            ZalneNex.Db.Ini.IniDbWriteString(REG_BACKUP_PATH, m_strBackupPath);
+            finally
+            {
+                if (bTrans)
+                    db.Commit();
+            }
         }
 
         public static void Save()
