@@ -57,24 +57,25 @@ namespace obriTro.Data
         }
 
         /// <summary>
-        /// 写入视图的行由触发器改在表上，语句本身不计行数，这时返回触发器改动的行数
+        /// 执行 exec 并返回其行数；写入视图的行由触发器改在表上，语句本身不计行数，这时返回触发器改动的行数
         /// </summary>
-        public override int ExecuteNonQuery(string strSql, params object[] pars)
+        int CountRows(System.Func<int> exec)
         {
             long nBefore = TotalChanges();
-            int nRow = base.ExecuteNonQuery(strSql, NameParameters(strSql, pars));
+            int nRow = exec();
             if (nRow == 0)
                 nRow = (int)(TotalChanges() - nBefore);
             return nRow;
         }
 
+        public override int ExecuteNonQuery(string strSql, params object[] pars)
+        {
+            return CountRows(() => base.ExecuteNonQuery(strSql, NameParameters(strSql, pars)));
+        }
+
         public override int ExecuteNonQueryEx(string strSql, params object[] pars)
         {
-            long nBefore = TotalChanges();
-            int nRow = base.ExecuteNonQueryEx(strSql, NameParameters(strSql, pars));
-            if (nRow == 0)
-                nRow = (int)(TotalChanges() - nBefore);
-            return nRow;
+            return CountRows(() => base.ExecuteNonQueryEx(strSql, NameParameters(strSql, pars)));
         }
 
         public override object ExecuteScale(string strSql, params object[] pars)
