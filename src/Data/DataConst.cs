@@ -34,21 +34,7 @@ namespace obriTro.Data
 
         public const String TABLE_NAME_SETTLEMENT = "交班结算";        // 交班结算表
         public const String TABLE_NAME_STOCKTAKING = "盘点单";         // 盘点单表
-        public const String INFO_NAME_STOCKTAKING = "盘点单";
-
-        // 盘点明细行的列名
-        public const String INFO = "商品条码";
-        public const String INFO_NAME_COMMODITY = "商品名称";
-        public const String FIELD_COMMODITY_CODEBAR = "商品ID";
-        public const String FIELD_COMMODITY_SPEC = "规格";
-        public const String FIELD_COMMODITY_COLOR = "颜色";
-        public const String FIELD_COMMODITY_SIZE = "尺码";
-        public const String FIELD_COMMODITY_BUY_PRICE = "购价";
-        public const String FIELD_COMMODITY_RETAIL_PRICE = "售价";
-        public const String FIELD_COMMODITY_NUMBER = "数量合计";
-        public const String FIELD_COMMODITY_NUM = "数量_盘点";
-        public const String FIELD_COMMODITY_AMT = "金额_盘点";
-        public const String FIELD_COMMODITY_KCNUM = "数量_库存";
+        public const String INFO_NAME_STOCKTAKING = TABLE_NAME_STOCKTAKING;   // 同一张表，DataCRUD.9 用此名
 
         public static String 操作员 = "仓库管理员";              // 当前的库管理员名称
                                         /// <summary>
