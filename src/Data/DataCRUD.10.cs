@@ -67,7 +67,7 @@ namespace obriTro.Data
             // true.
             if (!IsStocktakingCurrent())//不是当前库存
             {
-                sql = GetSqlStatements("QryStocktakingCurrent");
+                sql = SQL.QryStocktakingCurrent;
                 dt = DataMgr.Instance.ExecuteForTable(sql);
                 foreach (DataRow dr in dt.Rows)
                 {
@@ -87,7 +87,7 @@ namespace obriTro.Data
         /// </summary>
         public static bool SaveAdjustStocktaking(long nID)
         {
-            string sql = String.Format(GetSqlStatements("UpdateStocktakingTime"), nID, 2, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
+            string sql = String.Format(SQL.UpdateStocktakingTime, nID, 2, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
             return DataMgr.Instance.ExecuteNonQuery(sql) > 0;
         }
 
@@ -152,7 +152,7 @@ namespace obriTro.Data
             item.备注 = strMemo;
             item.日期 = DateTime.Now;
 
-            string sql =  GetSqlStatements("AddLibIn");
+            string sql =  SQL.AddLibIn;
 
             // The array order must match the placeholders of the "AddLibIn" SQL, which the
             // overload below also fills, with two more values.
@@ -191,7 +191,7 @@ namespace obriTro.Data
             item.RelatedID = nRelatedID;
             item.日期 = DateTime.Now;
 
-            string sql = GetSqlStatements("AddLibIn");
+            string sql = SQL.AddLibIn;
 
             object[] ob = new object[10];
             ob[0] = item.日期.ToString("yyyy-MM-dd HH:mm:ss");
