@@ -1,8 +1,6 @@
-using System;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
-using System.Windows.Forms;
 using DevExpress.XtraCharts;
 using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
@@ -24,29 +22,7 @@ namespace ZalneNex.Dev
         /// </summary>
         public static void ExportExcel2(ChartControl chart, string strTitle)
         {
-            using (SaveFileDialog dlg = new SaveFileDialog())
-            {
-                dlg.Title = "导出到 Excel";
-                dlg.Filter = "Excel 文件(*.xls)|*.xls";
-                dlg.FileName = strTitle + DateTime.Now.ToString("yyyyMMdd") + ".xls";
-                if (dlg.ShowDialog() != DialogResult.OK)
-                {
-                    return;
-                }
-                try
-                {
-                    ExportToXls(chart, strTitle, dlg.FileName);
-                }
-                catch (Exception ex)
-                {
-                    xtraMsg.ShowError(ex, dlg.FileName);
-                    return;
-                }
-                if (PublicFunc.MsgQuestion("导出成功，是否打开该文件？"))
-                {
-                    ZalneNex.PublicFunc.ExecFile(dlg.FileName, false);
-                }
-            }
+            DevFunc.ExportExcel2(strTitle, strFile => ExportToXls(chart, strTitle, strFile));
         }
 
         static void ExportToXls(ChartControl chart, string strTitle, string strFile)

@@ -117,6 +117,14 @@ namespace ZalneNex.Dev
         /// </summary>
         public static void ExportExcel2(GridControl grid, string strTitle)
         {
+            ExportExcel2(strTitle, grid.ExportToXls);
+        }
+
+        /// <summary>
+        /// 让用户选择 Excel 文件的保存位置，由 writeFile 写入该文件，导出后询问是否打开
+        /// </summary>
+        internal static void ExportExcel2(string strTitle, Action<string> writeFile)
+        {
             using (SaveFileDialog dlg = new SaveFileDialog())
             {
                 dlg.Title = "导出到 Excel";
@@ -128,7 +136,7 @@ namespace ZalneNex.Dev
                 }
                 try
                 {
-                    grid.ExportToXls(dlg.FileName);
+                    writeFile(dlg.FileName);
                 }
                 catch (Exception ex)
                 {
