@@ -580,8 +580,8 @@ internal static object Wa39cqN9gHp4ZYWtDnA() {
  return System.Reflection.MethodBase.GetCurrentMethod();
 }
         [MethodImpl(MethodImplOptions.NoInlining)]
-internal static bool PBApLrNamSsy1EYxuD3(object e, object f) {
- return ZalneNex.Utility.DlLog.Log((System.Reflection.MethodBase)e, (string[])f);
+internal static void PBApLrNamSsy1EYxuD3(object e, object f) {
+ ZalneNex.PublicFunc.ShowLog((string[])f);
 }
         [MethodImpl(MethodImplOptions.NoInlining)]
 internal static object c1O04sNDxM2EUM1CAFP(object e, object f) {

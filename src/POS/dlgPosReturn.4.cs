@@ -238,7 +238,7 @@ namespace obriTro.POS
                 }
             }
 
-            ZalneNex.Utility.DlLog.Log(System.Reflection.MethodBase.GetCurrentMethod(), "退货完成");
+            ZalneNex.PublicFunc.ShowLog("退货完成");
             this.DialogResult = DialogResult.OK;
         }
 
