@@ -628,10 +628,6 @@ internal static object aSByJiN7twIBIDN55kC(object e) {
  return ((string)e).Trim();
 }
         [MethodImpl(MethodImplOptions.NoInlining)]
-internal static object tikCSANGRggtbVhFvNV(object e) {
- return ((string)e).Trim();
-}
-        [MethodImpl(MethodImplOptions.NoInlining)]
 internal static bool RBBVZANcyS32nNZjNTF(object e, object f) {
  return (string)e == (string)f;
 }

@@ -225,7 +225,7 @@ namespace obriTro.POS
             if (key == Keys.Return)
             {
                 string text = (string)aSByJiN7twIBIDN55kC(zQDggOZj99ZkrmQS9I8(buttonEditTop));
-                text = (string)tikCSANGRggtbVhFvNV(text);
+                text = (string)aSByJiN7twIBIDN55kC(text);
 
                 // An empty entry (after the text is passed through the call above) adds nothing
                 // and hands focus to the amount box.
@@ -264,7 +264,7 @@ namespace obriTro.POS
                 return;
 
             string text = (string)aSByJiN7twIBIDN55kC(zQDggOZj99ZkrmQS9I8(buttonEditTop));
-            text = (string)tikCSANGRggtbVhFvNV(text);
+            text = (string)aSByJiN7twIBIDN55kC(text);
 
             // Empty text hides the pick list rather than querying with an empty filter.
             if (RBBVZANcyS32nNZjNTF(text, ""))
