@@ -50,7 +50,7 @@ namespace obriTro.POS
                 return null;
             }
 
-            gInfo = (GoodsInfo)GetGoodsInfoById((long)dtGoods.Rows[0]["GoodsID"]);
+            gInfo = (GoodsInfo)GetGoodsInfoByRow(dtGoods.Rows[0]);
             return CreateRowGoodsSelected(strBarCode, gInfo);
         }
 
