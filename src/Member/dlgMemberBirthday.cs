@@ -73,6 +73,15 @@ namespace obriTro.Member
 		private GridColumn colThisYearBirthday;
 
 		/// <summary>
+		/// Members with a birthday and the days from today to this year's birthday (剩余天数), as
+		/// the startup check and the dialog read them.
+		/// </summary>
+		private static string BirthdaySql()
+		{
+			return string.Format("select *, cast(julianday('{0}' || strftime('-%m-%d', ProvideDate)) - julianday(date('now', 'localtime')) as integer) as 剩余天数 from FAndMemberInfo where ifnull(ProvideDate, '') <> ''", DateTime.Now.Year);
+		}
+
+		/// <summary>
 		/// 是否需要展示会员生日提醒界面
 		/// </summary>
 		/// <returns></returns>
@@ -83,7 +92,7 @@ namespace obriTro.Member
 				return false;
 			}
 
-			string sql = string.Format("select *, cast(julianday('{0}' || strftime('-%m-%d', ProvideDate)) - julianday(date('now', 'localtime')) as integer) as 剩余天数 from FAndMemberInfo where ifnull(ProvideDate, '') <> ''", DateTime.Now.Year);
+			string sql = BirthdaySql();
 			DataTable dt = (DataMgr.Instance.ExecuteForTable(sql));
 			// Rows must be recalculated before the row filter runs, or lunar rows would be judged
 			// on the SQL value.
@@ -185,7 +194,7 @@ namespace obriTro.Member
 				return;
 			}
 
-			string sql = string.Format("select *, cast(julianday('{0}' || strftime('-%m-%d', ProvideDate)) - julianday(date('now', 'localtime')) as integer) as 剩余天数 from FAndMemberInfo where ifnull(ProvideDate, '') <> ''", DateTime.Now.Year);
+			string sql = BirthdaySql();
 			DataTable dt = (DataMgr.Instance.ExecuteForTable(sql));
 			CalcBirthdayDayItem(dt);
 			gridControl.DataSource = dt;
