@@ -36,6 +36,11 @@ namespace obriTro.POS.Print
         /// 所有控制控制实例
         /// </summary>
         public static Dictionary<string, SerialControl> m_dictControl;
+        /// <summary>
+        /// Running on Mono, whose SerialPort has no ReceivedBytesThreshold setter and never raises
+        /// DataReceived.
+        /// </summary>
+        internal static readonly bool m_bMono = Type.GetType("Mono.Runtime") != null;
         #endregion
 
         #region 构造函数
@@ -144,7 +149,7 @@ namespace obriTro.POS.Print
                 m_com.Parity = Parity.None;		// No Parity
 
                 // 1 is the default; Mono's SerialPort throws NotImplementedException on this setter.
-                if (Type.GetType("Mono.Runtime") == null)
+                if (!m_bMono)
                 {
                     m_com.ReceivedBytesThreshold = 1;// by 1 byte
                 }

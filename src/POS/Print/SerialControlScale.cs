@@ -104,7 +104,7 @@ namespace obriTro.POS.Print
                 mySerialPort.StopBits = StopBits.One;
                 mySerialPort.Parity = Parity.None;
                 // 1 is the default; Mono's SerialPort throws NotImplementedException on this setter.
-                if (Type.GetType("Mono.Runtime") == null)
+                if (!SerialControl.m_bMono)
                 {
                     mySerialPort.ReceivedBytesThreshold = 1;
                 }
@@ -120,7 +120,7 @@ namespace obriTro.POS.Print
             }
 
             // Mono's SerialPort never raises DataReceived, so there the port is polled.
-            if (Type.GetType("Mono.Runtime") != null)
+            if (SerialControl.m_bMono)
             {
                 threadRead = new Thread(new ThreadStart(ThreadRead));
                 threadRead.IsBackground = true;
