@@ -628,10 +628,6 @@ namespace obriTro.Report
 
 		#endregion
 
-		private static string GetString(int id) {
-			return (string)sESkYBEWshntw7Yheu.pjDmcmepljerU57wPe.Fc58WKhcMqM(id);
-		}
-
 		private static string DecodeString(int id) {
 			return (string)sESkYBEWshntw7Yheu.pjDmcmepljerU57wPe.Fc58WKhcMqM(id);
 		}

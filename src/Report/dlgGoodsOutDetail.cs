@@ -214,10 +214,10 @@ namespace obriTro.Report
 
             ZalneNex.Dev.DevGrid.BeginRefresh(gridView1);
 
-            string sql = GetString(194664);
-            if (comboBoxEdit1.Text != GetString(11352))
-                sql += string.Format(GetString(73846), ZalneNex.Dev.DevDateEdit.FormatBetweenDateTime(dateEdit2, dateEdit1));
-            sql += GetString(73872);
+            string sql = DecodeString(194664);
+            if (comboBoxEdit1.Text != DecodeString(11352))
+                sql += string.Format(DecodeString(73846), ZalneNex.Dev.DevDateEdit.FormatBetweenDateTime(dateEdit2, dateEdit1));
+            sql += DecodeString(73872);
 
             DataTable dt = DataMgr.Instance.ExecuteForTable(sql);
             // A new table brings a DefaultView with no RowFilter, so Filter must run again after
@@ -236,24 +236,24 @@ namespace obriTro.Report
 
             string str = "";
             if (comboBoxEdit3.Text.Trim() != "")
-                str += string.Format(GetString(20310), comboBoxEdit3.Text.Trim());
+                str += string.Format(DecodeString(20310), comboBoxEdit3.Text.Trim());
             if (textEdit4.Text.Trim() != "")
-                str += string.Format(GetString(20354), textEdit4.Text.Trim());
+                str += string.Format(DecodeString(20354), textEdit4.Text.Trim());
             if (comboBoxEdit4.Text.Trim() != "")
-                str += string.Format(GetString(20398), comboBoxEdit4.Text.Trim());
+                str += string.Format(DecodeString(20398), comboBoxEdit4.Text.Trim());
             // EditValue is checked as well as Text before this field is used.
             if (textEdit2.EditValue != null && textEdit2.Text.Trim() != "")
-                str += string.Format(GetString(20442), textEdit2.Text.Trim());
+                str += string.Format(DecodeString(20442), textEdit2.Text.Trim());
             if (textEdit3.Text.Trim() != "")
-                str += string.Format(GetString(20528), textEdit3.Text.Trim());
+                str += string.Format(DecodeString(20528), textEdit3.Text.Trim());
             if (comboBoxEdit2.Text.Trim() != "")
-                str += string.Format(GetString(20572), comboBoxEdit2.Text.Trim());
+                str += string.Format(DecodeString(20572), comboBoxEdit2.Text.Trim());
             if (textEdit1.Text.Trim() != "")
-                str += string.Format(GetString(20618), textEdit1.Text.Trim());
+                str += string.Format(DecodeString(20618), textEdit1.Text.Trim());
             // Each clause is appended with its own leading connector. Only the first clause's
-            // connector is stripped, using the length of GetString(20862).
+            // connector is stripped, using the length of DecodeString(20862).
             if (str.Length > 0)
-                str = str.Remove(0, GetString(20862).Length);
+                str = str.Remove(0, DecodeString(20862).Length);
 
             // Field text goes into the expression unchanged, so some input can make it invalid.
             // The error is reported together with the expression, and the previous filter is left
@@ -278,13 +278,13 @@ namespace obriTro.Report
             // With no free typing, Text is always one of the listed items, which the comparison in
             // RefreshTheData relies on.
             comboBoxEdit1.Properties.TextEditStyle = TextEditStyles.DisableTextEditor;
-            comboBoxEdit1.Properties.Items.Add(GetString(20874));
-            comboBoxEdit1.Properties.Items.Add(GetString(20882));
-            comboBoxEdit1.Properties.Items.Add(GetString(20894));
-            comboBoxEdit1.Properties.Items.Add(GetString(20902));
-            comboBoxEdit1.Properties.Items.Add(GetString(20910));
-            comboBoxEdit1.Properties.Items.Add(GetString(20918));
-            comboBoxEdit1.Properties.Items.Add(GetString(11352));
+            comboBoxEdit1.Properties.Items.Add(DecodeString(20874));
+            comboBoxEdit1.Properties.Items.Add(DecodeString(20882));
+            comboBoxEdit1.Properties.Items.Add(DecodeString(20894));
+            comboBoxEdit1.Properties.Items.Add(DecodeString(20902));
+            comboBoxEdit1.Properties.Items.Add(DecodeString(20910));
+            comboBoxEdit1.Properties.Items.Add(DecodeString(20918));
+            comboBoxEdit1.Properties.Items.Add(DecodeString(11352));
             comboBoxEdit1.SelectedIndexChanged += new EventHandler(快捷日期选择_SelectedIndexChanged);
             // Set after the handler is attached, so 快捷日期选择_SelectedIndexChanged runs for this
             // initial choice.

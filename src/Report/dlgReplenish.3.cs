@@ -18,7 +18,7 @@ namespace obriTro.Report
             string barcode = null;
             double costprice = 0, taxrate = 0;
 
-            msg = (string)VeHZiJtP2iRJgtcYHtb1(256548);
+            msg = (string)GetString(256548);
             if (!UDZFiftPmXyxbbkV2Wke(msg))
                 return;
             dt = (DataTable)k8dc6kt1n9p2x83bQgFH(SpTDqwt17tcoR2bKShaf(gridControlRight.DataSource as DataTable));
@@ -30,11 +30,11 @@ namespace obriTro.Report
             uMjVZut1ptEZCNDXxR7p(J9tqfWtPlrPbWDGRWoJ8());
             foreach (DataRow dr in dt.Rows)
             {
-                qty = (double)dr[(string)VeHZiJtP2iRJgtcYHtb1(174970)];
+                qty = (double)dr[(string)GetString(174970)];
                 // Zero quantities are skipped without being counted.
                 if (qty == 0)
                     continue;
-                barcode = dr[(string)VeHZiJtP2iRJgtcYHtb1(7220)].ToString();
+                barcode = dr[(string)GetString(7220)].ToString();
                 costprice = 0;
                 taxrate = 0;
                 // 取成本价
@@ -42,13 +42,13 @@ namespace obriTro.Report
                     continue;
                 // The row's own cost price replaces the one just looked up, so the lookup only
                 // decides whether the item is booked and supplies the tax rate.
-                costprice = (double)dr[(string)VeHZiJtP2iRJgtcYHtb1(174982)];
-                msg = (string)VeHZiJtP2iRJgtcYHtb1(256644) + qty.ToString((string)VeHZiJtP2iRJgtcYHtb1(21730));
+                costprice = (double)dr[(string)GetString(174982)];
+                msg = (string)GetString(256644) + qty.ToString((string)GetString(21730));
                 // Only positive quantities are booked; a negative row leaves outok as it was and
                 // is still counted.
                 if (qty > 0)
-                    outok = DataCRUD.AddLibIn((long)dr[(string)VeHZiJtP2iRJgtcYHtb1(21388)], barcode, qty,
-                        costprice, taxrate, dr[(string)VeHZiJtP2iRJgtcYHtb1(8720)] as string, msg,
+                    outok = DataCRUD.AddLibIn((long)dr[(string)GetString(21388)], barcode, qty,
+                        costprice, taxrate, dr[(string)GetString(8720)] as string, msg,
                         InOutType.InSupply, 0L, new bool[] { true });
                 // Stop at the first failed booking so that nothing from this run is committed.
                 if (!outok)
@@ -58,19 +58,17 @@ namespace obriTro.Report
             if (outok)
             {
                 aGjWQrt1HiY9EHW9fuYI(J9tqfWtPlrPbWDGRWoJ8());
-                msg = (string)VeHZiJtP2iRJgtcYHtb1(256694) + n;
+                msg = (string)GetString(256694) + n;
                 kjNGjLt1xQaO4WleQZ5a(msg);
                 vW8Ciwt1ubeKJbNM7Pee(simpleButton3, false);
             }
             else
             {
                 QJXeK8t1ARIKXJ1ouRYa(J9tqfWtPlrPbWDGRWoJ8());
-                p17iAgt1gDXXvYvRPrQ0(VeHZiJtP2iRJgtcYHtb1(256668));
+                p17iAgt1gDXXvYvRPrQ0(GetString(256668));
             }
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object VeHZiJtP2iRJgtcYHtb1(int n) { return sESkYBEWshntw7Yheu.pjDmcmepljerU57wPe.Fc58WKhcMqM(n); }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static bool UDZFiftPmXyxbbkV2Wke(object e) { return ZalneNex.Dev.PublicFunc.MsgQuestion((string)e); }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
