@@ -25,7 +25,7 @@ namespace obriTro.Report
                 XtraMessageBox.Show("");
                 return;
             }
-            qty = dlgStocktaking_Count.Show();
+            qty = xyQry.SpInput.InputDouble("批量设置", "盘点数量", 3);
             // A return of double.MinValue means the quantity prompt was cancelled, so no row is
             // touched.
             if (qty == double.MinValue)
