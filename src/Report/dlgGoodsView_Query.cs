@@ -41,9 +41,19 @@ namespace obriTro.Report
             get { return m_strFilter; }
         }
 
+        /// <summary>
+        /// 第 1 到第 12 行的下限、上限勾选框，以及选项 1 到 4
+        /// </summary>
+        private readonly CheckEdit[] m_MinChecks;
+        private readonly CheckEdit[] m_MaxChecks;
+        private readonly CheckEdit[] m_Options;
+
         public dlgGoodsView_Query()
         {
             InitializeComponent();
+            m_MinChecks = new CheckEdit[] { chkMin1, chkMin2, chkMin3, chkMin4, chkMin5, chkMin6, chkMin7, chkMin8, chkMin9, chkMin10, chkMin11, chkMin12 };
+            m_MaxChecks = new CheckEdit[] { chkMax1, chkMax2, chkMax3, chkMax4, chkMax5, chkMax6, chkMax7, chkMax8, chkMax9, chkMax10, chkMax11, chkMax12 };
+            m_Options = new CheckEdit[] { chkOption1, chkOption2, chkOption3, chkOption4 };
         }
 
         public static bool Show()
@@ -52,30 +62,19 @@ namespace obriTro.Report
             return dlg.ShowDialog() == DialogResult.OK;
         }
 
-        private CheckEdit[] MinChecks()
-        {
-            return new CheckEdit[] { chkMin1, chkMin2, chkMin3, chkMin4, chkMin5, chkMin6, chkMin7, chkMin8, chkMin9, chkMin10, chkMin11, chkMin12 };
-        }
-
-        private CheckEdit[] MaxChecks()
-        {
-            return new CheckEdit[] { chkMax1, chkMax2, chkMax3, chkMax4, chkMax5, chkMax6, chkMax7, chkMax8, chkMax9, chkMax10, chkMax11, chkMax12 };
-        }
-
         private void dlgGoodsView_Query_Load(object sender, EventArgs e)
         {
             LabelControl[] labels = { lblRange1, lblRange2, lblRange3, lblRange4, lblRange5, lblRange6, lblRange7, lblRange8, lblRange9, lblRange10, lblRange11, lblRange12 };
-            CheckEdit[] options = { chkOption1, chkOption2, chkOption3, chkOption4 };
             for (int i = 0; i < labels.Length; i++)
             {
                 labels[i].Text = m_RangeFields[i];
                 // Every range starts unticked, which also disables its value editor.
-                MinChecks()[i].Checked = false;
-                MaxChecks()[i].Checked = false;
+                m_MinChecks[i].Checked = false;
+                m_MaxChecks[i].Checked = false;
             }
-            for (int i = 0; i < options.Length; i++)
+            for (int i = 0; i < m_Options.Length; i++)
             {
-                options[i].Properties.Caption = m_OptionFields[i];
+                m_Options[i].Properties.Caption = m_OptionFields[i];
             }
             this.Text = "商品查询";
             btnOk.Text = "确定";
@@ -86,18 +85,17 @@ namespace obriTro.Report
         {
             CalcEdit[] mins = { calcMin1, calcMin2, calcMin3, calcMin4, calcMin5, calcMin6, calcMin7, calcMin8, calcMin9, calcMin10, calcMin11, calcMin12 };
             CalcEdit[] maxs = { calcMax1, calcMax2, calcMax3, calcMax4, calcMax5, calcMax6, calcMax7, calcMax8, calcMax9, calcMax10, calcMax11, calcMax12 };
-            CheckEdit[] options = { chkOption1, chkOption2, chkOption3, chkOption4 };
             string strFilter = "";
             for (int i = 0; i < m_RangeFields.Length; i++)
             {
-                if (MinChecks()[i].Checked)
+                if (m_MinChecks[i].Checked)
                     strFilter += string.Format(System.Globalization.CultureInfo.InvariantCulture, " and {0}>={1}", m_RangeFields[i], Convert.ToDecimal(mins[i].EditValue));
-                if (MaxChecks()[i].Checked)
+                if (m_MaxChecks[i].Checked)
                     strFilter += string.Format(System.Globalization.CultureInfo.InvariantCulture, " and {0}<={1}", m_RangeFields[i], Convert.ToDecimal(maxs[i].EditValue));
             }
-            for (int i = 0; i < options.Length; i++)
+            for (int i = 0; i < m_Options.Length; i++)
             {
-                if (options[i].Checked)
+                if (m_Options[i].Checked)
                     strFilter += string.Format(" and {0}>0", m_OptionFields[i]);
             }
             if (strFilter.Length > 0)
