@@ -190,8 +190,7 @@ namespace obriTro.Report
         private void OnExportExcelClick(object sender, EventArgs e)
         {
             string FileName = "";
-            // The logon check comes before any file name is built.
-            if (!DataUser.HasPowerWithMsg(PowerType.其他功能_导出)) return;
+            // The export right is checked (with its message) by ThisPublic.Export below.
             FileName = GetWhere();
             // A blank or whitespace-only name falls back to the default.
             if (FileName.Trim() == "") FileName = "销售明细.xls";
