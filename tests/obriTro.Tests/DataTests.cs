@@ -1,5 +1,4 @@
 using System;
-using System.Data;
 using System.IO;
 using Xunit;
 using obriTro.Data;
@@ -12,43 +11,11 @@ namespace obriTro.Tests
     /// </summary>
     public class DataTests : TestDb
     {
-        static GoodsInInfo NewGoodsIn(string strNo, double dbCount, double dbPrice)
-        {
-            GoodsInInfo info = new GoodsInInfo();
-            info.编号 = strNo;
-            info.品名 = "苹果" + strNo;
-            info.单位 = "个";
-            info.数量 = dbCount;
-            info.进价 = dbPrice;
-            info.零售价 = dbPrice * 2;
-            info.金额 = dbCount * dbPrice;
-            info.日期 = DateTime.Now;
-            return info;
-        }
-
-        static PosInfo NewSale(GoodsInfo goods, double dbCount, long nMemberID, double dbCard)
-        {
-            PosInfo pos = new PosInfo();
-            pos.流水号 = DataCRUD.GetNewFlowNo();
-            pos.收银员 = "admin";
-            pos.数量 = dbCount;
-            pos.金额 = pos.应收 = pos.实收 = dbCount * goods.零售价;
-            pos.储值卡 = dbCard;
-            pos.现金 = pos.实收 - dbCard;
-            pos.会员ID = nMemberID;
-            pos.积分 = dbCount;
-            DataTable dt = NewPosDetail();
-            dt.Rows.Add(goods.编号, "", "", goods.零售价, dbCount, pos.金额, goods.零售价, pos.金额 - dbCount * goods.进价, 100, 0, goods.进价,
-                goods.GoodsID, 0L, DBNull.Value, DBNull.Value);
-            pos.DataPosDetail = dt;
-            return pos;
-        }
-
         [Fact]
         public void EditingGoodsKeepsNumbersUnique()
         {
-            DataCRUD.SaveGoodsIn(NewGoodsIn("A1", 1, 1));
-            DataCRUD.SaveGoodsIn(NewGoodsIn("B1", 1, 1));
+            Receive("A1", 1, 1);
+            Receive("B1", 1, 1);
             GoodsInfo goods = DataCRUD.GetGoodsInfo("B1");
             goods.品名 = "梨";
             Assert.True(DataCRUD.SaveGoodsInfo(goods, "B1"));
@@ -60,9 +27,9 @@ namespace obriTro.Tests
         [Fact]
         public void SaleLowersStockAndDeletingItRestoresIt()
         {
-            DataCRUD.SaveGoodsIn(NewGoodsIn("A1", 10, 2));
+            Receive("A1", 10, 2);
             GoodsInfo goods = DataCRUD.GetGoodsInfo("A1");
-            PosInfo sale = NewSale(goods, 4, 0, 0);
+            PosInfo sale = NewSale("A1", 4);
             Assert.True(DataCRUD.SavePosInfo(sale));
             Assert.Equal(6, DataCRUD.GetGoodsInfo(goods.GoodsID).库存数量);
 
@@ -82,12 +49,11 @@ namespace obriTro.Tests
         [Fact]
         public void SaleFlowNumbersFollowOnWithinTheDay()
         {
-            DataCRUD.SaveGoodsIn(NewGoodsIn("A1", 10, 2));
-            GoodsInfo goods = DataCRUD.GetGoodsInfo("A1");
+            Receive("A1", 10, 2);
             string strToday = DateTime.Now.ToString("yyyyMMdd");
-            PosInfo first = NewSale(goods, 1, 0, 0);
+            PosInfo first = NewSale("A1", 1);
             DataCRUD.SavePosInfo(first);
-            PosInfo second = NewSale(goods, 1, 0, 0);
+            PosInfo second = NewSale("A1", 1);
             DataCRUD.SavePosInfo(second);
             Assert.Equal(strToday + "0001", first.流水号);
             Assert.Equal(strToday + "0002", second.流水号);
@@ -110,8 +76,13 @@ namespace obriTro.Tests
             Assert.Equal(100, DataCRUD.GetMemberInfo(member.ID).账户余额);
             Assert.Equal("MR" + DateTime.Now.ToString("yyyyMMdd") + "0002", DataCRUD.GetNewFlowNo_Recharge());
 
-            DataCRUD.SaveGoodsIn(NewGoodsIn("A1", 10, 2));
-            Assert.True(DataCRUD.SavePosInfo(NewSale(DataCRUD.GetGoodsInfo("A1"), 5, member.ID, 20)));
+            Receive("A1", 10, 2);
+            PosInfo sale = NewSale("A1", 5);
+            sale.会员ID = member.ID;
+            sale.积分 = 5;
+            sale.储值卡 = 20;
+            sale.现金 = sale.实收 - sale.储值卡;
+            Assert.True(DataCRUD.SavePosInfo(sale));
             member = DataCRUD.GetMemberInfo(member.ID);
             Assert.Equal(80, member.账户余额);
             Assert.Equal(5, member.积分);
@@ -184,7 +155,7 @@ namespace obriTro.Tests
         [Fact]
         public void CostFollowsTheSettleTypeAndTillAmountsFollowTheDecimalAndMaLingRules()
         {
-            DataCRUD.SaveGoodsIn(NewGoodsIn("A1", 10, 2));
+            Receive("A1", 10, 2);
             DataCRUD.AddLibIn("A1", 10, 4, 8, "", InOutType.InSupply, 0);
             double dbCost = 0, dbSale = 0;
             SysCfg.m_nCostSettleType = 0;

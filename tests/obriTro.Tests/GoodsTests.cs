@@ -21,17 +21,7 @@ namespace obriTro.Tests
         {
             NeedMain();
             foreach (string strNo in new[] { "A1", "B1" })
-            {
-                GoodsInInfo info = new GoodsInInfo();
-                info.编号 = strNo;
-                info.品名 = "品" + strNo;
-                info.数量 = 10;
-                info.进价 = 2;
-                info.零售价 = 5;
-                info.金额 = 20;
-                info.日期 = DateTime.Now;
-                Assert.True(DataCRUD.SaveGoodsIn(info));
-            }
+                Receive(strNo, 10, 2, 5, "品" + strNo);
         }
 
         [Fact]

@@ -21,41 +21,17 @@ namespace obriTro.Tests
         public ReportTests()
         {
             NeedMain();
-            foreach (string strNo in new[] { "A1", "B1" })
-            {
-                GoodsInInfo goodsIn = new GoodsInInfo();
-                goodsIn.编号 = strNo;
-                goodsIn.品名 = "商品" + strNo;
-                goodsIn.类别 = strNo == "A1" ? "水果" : "饮料";
-                goodsIn.数量 = 100;
-                goodsIn.进价 = 2;
-                goodsIn.零售价 = 5;
-                goodsIn.金额 = 200;
-                goodsIn.日期 = Day1.AddDays(-1);
-                Assert.True(DataCRUD.SaveGoodsIn(goodsIn));
-            }
+            Receive("A1", 100, 2, 5, strCategory: "水果", dtWhen: Day1.AddDays(-1));
+            Receive("B1", 100, 2, 5, strCategory: "饮料", dtWhen: Day1.AddDays(-1));
         }
 
         /// <summary>A ticket through the till's own save; a return has negative counts and amounts.</summary>
         static PosInfo Sale(DateTime dtWhen, string strUser, PosType type, params object[] goodsAndCounts)
         {
-            PosInfo pos = new PosInfo();
-            pos.流水号 = DataCRUD.GetNewFlowNo();
+            PosInfo pos = NewSale(goodsAndCounts);
             pos.日期 = dtWhen;
             pos.收银员 = strUser;
             pos.类型 = type;
-            DataTable dt = NewPosDetail();
-            for (int i = 0; i < goodsAndCounts.Length; i += 2)
-            {
-                GoodsInfo goods = DataCRUD.GetGoodsInfo((string)goodsAndCounts[i]);
-                double dbCount = Convert.ToDouble(goodsAndCounts[i + 1]);
-                dt.Rows.Add(goods.编号, "", "", 5.0, dbCount, dbCount * 5, 5.0, dbCount * 3, 100.0, 0.0, 2.0, goods.GoodsID, 0L, DBNull.Value, DBNull.Value);
-                pos.数量 += dbCount;
-                pos.金额 += dbCount * 5;
-                pos.利润 += dbCount * 3;
-            }
-            pos.应收 = pos.实收 = pos.现金 = pos.金额;
-            pos.DataPosDetail = dt;
             Assert.True(DataCRUD.SavePosInfo(pos));
             return pos;
         }

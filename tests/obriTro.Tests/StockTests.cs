@@ -29,20 +29,6 @@ namespace obriTro.Tests
             return DataCRUD.GetGoodsInfo_Barcode(no);
         }
 
-        /// <summary>
-        /// A receipt saved the way the receipt dialog saves it (new goods are created with it).
-        /// </summary>
-        static void Receive(string no, double count, double price, int useShelfLife = 0, int shelfDays = 0)
-        {
-            GoodsInInfo info = new GoodsInInfo { 编号 = no, 品名 = "商品" + no, 单位 = "个", 数量 = count, 进价 = price, 零售价 = price * 2, 金额 = count * price, 日期 = DateTime.Now };
-            info.使用保质期 = useShelfLife;
-            info.生产日期 = DateTime.Today;
-            info.保质期 = shelfDays;
-            info.到期日期 = DateTime.Today.AddDays(shelfDays);
-            if (Goods(no) != null) info.GoodsID = Goods(no).GoodsID;
-            Assert.True(DataCRUD.SaveGoodsIn(info));
-        }
-
         [Fact]
         public void ReceiptCreatesGoodsAndSupplierAndEachReceiptRaisesStock()
         {
@@ -176,7 +162,7 @@ namespace obriTro.Tests
         [Fact]
         public void ShelfLifeAlarmFindsBatchesExpiringWithinTheAlarmDays()
         {
-            Receive("G1", 3, 2, 1, 3);
+            Receive("G1", 3, 2, nShelfDays: 3);
             SysCfg.m_bUseExpirationAlarm = true;
             SysCfg.m_nExpirationDaysAlarm = 5;
             Assert.True(dlgGoodsExpiration.NeedToShow());

@@ -12,6 +12,7 @@ using Xunit;
 using ZalneNex.Db;
 using ZalneNex.Dev.DevForm;
 using obriTro.Data;
+using obriTro.Data.Model;
 using obriTro.SysManage.Import;
 
 // The program keeps one database connection in static singletons (DataMgr.Instance, Sqlite.Instance).
@@ -191,6 +192,61 @@ namespace obriTro.Tests
             Assert.True(WaitFor(() => last != ImportFromExcelEx.MsgType.normal));
             strMsg = strLast;
             return last;
+        }
+
+        /// <summary>
+        /// A receipt saved the way the receipt dialog saves it: new goods are created with it (named 商品 and their number,
+        /// sold at twice the cost unless given), a receipt of goods already there adds to their stock.
+        /// </summary>
+        protected static void Receive(string strNo, double dbCount, double dbPrice, double? dbRetail = null, string strName = null,
+            string strCategory = "", DateTime? dtWhen = null, int nShelfDays = 0)
+        {
+            GoodsInInfo info = new GoodsInInfo();
+            info.编号 = strNo;
+            info.品名 = strName ?? "商品" + strNo;
+            info.类别 = strCategory;
+            info.单位 = "个";
+            info.数量 = dbCount;
+            info.进价 = dbPrice;
+            info.零售价 = dbRetail ?? dbPrice * 2;
+            info.金额 = dbCount * dbPrice;
+            info.日期 = dtWhen ?? DateTime.Now;
+            if (nShelfDays > 0)
+            {
+                info.使用保质期 = 1;
+                info.保质期 = nShelfDays;
+                info.到期日期 = DateTime.Today.AddDays(nShelfDays);
+            }
+            GoodsInfo goods = DataCRUD.GetGoodsInfo_Barcode(strNo);
+            if (goods != null)
+                info.GoodsID = goods.GoodsID;
+            Assert.True(DataCRUD.SaveGoodsIn(info));
+        }
+
+        /// <summary>
+        /// A ticket as the till hands it to DataCRUD.SavePosInfo (not saved yet): the administrator's cash sale, now, of each
+        /// goods number and its count at the goods' retail price; a return has negative counts.
+        /// </summary>
+        protected static PosInfo NewSale(params object[] goodsAndCounts)
+        {
+            PosInfo pos = new PosInfo();
+            pos.流水号 = DataCRUD.GetNewFlowNo();
+            pos.收银员 = "admin";
+            DataTable dt = NewPosDetail();
+            for (int i = 0; i < goodsAndCounts.Length; i += 2)
+            {
+                GoodsInfo goods = DataCRUD.GetGoodsInfo((string)goodsAndCounts[i]);
+                double dbCount = Convert.ToDouble(goodsAndCounts[i + 1]);
+                double dbMoney = dbCount * goods.零售价, dbProfit = dbMoney - dbCount * goods.进价;
+                dt.Rows.Add(goods.编号, "", "", goods.零售价, dbCount, dbMoney, goods.零售价, dbProfit, 100.0, 0.0, goods.进价,
+                    goods.GoodsID, 0L, DBNull.Value, DBNull.Value);
+                pos.数量 += dbCount;
+                pos.金额 += dbMoney;
+                pos.利润 += dbProfit;
+            }
+            pos.应收 = pos.实收 = pos.现金 = pos.金额;
+            pos.DataPosDetail = dt;
+            return pos;
         }
 
         /// <summary>
