@@ -1,5 +1,4 @@
 using System;
-using System.Data;
 using System.IO;
 using System.Runtime.InteropServices;
 using System.Text;
@@ -124,45 +123,6 @@ namespace obriTro.Tests
                 Assert.Equal("4", lines[i + 3]);
                 Assert.Equal("18.00", lines[i + 4]);
             }
-        }
-
-        [Fact]
-        public void ReturnPutsStockBackAndTakesThePointsOff()
-        {
-            DataMgr.Instance.ExecuteNonQuery("insert into T_Goods(编号, 品名, 零售价, 进价, 库存数量) values('6900000000011', '矿泉水', 2, 1, 10)");
-            long nGoodsID = (long)Scalar("select max(GoodsID) from T_Goods");
-            DataMgr.Instance.ExecuteNonQuery("insert into MemberInfo(卡号, 姓名, 积分, 账户余额, 开卡日期, 生日) values('M001', '李四', 50, 0, '2024-01-01', '2000-01-01')");
-            long nMemberID = (long)Scalar("select max(ID) from MemberInfo");
-            obriTro.Data.Model.MemberInfo member = DataCRUD.GetMemberInfo(nMemberID);
-
-            SysCfg.m_bPosGuideEmptyConfirm = false;
-            SysCfg.m_bManualPrint = true;
-            dlgPosReturn frm = new dlgPosReturn();
-            Call(frm, "InitBill");
-            frm.SetMemberInfo(member);
-            DataTable table = (DataTable)Get<DevExpress.XtraGrid.GridControl>(frm, "gcGoods").DataSource;
-            DataRow row = table.NewRow();
-            row["GoodsID"] = nGoodsID;
-            row["编号"] = "6900000000011";
-            row["品名"] = "矿泉水";
-            row["数量"] = 3d;
-            row["出库价"] = 2d;
-            row["单价"] = 2d;
-            row["金额"] = 6d;
-            row["成本价"] = 1d;
-            row["利润"] = 3d;
-            row["积分"] = 6d;
-            table.Rows.Add(row);
-            frm.m_dbTotalPoint = 6;
-            Call(frm, "btnCheckout_Click", null, EventArgs.Empty);
-
-            Assert.Equal(DialogResult.OK, frm.DialogResult);
-            Assert.Equal(13d, Convert.ToDouble(Scalar("select 库存数量 from T_Goods where GoodsID = ?", nGoodsID)));
-            Assert.Equal(44d, DataCRUD.GetMemberInfo(nMemberID).积分);
-            PosInfo saved = DataCRUD.GetPosInfo((long)Scalar("select max(ID) from tb_posinfo"));
-            Assert.Equal(PosType.退货, saved.类型);
-            Assert.Equal(-3d, Convert.ToDouble(saved.DataPosDetail.Rows[0]["数量"]));
-            frm.Dispose();
         }
 
         [Fact]

@@ -14,7 +14,7 @@ namespace obriTro.Tests
 {
     /// <summary>
     /// The till (POS.dlgPos): it opens on Init_Data's sale table; its checkout runs on a sale table with the names its
-    /// plain code reads (Init_Data's own names are behind the string decoder, README "The till").
+    /// plain code reads (Init_Data's own names are behind the string decoder, README "The till"); and the return dialog's checkout.
     /// </summary>
     public class TillTests : TestDb
     {
@@ -37,6 +37,32 @@ namespace obriTro.Tests
             base.Dispose();
         }
 
+        /// <summary>
+        /// Goods 6900000000011, 矿泉水 at 2 (cost 1), ten in stock; returns its GoodsID.
+        /// </summary>
+        static long AddWater()
+        {
+            DataMgr.Instance.ExecuteNonQuery("insert into T_Goods(编号, 品名, 零售价, 进价, 库存数量) values('6900000000011', '矿泉水', 2, 1, 10)");
+            return (long)Scalar("select max(GoodsID) from T_Goods");
+        }
+
+        /// <summary>
+        /// A new line of the table (not added yet): three 矿泉水 at 2, 6 in all, 3 profit.
+        /// </summary>
+        static DataRow WaterLine(DataTable table, long nGoodsID)
+        {
+            DataRow row = table.NewRow();
+            row["GoodsID"] = nGoodsID;
+            row["编号"] = "6900000000011";
+            row["品名"] = "矿泉水";
+            row["数量"] = 3d;
+            row["出库价"] = row["单价"] = 2d;
+            row["金额"] = 6d;
+            row["成本价"] = 1d;
+            row["利润"] = 3d;
+            return row;
+        }
+
         [Fact]
         public void TillOpensOnAnEmptySaleTableOfTypedColumns()
         {
@@ -52,8 +78,7 @@ namespace obriTro.Tests
         [Fact]
         public void CashCheckoutSavesTheSaleWithItsChangeAndTakesTheStock()
         {
-            DataMgr.Instance.ExecuteNonQuery("insert into T_Goods(编号, 品名, 零售价, 进价, 库存数量) values('6900000000011', '矿泉水', 2, 1, 10)");
-            long nGoodsID = (long)Scalar("select max(GoodsID) from T_Goods");
+            long nGoodsID = AddWater();
             OpenTill();
             DataTable table = new DataTable();
             foreach (string strCol in new[] { "编号", "品名", "规格", "单位", "货号", "供应商", "备注", "生产批号" })
@@ -73,15 +98,7 @@ namespace obriTro.Tests
             Click(m_pos, "btnCashPay_Click");
             Assert.Equal(0L, Scalar("select count(*) from tb_posinfo"));
 
-            DataRow row = table.NewRow();
-            row["GoodsID"] = nGoodsID;
-            row["编号"] = "6900000000011";
-            row["品名"] = "矿泉水";
-            row["数量"] = 3d;
-            row["出库价"] = row["单价"] = 2d;
-            row["金额"] = 6d;
-            row["成本价"] = 1d;
-            row["利润"] = 3d;
+            DataRow row = WaterLine(table, nGoodsID);
             row["折扣"] = 100d;
             table.Rows.Add(row);
             Call(m_pos, "RecalcSaleTotals");
@@ -102,6 +119,35 @@ namespace obriTro.Tests
             Assert.Equal(7d, Convert.ToDouble(Scalar("select 库存数量 from T_Goods where GoodsID = ?", nGoodsID)));
             // The till starts the next sale empty.
             Assert.Equal(0, table.Rows.Count);
+        }
+
+        [Fact]
+        public void ReturnPutsStockBackAndTakesThePointsOff()
+        {
+            long nGoodsID = AddWater();
+            DataMgr.Instance.ExecuteNonQuery("insert into MemberInfo(卡号, 姓名, 积分, 账户余额, 开卡日期, 生日) values('M001', '李四', 50, 0, '2024-01-01', '2000-01-01')");
+            long nMemberID = (long)Scalar("select max(ID) from MemberInfo");
+            MemberInfo member = DataCRUD.GetMemberInfo(nMemberID);
+
+            SysCfg.m_bPosGuideEmptyConfirm = false;
+            SysCfg.m_bManualPrint = true;
+            dlgPosReturn frm = new dlgPosReturn();
+            Call(frm, "InitBill");
+            frm.SetMemberInfo(member);
+            DataTable table = (DataTable)Get<GridControl>(frm, "gcGoods").DataSource;
+            DataRow row = WaterLine(table, nGoodsID);
+            row["积分"] = 6d;
+            table.Rows.Add(row);
+            frm.m_dbTotalPoint = 6;
+            Call(frm, "btnCheckout_Click", null, EventArgs.Empty);
+
+            Assert.Equal(DialogResult.OK, frm.DialogResult);
+            Assert.Equal(13d, Convert.ToDouble(Scalar("select 库存数量 from T_Goods where GoodsID = ?", nGoodsID)));
+            Assert.Equal(44d, DataCRUD.GetMemberInfo(nMemberID).积分);
+            PosInfo saved = DataCRUD.GetPosInfo((long)Scalar("select max(ID) from tb_posinfo"));
+            Assert.Equal(PosType.退货, saved.类型);
+            Assert.Equal(-3d, Convert.ToDouble(saved.DataPosDetail.Rows[0]["数量"]));
+            frm.Dispose();
         }
     }
 }
