@@ -149,7 +149,6 @@ namespace obriTro.Tests
             Assert.True(DataCRUD.GetScaleBarWeight("20001230125000899", out dbPrice, out dbWeight, out dbMoney));
             Assert.Equal(new[] { 8.99, 1.25 }, new[] { dbPrice, dbWeight });
             Assert.False(DataCRUD.GetScaleBarWeight("200012301250", out dbPrice, out dbWeight, out dbMoney));
-            SysCfg.m_bUseScaleBar = false;
         }
 
         [Fact]
@@ -164,7 +163,6 @@ namespace obriTro.Tests
             SysCfg.m_nCostSettleType = 1;
             ThisPublic.GetCostPrice("A1", ref dbCost, ref dbSale, 0);
             Assert.Equal(3, dbCost);
-            SysCfg.m_nCostSettleType = 0;
 
             SysCfg.m_PosDecimalCount = DecimalCountType.零位;
             SysCfg.m_PosDecimalType = DecimalHandleType.进位;
@@ -173,8 +171,6 @@ namespace obriTro.Tests
             Assert.Equal(12.4, ThisPublic.GetPosShoudPay(12.31));
             SysCfg.m_PosDecimalType = DecimalHandleType.舍去;
             Assert.Equal(12.3, ThisPublic.GetPosShoudPay(12.39));
-            SysCfg.m_PosDecimalCount = DecimalCountType.二位;
-            SysCfg.m_PosDecimalType = DecimalHandleType.四舍五入;
 
             // 抹零 alternates between the yuan and the jiao.
             Assert.Equal(0.37, SysCfg.GetMaLing(12.37, 0));

@@ -90,7 +90,6 @@ namespace obriTro.Tests
                 Assert.Contains("商品数量:10", strTicket);
                 Assert.Contains("实收金额:200.00", strTicket);
                 Assert.EndsWith("\n\n\x1bi", strTicket);
-                SysCfg.m_bUsePrinter = false;
             }
         }
 
@@ -114,7 +113,6 @@ namespace obriTro.Tests
                 new ZalneNex.Utility.Ini().IniWriteValue("USB002", "Port", "utf-8");
                 PrinterHandler.DoPrintOut("202401020001");
                 string[] lines = Encoding.UTF8.GetString(printer.ReadUntil(new byte[] { 27, 105 })).Replace("\r", "").Split('\n');
-                SysCfg.m_bUsePrinter = false;
 
                 // One line per goods (code and spec, then name, price, quantity, amount), then the totals.
                 int i = Array.IndexOf(lines, "6900000000021 袋");

@@ -22,7 +22,6 @@ namespace obriTro.Tests
 
         dlgPos OpenTill()
         {
-            SysCfg.m_bPosGuideEmptyConfirm = false;
             SysCfg.m_bManualPrint = true;
             SysCfg.m_bShowPosOK = false;
             m_pos = new dlgPos();
@@ -129,7 +128,6 @@ namespace obriTro.Tests
             long nMemberID = (long)Scalar("select max(ID) from MemberInfo");
             MemberInfo member = DataCRUD.GetMemberInfo(nMemberID);
 
-            SysCfg.m_bPosGuideEmptyConfirm = false;
             SysCfg.m_bManualPrint = true;
             dlgPosReturn frm = new dlgPosReturn();
             Call(frm, "InitBill");

@@ -47,7 +47,6 @@ namespace obriTro.Tests
                 Assert.Equal(0, reg.GetCanUseDays(true));
                 Assert.False(reg.CanUse(true));
                 // The clock set back before the stored start ends the trial too.
-                start(-2, -2);
                 start(5, -2);
                 Assert.False(reg.CanUse(true));
                 // Clearing the registry value grants it anew, but the file still holds the old start.
