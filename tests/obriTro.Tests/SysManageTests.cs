@@ -72,8 +72,6 @@ namespace obriTro.Tests
                 Assert.Equal(7m, Get<CalcEdit>(dlg, "spinAlarmCount").Value);
                 Assert.False(Get<CheckEdit>(dlg, "cbUpdateInform").Checked);
                 Assert.Equal("欢迎光临", Get<MemoEdit>(dlg, "txtBillTitle").Text);
-                SysCfg.m_bUpdateInform = true;
-                SysCfg.SaveConfig();
             }
         }
 

@@ -22,7 +22,8 @@ namespace obriTro.Tests
 {
     /// <summary>
     /// The tests' shared fixture: each test starts with the settings the program starts with, a fresh database made
-    /// from src/Data/Jxc.sql, the administrator signed in and an empty backup folder; and the helpers that drive the forms.
+    /// from src/Data/Jxc.sql, the administrator signed in and an empty backup folder, and ends with the program folder's Config.ini
+    /// as it was; and the helpers that drive the forms.
     /// </summary>
     public abstract class TestDb : IDisposable
     {
@@ -30,6 +31,8 @@ namespace obriTro.Tests
         static readonly FieldInfo[] s_settings = typeof(SysCfg).GetFields(BindingFlags.Public | BindingFlags.Static)
             .Where(f => !f.IsInitOnly && !f.IsLiteral).Concat(new[] { typeof(CustomPayConfig).GetField("m_sysConfig") }).ToArray();
         static readonly object[] s_values = s_settings.Select(f => f.GetValue(null)).ToArray();
+        static readonly string s_strConfigFile = ZalneNex.Utility.Ini.IniAppPath() + ZalneNex.Utility.Ini.DEFAULT_FILE;
+        readonly byte[] m_config;
         protected readonly string m_strDir = Path.Combine(Path.GetTempPath(), "jxc" + Guid.NewGuid().ToString("N"));
 
         static string FindRoot(string strDir)
@@ -43,6 +46,7 @@ namespace obriTro.Tests
         {
             for (int i = 0; i < s_settings.Length; i++)
                 s_settings[i].SetValue(null, s_values[i]);
+            m_config = File.Exists(s_strConfigFile) ? File.ReadAllBytes(s_strConfigFile) : null;
             Directory.CreateDirectory(m_strDir);
             DataMgr.Instance.CloseDb();
             File.Delete(DataConst.DbFilePath);
@@ -58,6 +62,10 @@ namespace obriTro.Tests
             DataMgr.Instance.CloseDb();
             File.Delete(DataConst.DbFilePath);
             Directory.Delete(m_strDir, true);
+            if (m_config != null)
+                File.WriteAllBytes(s_strConfigFile, m_config);
+            else
+                File.Delete(s_strConfigFile);
         }
 
         /// <summary>
