@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Runtime.InteropServices;
 using System.Text;
 using System.Threading;
@@ -229,26 +230,25 @@ namespace obriTro.Tests
 
         public byte[] Read(int nCount)
         {
-            MemoryStream ms = new MemoryStream();
-            byte[] buffer = new byte[4096];
-            for (int i = 0; i < 200 && ms.Length < nCount; i++)
-            {
-                long n = (long)read(m_fd, buffer, (IntPtr)buffer.Length);
-                if (n > 0) ms.Write(buffer, 0, (int)n); else Thread.Sleep(25);
-            }
-            return ms.ToArray();
+            return Read(got => got.Length >= nCount);
         }
 
         public byte[] ReadUntil(byte[] tail)
         {
+            return Read(got => got.Length >= tail.Length && got.Skip(got.Length - tail.Length).SequenceEqual(tail));
+        }
+
+        /// <summary>
+        /// Reads until what came is enough, in up to 200 reads (25 ms apart while nothing comes).
+        /// </summary>
+        byte[] Read(Func<byte[], bool> enough)
+        {
             MemoryStream ms = new MemoryStream();
             byte[] buffer = new byte[4096];
-            for (int i = 0; i < 200; i++)
+            for (int i = 0; i < 200 && !enough(ms.ToArray()); i++)
             {
                 long n = (long)read(m_fd, buffer, (IntPtr)buffer.Length);
                 if (n > 0) ms.Write(buffer, 0, (int)n); else Thread.Sleep(25);
-                byte[] got = ms.ToArray();
-                if (got.Length >= tail.Length && got[got.Length - 2] == tail[0] && got[got.Length - 1] == tail[1]) break;
             }
             return ms.ToArray();
         }
