@@ -59,69 +59,70 @@ namespace obriTro.Tests
             }
         }
 
+        /// <summary>
+        /// What the print sends to the printer named <paramref name="strPort"/> (a terminal linked under that name, UTF-8 by its
+        /// Config.ini entry), up to the closing ESC i.
+        /// </summary>
+        static string PrintedOn(string strPort, Action print)
+        {
+            using (PseudoTerminal printer = new PseudoTerminal())
+            {
+                printer.LinkAs(strPort);
+                new ZalneNex.Utility.Ini().IniWriteValue(strPort, "Port", "utf-8");
+                SysCfg.m_bUsePrinter = true;
+                SysCfg.m_strPrinterPort = strPort;
+                print();
+                return Encoding.UTF8.GetString(printer.ReadUntil(new byte[] { 27, 105 }));
+            }
+        }
+
         [Fact]
         public void SettlementSlipIsPrintedOnTheUsbPrinterWithItsTotals()
         {
             NeedMain();
-            using (PseudoTerminal printer = new PseudoTerminal())
-            {
-                printer.LinkAs("USB001");
-                new ZalneNex.Utility.Ini().IniWriteValue("USB001", "Port", "utf-8");
-                SettlementInfo info = new SettlementInfo();
-                info.收银员 = "张三";
-                info.上班时间 = new DateTime(2024, 1, 2, 8, 0, 0);
-                info.下班时间 = new DateTime(2024, 1, 2, 17, 30, 0);
-                info.时间 = info.下班时间;
-                info.销售_商品数量 = 12;
-                info.销售_实收金额 = 230.5;
-                info.退货_商品数量 = 2;
-                info.退货_实退金额 = 30.5;
-                Assert.True(DataCRUD.SaveSettlement(info));
-                long nID = (long)Scalar("select max(ID) from 交班结算");
+            SettlementInfo info = new SettlementInfo();
+            info.收银员 = "张三";
+            info.上班时间 = new DateTime(2024, 1, 2, 8, 0, 0);
+            info.下班时间 = new DateTime(2024, 1, 2, 17, 30, 0);
+            info.时间 = info.下班时间;
+            info.销售_商品数量 = 12;
+            info.销售_实收金额 = 230.5;
+            info.退货_商品数量 = 2;
+            info.退货_实退金额 = 30.5;
+            Assert.True(DataCRUD.SaveSettlement(info));
+            long nID = (long)Scalar("select max(ID) from 交班结算");
 
-                SysCfg.m_bUsePrinter = true;
-                SysCfg.m_strPrinterPort = "USB001";
-                SysCfg.m_nPrintAdditionalLines = 2;
-                PrinterHandler.DoPrintSettlement(nID);
-                string strTicket = Encoding.UTF8.GetString(printer.ReadUntil(new byte[] { 27, 105 }));
+            SysCfg.m_nPrintAdditionalLines = 2;
+            string strTicket = PrintedOn("USB001", () => PrinterHandler.DoPrintSettlement(nID));
 
-                Assert.Contains("收银员:张三", strTicket);
-                Assert.Contains("工作时间:9小时30分0秒", strTicket);
-                // 统计: net quantity and money, tickets summed.
-                Assert.Contains("商品数量:10", strTicket);
-                Assert.Contains("实收金额:200.00", strTicket);
-                Assert.EndsWith("\n\n\x1bi", strTicket);
-            }
+            Assert.Contains("收银员:张三", strTicket);
+            Assert.Contains("工作时间:9小时30分0秒", strTicket);
+            // 统计: net quantity and money, tickets summed.
+            Assert.Contains("商品数量:10", strTicket);
+            Assert.Contains("实收金额:200.00", strTicket);
+            Assert.EndsWith("\n\n\x1bi", strTicket);
         }
 
         [Fact]
         public void SaleTicketListsTheLinesAndTotalsNetOfReturns()
         {
             NeedMain();
-            using (PseudoTerminal printer = new PseudoTerminal())
-            {
-                printer.LinkAs("USB002");
-                DataMgr.Instance.ExecuteNonQuery("insert into T_Goods(编号, 品名, 规格) values('6900000000021', '面包', '袋')");
-                long nGoodsID = (long)Scalar("select max(GoodsID) from T_Goods");
-                DataMgr.Instance.ExecuteNonQuery("insert into tb_posinfo(流水号, 类型ID) values('202401020001', 0)");
-                long nPosID = (long)Scalar("select max(ID) from tb_posinfo");
-                DataMgr.Instance.ExecuteNonQuery("insert into tb_posdetail(PosID, 流水号, GoodsID, 编号, 数量, 单价, 金额) values(?, '202401020001', ?, '6900000000021', 3, 4.5, 13.5)", nPosID, nGoodsID);
-                DataMgr.Instance.ExecuteNonQuery("insert into tb_posdetail(PosID, 流水号, GoodsID, 编号, 数量, 单价, 金额) values(?, '202401020001', ?, '6900000000021', 1, 4.5, 4.5)", nPosID, nGoodsID);
+            DataMgr.Instance.ExecuteNonQuery("insert into T_Goods(编号, 品名, 规格) values('6900000000021', '面包', '袋')");
+            long nGoodsID = (long)Scalar("select max(GoodsID) from T_Goods");
+            DataMgr.Instance.ExecuteNonQuery("insert into tb_posinfo(流水号, 类型ID) values('202401020001', 0)");
+            long nPosID = (long)Scalar("select max(ID) from tb_posinfo");
+            DataMgr.Instance.ExecuteNonQuery("insert into tb_posdetail(PosID, 流水号, GoodsID, 编号, 数量, 单价, 金额) values(?, '202401020001', ?, '6900000000021', 3, 4.5, 13.5)", nPosID, nGoodsID);
+            DataMgr.Instance.ExecuteNonQuery("insert into tb_posdetail(PosID, 流水号, GoodsID, 编号, 数量, 单价, 金额) values(?, '202401020001', ?, '6900000000021', 1, 4.5, 4.5)", nPosID, nGoodsID);
 
-                SysCfg.m_bUsePrinter = true;
-                SysCfg.m_strPrinterPort = "USB002";
-                SysCfg.m_nPrintLenCharCount = 32;
-                new ZalneNex.Utility.Ini().IniWriteValue("USB002", "Port", "utf-8");
-                PrinterHandler.DoPrintOut("202401020001");
-                string[] lines = Encoding.UTF8.GetString(printer.ReadUntil(new byte[] { 27, 105 })).Replace("\r", "").Split('\n');
+            SysCfg.m_nPrintLenCharCount = 32;
+            string[] lines = PrintedOn("USB002", () => PrinterHandler.DoPrintOut("202401020001")).Replace("\r", "").Split('\n');
 
-                // One line per goods (code and spec, then name, price, quantity, amount), then the totals.
-                int i = Array.IndexOf(lines, "6900000000021 袋");
-                Assert.True(i > 0);
-                Assert.Matches(@"^面包\s+4\.50\s+4\s+18\.00$", lines[i + 1]);
-                Assert.Equal("4", lines[i + 3]);
-                Assert.Equal("18.00", lines[i + 4]);
-            }
+            // One line per goods (code and spec, then name, price, quantity, amount), then the totals.
+            int i = Array.IndexOf(lines, "6900000000021 袋");
+            Assert.True(i > 0);
+            Assert.Matches(@"^面包\s+4\.50\s+4\s+18\.00$", lines[i + 1]);
+            Assert.Equal("4", lines[i + 3]);
+            Assert.Equal("18.00", lines[i + 4]);
         }
 
         [Fact]
