@@ -12,6 +12,7 @@ using Xunit;
 using ZalneNex.Db;
 using ZalneNex.Dev.DevForm;
 using obriTro.Data;
+using obriTro.Data.Model;
 using obriTro.SysManage.Import;
 
 // The program keeps one database connection in static singletons (DataMgr.Instance, Sqlite.Instance).
@@ -21,7 +22,8 @@ namespace obriTro.Tests
 {
     /// <summary>
     /// The tests' shared fixture: each test starts with the settings the program starts with, a fresh database made
-    /// from src/Data/Jxc.sql, the administrator signed in and an empty backup folder; and the helpers that drive the forms.
+    /// from src/Data/Jxc.sql, the administrator signed in and an empty backup folder, and ends with the program folder's Config.ini
+    /// as it was; and the helpers that drive the forms.
     /// </summary>
     public abstract class TestDb : IDisposable
     {
@@ -29,6 +31,8 @@ namespace obriTro.Tests
         static readonly FieldInfo[] s_settings = typeof(SysCfg).GetFields(BindingFlags.Public | BindingFlags.Static)
             .Where(f => !f.IsInitOnly && !f.IsLiteral).Concat(new[] { typeof(CustomPayConfig).GetField("m_sysConfig") }).ToArray();
         static readonly object[] s_values = s_settings.Select(f => f.GetValue(null)).ToArray();
+        static readonly string s_strConfigFile = ZalneNex.Utility.Ini.IniAppPath() + ZalneNex.Utility.Ini.DEFAULT_FILE;
+        readonly byte[] m_config;
         protected readonly string m_strDir = Path.Combine(Path.GetTempPath(), "jxc" + Guid.NewGuid().ToString("N"));
 
         static string FindRoot(string strDir)
@@ -42,6 +46,7 @@ namespace obriTro.Tests
         {
             for (int i = 0; i < s_settings.Length; i++)
                 s_settings[i].SetValue(null, s_values[i]);
+            m_config = File.Exists(s_strConfigFile) ? File.ReadAllBytes(s_strConfigFile) : null;
             Directory.CreateDirectory(m_strDir);
             DataMgr.Instance.CloseDb();
             File.Delete(DataConst.DbFilePath);
@@ -57,6 +62,10 @@ namespace obriTro.Tests
             DataMgr.Instance.CloseDb();
             File.Delete(DataConst.DbFilePath);
             Directory.Delete(m_strDir, true);
+            if (m_config != null)
+                File.WriteAllBytes(s_strConfigFile, m_config);
+            else
+                File.Delete(s_strConfigFile);
         }
 
         /// <summary>
@@ -191,6 +200,61 @@ namespace obriTro.Tests
             Assert.True(WaitFor(() => last != ImportFromExcelEx.MsgType.normal));
             strMsg = strLast;
             return last;
+        }
+
+        /// <summary>
+        /// A receipt saved the way the receipt dialog saves it: new goods are created with it (named 商品 and their number,
+        /// sold at twice the cost unless given), a receipt of goods already there adds to their stock.
+        /// </summary>
+        protected static void Receive(string strNo, double dbCount, double dbPrice, double? dbRetail = null, string strName = null,
+            string strCategory = "", DateTime? dtWhen = null, int nShelfDays = 0)
+        {
+            GoodsInInfo info = new GoodsInInfo();
+            info.编号 = strNo;
+            info.品名 = strName ?? "商品" + strNo;
+            info.类别 = strCategory;
+            info.单位 = "个";
+            info.数量 = dbCount;
+            info.进价 = dbPrice;
+            info.零售价 = dbRetail ?? dbPrice * 2;
+            info.金额 = dbCount * dbPrice;
+            info.日期 = dtWhen ?? DateTime.Now;
+            if (nShelfDays > 0)
+            {
+                info.使用保质期 = 1;
+                info.保质期 = nShelfDays;
+                info.到期日期 = DateTime.Today.AddDays(nShelfDays);
+            }
+            GoodsInfo goods = DataCRUD.GetGoodsInfo_Barcode(strNo);
+            if (goods != null)
+                info.GoodsID = goods.GoodsID;
+            Assert.True(DataCRUD.SaveGoodsIn(info));
+        }
+
+        /// <summary>
+        /// A ticket as the till hands it to DataCRUD.SavePosInfo (not saved yet): the administrator's cash sale, now, of each
+        /// goods number and its count at the goods' retail price; a return has negative counts.
+        /// </summary>
+        protected static PosInfo NewSale(params object[] goodsAndCounts)
+        {
+            PosInfo pos = new PosInfo();
+            pos.流水号 = DataCRUD.GetNewFlowNo();
+            pos.收银员 = "admin";
+            DataTable dt = NewPosDetail();
+            for (int i = 0; i < goodsAndCounts.Length; i += 2)
+            {
+                GoodsInfo goods = DataCRUD.GetGoodsInfo((string)goodsAndCounts[i]);
+                double dbCount = Convert.ToDouble(goodsAndCounts[i + 1]);
+                double dbMoney = dbCount * goods.零售价, dbProfit = dbMoney - dbCount * goods.进价;
+                dt.Rows.Add(goods.编号, "", "", goods.零售价, dbCount, dbMoney, goods.零售价, dbProfit, 100.0, 0.0, goods.进价,
+                    goods.GoodsID, 0L, DBNull.Value, DBNull.Value);
+                pos.数量 += dbCount;
+                pos.金额 += dbMoney;
+                pos.利润 += dbProfit;
+            }
+            pos.应收 = pos.实收 = pos.现金 = pos.金额;
+            pos.DataPosDetail = dt;
+            return pos;
         }
 
         /// <summary>
