@@ -189,12 +189,7 @@ namespace obriTro
 
         public void RefreshAllForm()
         {
-            foreach (Form frm in GetMdiChildren(this))
-            {
-                IRefresh refresh = frm as IRefresh;
-                if (refresh != null)
-                    RefreshData(refresh, null, EventArgs.Empty);
-            }
+            刷新();
         }
 
         public void CloseAllChild()
