@@ -21,6 +21,22 @@ namespace obriTro.SysManage.Import
 		}
 		#endregion
 
+		/// <summary>
+		/// 其它资料导入(如会员)用同一窗体: 换导入类、帮助、标题与导入前的询问;
+		/// 商品导入模板与示例的链接和导入按钮的商品提示只属商品导入, 不显示
+		/// </summary>
+		protected frmImportSelect_Goods(ImportFromExcelEx cls, HelpType helpType, string strTitle, string strQuestion)
+			: this()
+		{
+			this._cls = cls;
+			this._helpType = helpType;
+			this.Text = strTitle;
+			this._question = strQuestion;
+			this.hlnkTemplate.Visible = false;
+			this.hlnkExample.Visible = false;
+			this.btnSave.SuperTip = null;
+		}
+
 		#region 属性与变量
 		/// <summary>
 		///商品导入处理类
@@ -30,6 +46,14 @@ namespace obriTro.SysManage.Import
 		/// 最大记录数
 		/// </summary>
 		private int _maxVoch;
+		/// <summary>
+		/// 帮助主题
+		/// </summary>
+		private HelpType _helpType = HelpType.导入商品信息;
+		/// <summary>
+		/// 导入前的询问
+		/// </summary>
+		private string _question = "确定导入涉及的商品资料么？";
 		#endregion
 
 
@@ -38,7 +62,7 @@ namespace obriTro.SysManage.Import
 			#region 定制商品导入列
 			//加帮助
 			this.InitHelp();
-			this._cls = new ImportFromExcel_Goods();//商品明细导入
+			if(this._cls==null) this._cls = new ImportFromExcel_Goods();//商品明细导入
 			this._cls.PostMessageHandler+=new ImportFromExcelEx.PostMessage(this.Prot_PostMessage);//注册返回消息处理函数
 			// Clears the designer's sample text, so an empty column list leaves the label blank.
 			this.lblShowColumn.Text="";
@@ -57,8 +81,8 @@ namespace obriTro.SysManage.Import
 		/// </summary>
 		private void InitHelp()
 		{
-			HelpManager.Instance.Add(this, HelpType.导入商品信息);
-			HelpManager.Instance.AddClick(this.lblHelp, HelpType.导入商品信息);
+			HelpManager.Instance.Add(this, this._helpType);
+			HelpManager.Instance.AddClick(this.lblHelp, this._helpType);
 		}
 		#region 导入处理过程消息等
 		/// <summary>
@@ -158,7 +182,7 @@ namespace obriTro.SysManage.Import
 				DevFunc.TextEditMsgError(this.txtFileName,"选择的文件物理不存在");
 				return false;
 			}
-			if(PublicFunc.MsgQuestion("确定导入涉及的商品资料么？")==false)
+			if(PublicFunc.MsgQuestion(this._question)==false)
 			{
 				return false;
 			}
