@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using obriTro.Data;
 using ZalneNex.Dev;
-using ZalneNex.Utility;
 
 namespace obriTro.SysManage
 {
@@ -91,7 +90,7 @@ namespace obriTro.SysManage
 
         private void btnOK_Click(object sender, EventArgs e)
         {
-            if (MD5Hashing.HashString(txtPassword.Text.Trim()) != DataUser.CurrentUser.密码)
+            if (!dlgLogin.IsPassword(DataUser.CurrentUser, txtPassword.Text.Trim()))
             {
                 DevFunc.TextEditMsgError(txtPassword, "登录口令不正确.");
                 return;

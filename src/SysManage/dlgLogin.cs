@@ -201,8 +201,7 @@ namespace obriTro.SysManage
                 return false;
             }
 
-            // 密码按 dlgUser / dlgPassword 的方式以 MD5 保存
-            if (info.密码 != MD5Hashing.HashString(strPassword))
+            if (!IsPassword(info, strPassword))
             {
                 DevFunc.TextEditMsgError(textPass, "密码错误.");
                 return false;
@@ -210,6 +209,14 @@ namespace obriTro.SysManage
 
             DataUser.SetCurrentUser(info);
             return true;
+        }
+
+        /// <summary>
+        /// 是否该用户的密码: 密码按 dlgUser / dlgPassword 的方式以 MD5 保存
+        /// </summary>
+        internal static bool IsPassword(UserInfo info, string strPassword)
+        {
+            return info.密码 == MD5Hashing.HashString(strPassword);
         }
     }
 }

@@ -4,7 +4,6 @@ using DevExpress.XtraEditors;
 using obriTro.Data;
 using obriTro.Data.Model;
 using ZalneNex.Dev;
-using ZalneNex.Utility;
 
 namespace obriTro.SysManage
 {
@@ -89,7 +88,7 @@ namespace obriTro.SysManage
                 return;
             }
             UserInfo info = DataCRUD.GetUserInfo(0, strName);
-            if (info == null || info.密码 != MD5Hashing.HashString(txtPassword.Text.Trim()))
+            if (info == null || !dlgLogin.IsPassword(info, txtPassword.Text.Trim()))
             {
                 DevFunc.TextEditMsgError(txtPassword, "用户名或登录口令不正确.");
                 return;
