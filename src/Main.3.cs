@@ -125,8 +125,16 @@ namespace obriTro
                 SetBarItemHint(lblReg, ConcatObjects("试用编号：", GetTempId()));
             }
 
-            if (IsFreeVersion() && GetTotalPosCount() > Const.SERVER_NOLIMIT_COUNT)
+            if (IsFreeOverLimit())
                 ShowDeluxeInfo();
+        }
+
+        /// <summary>
+        /// 免费版且销售单数已超出限制
+        /// </summary>
+        private bool IsFreeOverLimit()
+        {
+            return IsFreeVersion() && GetTotalPosCount() > Const.SERVER_NOLIMIT_COUNT;
         }
 
         /// <summary>
@@ -135,7 +143,7 @@ namespace obriTro
         public bool CanUse()
         {
             if (m_bReg) return true;
-            if (IsFreeVersion() && GetTotalPosCount() > Const.SERVER_NOLIMIT_COUNT) return false;
+            if (IsFreeOverLimit()) return false;
             return RegCommon.Instance.CanUse(true);
         }
 

@@ -148,9 +148,9 @@ namespace obriTro.Basic
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object TrimValue(object e)
+        internal static string TrimValue(object e)
         {
-            return ((string)e).Trim();
+            return ((string)e ?? "").Trim();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

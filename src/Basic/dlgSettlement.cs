@@ -94,7 +94,7 @@ namespace obriTro.Basic
 			settlement.收银员 = obriTro.Data.DataUser.CurrentUser.姓名;
 			settlement.上班时间 = dateTime;
 			settlement.下班时间 = dateTime2;
-			settlement.备注 = RedStr(txt备注.Text);
+			settlement.备注 = TrimValue(txt备注.Text);
 
 			queryExpression = string.Format(DecryptString(96638), start, end);
 			dataTable = DataMgr.Instance.ExecuteForTable(queryExpression);
@@ -163,7 +163,7 @@ namespace obriTro.Basic
 						settlement.销售_其它说明 = settlement.销售_其它说明 + text2 + DecryptString(21688);
 					}
 				}
-				settlement.销售_其它说明 = RedStr(settlement.销售_其它说明);
+				settlement.销售_其它说明 = TrimValue(settlement.销售_其它说明);
 			}
 
 			queryExpression = string.Format(DecryptString(98322), start, end, text);
@@ -182,11 +182,6 @@ namespace obriTro.Basic
 		/// Reads only the first row; SUM-style aggregates over an empty range come back as DBNull,
 		/// which counts as zero here.
 		/// </summary>
-		private static string RedStr(string text)
-		{
-			return (text ?? "").Trim();
-		}
-
 		private static double ToDouble(DataTable dataTable, string column)
 		{
 			object value = dataTable.Rows[0][column];

@@ -18,7 +18,7 @@ namespace xyQry
 
         public static void ShowInfo(string strMsg)
         {
-            XtraMessageBox.Show(strMsg, "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            ZalneNex.Dev.PublicFunc.MsgInformation(strMsg);
         }
 
         /// <summary>
