@@ -220,28 +220,27 @@ namespace obriTro.Basic
         }
 
         /// <summary>
-        /// The end of a saved shift is the saved record's 下班时间 (GetSettlementTime reads it back),
-        /// so nothing else is kept.
+        /// The end of a saved shift is kept in the database, and the next settlement starts from it.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void SaveSettlementTime(DateTime e)
         {
+            ZalneNex.Db.Ini.IniDbWriteString(SETTLEMENT_TIME_KEY, e.ToString("yyyy-MM-dd HH:mm:ss"));
         }
 
-        /// <summary>
-        /// The next settlement starts where the latest saved shift ended.
-        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static DateTime GetSettlementTime()
         {
             DateTime dtLast;
             // Before the first settlement the shift starts at midnight today.
-            if (DateTime.TryParse(Convert.ToString(DataMgr.Instance.ExecuteScale("select max(下班时间) from " + DataConst.TABLE_NAME_SETTLEMENT)), out dtLast))
+            if (DateTime.TryParse(ZalneNex.Db.Ini.IniDbReadString(SETTLEMENT_TIME_KEY, ""), out dtLast))
             {
                 return dtLast;
             }
             return DateTime.Now.Date;
         }
+
+        internal const string SETTLEMENT_TIME_KEY = "SettlementTime";
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void NotifySettlementSaved()
