@@ -1,4 +1,4 @@
-// Stands in for DevExpress: DevExpress.XtraBars and .Ribbon (bars, items, ribbon pages, pop-up menus) on WinForms tool strips.
+// Stands in for DevExpress: DevExpress.XtraBars and .Ribbon (bars, items, ribbon pages) on WinForms tool strips.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -42,7 +42,7 @@ namespace DevExpress.XtraBars
         public Keys Key { get; }
     }
 
-    /// <summary>An item of a bar, ribbon group or pop-up menu; each place it shows in is a WinForms tool strip item.</summary>
+    /// <summary>An item of a bar or ribbon group; each place it shows in is a WinForms tool strip item.</summary>
     public class BarItem : Component
     {
         string caption = "", hint = ""; bool enabled = true; Image glyph, largeGlyph; BarItemVisibility visibility; SuperToolTip superTip;
@@ -305,36 +305,6 @@ namespace DevExpress.XtraBars
             base.Dispose(disposing);
         }
     }
-
-    /// <summary>A menu that pops up at a point, built from its item links.</summary>
-    public class PopupMenu : Component, ISupportInitialize
-    {
-        public PopupMenu() { }
-        public PopupMenu(IContainer container) { container?.Add(this); }
-        public PopupMenu(BarManager manager) { Manager = manager; }
-        public BarManager Manager { get; set; }
-        public RibbonControl Ribbon { get; set; }
-        public string Name { get; set; }
-        public LinksInfo LinksPersistInfo { get; } = new LinksInfo();
-        public BarItemLinkCollection ItemLinks { get; } = new BarItemLinkCollection();
-        public void BeginInit() { }
-        public void EndInit() { }
-        ContextMenuStrip last;
-        internal ContextMenuStrip CreateMenu()
-        {
-            var menu = new ContextMenuStrip();
-            BarItemLinkCollection.Fill(menu.Items, LinksPersistInfo.Concat(ItemLinks), false);
-            return menu;
-        }
-        public void ShowPopup(Point screenPoint)
-        {
-            var old = last;
-            last = CreateMenu();
-            old?.Dispose();
-            last.Show(screenPoint);
-        }
-        protected override void Dispose(bool disposing) { if (disposing) last?.Dispose(); base.Dispose(disposing); }
-    }
 }
 
 namespace DevExpress.XtraBars.Helpers.Docking
@@ -394,13 +364,6 @@ namespace DevExpress.XtraBars.Ribbon
         public BarItemLinkCollection ItemLinks { get; } = new BarItemLinkCollection();
     }
 
-    /// <summary>The application menu of a ribbon (its round button).</summary>
-    public class ApplicationMenu : PopupMenu
-    {
-        public ApplicationMenu() { }
-        public ApplicationMenu(IContainer container) : base(container) { }
-    }
-
     /// <summary>Ribbon pages as tabs; each page's groups are runs of buttons on a tool strip, groups separated.</summary>
     public class RibbonControl : Control, ISupportInitialize
     {
@@ -419,9 +382,6 @@ namespace DevExpress.XtraBars.Ribbon
         public RibbonPageCollection Pages { get; } = new RibbonPageCollection();
         public BarItems Items { get; } = new BarItems();
         public RibbonQuickAccessToolbar Toolbar { get; } = new RibbonQuickAccessToolbar();
-        /// <summary>The menu of the application button (an ApplicationMenu or other PopupMenu).</summary>
-        public object ApplicationButtonDropDownControl { get; set; }
-        public string ApplicationButtonText { get; set; } = "≡";
         public int MaxItemId { get; set; }
         public event EventHandler SelectedPageChanged;
         public RibbonPage SelectedPage
@@ -436,13 +396,6 @@ namespace DevExpress.XtraBars.Ribbon
         {
             if (initializing) return;
             header.Items.Clear();
-            var appMenu = ApplicationButtonDropDownControl as PopupMenu;
-            if (appMenu != null)
-            {
-                var b = new ToolStripDropDownButton(ApplicationButtonText);
-                b.DropDown = appMenu.CreateMenu();
-                header.Items.Add(b);
-            }
             BarItemLinkCollection.Fill(header.Items, Toolbar.ItemLinks, false);
             header.Visible = header.Items.Count > 0;
             tabs.TabPages.Clear();

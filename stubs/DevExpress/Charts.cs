@@ -5,7 +5,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Drawing.Drawing2D;
-using System.Drawing.Imaging;
 using System.Drawing.Printing;
 using System.Globalization;
 using System.Linq;
@@ -223,14 +222,5 @@ namespace DevExpress.XtraCharts
             return doc;
         }
         public void ShowPrintPreview() { using (var doc = Document()) using (var d = new PrintPreviewDialog { Document = doc, Width = 900, Height = 650 }) d.ShowDialog(FindForm()); }
-        public void Print() { using (var doc = Document()) doc.Print(); }
-        public void ExportToImage(string filePath, ImageFormat format)
-        {
-            using (var bmp = new Bitmap(Math.Max(1, Width), Math.Max(1, Height)))
-            {
-                using (var g = Graphics.FromImage(bmp)) { g.Clear(BackColor); Draw(g, new Rectangle(Point.Empty, bmp.Size)); }
-                bmp.Save(filePath, format);
-            }
-        }
     }
 }

@@ -770,38 +770,6 @@ namespace DevExpress.XtraEditors
         }
     }
 
-    /// <summary>An on/off switch; IsOn is its value.</summary>
-    public class ToggleSwitch : BaseEdit
-    {
-        public ToggleSwitch()
-        {
-            SetStyle(ControlStyles.Selectable | ControlStyles.UserPaint | ControlStyles.AllPaintingInWmPaint | ControlStyles.StandardClick, true);
-            base.EditValue = false;
-            Size = new Size(95, 24);
-        }
-        internal override RepositoryItem CreateProperties() => new RepositoryItemToggleSwitch();
-        public new RepositoryItemToggleSwitch Properties => (RepositoryItemToggleSwitch)base.Properties;
-        public event EventHandler Toggled;
-        public bool IsOn { get { return EditValue is bool b && b; } set { EditValue = value; } }
-        internal override object ConvertValue(object value) => value is bool ? value : value is string s ? (object)(bool.TryParse(s, out var b) && b) : false;
-        protected override void OnEditValueChanged() { Invalidate(); base.OnEditValueChanged(); Toggled?.Invoke(this, EventArgs.Empty); }
-        protected override void OnClick(EventArgs e) { if (Enabled && !Properties.ReadOnly) { Focus(); IsOn = !IsOn; } base.OnClick(e); }
-        protected override void OnKeyDown(KeyEventArgs e) { if (e.KeyCode == Keys.Space) OnClick(EventArgs.Empty); base.OnKeyDown(e); }
-        protected override void OnGotFocus(EventArgs e) { Invalidate(); base.OnGotFocus(e); }
-        protected override void OnLostFocus(EventArgs e) { Invalidate(); base.OnLostFocus(e); }
-        protected override void OnPaint(PaintEventArgs e)
-        {
-            base.OnPaint(e);
-            var track = new Rectangle(1, (Height - 18) / 2, 40, 18);
-            using (var b = new SolidBrush(IsOn && Enabled ? SystemColors.Highlight : SystemColors.ControlDark)) e.Graphics.FillRectangle(b, track);
-            var knob = new Rectangle(IsOn ? track.Right - 18 : track.X, track.Y, 18, 18);
-            e.Graphics.FillRectangle(SystemBrushes.ControlLightLight, Rectangle.Inflate(knob, -2, -2));
-            TextRenderer.DrawText(e.Graphics, IsOn ? Properties.OnText : Properties.OffText, Font, new Rectangle(track.Right + 4, 0, Width - track.Right - 4, Height),
-                Enabled ? ForeColor : SystemColors.GrayText, TextFormatFlags.VerticalCenter | TextFormatFlags.Left);
-            if (Focused) ControlPaint.DrawFocusRectangle(e.Graphics, Rectangle.Inflate(track, 1, 1));
-        }
-    }
-
     /// <summary>A set of radio buttons; EditValue is the Value of the chosen item.</summary>
     public class RadioGroup : BaseEdit
     {

@@ -77,10 +77,8 @@ namespace DevExpress.XtraGrid
         public void BeginInit() { }
         public void EndInit() { mainView?.Attach(); }
         public void ExportToXls(string filePath) { (mainView as ColumnView)?.ExportToXls(filePath); }
-        public void ExportToXlsx(string filePath) { (mainView as ColumnView)?.ExportToXlsx(filePath); }
         public void ShowPrintPreview() { (mainView as ColumnView)?.ShowPrintPreview(); }
         public void Print() { (mainView as ColumnView)?.Print(); }
-        public void PrintDialog() { (mainView as ColumnView)?.PrintDialog(); }
     }
 
     /// <summary>The DataGridView inside a GridControl.</summary>
@@ -664,7 +662,6 @@ namespace DevExpress.XtraGrid.Views.Base
 
         // ---- rows ----
         public override int RowCount => Pane?.RowCount ?? 0;
-        public int DataRowCount => RowCount;
         public bool IsValidRowHandle(int rowHandle) => rowHandle >= 0 && rowHandle < RowCount;
         internal object GetDataRowObject(int rowHandle) => IsValidRowHandle(rowHandle) ? Pane.Rows[rowHandle].DataBoundItem : null;
         public DataRow GetDataRow(int rowHandle) => (GetDataRowObject(rowHandle) as DataRowView)?.Row;

@@ -11,7 +11,6 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
-using NPOI.XSSF.UserModel;
 
 namespace DevExpress.XtraGrid.Views.Base
 {
@@ -20,7 +19,6 @@ namespace DevExpress.XtraGrid.Views.Base
         bool HasFooter => this is GridView g && g.OptionsView.ShowFooter && Columns.Any(c => c.Visible && c.SummaryItem.SummaryType != SummaryItemType.None);
 
         public void ExportToXls(string filePath) { Export(new HSSFWorkbook(), filePath); }
-        public void ExportToXlsx(string filePath) { Export(new XSSFWorkbook(), filePath); }
 
         /// <summary>Writes the captions, the rows as shown (numbers and dates as such) and the footer summaries.</summary>
         void Export(IWorkbook book, string filePath)
@@ -64,12 +62,6 @@ namespace DevExpress.XtraGrid.Views.Base
                 dlg.ShowDialog(GridControl?.FindForm());
         }
         public void Print() { using (var doc = CreatePrintDocument()) doc.Print(); }
-        public void PrintDialog()
-        {
-            using (var doc = CreatePrintDocument())
-            using (var dlg = new System.Windows.Forms.PrintDialog { Document = doc, UseEXDialog = true })
-                if (dlg.ShowDialog(GridControl?.FindForm()) == DialogResult.OK) doc.Print();
-        }
 
         /// <summary>A document that prints the visible columns (scaled to the page width) and rows, page after page, with the footer at the end.</summary>
         internal PrintDocument CreatePrintDocument()

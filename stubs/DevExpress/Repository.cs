@@ -277,11 +277,5 @@ namespace DevExpress.XtraEditors.Repository
         public char SeparatorChar { get; set; } = ',';
     }
 
-    public class RepositoryItemToggleSwitch : RepositoryItem
-    {
-        public string OnText { get; set; } = "On";
-        public string OffText { get; set; } = "Off";
-    }
-
     public class RepositoryItemCollection : NotifyCollection<RepositoryItem> { }
 }

@@ -107,13 +107,6 @@ namespace DevExpress.XtraTabbedMdi
         public XtraMdiTabPage this[Form child] => InnerList.Cast<XtraMdiTabPage>().FirstOrDefault(p => p.MdiChild == child);
     }
 
-    public class MdiTabPageEventArgs : EventArgs
-    {
-        public MdiTabPageEventArgs(XtraMdiTabPage page) { Page = page; }
-        public XtraMdiTabPage Page { get; }
-    }
-    public delegate void MdiTabPageEventHandler(object sender, MdiTabPageEventArgs e);
-
     /// <summary>Shows the MDI children of its MdiParent maximized, with a tab per child above them.</summary>
     public class XtraTabbedMdiManager : Component
     {
@@ -142,8 +135,6 @@ namespace DevExpress.XtraTabbedMdi
             get { return strip.SelectedTab?.Tag as XtraMdiTabPage; }
             set { if (value != null) value.MdiChild.Activate(); }
         }
-        public event MdiTabPageEventHandler PageAdded;
-        public event MdiTabPageEventHandler PageRemoved;
         public event EventHandler SelectedPageChanged;
         public Form MdiParent
         {
@@ -175,10 +166,8 @@ namespace DevExpress.XtraTabbedMdi
                 Pages.Remove(page);
                 strip.TabPages.Remove(page.Tab);
                 strip.Visible = strip.TabCount > 0;
-                PageRemoved?.Invoke(this, new MdiTabPageEventArgs(page));
             };
             if (child.WindowState != FormWindowState.Maximized) child.WindowState = FormWindowState.Maximized;
-            PageAdded?.Invoke(this, new MdiTabPageEventArgs(page));
         }
         void OnChildActivate(object sender, EventArgs e)
         {
