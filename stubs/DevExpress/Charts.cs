@@ -2,13 +2,13 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
-using System.Data;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Drawing.Printing;
 using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
+using DevExpress.Data;
 
 namespace DevExpress.XtraCharts
 {
@@ -122,20 +122,7 @@ namespace DevExpress.XtraCharts
         public void EndInit() { Invalidate(); }
         public void RefreshData() { Invalidate(); }
 
-        IEnumerable<object> Rows()
-        {
-            object src = dataSource;
-            if (src is DataTable t) return t.DefaultView.Cast<object>();
-            if (src is DataView v) return v.Cast<object>();
-            if (src is System.Collections.IEnumerable e) return e.Cast<object>();
-            return Enumerable.Empty<object>();
-        }
-        static object Member(object row, string member)
-        {
-            if (string.IsNullOrEmpty(member)) return null;
-            if (row is DataRowView drv) return drv.Row.Table.Columns.Contains(member) ? drv[member] : null;
-            return TypeDescriptor.GetProperties(row)[member]?.GetValue(row);
-        }
+        IEnumerable<object> Rows() => (DataSources.ListOf(dataSource) as System.Collections.IEnumerable)?.Cast<object>() ?? Enumerable.Empty<object>();
         static double Number(object v)
         {
             if (v == null || v == DBNull.Value) return 0;
@@ -151,8 +138,8 @@ namespace DevExpress.XtraCharts
             var shown = Series.Where(s => s.Visible).ToList();
             var rows = Rows().ToList();
             var args = new List<string>();
-            foreach (var r in rows) { string a = Convert.ToString(Member(r, (shown.FirstOrDefault() ?? (SeriesBase)SeriesTemplate).ArgumentDataMember), CultureInfo.CurrentCulture); args.Add(a ?? ""); }
-            var values = shown.Select(s => rows.Select(r => Number(Member(r, s.ValueMember))).ToList()).ToList();
+            foreach (var r in rows) { string a = Convert.ToString(DataSources.ValueOf(r, (shown.FirstOrDefault() ?? (SeriesBase)SeriesTemplate).ArgumentDataMember), CultureInfo.CurrentCulture); args.Add(a ?? ""); }
+            var values = shown.Select(s => rows.Select(r => Number(DataSources.ValueOf(r, s.ValueMember))).ToList()).ToList();
             double max = values.SelectMany(v => v).DefaultIfEmpty(0).Max(), min = Math.Min(0, values.SelectMany(v => v).DefaultIfEmpty(0).Min());
             if (max <= min) max = min + 1;
             double step = NiceStep((max - min) / 5);

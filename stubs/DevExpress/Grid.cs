@@ -327,20 +327,9 @@ namespace DevExpress.XtraGrid.Repository
         public string DisplayMember { get; set; } = "";
         public bool AutoComplete { get; set; } = true;
 
-        IList Rows()
-        {
-            object src = DataSource;
-            if (src is IListSource ls) src = ls.GetList();
-            return src as IList;
-        }
-        internal object GetMember(object row, string member)
-        {
-            if (row == null) return null;
-            if (string.IsNullOrEmpty(member)) return row;
-            if (row is DataRowView drv) return drv.Row.Table.Columns.Contains(member) ? drv[member] : null;
-            if (row is DataRow dr) return dr.Table.Columns.Contains(member) ? dr[member] : null;
-            return TypeDescriptor.GetProperties(row)[member]?.GetValue(row);
-        }
+        IList Rows() => DataSources.ListOf(DataSource) as IList;
+        /// <summary>A field of a row; with no member, the row itself.</summary>
+        internal object GetMember(object row, string member) => string.IsNullOrEmpty(member) ? row : DataSources.ValueOf(row, member);
         static bool SameValue(object a, object b)
         {
             if (Equals(a, b)) return true;
@@ -539,7 +528,7 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             if (src is DataTable t) return ((ITypedList)t.DefaultView).GetItemProperties(null);
             if (src is DataView v) return ((ITypedList)v).GetItemProperties(null);
-            if (src is IListSource ls) src = ls.GetList();
+            src = DataSources.ListOf(src);
             if (src is ITypedList tl) return tl.GetItemProperties(null);
             if (src is IList list)
             {
@@ -708,9 +697,7 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             var pane = Pane;
             if (pane == null) return GridControl.InvalidRowHandle;
-            object src = GridControl.DataSource;
-            if (src is IListSource ls) src = ls.GetList();
-            if (src is DataView view && GridControl.DataSource is DataTable table)
+            if (GridControl.DataSource is DataTable table)
             {
                 if (dataSourceIndex < 0 || dataSourceIndex >= table.Rows.Count) return GridControl.InvalidRowHandle;
                 var row = table.Rows[dataSourceIndex];
@@ -719,13 +706,7 @@ namespace DevExpress.XtraGrid.Views.Base
             }
             return dataSourceIndex >= 0 && dataSourceIndex < pane.RowCount ? dataSourceIndex : GridControl.InvalidRowHandle;
         }
-        object FieldValue(object item, string field)
-        {
-            if (item == null || string.IsNullOrEmpty(field)) return null;
-            if (item is DataRowView drv) return drv.Row.Table.Columns.Contains(field) ? drv[field] : null;
-            return TypeDescriptor.GetProperties(item)[field]?.GetValue(item);
-        }
-        public object GetRowCellValue(int rowHandle, string fieldName) => FieldValue(GetDataRowObject(rowHandle), fieldName);
+        public object GetRowCellValue(int rowHandle, string fieldName) => DataSources.ValueOf(GetDataRowObject(rowHandle), fieldName);
         public object GetRowCellValue(int rowHandle, GridColumn column) => column == null ? null : GetRowCellValue(rowHandle, column.FieldName);
         public object GetFocusedRowCellValue(string fieldName) => GetRowCellValue(FocusedRowHandle, fieldName);
         public object GetFocusedRowCellValue(GridColumn column) => GetRowCellValue(FocusedRowHandle, column);

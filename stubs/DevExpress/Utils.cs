@@ -2,6 +2,7 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Data;
 using System.Drawing;
 using System.Globalization;
 using System.Windows.Forms;
@@ -205,6 +206,21 @@ namespace DevExpress.Data
         public bool TotalValueReady { get; set; }
     }
     public delegate void CustomSummaryEventHandler(object sender, CustomSummaryEventArgs e);
+
+    /// <summary>Reads the DataSource of a grid, look-up or chart: its list and a field of one of its rows.</summary>
+    static class DataSources
+    {
+        /// <summary>The list behind a source (for a DataTable, its DefaultView).</summary>
+        internal static object ListOf(object src) => src is IListSource ls ? ls.GetList() : src;
+        /// <summary>A field of a row (a DataRowView, a DataRow or an object's property); null when there is no such field.</summary>
+        internal static object ValueOf(object row, string member)
+        {
+            if (row == null || string.IsNullOrEmpty(member)) return null;
+            if (row is DataRowView drv) return drv.Row.Table.Columns.Contains(member) ? drv[member] : null;
+            if (row is DataRow dr) return dr.Table.Columns.Contains(member) ? dr[member] : null;
+            return TypeDescriptor.GetProperties(row)[member]?.GetValue(row);
+        }
+    }
 }
 
 namespace DevExpress.LookAndFeel
