@@ -335,7 +335,6 @@ namespace DevExpress.XtraEditors
         internal override ButtonPredefines? DefaultButton => ButtonPredefines.Combo;
         protected override void Dispose(bool disposing) { if (disposing) drop?.Dispose(); base.Dispose(disposing); }
         internal virtual Control CreatePopupControl() => null;
-        internal virtual void OnPopupShown(Control c) { }
         public bool IsPopupOpen => drop != null && drop.Visible;
         public void ShowPopup()
         {
@@ -348,7 +347,6 @@ namespace DevExpress.XtraEditors
             drop = new PopupHost(this, c);
             old?.Dispose();
             drop.Show(FindForm());
-            OnPopupShown(c);
         }
         public void ClosePopup()
         {
@@ -450,22 +448,21 @@ namespace DevExpress.XtraEditors
             int i = IndexOf(EditValue);
             if (i != selectedIndex) selectedIndex = i;
         }
+        ListBox popupList;
         internal override Control CreatePopupControl()
         {
-            var list = new ListBox { IntegralHeight = false, BorderStyle = BorderStyle.None, Font = Font };
+            var list = popupList = new ListBox { IntegralHeight = false, BorderStyle = BorderStyle.None, Font = Font };
             foreach (var item in Properties.Items) list.Items.Add(item ?? "");
             int rows = Math.Max(1, Math.Min(Properties.Items.Count, Properties.DropDownRows));
             list.Size = new Size(Width, rows * list.ItemHeight + 4);
             list.SelectedIndex = selectedIndex < list.Items.Count ? selectedIndex : -1;
             list.MouseClick += (s, e) => Choose(list.IndexFromPoint(e.Location));
-            list.KeyDown += (s, e) => { if (e.KeyCode == Keys.Enter) Choose(list.SelectedIndex); else if (e.KeyCode == Keys.Escape) ClosePopup(); };
             return list;
         }
-        ListBox list;
-        internal override void OnPopupShown(Control c) { list = (ListBox)c; }
         void Choose(int i) { ClosePopup(); if (i >= 0) SelectedIndex = i; Box.Focus(); }
         internal override void OnPopupKey(KeyEventArgs e)
         {
+            var list = popupList;
             if (e.KeyCode == Keys.Down && list.SelectedIndex < list.Items.Count - 1) list.SelectedIndex++;
             else if (e.KeyCode == Keys.Up && list.SelectedIndex > 0) list.SelectedIndex--;
             else if (e.KeyCode == Keys.Enter) Choose(list.SelectedIndex);

@@ -867,11 +867,7 @@ namespace DevExpress.XtraGrid.Views.Base
             if (Pane.IsCurrentCellDirty && Pane.CurrentCell is DataGridViewCheckBoxCell) Pane.CommitEdit(DataGridViewDataErrorContexts.Commit);
         }
         void OnEditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e) { ShownEditor?.Invoke(this, EventArgs.Empty); }
-        void OnPaneKeyDown(object sender, KeyEventArgs e)
-        {
-            if (e.KeyCode == Keys.Enter && RowChosen != null && IsValidRowHandle(FocusedRowHandle)) { e.Handled = true; RowChosen(FocusedRowHandle); return; }
-            KeyDown?.Invoke(this, e);
-        }
+        void OnPaneKeyDown(object sender, KeyEventArgs e) { KeyDown?.Invoke(this, e); }
         void OnPaneCellMouseDown(object sender, DataGridViewCellMouseEventArgs e)
         {
             if (e.Button == MouseButtons.Right && e.RowIndex >= 0 && e.ColumnIndex >= 0 && !Pane.Rows[e.RowIndex].Selected)
