@@ -782,18 +782,24 @@ namespace DevExpress.XtraEditors
         }
         internal override void OnPropertiesChanged()
         {
-            panel.Controls.Clear();
-            int n = Math.Max(1, Properties.Items.Count);
+            foreach (var old in panel.Controls.Cast<Control>().ToArray()) old.Dispose();
             foreach (var item in Properties.Items)
             {
                 var it = item;
-                var rb = new RadioButton { Text = item.Description, AutoSize = false, Width = Math.Max(40, (Width - 8) / n), Height = Math.Max(20, Height - 8), Enabled = !Properties.ReadOnly };
+                var rb = new RadioButton { Text = item.Description, AutoSize = false, Enabled = !Properties.ReadOnly };
                 rb.CheckedChanged += (s, e) => { if (rb.Checked && !Updating) EditValue = it.Value; };
                 panel.Controls.Add(rb);
             }
+            SizeButtons();
             base.OnPropertiesChanged();
         }
-        protected override void OnResize(EventArgs e) { base.OnResize(e); if (panel != null) OnPropertiesChanged(); }
+        /// <summary>Shares the width among the buttons.</summary>
+        void SizeButtons()
+        {
+            int n = Math.Max(1, panel.Controls.Count);
+            foreach (Control rb in panel.Controls) rb.Size = new Size(Math.Max(40, (Width - 8) / n), Math.Max(20, Height - 8));
+        }
+        protected override void OnResize(EventArgs e) { base.OnResize(e); if (panel != null) SizeButtons(); }
         internal override void ShowValue()
         {
             Updating = true;
