@@ -606,16 +606,10 @@ namespace DevExpress.XtraGrid.Views.Base
             col.Width = Math.Max(c.Width, 5);
             col.ReadOnly = !c.OptionsColumn.AllowEdit || c.OptionsColumn.ReadOnly || (c.ColumnEdit != null && c.ColumnEdit.ReadOnly);
             col.Resizable = c.OptionsColumn.AllowSize && !c.OptionsColumn.FixedWidth ? DataGridViewTriState.True : DataGridViewTriState.False;
-            var st = col.DefaultCellStyle;
-            st.Alignment = c.AppearanceCell.GridAlignment(DataGridViewContentAlignment.NotSet);
-            if (c.AppearanceCell.HasFont) st.Font = c.AppearanceCell.Font;
-            if (c.AppearanceCell.HasFore) st.ForeColor = c.AppearanceCell.ForeColor;
-            if (c.AppearanceCell.HasBack) st.BackColor = c.AppearanceCell.BackColor;
-            var hs = col.HeaderCell.Style;
-            hs.Alignment = c.AppearanceHeader.GridAlignment(DataGridViewContentAlignment.NotSet);
-            if (c.AppearanceHeader.HasFont) hs.Font = c.AppearanceHeader.Font;
-            if (c.AppearanceHeader.HasFore) hs.ForeColor = c.AppearanceHeader.ForeColor;
-            if (c.AppearanceHeader.HasBack) hs.BackColor = c.AppearanceHeader.BackColor;
+            col.DefaultCellStyle.Alignment = DataGridViewContentAlignment.NotSet;
+            c.AppearanceCell.ApplyTo(col.DefaultCellStyle);
+            col.HeaderCell.Style.Alignment = DataGridViewContentAlignment.NotSet;
+            c.AppearanceHeader.ApplyTo(col.HeaderCell.Style);
             GridControl?.Footer.Invalidate();
         }
         /// <summary>Shows the visible columns in VisibleIndex order (fixed-left ones first) and hides the rest.</summary>
@@ -826,11 +820,8 @@ namespace DevExpress.XtraGrid.Views.Base
             var args = new RowCellCustomDrawEventArgs(a, e.RowIndex, c, e.Value, Pane.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn ? null : DisplayText(c, e.Value));
             RaiseCustomDraw(args);
             if (args.DisplayText != null) { e.Value = args.DisplayText; e.FormattingApplied = true; }
-            if (a.HasFont) e.CellStyle.Font = a.Font;
-            if (a.HasFore) e.CellStyle.ForeColor = a.ForeColor;
-            if (a.HasBack) e.CellStyle.BackColor = a.BackColor;
-            if (a.HasAlign) e.CellStyle.Alignment = a.GridAlignment(e.CellStyle.Alignment);
-            else if (!c.AppearanceCell.HasAlign && IsNumber(GetRowCellValue(e.RowIndex, c)))
+            a.ApplyTo(e.CellStyle);
+            if (!a.HasAlign && !c.AppearanceCell.HasAlign && IsNumber(GetRowCellValue(e.RowIndex, c)))
                 e.CellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
         }
         internal static bool IsNumber(object v) => v is decimal || v is double || v is float || v is int || v is long || v is short;
@@ -974,18 +965,10 @@ namespace DevExpress.XtraGrid.Views.Grid
             // WinForms refuses Fill while a column is frozen (GridColumn.Fixed): such a view keeps its widths.
             pane.AutoSizeColumnsMode = OptionsView.ColumnAutoWidth && !pane.Columns.Cast<DataGridViewColumn>().Any(c => c.Frozen) ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
             if (OptionsView.ColumnAutoWidth) foreach (var c in Columns) if (c.GridColumnCell != null) c.GridColumnCell.FillWeight = Math.Max(1, c.Width);
-            var row = pane.DefaultCellStyle;
-            if (Appearance.Row.HasFont) row.Font = Appearance.Row.Font;
-            if (Appearance.Row.HasFore) row.ForeColor = Appearance.Row.ForeColor;
-            if (Appearance.Row.HasBack) row.BackColor = Appearance.Row.BackColor;
-            if (Appearance.Row.HasAlign) row.Alignment = Appearance.Row.GridAlignment(row.Alignment);
+            Appearance.Row.ApplyTo(pane.DefaultCellStyle);
             pane.AlternatingRowsDefaultCellStyle.BackColor = OptionsView.EnableAppearanceEvenRow
                 ? (Appearance.EvenRow.HasBack ? Appearance.EvenRow.BackColor : Color.FromArgb(242, 246, 252)) : Color.Empty;
-            var head = pane.ColumnHeadersDefaultCellStyle;
-            if (Appearance.HeaderPanel.HasFont) head.Font = Appearance.HeaderPanel.Font;
-            if (Appearance.HeaderPanel.HasFore) head.ForeColor = Appearance.HeaderPanel.ForeColor;
-            if (Appearance.HeaderPanel.HasBack) head.BackColor = Appearance.HeaderPanel.BackColor;
-            if (Appearance.HeaderPanel.HasAlign) head.Alignment = Appearance.HeaderPanel.GridAlignment(head.Alignment);
+            Appearance.HeaderPanel.ApplyTo(pane.ColumnHeadersDefaultCellStyle);
             pane.ColumnHeadersHeight = HeaderHeight;
             GridControl.Footer.Visible = OptionsView.ShowFooter;
             GridControl.Footer.Height = TextRenderer.MeasureText("Ag", FooterFont).Height + 8;

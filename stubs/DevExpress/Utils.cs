@@ -67,6 +67,14 @@ namespace DevExpress.Utils
             // Transparent is kept only by controls that support it; the others keep their colour.
             if (HasBack) { try { c.BackColor = back; } catch (ArgumentException) { } }
         }
+        /// <summary>Copies the set parts of this appearance onto a grid cell style.</summary>
+        internal void ApplyTo(DataGridViewCellStyle s)
+        {
+            if (HasFont) s.Font = font;
+            if (HasFore) s.ForeColor = fore;
+            if (HasBack) s.BackColor = back;
+            if (HasAlign) s.Alignment = GridAlignment(s.Alignment);
+        }
 
         /// <summary>Copies the set parts of this appearance over another one (used to combine layers).</summary>
         internal void MergeInto(AppearanceObject to)
