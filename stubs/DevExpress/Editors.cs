@@ -127,7 +127,7 @@ namespace DevExpress.XtraEditors
         public new RepositoryItemTextEdit Properties => (RepositoryItemTextEdit)base.Properties;
         protected override void SetBoundsCore(int x, int y, int width, int height, BoundsSpecified specified)
         {
-            if (Properties.AutoHeight && !(this is MemoEdit) && Box.PreferredHeight > 0) height = Box.PreferredHeight;
+            if (Properties.AutoHeight && OneLine && Box.PreferredHeight > 0) height = Box.PreferredHeight;
             base.SetBoundsCore(x, y, width, height, specified);
         }
         public override string Text
@@ -137,7 +137,12 @@ namespace DevExpress.XtraEditors
         }
         public override void SelectAll() { Box.SelectAll(); }
         public void Select(int start, int length) { Box.Select(start, length); }
-        internal bool TextLocked => Properties.ReadOnly || (Properties is RepositoryItemButtonEdit b && b.TextEditStyle != TextEditStyles.Standard);
+        /// <summary>Whether the editor is one line high (AutoHeight then fits it to the text).</summary>
+        internal virtual bool OneLine => true;
+        /// <summary>Whether only digits, the decimal separator and '-' may be typed.</summary>
+        internal virtual bool NumbersOnly => Properties.Mask.MaskType == MaskType.Numeric;
+        /// <summary>Whether the text cannot be typed in.</summary>
+        internal virtual bool TextLocked => Properties.ReadOnly;
 
         internal override void OnPropertiesChanged()
         {
@@ -219,7 +224,7 @@ namespace DevExpress.XtraEditors
         {
             if (e.Handled || char.IsControl(e.KeyChar) || Box.ReadOnly) return;
             var m = Properties.Mask;
-            if (m.MaskType == MaskType.Numeric || this is CalcEdit || this is SpinEdit)
+            if (NumbersOnly)
             {
                 string sep = CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator;
                 if (!(char.IsDigit(e.KeyChar) || sep.IndexOf(e.KeyChar) >= 0 || e.KeyChar == '-')) e.Handled = true;
@@ -251,6 +256,7 @@ namespace DevExpress.XtraEditors
         public MemoEdit() { Box.Multiline = true; Box.ScrollBars = ScrollBars.Vertical; Box.AcceptsReturn = true; Box.WordWrap = true; Size = new Size(100, 96); }
         internal override RepositoryItem CreateProperties() => new RepositoryItemMemoEdit();
         public new RepositoryItemMemoEdit Properties => (RepositoryItemMemoEdit)base.Properties;
+        internal override bool OneLine => false;
     }
 
     /// <summary>A text editor with buttons beside the text.</summary>
@@ -268,6 +274,7 @@ namespace DevExpress.XtraEditors
         }
         internal override RepositoryItem CreateProperties() => new RepositoryItemButtonEdit();
         public new RepositoryItemButtonEdit Properties => (RepositoryItemButtonEdit)base.Properties;
+        internal override bool TextLocked => base.TextLocked || Properties.TextEditStyle != TextEditStyles.Standard;
         public event ButtonPressedEventHandler ButtonClick;
         public event ButtonPressedEventHandler ButtonPressed;
         internal virtual ButtonPredefines? DefaultButton => ButtonPredefines.Ellipsis;
@@ -570,6 +577,7 @@ namespace DevExpress.XtraEditors
         internal override RepositoryItem CreateProperties() => new RepositoryItemCalcEdit();
         public new RepositoryItemCalcEdit Properties => (RepositoryItemCalcEdit)base.Properties;
         public decimal Value { get { return Numbers.ToDecimal(EditValue); } set { EditValue = value; } }
+        internal override bool NumbersOnly => true;
         internal override object ConvertValue(object value) => Numbers.Convert(value);
         internal override object ParseValue(string text) => Numbers.Parse(text, Properties.AllowNullInput == DefaultBoolean.True, EditValue);
         internal override string FormatValue(object value, bool editing) =>
@@ -606,6 +614,7 @@ namespace DevExpress.XtraEditors
         internal override RepositoryItem CreateProperties() => new RepositoryItemSpinEdit();
         public new RepositoryItemSpinEdit Properties => (RepositoryItemSpinEdit)base.Properties;
         public decimal Value { get { return Numbers.ToDecimal(EditValue); } set { EditValue = value; } }
+        internal override bool NumbersOnly => true;
         internal override object ParseValue(string text) => Numbers.Parse(text, false, EditValue);
         internal override object ConvertValue(object value)
         {
