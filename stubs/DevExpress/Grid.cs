@@ -816,12 +816,13 @@ namespace DevExpress.XtraGrid.Views.Base
             if (e.RowIndex < 0 || e.ColumnIndex < 0) return;
             var c = Pane.Columns[e.ColumnIndex].Tag as GridColumn;
             if (c == null) return;
-            var a = CellAppearance(e.RowIndex, c, e.Value);
-            var args = new RowCellCustomDrawEventArgs(a, e.RowIndex, c, e.Value, Pane.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn ? null : DisplayText(c, e.Value));
+            var raw = e.Value;
+            var a = CellAppearance(e.RowIndex, c, raw);
+            var args = new RowCellCustomDrawEventArgs(a, e.RowIndex, c, raw, Pane.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn ? null : DisplayText(c, raw));
             RaiseCustomDraw(args);
             if (args.DisplayText != null) { e.Value = args.DisplayText; e.FormattingApplied = true; }
             a.ApplyTo(e.CellStyle);
-            if (!a.HasAlign && !c.AppearanceCell.HasAlign && IsNumber(GetRowCellValue(e.RowIndex, c)))
+            if (!a.HasAlign && !c.AppearanceCell.HasAlign && IsNumber(raw))
                 e.CellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
         }
         internal static bool IsNumber(object v) => v is decimal || v is double || v is float || v is int || v is long || v is short;

@@ -82,8 +82,8 @@ namespace DevExpress.XtraGrid.Views.Base
                 {
                     float rowH = small.GetHeight(g) + 6, y = area.Top;
                     var widths = cols.Select(c => Math.Max(c.Width, 20) * scale).ToList();
-                    int printing = -1;
-                    Action<Func<int, string>, Font, bool> line = (text, f, shade) =>
+                    // row: the row handle of a data line (numbers go right), -1 for the captions and the footer.
+                    Action<Func<int, string>, Font, bool, int> line = (text, f, shade, row) =>
                     {
                         float x = area.Left;
                         for (int j = 0; j < cols.Count; j++)
@@ -95,24 +95,22 @@ namespace DevExpress.XtraGrid.Views.Base
                             string t = text(j) ?? "";
                             var a = cols[j].AppearanceCell;
                             if (a.HasAlign) sf.Alignment = a.TextOptions.HAlignment == DevExpress.Utils.HorzAlignment.Far ? StringAlignment.Far : a.TextOptions.HAlignment == DevExpress.Utils.HorzAlignment.Center ? StringAlignment.Center : StringAlignment.Near;
-                            else if (printing >= 0 && IsNumber(GetRowCellValue(printing, cols[j]))) sf.Alignment = StringAlignment.Far;
+                            else if (row >= 0 && IsNumber(GetRowCellValue(row, cols[j]))) sf.Alignment = StringAlignment.Far;
                             g.DrawString(t, f, Brushes.Black, RectangleF.Inflate(r, -2, 0), sf);
                             x += widths[j];
                         }
                         y += rowH;
                     };
-                    line(j => cols[j].CustomizationCaption, boldFont, true);
+                    line(j => cols[j].CustomizationCaption, boldFont, true, -1);
                     while (next < RowCount && y + rowH <= area.Bottom)
                     {
                         int h = next++;
-                        printing = h;
-                        line(j => DisplayText(cols[j], GetRowCellValue(h, cols[j])), small, false);
-                        printing = -1;
+                        line(j => DisplayText(cols[j], GetRowCellValue(h, cols[j])), small, false, h);
                     }
                     bool footer = HasFooter;
                     if (next >= RowCount && footer && y + rowH <= area.Bottom)
                     {
-                        line(j => cols[j].SummaryItem.SummaryType == SummaryItemType.None ? "" : cols[j].SummaryItem.GetDisplayText(cols[j].SummaryItem.SummaryValue), boldFont, true);
+                        line(j => cols[j].SummaryItem.SummaryType == SummaryItemType.None ? "" : cols[j].SummaryItem.GetDisplayText(cols[j].SummaryItem.SummaryValue), boldFont, true, -1);
                         footer = false;
                     }
                     e.HasMorePages = next < RowCount || footer;
