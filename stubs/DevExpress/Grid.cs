@@ -135,6 +135,8 @@ namespace DevExpress.XtraGrid
         public object Tag { get; set; }
         /// <summary>The value over the rows the view shows (worked out when read).</summary>
         public object SummaryValue => View == null ? null : View.ComputeSummary(this);
+        /// <summary>The summary value as text ("" for none; worked out when read).</summary>
+        internal string DisplayText => GetDisplayText(SummaryValue);
         internal string GetDisplayText(object value)
         {
             if (value == null) return "";

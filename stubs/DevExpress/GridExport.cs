@@ -49,7 +49,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 var row = sheet.CreateRow(RowCount + 1);
                 for (int j = 0; j < cols.Count; j++)
                     if (cols[j].SummaryItem.SummaryType != SummaryItemType.None)
-                    { var cell = row.CreateCell(j); cell.SetCellValue(cols[j].SummaryItem.GetDisplayText(cols[j].SummaryItem.SummaryValue)); cell.CellStyle = bold; }
+                    { var cell = row.CreateCell(j); cell.SetCellValue(cols[j].SummaryItem.DisplayText); cell.CellStyle = bold; }
             }
             for (int j = 0; j < cols.Count; j++) sheet.SetColumnWidth(j, Math.Min(255, Math.Max(8, cols[j].Width / 7)) * 256);
             using (var fs = new FileStream(filePath, FileMode.Create, FileAccess.Write)) book.Write(fs);
@@ -110,7 +110,7 @@ namespace DevExpress.XtraGrid.Views.Base
                     bool footer = HasFooter;
                     if (next >= RowCount && footer && y + rowH <= area.Bottom)
                     {
-                        line(j => cols[j].SummaryItem.SummaryType == SummaryItemType.None ? "" : cols[j].SummaryItem.GetDisplayText(cols[j].SummaryItem.SummaryValue), boldFont, true, -1);
+                        line(j => cols[j].SummaryItem.DisplayText, boldFont, true, -1);
                         footer = false;
                     }
                     e.HasMorePages = next < RowCount || footer;
