@@ -248,7 +248,6 @@ namespace DevExpress.XtraEditors
             }
             catch (ArgumentException) { return true; }
         }
-        protected override void OnLostFocus(EventArgs e) { base.OnLostFocus(e); }
     }
 
     public class MemoEdit : TextEdit
@@ -427,14 +426,14 @@ namespace DevExpress.XtraEditors
         protected override void OnEditValueChanged()
         {
             int i = IndexOf(EditValue);
-            if (i != selectedIndex)
+            bool moved = i != selectedIndex;
+            selectedIndex = i;
+            base.OnEditValueChanged();
+            if (moved)
             {
-                selectedIndex = i;
-                base.OnEditValueChanged();
                 SelectedIndexChanged?.Invoke(this, EventArgs.Empty);
                 Properties.RaiseSelectedIndexChanged(this);
             }
-            else base.OnEditValueChanged();
         }
         int IndexOf(object v)
         {
