@@ -262,6 +262,7 @@ namespace DevExpress.XtraEditors
     public class ButtonEdit : TextEdit
     {
         readonly Panel buttons = new Panel { Dock = DockStyle.Right, Width = 0 };
+        Font buttonFont;
         public ButtonEdit()
         {
             Controls.Add(buttons);
@@ -293,6 +294,8 @@ namespace DevExpress.XtraEditors
         {
             base.OnPropertiesChanged();
             foreach (var old in buttons.Controls.Cast<Control>().ToArray()) old.Dispose();
+            buttonFont?.Dispose();
+            buttonFont = new Font(Font.FontFamily, Math.Max(6f, Font.Size - 1));
             int w = 0;
             foreach (var b in ShownButtons.Reverse())
             {
@@ -303,7 +306,7 @@ namespace DevExpress.XtraEditors
                 c.Text = b.Caption.Length > 0 ? b.Caption : Glyph(b.Kind);
                 if (b.Caption.Length > 0) c.Width = Math.Max(c.Width, TextRenderer.MeasureText(b.Caption, Font).Width + 8);
                 c.Image = b.Image;
-                c.Font = new Font(Font.FontFamily, Math.Max(6f, Font.Size - 1));
+                c.Font = buttonFont;
                 c.Padding = Padding.Empty;
                 c.MouseDown += (s, e) => { if (e.Button == MouseButtons.Left) PressButton(eb); };
                 if (!string.IsNullOrEmpty(b.ToolTip)) ToolTipController.Default.Tip.SetToolTip(c, b.ToolTip);
@@ -312,6 +315,7 @@ namespace DevExpress.XtraEditors
             }
             buttons.Width = w;
         }
+        protected override void Dispose(bool disposing) { base.Dispose(disposing); if (disposing) buttonFont?.Dispose(); }
         /// <summary>A button that never takes the focus from the text.</summary>
         class PlainButton : Button { public PlainButton() { SetStyle(ControlStyles.Selectable, false); } }
         static string Glyph(ButtonPredefines k)
