@@ -127,7 +127,7 @@ namespace DevExpress.XtraEditors
         public new RepositoryItemTextEdit Properties => (RepositoryItemTextEdit)base.Properties;
         protected override void SetBoundsCore(int x, int y, int width, int height, BoundsSpecified specified)
         {
-            if (Properties.AutoHeight && !(this is MemoEdit) && Box.PreferredHeight > 0) height = Box.PreferredHeight;
+            if (Properties.AutoHeight && OneLine && Box.PreferredHeight > 0) height = Box.PreferredHeight;
             base.SetBoundsCore(x, y, width, height, specified);
         }
         public override string Text
@@ -137,7 +137,12 @@ namespace DevExpress.XtraEditors
         }
         public override void SelectAll() { Box.SelectAll(); }
         public void Select(int start, int length) { Box.Select(start, length); }
-        internal bool TextLocked => Properties.ReadOnly || (Properties is RepositoryItemButtonEdit b && b.TextEditStyle != TextEditStyles.Standard);
+        /// <summary>Whether the editor is one line high (AutoHeight then fits it to the text).</summary>
+        internal virtual bool OneLine => true;
+        /// <summary>Whether only digits, the decimal separator and '-' may be typed.</summary>
+        internal virtual bool NumbersOnly => Properties.Mask.MaskType == MaskType.Numeric;
+        /// <summary>Whether the text cannot be typed in.</summary>
+        internal virtual bool TextLocked => Properties.ReadOnly;
 
         internal override void OnPropertiesChanged()
         {
@@ -219,7 +224,7 @@ namespace DevExpress.XtraEditors
         {
             if (e.Handled || char.IsControl(e.KeyChar) || Box.ReadOnly) return;
             var m = Properties.Mask;
-            if (m.MaskType == MaskType.Numeric || this is CalcEdit || this is SpinEdit)
+            if (NumbersOnly)
             {
                 string sep = CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator;
                 if (!(char.IsDigit(e.KeyChar) || sep.IndexOf(e.KeyChar) >= 0 || e.KeyChar == '-')) e.Handled = true;
@@ -243,7 +248,6 @@ namespace DevExpress.XtraEditors
             }
             catch (ArgumentException) { return true; }
         }
-        protected override void OnLostFocus(EventArgs e) { base.OnLostFocus(e); }
     }
 
     public class MemoEdit : TextEdit
@@ -251,12 +255,14 @@ namespace DevExpress.XtraEditors
         public MemoEdit() { Box.Multiline = true; Box.ScrollBars = ScrollBars.Vertical; Box.AcceptsReturn = true; Box.WordWrap = true; Size = new Size(100, 96); }
         internal override RepositoryItem CreateProperties() => new RepositoryItemMemoEdit();
         public new RepositoryItemMemoEdit Properties => (RepositoryItemMemoEdit)base.Properties;
+        internal override bool OneLine => false;
     }
 
     /// <summary>A text editor with buttons beside the text.</summary>
     public class ButtonEdit : TextEdit
     {
         readonly Panel buttons = new Panel { Dock = DockStyle.Right, Width = 0 };
+        Font buttonFont;
         public ButtonEdit()
         {
             Controls.Add(buttons);
@@ -268,6 +274,7 @@ namespace DevExpress.XtraEditors
         }
         internal override RepositoryItem CreateProperties() => new RepositoryItemButtonEdit();
         public new RepositoryItemButtonEdit Properties => (RepositoryItemButtonEdit)base.Properties;
+        internal override bool TextLocked => base.TextLocked || Properties.TextEditStyle != TextEditStyles.Standard;
         public event ButtonPressedEventHandler ButtonClick;
         public event ButtonPressedEventHandler ButtonPressed;
         internal virtual ButtonPredefines? DefaultButton => ButtonPredefines.Ellipsis;
@@ -287,6 +294,8 @@ namespace DevExpress.XtraEditors
         {
             base.OnPropertiesChanged();
             foreach (var old in buttons.Controls.Cast<Control>().ToArray()) old.Dispose();
+            buttonFont?.Dispose();
+            buttonFont = new Font(Font.FontFamily, Math.Max(6f, Font.Size - 1));
             int w = 0;
             foreach (var b in ShownButtons.Reverse())
             {
@@ -297,7 +306,7 @@ namespace DevExpress.XtraEditors
                 c.Text = b.Caption.Length > 0 ? b.Caption : Glyph(b.Kind);
                 if (b.Caption.Length > 0) c.Width = Math.Max(c.Width, TextRenderer.MeasureText(b.Caption, Font).Width + 8);
                 c.Image = b.Image;
-                c.Font = new Font(Font.FontFamily, Math.Max(6f, Font.Size - 1));
+                c.Font = buttonFont;
                 c.Padding = Padding.Empty;
                 c.MouseDown += (s, e) => { if (e.Button == MouseButtons.Left) PressButton(eb); };
                 if (!string.IsNullOrEmpty(b.ToolTip)) ToolTipController.Default.Tip.SetToolTip(c, b.ToolTip);
@@ -306,6 +315,7 @@ namespace DevExpress.XtraEditors
             }
             buttons.Width = w;
         }
+        protected override void Dispose(bool disposing) { base.Dispose(disposing); if (disposing) buttonFont?.Dispose(); }
         /// <summary>A button that never takes the focus from the text.</summary>
         class PlainButton : Button { public PlainButton() { SetStyle(ControlStyles.Selectable, false); } }
         static string Glyph(ButtonPredefines k)
@@ -335,7 +345,6 @@ namespace DevExpress.XtraEditors
         internal override ButtonPredefines? DefaultButton => ButtonPredefines.Combo;
         protected override void Dispose(bool disposing) { if (disposing) drop?.Dispose(); base.Dispose(disposing); }
         internal virtual Control CreatePopupControl() => null;
-        internal virtual void OnPopupShown(Control c) { }
         public bool IsPopupOpen => drop != null && drop.Visible;
         public void ShowPopup()
         {
@@ -348,7 +357,6 @@ namespace DevExpress.XtraEditors
             drop = new PopupHost(this, c);
             old?.Dispose();
             drop.Show(FindForm());
-            OnPopupShown(c);
         }
         public void ClosePopup()
         {
@@ -422,14 +430,14 @@ namespace DevExpress.XtraEditors
         protected override void OnEditValueChanged()
         {
             int i = IndexOf(EditValue);
-            if (i != selectedIndex)
+            bool moved = i != selectedIndex;
+            selectedIndex = i;
+            base.OnEditValueChanged();
+            if (moved)
             {
-                selectedIndex = i;
-                base.OnEditValueChanged();
                 SelectedIndexChanged?.Invoke(this, EventArgs.Empty);
                 Properties.RaiseSelectedIndexChanged(this);
             }
-            else base.OnEditValueChanged();
         }
         int IndexOf(object v)
         {
@@ -450,22 +458,21 @@ namespace DevExpress.XtraEditors
             int i = IndexOf(EditValue);
             if (i != selectedIndex) selectedIndex = i;
         }
+        ListBox popupList;
         internal override Control CreatePopupControl()
         {
-            var list = new ListBox { IntegralHeight = false, BorderStyle = BorderStyle.None, Font = Font };
+            var list = popupList = new ListBox { IntegralHeight = false, BorderStyle = BorderStyle.None, Font = Font };
             foreach (var item in Properties.Items) list.Items.Add(item ?? "");
             int rows = Math.Max(1, Math.Min(Properties.Items.Count, Properties.DropDownRows));
             list.Size = new Size(Width, rows * list.ItemHeight + 4);
             list.SelectedIndex = selectedIndex < list.Items.Count ? selectedIndex : -1;
             list.MouseClick += (s, e) => Choose(list.IndexFromPoint(e.Location));
-            list.KeyDown += (s, e) => { if (e.KeyCode == Keys.Enter) Choose(list.SelectedIndex); else if (e.KeyCode == Keys.Escape) ClosePopup(); };
             return list;
         }
-        ListBox list;
-        internal override void OnPopupShown(Control c) { list = (ListBox)c; }
         void Choose(int i) { ClosePopup(); if (i >= 0) SelectedIndex = i; Box.Focus(); }
         internal override void OnPopupKey(KeyEventArgs e)
         {
+            var list = popupList;
             if (e.KeyCode == Keys.Down && list.SelectedIndex < list.Items.Count - 1) list.SelectedIndex++;
             else if (e.KeyCode == Keys.Up && list.SelectedIndex > 0) list.SelectedIndex--;
             else if (e.KeyCode == Keys.Enter) Choose(list.SelectedIndex);
@@ -573,6 +580,7 @@ namespace DevExpress.XtraEditors
         internal override RepositoryItem CreateProperties() => new RepositoryItemCalcEdit();
         public new RepositoryItemCalcEdit Properties => (RepositoryItemCalcEdit)base.Properties;
         public decimal Value { get { return Numbers.ToDecimal(EditValue); } set { EditValue = value; } }
+        internal override bool NumbersOnly => true;
         internal override object ConvertValue(object value) => Numbers.Convert(value);
         internal override object ParseValue(string text) => Numbers.Parse(text, Properties.AllowNullInput == DefaultBoolean.True, EditValue);
         internal override string FormatValue(object value, bool editing) =>
@@ -609,6 +617,7 @@ namespace DevExpress.XtraEditors
         internal override RepositoryItem CreateProperties() => new RepositoryItemSpinEdit();
         public new RepositoryItemSpinEdit Properties => (RepositoryItemSpinEdit)base.Properties;
         public decimal Value { get { return Numbers.ToDecimal(EditValue); } set { EditValue = value; } }
+        internal override bool NumbersOnly => true;
         internal override object ParseValue(string text) => Numbers.Parse(text, false, EditValue);
         internal override object ConvertValue(object value)
         {
@@ -770,38 +779,6 @@ namespace DevExpress.XtraEditors
         }
     }
 
-    /// <summary>An on/off switch; IsOn is its value.</summary>
-    public class ToggleSwitch : BaseEdit
-    {
-        public ToggleSwitch()
-        {
-            SetStyle(ControlStyles.Selectable | ControlStyles.UserPaint | ControlStyles.AllPaintingInWmPaint | ControlStyles.StandardClick, true);
-            base.EditValue = false;
-            Size = new Size(95, 24);
-        }
-        internal override RepositoryItem CreateProperties() => new RepositoryItemToggleSwitch();
-        public new RepositoryItemToggleSwitch Properties => (RepositoryItemToggleSwitch)base.Properties;
-        public event EventHandler Toggled;
-        public bool IsOn { get { return EditValue is bool b && b; } set { EditValue = value; } }
-        internal override object ConvertValue(object value) => value is bool ? value : value is string s ? (object)(bool.TryParse(s, out var b) && b) : false;
-        protected override void OnEditValueChanged() { Invalidate(); base.OnEditValueChanged(); Toggled?.Invoke(this, EventArgs.Empty); }
-        protected override void OnClick(EventArgs e) { if (Enabled && !Properties.ReadOnly) { Focus(); IsOn = !IsOn; } base.OnClick(e); }
-        protected override void OnKeyDown(KeyEventArgs e) { if (e.KeyCode == Keys.Space) OnClick(EventArgs.Empty); base.OnKeyDown(e); }
-        protected override void OnGotFocus(EventArgs e) { Invalidate(); base.OnGotFocus(e); }
-        protected override void OnLostFocus(EventArgs e) { Invalidate(); base.OnLostFocus(e); }
-        protected override void OnPaint(PaintEventArgs e)
-        {
-            base.OnPaint(e);
-            var track = new Rectangle(1, (Height - 18) / 2, 40, 18);
-            using (var b = new SolidBrush(IsOn && Enabled ? SystemColors.Highlight : SystemColors.ControlDark)) e.Graphics.FillRectangle(b, track);
-            var knob = new Rectangle(IsOn ? track.Right - 18 : track.X, track.Y, 18, 18);
-            e.Graphics.FillRectangle(SystemBrushes.ControlLightLight, Rectangle.Inflate(knob, -2, -2));
-            TextRenderer.DrawText(e.Graphics, IsOn ? Properties.OnText : Properties.OffText, Font, new Rectangle(track.Right + 4, 0, Width - track.Right - 4, Height),
-                Enabled ? ForeColor : SystemColors.GrayText, TextFormatFlags.VerticalCenter | TextFormatFlags.Left);
-            if (Focused) ControlPaint.DrawFocusRectangle(e.Graphics, Rectangle.Inflate(track, 1, 1));
-        }
-    }
-
     /// <summary>A set of radio buttons; EditValue is the Value of the chosen item.</summary>
     public class RadioGroup : BaseEdit
     {
@@ -817,18 +794,24 @@ namespace DevExpress.XtraEditors
         }
         internal override void OnPropertiesChanged()
         {
-            panel.Controls.Clear();
-            int n = Math.Max(1, Properties.Items.Count);
+            foreach (var old in panel.Controls.Cast<Control>().ToArray()) old.Dispose();
             foreach (var item in Properties.Items)
             {
                 var it = item;
-                var rb = new RadioButton { Text = item.Description, AutoSize = false, Width = Math.Max(40, (Width - 8) / n), Height = Math.Max(20, Height - 8), Enabled = !Properties.ReadOnly };
+                var rb = new RadioButton { Text = item.Description, AutoSize = false, Enabled = !Properties.ReadOnly };
                 rb.CheckedChanged += (s, e) => { if (rb.Checked && !Updating) EditValue = it.Value; };
                 panel.Controls.Add(rb);
             }
+            SizeButtons();
             base.OnPropertiesChanged();
         }
-        protected override void OnResize(EventArgs e) { base.OnResize(e); if (panel != null) OnPropertiesChanged(); }
+        /// <summary>Shares the width among the buttons.</summary>
+        void SizeButtons()
+        {
+            int n = Math.Max(1, panel.Controls.Count);
+            foreach (Control rb in panel.Controls) rb.Size = new Size(Math.Max(40, (Width - 8) / n), Math.Max(20, Height - 8));
+        }
+        protected override void OnResize(EventArgs e) { base.OnResize(e); if (panel != null) SizeButtons(); }
         internal override void ShowValue()
         {
             Updating = true;

@@ -77,10 +77,8 @@ namespace DevExpress.XtraGrid
         public void BeginInit() { }
         public void EndInit() { mainView?.Attach(); }
         public void ExportToXls(string filePath) { (mainView as ColumnView)?.ExportToXls(filePath); }
-        public void ExportToXlsx(string filePath) { (mainView as ColumnView)?.ExportToXlsx(filePath); }
         public void ShowPrintPreview() { (mainView as ColumnView)?.ShowPrintPreview(); }
         public void Print() { (mainView as ColumnView)?.Print(); }
-        public void PrintDialog() { (mainView as ColumnView)?.PrintDialog(); }
     }
 
     /// <summary>The DataGridView inside a GridControl.</summary>
@@ -137,6 +135,8 @@ namespace DevExpress.XtraGrid
         public object Tag { get; set; }
         /// <summary>The value over the rows the view shows (worked out when read).</summary>
         public object SummaryValue => View == null ? null : View.ComputeSummary(this);
+        /// <summary>The summary value as text ("" for none; worked out when read).</summary>
+        internal string DisplayText => GetDisplayText(SummaryValue);
         internal string GetDisplayText(object value)
         {
             if (value == null) return "";
@@ -329,20 +329,9 @@ namespace DevExpress.XtraGrid.Repository
         public string DisplayMember { get; set; } = "";
         public bool AutoComplete { get; set; } = true;
 
-        IList Rows()
-        {
-            object src = DataSource;
-            if (src is IListSource ls) src = ls.GetList();
-            return src as IList;
-        }
-        internal object GetMember(object row, string member)
-        {
-            if (row == null) return null;
-            if (string.IsNullOrEmpty(member)) return row;
-            if (row is DataRowView drv) return drv.Row.Table.Columns.Contains(member) ? drv[member] : null;
-            if (row is DataRow dr) return dr.Table.Columns.Contains(member) ? dr[member] : null;
-            return TypeDescriptor.GetProperties(row)[member]?.GetValue(row);
-        }
+        IList Rows() => DataSources.ListOf(DataSource) as IList;
+        /// <summary>A field of a row; with no member, the row itself.</summary>
+        internal object GetMember(object row, string member) => string.IsNullOrEmpty(member) ? row : DataSources.ValueOf(row, member);
         static bool SameValue(object a, object b)
         {
             if (Equals(a, b)) return true;
@@ -541,7 +530,7 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             if (src is DataTable t) return ((ITypedList)t.DefaultView).GetItemProperties(null);
             if (src is DataView v) return ((ITypedList)v).GetItemProperties(null);
-            if (src is IListSource ls) src = ls.GetList();
+            src = DataSources.ListOf(src);
             if (src is ITypedList tl) return tl.GetItemProperties(null);
             if (src is IList list)
             {
@@ -619,16 +608,10 @@ namespace DevExpress.XtraGrid.Views.Base
             col.Width = Math.Max(c.Width, 5);
             col.ReadOnly = !c.OptionsColumn.AllowEdit || c.OptionsColumn.ReadOnly || (c.ColumnEdit != null && c.ColumnEdit.ReadOnly);
             col.Resizable = c.OptionsColumn.AllowSize && !c.OptionsColumn.FixedWidth ? DataGridViewTriState.True : DataGridViewTriState.False;
-            var st = col.DefaultCellStyle;
-            st.Alignment = c.AppearanceCell.GridAlignment(DataGridViewContentAlignment.NotSet);
-            if (c.AppearanceCell.HasFont) st.Font = c.AppearanceCell.Font;
-            if (c.AppearanceCell.HasFore) st.ForeColor = c.AppearanceCell.ForeColor;
-            if (c.AppearanceCell.HasBack) st.BackColor = c.AppearanceCell.BackColor;
-            var hs = col.HeaderCell.Style;
-            hs.Alignment = c.AppearanceHeader.GridAlignment(DataGridViewContentAlignment.NotSet);
-            if (c.AppearanceHeader.HasFont) hs.Font = c.AppearanceHeader.Font;
-            if (c.AppearanceHeader.HasFore) hs.ForeColor = c.AppearanceHeader.ForeColor;
-            if (c.AppearanceHeader.HasBack) hs.BackColor = c.AppearanceHeader.BackColor;
+            col.DefaultCellStyle.Alignment = DataGridViewContentAlignment.NotSet;
+            c.AppearanceCell.ApplyTo(col.DefaultCellStyle);
+            col.HeaderCell.Style.Alignment = DataGridViewContentAlignment.NotSet;
+            c.AppearanceHeader.ApplyTo(col.HeaderCell.Style);
             GridControl?.Footer.Invalidate();
         }
         /// <summary>Shows the visible columns in VisibleIndex order (fixed-left ones first) and hides the rest.</summary>
@@ -664,7 +647,6 @@ namespace DevExpress.XtraGrid.Views.Base
 
         // ---- rows ----
         public override int RowCount => Pane?.RowCount ?? 0;
-        public int DataRowCount => RowCount;
         public bool IsValidRowHandle(int rowHandle) => rowHandle >= 0 && rowHandle < RowCount;
         internal object GetDataRowObject(int rowHandle) => IsValidRowHandle(rowHandle) ? Pane.Rows[rowHandle].DataBoundItem : null;
         public DataRow GetDataRow(int rowHandle) => (GetDataRowObject(rowHandle) as DataRowView)?.Row;
@@ -711,9 +693,7 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             var pane = Pane;
             if (pane == null) return GridControl.InvalidRowHandle;
-            object src = GridControl.DataSource;
-            if (src is IListSource ls) src = ls.GetList();
-            if (src is DataView view && GridControl.DataSource is DataTable table)
+            if (GridControl.DataSource is DataTable table)
             {
                 if (dataSourceIndex < 0 || dataSourceIndex >= table.Rows.Count) return GridControl.InvalidRowHandle;
                 var row = table.Rows[dataSourceIndex];
@@ -722,13 +702,7 @@ namespace DevExpress.XtraGrid.Views.Base
             }
             return dataSourceIndex >= 0 && dataSourceIndex < pane.RowCount ? dataSourceIndex : GridControl.InvalidRowHandle;
         }
-        object FieldValue(object item, string field)
-        {
-            if (item == null || string.IsNullOrEmpty(field)) return null;
-            if (item is DataRowView drv) return drv.Row.Table.Columns.Contains(field) ? drv[field] : null;
-            return TypeDescriptor.GetProperties(item)[field]?.GetValue(item);
-        }
-        public object GetRowCellValue(int rowHandle, string fieldName) => FieldValue(GetDataRowObject(rowHandle), fieldName);
+        public object GetRowCellValue(int rowHandle, string fieldName) => DataSources.ValueOf(GetDataRowObject(rowHandle), fieldName);
         public object GetRowCellValue(int rowHandle, GridColumn column) => column == null ? null : GetRowCellValue(rowHandle, column.FieldName);
         public object GetFocusedRowCellValue(string fieldName) => GetRowCellValue(FocusedRowHandle, fieldName);
         public object GetFocusedRowCellValue(GridColumn column) => GetRowCellValue(FocusedRowHandle, column);
@@ -844,15 +818,13 @@ namespace DevExpress.XtraGrid.Views.Base
             if (e.RowIndex < 0 || e.ColumnIndex < 0) return;
             var c = Pane.Columns[e.ColumnIndex].Tag as GridColumn;
             if (c == null) return;
-            var a = CellAppearance(e.RowIndex, c, e.Value);
-            var args = new RowCellCustomDrawEventArgs(a, e.RowIndex, c, e.Value, Pane.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn ? null : DisplayText(c, e.Value));
+            var raw = e.Value;
+            var a = CellAppearance(e.RowIndex, c, raw);
+            var args = new RowCellCustomDrawEventArgs(a, e.RowIndex, c, raw, Pane.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn ? null : DisplayText(c, raw));
             RaiseCustomDraw(args);
             if (args.DisplayText != null) { e.Value = args.DisplayText; e.FormattingApplied = true; }
-            if (a.HasFont) e.CellStyle.Font = a.Font;
-            if (a.HasFore) e.CellStyle.ForeColor = a.ForeColor;
-            if (a.HasBack) e.CellStyle.BackColor = a.BackColor;
-            if (a.HasAlign) e.CellStyle.Alignment = a.GridAlignment(e.CellStyle.Alignment);
-            else if (!c.AppearanceCell.HasAlign && IsNumber(GetRowCellValue(e.RowIndex, c)))
+            a.ApplyTo(e.CellStyle);
+            if (!a.HasAlign && !c.AppearanceCell.HasAlign && IsNumber(raw))
                 e.CellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
         }
         internal static bool IsNumber(object v) => v is decimal || v is double || v is float || v is int || v is long || v is short;
@@ -889,11 +861,7 @@ namespace DevExpress.XtraGrid.Views.Base
             if (Pane.IsCurrentCellDirty && Pane.CurrentCell is DataGridViewCheckBoxCell) Pane.CommitEdit(DataGridViewDataErrorContexts.Commit);
         }
         void OnEditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e) { ShownEditor?.Invoke(this, EventArgs.Empty); }
-        void OnPaneKeyDown(object sender, KeyEventArgs e)
-        {
-            if (e.KeyCode == Keys.Enter && RowChosen != null && IsValidRowHandle(FocusedRowHandle)) { e.Handled = true; RowChosen(FocusedRowHandle); return; }
-            KeyDown?.Invoke(this, e);
-        }
+        void OnPaneKeyDown(object sender, KeyEventArgs e) { KeyDown?.Invoke(this, e); }
         void OnPaneCellMouseDown(object sender, DataGridViewCellMouseEventArgs e)
         {
             if (e.Button == MouseButtons.Right && e.RowIndex >= 0 && e.ColumnIndex >= 0 && !Pane.Rows[e.RowIndex].Selected)
@@ -1000,18 +968,10 @@ namespace DevExpress.XtraGrid.Views.Grid
             // WinForms refuses Fill while a column is frozen (GridColumn.Fixed): such a view keeps its widths.
             pane.AutoSizeColumnsMode = OptionsView.ColumnAutoWidth && !pane.Columns.Cast<DataGridViewColumn>().Any(c => c.Frozen) ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
             if (OptionsView.ColumnAutoWidth) foreach (var c in Columns) if (c.GridColumnCell != null) c.GridColumnCell.FillWeight = Math.Max(1, c.Width);
-            var row = pane.DefaultCellStyle;
-            if (Appearance.Row.HasFont) row.Font = Appearance.Row.Font;
-            if (Appearance.Row.HasFore) row.ForeColor = Appearance.Row.ForeColor;
-            if (Appearance.Row.HasBack) row.BackColor = Appearance.Row.BackColor;
-            if (Appearance.Row.HasAlign) row.Alignment = Appearance.Row.GridAlignment(row.Alignment);
+            Appearance.Row.ApplyTo(pane.DefaultCellStyle);
             pane.AlternatingRowsDefaultCellStyle.BackColor = OptionsView.EnableAppearanceEvenRow
                 ? (Appearance.EvenRow.HasBack ? Appearance.EvenRow.BackColor : Color.FromArgb(242, 246, 252)) : Color.Empty;
-            var head = pane.ColumnHeadersDefaultCellStyle;
-            if (Appearance.HeaderPanel.HasFont) head.Font = Appearance.HeaderPanel.Font;
-            if (Appearance.HeaderPanel.HasFore) head.ForeColor = Appearance.HeaderPanel.ForeColor;
-            if (Appearance.HeaderPanel.HasBack) head.BackColor = Appearance.HeaderPanel.BackColor;
-            if (Appearance.HeaderPanel.HasAlign) head.Alignment = Appearance.HeaderPanel.GridAlignment(head.Alignment);
+            Appearance.HeaderPanel.ApplyTo(pane.ColumnHeadersDefaultCellStyle);
             pane.ColumnHeadersHeight = HeaderHeight;
             GridControl.Footer.Visible = OptionsView.ShowFooter;
             GridControl.Footer.Height = TextRenderer.MeasureText("Ag", FooterFont).Height + 8;

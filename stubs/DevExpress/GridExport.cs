@@ -11,7 +11,6 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
-using NPOI.XSSF.UserModel;
 
 namespace DevExpress.XtraGrid.Views.Base
 {
@@ -20,7 +19,6 @@ namespace DevExpress.XtraGrid.Views.Base
         bool HasFooter => this is GridView g && g.OptionsView.ShowFooter && Columns.Any(c => c.Visible && c.SummaryItem.SummaryType != SummaryItemType.None);
 
         public void ExportToXls(string filePath) { Export(new HSSFWorkbook(), filePath); }
-        public void ExportToXlsx(string filePath) { Export(new XSSFWorkbook(), filePath); }
 
         /// <summary>Writes the captions, the rows as shown (numbers and dates as such) and the footer summaries.</summary>
         void Export(IWorkbook book, string filePath)
@@ -51,7 +49,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 var row = sheet.CreateRow(RowCount + 1);
                 for (int j = 0; j < cols.Count; j++)
                     if (cols[j].SummaryItem.SummaryType != SummaryItemType.None)
-                    { var cell = row.CreateCell(j); cell.SetCellValue(cols[j].SummaryItem.GetDisplayText(cols[j].SummaryItem.SummaryValue)); cell.CellStyle = bold; }
+                    { var cell = row.CreateCell(j); cell.SetCellValue(cols[j].SummaryItem.DisplayText); cell.CellStyle = bold; }
             }
             for (int j = 0; j < cols.Count; j++) sheet.SetColumnWidth(j, Math.Min(255, Math.Max(8, cols[j].Width / 7)) * 256);
             using (var fs = new FileStream(filePath, FileMode.Create, FileAccess.Write)) book.Write(fs);
@@ -64,12 +62,6 @@ namespace DevExpress.XtraGrid.Views.Base
                 dlg.ShowDialog(GridControl?.FindForm());
         }
         public void Print() { using (var doc = CreatePrintDocument()) doc.Print(); }
-        public void PrintDialog()
-        {
-            using (var doc = CreatePrintDocument())
-            using (var dlg = new System.Windows.Forms.PrintDialog { Document = doc, UseEXDialog = true })
-                if (dlg.ShowDialog(GridControl?.FindForm()) == DialogResult.OK) doc.Print();
-        }
 
         /// <summary>A document that prints the visible columns (scaled to the page width) and rows, page after page, with the footer at the end.</summary>
         internal PrintDocument CreatePrintDocument()
@@ -90,8 +82,8 @@ namespace DevExpress.XtraGrid.Views.Base
                 {
                     float rowH = small.GetHeight(g) + 6, y = area.Top;
                     var widths = cols.Select(c => Math.Max(c.Width, 20) * scale).ToList();
-                    int printing = -1;
-                    Action<Func<int, string>, Font, bool> line = (text, f, shade) =>
+                    // row: the row handle of a data line (numbers go right), -1 for the captions and the footer.
+                    Action<Func<int, string>, Font, bool, int> line = (text, f, shade, row) =>
                     {
                         float x = area.Left;
                         for (int j = 0; j < cols.Count; j++)
@@ -103,24 +95,22 @@ namespace DevExpress.XtraGrid.Views.Base
                             string t = text(j) ?? "";
                             var a = cols[j].AppearanceCell;
                             if (a.HasAlign) sf.Alignment = a.TextOptions.HAlignment == DevExpress.Utils.HorzAlignment.Far ? StringAlignment.Far : a.TextOptions.HAlignment == DevExpress.Utils.HorzAlignment.Center ? StringAlignment.Center : StringAlignment.Near;
-                            else if (printing >= 0 && IsNumber(GetRowCellValue(printing, cols[j]))) sf.Alignment = StringAlignment.Far;
+                            else if (row >= 0 && IsNumber(GetRowCellValue(row, cols[j]))) sf.Alignment = StringAlignment.Far;
                             g.DrawString(t, f, Brushes.Black, RectangleF.Inflate(r, -2, 0), sf);
                             x += widths[j];
                         }
                         y += rowH;
                     };
-                    line(j => cols[j].CustomizationCaption, boldFont, true);
+                    line(j => cols[j].CustomizationCaption, boldFont, true, -1);
                     while (next < RowCount && y + rowH <= area.Bottom)
                     {
                         int h = next++;
-                        printing = h;
-                        line(j => DisplayText(cols[j], GetRowCellValue(h, cols[j])), small, false);
-                        printing = -1;
+                        line(j => DisplayText(cols[j], GetRowCellValue(h, cols[j])), small, false, h);
                     }
                     bool footer = HasFooter;
                     if (next >= RowCount && footer && y + rowH <= area.Bottom)
                     {
-                        line(j => cols[j].SummaryItem.SummaryType == SummaryItemType.None ? "" : cols[j].SummaryItem.GetDisplayText(cols[j].SummaryItem.SummaryValue), boldFont, true);
+                        line(j => cols[j].SummaryItem.DisplayText, boldFont, true, -1);
                         footer = false;
                     }
                     e.HasMorePages = next < RowCount || footer;
