@@ -256,8 +256,9 @@ create view Pos as select ID, 类型ID as TypeID, 商品额 as Amount, 税后额
     税额 as Duty, 税率 as FlowRate, 税类型ID as TaxTypeID, 付款方式 as VipCardNo, 折扣额 as Rebate, 数量 as Amount2,
     实收 as NrAmount, 金额 as FlowAmount, 应收 as Cha, 找零 as Payable
     from tb_posinfo;
--- 小票的明细与付款由先行的 delete from PosMember 删除(DataCRUD.DeletePosInfo)
 create trigger Pos_delete instead of delete on Pos begin
+    delete from tb_posdetail where PosID = old.ID;
+    delete from tb_pospay where PosID = old.ID;
     delete from tb_posinfo where ID = old.ID;
 end;
 create trigger Pos_update instead of update on Pos begin
