@@ -119,7 +119,7 @@ namespace DevExpress.XtraEditors
             Host(Box);
             Box.TextChanged += (s, e) => BoxTextChanged();
             Box.KeyPress += (s, e) => FilterKey(e);
-            Box.Enter += (s, e) => ShowValue();
+            Box.GotFocus += (s, e) => ShowValue();
             Box.Leave += (s, e) => { ParseText(); ShowValue(); };
             Size = new Size(100, 20);
         }
@@ -186,6 +186,7 @@ namespace DevExpress.XtraEditors
         void BoxTextChanged()
         {
             if (Updating) return;
+            if (showingNull) { showingNull = false; Box.ForeColor = TextColor; }
             IsModified = true;
             if (ParseWhileTyping)
             {
@@ -216,10 +217,11 @@ namespace DevExpress.XtraEditors
                 string shown = nul ? Properties.NullText : text;
                 if (Box.Text != shown) { Box.Text = shown; if (!nul) OnTextChanged(EventArgs.Empty); }
                 showingNull = nul;
-                Box.ForeColor = nul ? SystemColors.GrayText : Properties.Appearance.HasFore ? Properties.Appearance.ForeColor : ForeColor;
+                Box.ForeColor = nul ? SystemColors.GrayText : TextColor;
             }
             finally { Updating = old; }
         }
+        Color TextColor => Properties.Appearance.HasFore ? Properties.Appearance.ForeColor : ForeColor;
         void FilterKey(KeyPressEventArgs e)
         {
             if (e.Handled || char.IsControl(e.KeyChar) || Box.ReadOnly) return;
@@ -252,7 +254,12 @@ namespace DevExpress.XtraEditors
 
     public class MemoEdit : TextEdit
     {
-        public MemoEdit() { Box.Multiline = true; Box.ScrollBars = ScrollBars.Vertical; Box.AcceptsReturn = true; Box.WordWrap = true; Size = new Size(100, 96); }
+        public MemoEdit()
+        {
+            Box.Multiline = true; Box.ScrollBars = ScrollBars.Vertical; Box.AcceptsReturn = true; Box.WordWrap = true; Size = new Size(100, 96);
+            // Mono gives a text box its first height back when its handle is made: the memo fills it again.
+            Box.SizeChanged += (s, e) => { if (Box.Height != DisplayRectangle.Height) PerformLayout(); };
+        }
         internal override RepositoryItem CreateProperties() => new RepositoryItemMemoEdit();
         public new RepositoryItemMemoEdit Properties => (RepositoryItemMemoEdit)base.Properties;
         internal override bool OneLine => false;

@@ -66,6 +66,12 @@ namespace obriTro.Tests
             list.Show();
             DevExpress.XtraGrid.Views.Grid.GridView view = Get<DevExpress.XtraGrid.Views.Grid.GridView>(list, "gridViewMembers");
             Assert.Equal(2, view.RowCount);
+            // The name box shows its grey hint until a name is typed, which then filters the list.
+            Get<TextEdit>(list, "textName").Text = "乙";
+            Click(list, "btnFilter_Click");
+            Assert.Equal(1, view.RowCount);
+            Get<TextEdit>(list, "textName").Text = "";
+            Click(list, "btnFilter_Click");
             view.FocusedRowHandle = 0;
             view.SelectRow(0);
             string no = view.GetFocusedDataRow()["m_szNum"].ToString();
