@@ -195,7 +195,7 @@ namespace obriTro.POS
             string text = text_member.Text.Trim();
             // The entered text is tried as a card number first. Only when that finds nothing is it
             // parsed as a phone number, and only a positive result is looked up.
-            MemberInfo infoLocal = DataCRUD.GetMemberInfo(text);
+            MemberInfo infoLocal = DataCRUD.GetMemberInfo(0L, text);
             if (infoLocal == null)
             {
                 long num = GetPhoneNum(text);

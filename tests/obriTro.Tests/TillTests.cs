@@ -124,14 +124,15 @@ namespace obriTro.Tests
         public void ReturnPutsStockBackAndTakesThePointsOff()
         {
             long nGoodsID = AddWater();
-            DataMgr.Instance.ExecuteNonQuery("insert into MemberInfo(卡号, 姓名, 积分, 账户余额, 开卡日期, 生日) values('M001', '李四', 50, 0, '2024-01-01', '2000-01-01')");
-            long nMemberID = (long)Scalar("select max(ID) from MemberInfo");
-            MemberInfo member = DataCRUD.GetMemberInfo(nMemberID);
+            DataMgr.Instance.ExecuteNonQuery("insert into MemberInfo(卡号, 姓名, 积分, 账户余额, 开卡日期, 生日) values('M001', '李四', 50, 0, '2024-01-01', '2000-01-01'), ('M002', '王五', 0, 0, '2024-01-01', '2000-01-01')");
+            long nMemberID = (long)Scalar("select ID from MemberInfo where 卡号 = 'M001'");
 
             SysCfg.m_bManualPrint = true;
             dlgPosReturn frm = new dlgPosReturn();
             Call(frm, "InitBill");
-            frm.SetMemberInfo(member);
+            // The cashier types the member's card number.
+            Get<ButtonEdit>(frm, "text_member").Text = "M001";
+            Call(frm, "QueryMember");
             DataTable table = (DataTable)Get<GridControl>(frm, "gcGoods").DataSource;
             DataRow row = WaterLine(table, nGoodsID);
             row["积分"] = 6d;
@@ -144,6 +145,7 @@ namespace obriTro.Tests
             Assert.Equal(44d, DataCRUD.GetMemberInfo(nMemberID).积分);
             PosInfo saved = DataCRUD.GetPosInfo((long)Scalar("select max(ID) from tb_posinfo"));
             Assert.Equal(PosType.退货, saved.类型);
+            Assert.Equal(nMemberID, saved.会员ID);
             Assert.Equal(-3d, Convert.ToDouble(saved.DataPosDetail.Rows[0]["数量"]));
             frm.Dispose();
         }
