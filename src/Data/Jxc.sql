@@ -239,7 +239,7 @@ end;
 create view 物品购入信息 as select GoodsID as 物品ID, * from gi;
 create trigger 物品购入信息_delete instead of delete on 物品购入信息 begin delete from gi where ID = old.ID; end;
 -- 入库统计
-create view GoodsInDetail as select gi.ID, gi.日期, gi.GoodsID, gi.编号 as GoodsNo, g.条码 as BarCode, g.品名 as GoodsName,
+create view GoodsInDetail as select gi.ID, gi.日期, gi.GoodsID, gi.编号, gi.编号 as GoodsNo, g.条码 as BarCode, g.品名 as GoodsName,
     g.类别 as Class, g.规格 as Kind, g.品牌 as brand, g.货号 as Position, g.单位, gi.供应商 as VendorCounter, gi.数量 as Qty,
     gi.进价 as UnitPrice, gi.金额 as InPriceCount, gi.零售价, round(gi.数量 * gi.零售价, 2) as 零售金额,
     round(gi.数量 * gi.零售价 - gi.金额, 2) as 利润,

@@ -81,6 +81,8 @@ namespace obriTro.Tests
             view.FocusedRowHandle = 0;
             view.SelectRow(0);
             Assert.Equal(8d, view.GetDataRow(0)["Qty"]);
+            Click(dlg, "CopyId_Click");
+            Assert.Equal("G1", Clipboard.GetText());
             Click(dlg, "Delete_Click");
             dlg.Close();
             Assert.Equal(1L, Scalar("select count(*) from gi"));
