@@ -54,13 +54,13 @@ namespace obriTro.Properties
         internal static string SQLDateFormat2 { get { return "yyyy-MM"; } }
         internal static string SQLDateFormat3 { get { return "dd"; } }
         internal static string SQLDateFormat4 { get { return "yyyy-MM-dd"; } }
-        // 销售分析(dlgPosAnalyse): 期间列表(_2_1, _2)左连各期间的实收与利润合计, 没有销售的期间为 0; 按月(SqlPosBilStatistics2), 按日(_3, 分组 _4 或 _5)
+        // 销售分析(dlgPosAnalyse): 期间列表(_2_1, _2)左连各期间的应收与利润合计, 没有销售的期间为 0; 按月(SqlPosBilStatistics2), 按日(_3, 分组 _4 或 _5)
         internal static string SqlPosBilStatistics2_2_1 { get { return "select '{0}' as 日期"; } }
         internal static string SqlPosBilStatistics2_2 { get { return " union all select '{0}'"; } }
         internal static string SqlPosBilStatistics2_4 { get { return "strftime('%d', datetime(日期))"; } }
         internal static string SqlPosBilStatistics2_5 { get { return "date(datetime(日期))"; } }
-        internal static string SqlPosBilStatistics2 { get { return "select p.日期 as 日期, ifnull(s.销售金额, 0) as 销售金额, ifnull(s.利润, 0) as 利润 from ({0}) p left join (select strftime('%Y-%m', datetime(日期)) as period, sum(实收) as 销售金额, sum(利润) as 利润 from tb_posinfo where date(datetime(日期)){1} group by strftime('%Y-%m', datetime(日期))) s on p.日期 = s.period order by p.日期"; } }
-        internal static string SqlPosBilStatistics2_3 { get { return "select p.日期 as 日期, ifnull(s.销售金额, 0) as 销售金额, ifnull(s.利润, 0) as 利润 from ({0}) p left join (select {2} as period, sum(实收) as 销售金额, sum(利润) as 利润 from tb_posinfo where datetime(日期){1} group by {2}) s on p.日期 = s.period order by p.日期"; } }
+        internal static string SqlPosBilStatistics2 { get { return "select p.日期 as 日期, ifnull(s.销售金额, 0.0) as 销售金额, ifnull(s.利润, 0.0) as 利润 from ({0}) p left join (select strftime('%Y-%m', datetime(日期)) as period, sum(应收) as 销售金额, sum(利润) as 利润 from tb_posinfo where date(datetime(日期)){1} group by strftime('%Y-%m', datetime(日期))) s on p.日期 = s.period order by p.日期"; } }
+        internal static string SqlPosBilStatistics2_3 { get { return "select p.日期 as 日期, ifnull(s.销售金额, 0.0) as 销售金额, ifnull(s.利润, 0.0) as 利润 from ({0}) p left join (select {2} as period, sum(应收) as 销售金额, sum(利润) as 利润 from tb_posinfo where datetime(日期){1} group by {2}) s on p.日期 = s.period order by p.日期"; } }
         internal static string VERSION_1_2 { get { return "1.2"; } }
         internal static string VERSION_2_1 { get { return "2.1"; } }
         internal static string SQL_2_1_Test1 { get { return ""; } }

@@ -113,7 +113,12 @@ namespace obriTro.Tests
         [Fact]
         public void SalesChartSumsEveryDayOfTheRangeNetOfReturns()
         {
-            Sale(Day1, "admin", PosType.销售, "A1", 2);
+            // 12.50 paid with 20: the sale counts what it came to, not what was tendered.
+            PosInfo paid = NewSale("A1", 2.5);
+            paid.日期 = Day1;
+            paid.实收 = 20;
+            paid.找零 = 7.5;
+            Assert.True(DataCRUD.SavePosInfo(paid));
             Sale(Day1.AddHours(1), "admin", PosType.退货, "A1", -1);
             Sale(Day2, "admin", PosType.销售, "B1", 3);
             dlgPosAnalyse chart = new dlgPosAnalyse();
@@ -121,7 +126,9 @@ namespace obriTro.Tests
             // It opens by month over the last twelve months.
             DataTable months = (DataTable)Get<DevExpress.XtraCharts.ChartControl>(chart, "chartControl1").DataSource;
             Assert.Equal(12, months.Rows.Count);
-            Assert.Equal(20.0, Convert.ToDouble(months.Compute("sum(销售金额)", "")));
+            // The first months are empty; the amounts keep their decimals.
+            Assert.Equal(22.5, Convert.ToDouble(months.Compute("sum(销售金额)", "")));
+            Assert.Equal(13.5, Convert.ToDouble(months.Compute("sum(利润)", "")));
             Get<CheckEdit>(chart, "chk_ck2").Checked = true;
             Get<DateEdit>(chart, "dtp_startDate").EditValue = Day1.Date;
             Get<DateEdit>(chart, "dtp_endDate").EditValue = Day2.Date;
@@ -129,7 +136,7 @@ namespace obriTro.Tests
             Assert.Equal(3, days.Rows.Count);
             // Days of one month are labelled by their day of the month.
             Assert.Equal(Day1.Month == Day2.Month ? Day1.ToString("dd") : Day1.ToString("yyyy-MM-dd"), days.Rows[0]["日期"]);
-            Assert.Equal(5.0, Convert.ToDouble(days.Rows[0]["销售金额"]));
+            Assert.Equal(7.5, Convert.ToDouble(days.Rows[0]["销售金额"]));
             Assert.Equal(0.0, Convert.ToDouble(days.Rows[1]["销售金额"]));
             Assert.Equal(9.0, Convert.ToDouble(days.Rows[2]["利润"]));
         }
