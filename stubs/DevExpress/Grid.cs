@@ -40,6 +40,9 @@ namespace DevExpress.XtraGrid
             Footer.Paint += (s, e) => (mainView as GridView)?.PaintFooter(e.Graphics, Footer.ClientRectangle);
             Pane.Scroll += (s, e) => Footer.Invalidate();
             Pane.ColumnWidthChanged += (s, e) => Footer.Invalidate();
+            // A filtered DataView adds and removes the pane's rows without DataBindingComplete under Mono: the summaries follow them.
+            Pane.RowsAdded += (s, e) => Footer.Invalidate();
+            Pane.RowsRemoved += (s, e) => Footer.Invalidate();
             Pane.KeyDown += (s, e) => OnKeyDown(e);
             Pane.KeyPress += (s, e) => OnKeyPress(e);
             Pane.KeyUp += (s, e) => OnKeyUp(e);
