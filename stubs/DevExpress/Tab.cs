@@ -85,6 +85,8 @@ namespace DevExpress.XtraTab
         internal void PagesCleared() { tabs.TabPages.Clear(); }
         public void BeginInit() { }
         public void EndInit() { }
+        // A designer sizes the control between SuspendLayout and ResumeLayout(false); Mono lays out no such pending change, so the tabs fill it here.
+        protected override void OnCreateControl() { base.OnCreateControl(); PerformLayout(); }
     }
 }
 
