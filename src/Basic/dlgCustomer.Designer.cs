@@ -165,7 +165,7 @@ namespace obriTro.Basic
             this.lblAccount.Name = "_labelControl4";
             this.lblAccount.Size = new System.Drawing.Size(36, 14);
             this.lblAccount.TabIndex = 20;
-            this.lblAccount.Text = "开户行：";
+            this.lblAccount.Text = "账 号：";
             // 
             // lblAddress
             // 
@@ -330,7 +330,7 @@ namespace obriTro.Basic
             this.lblMobile.Name = "_myLabelControl10";
             this.lblMobile.Size = new System.Drawing.Size(36, 14);
             this.lblMobile.TabIndex = 8;
-            this.lblMobile.Text = "账 号：";
+            this.lblMobile.Text = "手 机：";
             // 
             // lblQQ
             // 
