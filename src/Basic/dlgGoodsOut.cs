@@ -758,6 +758,12 @@ namespace obriTro.Basic
         {
             if (DevFunc.TextEditMsgEmpty(txtNo, "商品编号不能为空")) return false;
             if (DevFunc.TextEditMsgEmpty(txtName, "商品不能为空")) return false;
+            if (!(dateOut.EditValue is DateTime))
+            {
+                PublicFunc.MsgError("日期不能为空");
+                dateOut.Select();
+                return false;
+            }
             return true;
         }
 
