@@ -338,7 +338,7 @@ namespace HardwareInfo
                 Serial = GetBaseBoardSerial();
                 if (!string.IsNullOrEmpty(Serial))
                 {
-                    Serial = Serial.Replace("", "");
+                    Serial = Serial.Trim();
                 }
             }
             return Serial;
