@@ -125,7 +125,7 @@ namespace obriTro.Member
                 // A zero money total leaves TotalValue unset instead of dividing by zero.
                 if (mMoney != 0)
                 {
-                    e.TotalValue = ((mMoney - mProifit) / mMoney).ToString("######") + "";
+                    e.TotalValue = (mProifit / mMoney).ToString("P") + "";
                 }
                 e.TotalValueReady = true;
             }
