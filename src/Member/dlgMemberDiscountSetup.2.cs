@@ -50,7 +50,7 @@ namespace obriTro.Member
                 newValue = (double)e.Value;
                 if (newValue <= 0)
                 {
-                    dr[ProJxc_xyf7.CX_XSTHJ] = 100d;
+                    dr[ProJxc_xyf7.XF_ZK] = 100d;
                 }
                 else
                 {
