@@ -23,7 +23,7 @@ namespace obriTro.Member
         private void GetMemberHistory(DateTime dtStart, DateTime dtEnd)
         {
             string sql = "SELECT a.ID,a.MemberName AS 会员, a.MemberType AS 会员类别, a.MemberDate AS 会员日期, a.BillNo AS 单号, a.HistoryNum AS 历史积分, a.InPoint AS 收入积分, a.OutPoint AS 支出积分, a.HasInPoint AS 已入积分, a.HasOutPoint AS 支出积分, a.CanInPoint AS 可入积分,a.CanOutPoint AS 可支出积分, a.Remark AS 备注,a.BuyTimes as 购买数量,a.BuyFee as 正价消费 FROM tblMemberHistory AS a where "
-                + string.Format(" MemberDate>{0} and MemberDate<{1} ", DevDateEdit.FormatDateTime(cbBeginTime), DevDateEdit.FormatDateTime(cbEndTime))
+                + string.Format(" MemberDate>{0} and MemberDate<={1} ", DevDateEdit.FormatDateTime(cbBeginTime), DevDateEdit.FormatDateTime(cbEndTime))
                 ;
             m_dt = DataMgr.Instance.ExecuteForTable(sql);
             // Reapplying the name and type filter after each reload keeps them in force across
