@@ -115,6 +115,8 @@ namespace obriTro.Member
         {
             // TryParse leaves id at 0 when the text is not a number, and the lookup then finds no
             // row, so no dialog opens.
+            if (gridView1.GetFocusedDataRow() == null)
+                return;
             string recordId = gridView1.GetFocusedDataRow()["id"].GetText();
             long id;
             long.TryParse(recordId, out id);
@@ -208,6 +210,8 @@ namespace obriTro.Member
         private void btnDel_Click(object sender, EventArgs e)
         {
             DataRow dr=gridView1.GetFocusedDataRow();
+            if (dr == null)
+                return;
             string mod_id = dr["id"].ToString();
             // The prompt shows the record's details before anything is removed. Choosing Cancel
             // leaves the database untouched.
