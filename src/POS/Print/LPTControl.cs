@@ -25,11 +25,11 @@ namespace obriTro.POS.Print
         //定义COMMTIMEOUTS结构
         private struct COMMTIMEOUTS
         {
-            public long ReadIntervalTimeout;
-            public long ReadTotalTimeoutMultiplier;
-            public long ReadTotalTimeoutConstant;
-            public long WriteTotalTimeoutMultiplier;
-            public long WriteTotalTimeoutConstant;
+            public int ReadIntervalTimeout;
+            public int ReadTotalTimeoutMultiplier;
+            public int ReadTotalTimeoutConstant;
+            public int WriteTotalTimeoutMultiplier;
+            public int WriteTotalTimeoutConstant;
         }
 
         //引用API函数CreateFile
@@ -132,10 +132,10 @@ namespace obriTro.POS.Print
             }
             OVERLAPPED ov = new OVERLAPPED();
             int i = 0;  //变量, 返回实际写入的字节数
-            // True means WriteFile was called. The byte count left in i is not compared with the
-            // array length.
-            WriteFile(m_hPort, mybyte, mybyte.Length, ref i, ref ov);
-            return true;
+            // True means WriteFile succeeded and the byte count left in i equals the array
+            // length.
+            bool ok = WriteFile(m_hPort, mybyte, mybyte.Length, ref i, ref ov);
+            return ok && i == mybyte.Length;
         }
 
 
