@@ -219,6 +219,7 @@ namespace obriTro.POS.Print
         public LangManage Copy()
         {
             LangManage objNew = new LangManage();
+            objNew.m_dictLang.Clear();
             objNew.m_bUseLang = m_bUseLang;
             objNew.m_taxType = m_taxType;
             objNew.m_dbTax = m_dbTax;
