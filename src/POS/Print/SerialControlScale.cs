@@ -347,14 +347,15 @@ namespace obriTro.POS.Print
         /// <returns></returns>
         public bool Close()
         {
-            mySerialPort.Close();
-
             if (threadWrite != null)
             {
-                // The write thread sees this flag within one 300 ms cycle. Until then its writes
-                // return false because the port is closed.
+                // The write thread sees this flag within one 300 ms cycle. The port is closed
+                // only after the thread has ended.
                 bThreadRun = false;
+                threadWrite.Join();
             }
+
+            mySerialPort.Close();
 
             ZalneNex.Utility.DlLog.Log(MethodBase.GetCurrentMethod(), "打开串口失败" + Data.SysCfg.m_WeightScale_Port);
 
