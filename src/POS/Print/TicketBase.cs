@@ -314,7 +314,7 @@ namespace obriTro.POS.Print
                 // Searches upward from half the width for a prefix of exactly the width or one
                 // byte over, since a two-byte character can step the count past the exact width.
                 // If none matches, nothing is appended.
-                for (int j = 0; j <= ticketwidth / 2; j++)
+                for (int j = 0; j <= ticketwidth - ticketwidth / 2; j++)
                 {
                     k = ticketwidth / 2 + j;
                     int nByte = Encoding.Default.GetByteCount(arg.Substring(0, k));
