@@ -515,7 +515,7 @@ namespace obriTro.POS
                 return;
             }
 
-            DataTable tbl = DataCRUD.GetGoodsInfo_Pos(m_dtGoodsCode, this.tool_PosCost.Text);
+            DataTable tbl = DataCRUD.GetGoodsInfo_Pos(m_dtGoodsCode, this.txtGoodsCode.Text);
             DataRow dr = ((tbl != null) && (tbl.Rows.Count > 0)) ? tbl.Rows[0] : null;
             if (dr != null)
             {
