@@ -74,7 +74,10 @@ namespace obriTro.POS
             {
 
                 case Keys.Up:
-                    chbUpdate.Checked = true;
+                    if (chbUpdate.Enabled)
+                    {
+                        chbUpdate.Checked = true;
+                    }
                     break;
                 case Keys.Down:
                     chbBrowse.Checked = true;
@@ -120,6 +123,11 @@ namespace obriTro.POS
         
         private void chbBrowse_CheckedChanged(object sender, EventArgs e)
         {
+            if (!chbBrowse.Checked)
+            {
+                return;
+            }
+
             txtCurrNo.Text = m_strCurrNo;
 
             if (m_CurrPosInfo == null)
