@@ -92,7 +92,7 @@ namespace obriTro.Report
                     break;
                 case "下月":
                     {
-                        DateTime tmp = DateTime.Now.AddMonths(-1);
+                        DateTime tmp = DateTime.Now.AddMonths(1);
 
                         dateStart.EditValue = new DateTime(tmp.Year, tmp.Month, 1);
 
