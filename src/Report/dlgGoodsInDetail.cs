@@ -171,16 +171,16 @@ namespace obriTro.Report
             // on SysCfg.m_nProfitRateType.
             if (gridSumItem.FieldName == "毛利率" || gridSumItem.FieldName == "利润率")
             {
-                // Uses the totals of the amount and profit columns. The shown value is (amount -
-                // profit) / amount with two decimals plus "%". For example, amount 200 and profit
-                // 50 give "0.75%".
+                // Uses the totals of the amount and profit columns. The shown value is profit /
+                // amount * 100 with two decimals plus "%". For example, amount 200 and profit
+                // 50 give "25.00%".
                 decimal amount = Convert.ToDecimal(gridColAmount.SummaryItem.SummaryValue);
                 decimal profit = Convert.ToDecimal(gridColProfit.SummaryItem.SummaryValue);
                 // A zero or missing amount total (Convert.ToDecimal turns null into 0) would
                 // divide by zero. Returning leaves TotalValueReady false, so no total is shown.
                 if (amount == 0)
                     return;
-                e.TotalValue = ((amount - profit) / amount).ToString("F2") + "%";
+                e.TotalValue = (profit / amount * 100).ToString("F2") + "%";
                 e.TotalValueReady = true;
             }
         }
