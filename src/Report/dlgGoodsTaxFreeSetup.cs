@@ -111,7 +111,7 @@ namespace obriTro.Report
                 filterFormat += string.Format(SLyUgG1fUKBTrtVZ2CdQ(20310), Teh87VIBBaA.Text.Trim());
 
             if (m1g87MN1kOi.EditValue != null && m1g87MN1kOi.Text.Trim() != "")
-                filterFormat = string.Format(SLyUgG1fUKBTrtVZ2CdQ(186262), m1g87MN1kOi.Text.Trim());
+                filterFormat += string.Format(SLyUgG1fUKBTrtVZ2CdQ(186262), m1g87MN1kOi.Text.Trim());
 
             if (filterFormat.Length > 0)
                 filterFormat = filterFormat.Remove(0, SLyUgG1fUKBTrtVZ2CdQ(20862).Length);
