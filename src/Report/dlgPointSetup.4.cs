@@ -41,6 +41,7 @@ namespace obriTro.Report
             }
             catch (Exception ee)
             {
+                DataMgr.Instance.Rollback();
                 PublicFunc.MsgErr("保存失败:" + ee.Message);
             }
         }
