@@ -27,16 +27,15 @@ namespace obriTro.Report
 			// Doubling quotes keeps a section name such as O'Neil (sent as O''Neil) inside the SQL
 			// string literal.
 			string safePart = part == null ? null : part.Replace("'", "''");
-			// Inner joins drop categories without a matching GoodsPart or any Goods row; each
-			// Goods row gives one line, so f_InPrice is per item and the footer sums them all.
+			// Only categories with a matching GoodsPart row are listed; each gives one line with
+			// its own f_InPrice, so the footer sums the category amounts.
 			tbMain = SqliteDBHelper.GetTable(new Sqlite(DataMgr.Instance.sqliteFilename), "SELECT  GoodsCategory.ID, GoodsCategory.ManyLevel_ParentID, GoodsCategory.ManyLevel_Layer" +
-"	    		, GoodsCategory.f_Name, GoodsCategory.f_TypeName, GoodsCategory.f_User, Goods.f_InPrice, GoodsCategory.f_Memo " +
+"	    		, GoodsCategory.f_Name, GoodsCategory.f_TypeName, GoodsCategory.f_User, GoodsCategory.f_InPrice, GoodsCategory.f_Memo " +
 "FROM		    GoodsCategory " +
 "		    INNER JOIN GoodsPart ON GoodsCategory.f_PartID = GoodsPart.ID " +
 "		    LEFT OUTER JOIN Provider ON GoodsCategory.f_ProviderID = Provider.ID " +
 "		    LEFT OUTER JOIN GoodsPart AS GoodsPart1  ON GoodsCategory.f_MarkID = GoodsPart1.ID " +
 "		    LEFT OUTER JOIN GoodsUnitGroup ON GoodsCategory.f_UnitGroupID = GoodsUnitGroup.ID " +
-"		    INNER JOIN Goods ON Goods.f_CategoryID = GoodsCategory.ID " +
 "WHERE		(GoodsCategory.f_State = 1) AND (GoodsCategory.f_Part = '"+ safePart +"') " +
 "ORDER BY	GoodsCategory.ManyLevel_ParentID, GoodsCategory.ManyLevel_Layer, GoodsCategory.f_Order");
 			
