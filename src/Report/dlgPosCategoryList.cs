@@ -123,6 +123,7 @@ namespace obriTro.Report
             if (!DataUser.HasPower(PowerType.其他功能_查看利润))
             {
                 gridView.Columns.Remove(colProfit);
+                gridView.Columns.Remove(colProfitRate);
                 // The computed column is removed together with profit.
                 gridView.Columns.Remove(colComputed);
             }
