@@ -247,11 +247,11 @@ namespace obriTro.Report
                 case DetailQueryType.dqtGoodsType:
                     // Every query type reads only m_QueryArgs[0], so these cases need at least one
                     // argument. Goods type and goods code use substring LIKE matching, while the
-                    // row ID and receipt must match exactly.
+                    // goods ID and receipt must match exactly.
                     strSql = strSql.Trim() + string.Format(" and s.typename like '%{0}%'", SqlText(m_QueryArgs[0]));
                     break;
                 case DetailQueryType.dqtGoodsID:
-                    strSql = strSql.Trim() + string.Format(" and s.rowid='{0}'", SqlText(m_QueryArgs[0]));
+                    strSql = strSql.Trim() + string.Format(" and s.gpid='{0}'", SqlText(m_QueryArgs[0]));
                     break;
                 case DetailQueryType.dqtPosID:
                 case DetailQueryType.CommGoods:
