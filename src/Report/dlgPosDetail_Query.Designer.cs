@@ -20,6 +20,14 @@ namespace obriTro.Report
             base.Dispose(disposing);
         }
 
+        private void dlgPosDetail_Query_EscapeKeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
+        {
+            if (e.KeyCode == System.Windows.Forms.Keys.Escape)
+            {
+                this.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+            }
+        }
+
         #region Windows Form Designer generated code
 
         /// <summary>
@@ -286,7 +294,8 @@ namespace obriTro.Report
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(8F, 17F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.CancelButton = this.lc_btn_Search;
+            this.KeyPreview = true;
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.dlgPosDetail_Query_EscapeKeyDown);
             this.ClientSize = new System.Drawing.Size(291, 318);
             this.Controls.Add(this.labelControl5);
             this.Controls.Add(this.et);
