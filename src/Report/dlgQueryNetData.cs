@@ -40,13 +40,15 @@ namespace obriTro.Report
 
             // The row count is taken before the clear so the message can still report it.
             int n = dt.Rows.Count;
+            string tips = string.Format("当前已经存在{0}行数据，确认要覆盖么？", n);
+            if (!SpAsk.AskIsOk(tips))
+                return;
+
             // The worker gets its own copy because the table is cleared a few lines below, and it
             // may still be reading the rows after that.
             DataTable copy = dt.Copy();
             SpLib.RunWorker(new SqlExecWorkerBuilding(copy), false);
 
-            string tips = string.Format("当前已经存在{0}行数据，确认要覆盖么？", n);
-            SpLib.ShowInfo(tips);
             dt.Clear();
 
             // The grid is reloaded only after the clear, so the stale rows are not shown alongside
@@ -99,8 +101,13 @@ namespace obriTro.Report
             }
 
             int[] selected = pgP82nrA7dr.GetSelectedRows();
-            for (int i = selected.Length - 1; i >= 0; --i)
-                pgP82nrA7dr.SelectRow(selected[i]);
+            for (int i = pgP82nrA7dr.RowCount - 1; i >= 0; --i)
+            {
+                if (Array.IndexOf(selected, i) >= 0)
+                    pgP82nrA7dr.UnselectRow(i);
+                else
+                    pgP82nrA7dr.SelectRow(i);
+            }
         }
     }
 }
