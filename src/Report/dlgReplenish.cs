@@ -223,6 +223,8 @@ namespace obriTro.Report
             gridControlRight.DataSource = uiug;
 
             Filter();
+
+            FilterRight();
         }
 
         /// <summary>
@@ -280,7 +282,7 @@ namespace obriTro.Report
                 q += String.Format(" and 供应商='{0}'", EscapeFilter(comboBoxEditSupplierRight.Text.Trim()));
 
             if (textEdit7.EditValue != null && textEdit7.Text.Trim() != "")
-                q = String.Format(" and 商品名称 like'{0}%'", EscapeFilter(textEdit7.Text.Trim()));
+                q += String.Format(" and 商品名称 like'{0}%'", EscapeFilter(textEdit7.Text.Trim()));
 
             if (q.Length > 0)
                 q = q.Remove(0, " and ".Length);
