@@ -128,7 +128,7 @@ namespace obriTro.Report
                     DevGrid.BeginRefresh(gridV);
                     gridC.DataSource = data;
 
-                    string strWhere = "交款='0.00' and 现金='0.00' and POS刷卡='0.00' and 微信='0.00' and 支付宝='0.00'";
+                    string strWhere = "not (交款='0.00' and 现金='0.00' and POS刷卡='0.00' and 微信='0.00' and 支付宝='0.00')";
                     DataTable dataSource = gridC.DataSource as DataTable;
                     //开启过滤时优先使用
                     string display = txtFilter.Text.Trim();
@@ -144,9 +144,9 @@ namespace obriTro.Report
                         // contains search for "abc", so a text that starts with a dash can still
                         // be searched.
                         if (key.Length >= 2 && key.Remove(2) == @"--") strWhere = string.IsNullOrEmpty(key) ? "" : string.Format(@"交款人 like '%{0}%' or 经办人 like '%{0}%' or 备注 like '%{0}%' or 合计 like '%{0}%'", key.Remove(0, 2));
-                        else if (key.Length >= 1 && key.Remove(1) == @"-") strWhere = string.IsNullOrEmpty(key) ? "" : string.Format(@"交款人 not like '%{0}%' or 经办人 not like '%{0}%' or 备注 not like '%{0}%' or 合计 not like '%{0}%'", key.Remove(0, 1));
+                        else if (key.Length >= 1 && key.Remove(1) == @"-") strWhere = string.IsNullOrEmpty(key) ? "" : string.Format(@"交款人 not like '%{0}%' and 经办人 not like '%{0}%' and 备注 not like '%{0}%' and 合计 not like '%{0}%'", key.Remove(0, 1));
                         else if (key.Length >= 1 && key.Remove(1) == @"=") strWhere = string.IsNullOrEmpty(key) ? "" : string.Format(@"交款人 = '{0}' or 经办人 = '{0}' or 备注 = '{0}' or 合计 = '{0}'", key.Remove(0, 1));
-                        else if (key.Length >= 2 && key.Remove(2) == @"!=") strWhere = string.IsNullOrEmpty(key) ? "" : string.Format(@"交款人 != '{0}' or 经办人 != '{0}' or 备注 != '{0}' or 合计 != '{0}'", key.Remove(0, 2));
+                        else if (key.Length >= 2 && key.Remove(2) == @"!=") strWhere = string.IsNullOrEmpty(key) ? "" : string.Format(@"交款人 != '{0}' and 经办人 != '{0}' and 备注 != '{0}' and 合计 != '{0}'", key.Remove(0, 2));
                         else strWhere = string.IsNullOrEmpty(key) ? "" : string.Format(@"交款人 like '%{0}%' or 经办人 like '%{0}%' or 备注 like '%{0}%' or 合计 like '%{0}%'", key);
                     }
                     else
@@ -161,9 +161,9 @@ namespace obriTro.Report
                             string key = splitText[0].ToString();
                             key = key.Replace("'", "''");
                             if (key.Length >= 2 && key.Remove(2) == @"--") strWhere = string.IsNullOrEmpty(key) ? "" : string.Format(@"交款人 like '%{0}%' or 经办人 like '%{0}%' or 备注 like '%{0}%' or 合计 like '%{0}%'", key.Remove(0, 2));
-                            else if (key.Length >= 1 && key.Remove(1) == @"-") strWhere = string.IsNullOrEmpty(key) ? "" : string.Format(@"交款人 not like '%{0}%' or 经办人 not like '%{0}%' or 备注 not like '%{0}%' or 合计 not like '%{0}%'", key.Remove(0, 1));
+                            else if (key.Length >= 1 && key.Remove(1) == @"-") strWhere = string.IsNullOrEmpty(key) ? "" : string.Format(@"交款人 not like '%{0}%' and 经办人 not like '%{0}%' and 备注 not like '%{0}%' and 合计 not like '%{0}%'", key.Remove(0, 1));
                             else if (key.Length >= 1 && key.Remove(1) == @"=") strWhere = string.IsNullOrEmpty(key) ? "" : string.Format(@"交款人 = '{0}' or 经办人 = '{0}' or 备注 = '{0}' or 合计 = '{0}'", key.Remove(0, 1));
-                            else if (key.Length >= 2 && key.Remove(2) == @"!=") strWhere = string.IsNullOrEmpty(key) ? "" : string.Format(@"交款人 != '{0}' or 经办人 != '{0}' or 备注 != '{0}' or 合计 != '{0}'", key.Remove(0, 2));
+                            else if (key.Length >= 2 && key.Remove(2) == @"!=") strWhere = string.IsNullOrEmpty(key) ? "" : string.Format(@"交款人 != '{0}' and 经办人 != '{0}' and 备注 != '{0}' and 合计 != '{0}'", key.Remove(0, 2));
                             else strWhere = string.IsNullOrEmpty(key) ? "" : string.Format(@"交款人 like '%{0}%' or 经办人 like '%{0}%' or 备注 like '%{0}%' or 合计 like '%{0}%'", key);
                         }
                     }
