@@ -663,7 +663,7 @@ namespace obriTro.Report
             this.colProfit.AppearanceHeader.Options.UseTextOptions = true;
             this.colProfit.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
             this.colProfit.Caption = "票数";
-            this.colProfit.DisplayFormat.FormatString = "16";
+            this.colProfit.DisplayFormat.FormatString = "f2";
             this.colProfit.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
             this.colProfit.FieldName = "销售_小票数量";
             this.colProfit.Name = "colProfit";
@@ -680,7 +680,7 @@ namespace obriTro.Report
             this.colGrossProfit.AppearanceHeader.Options.UseTextOptions = true;
             this.colGrossProfit.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
             this.colGrossProfit.Caption = "数量";
-            this.colGrossProfit.DisplayFormat.FormatString = "16";
+            this.colGrossProfit.DisplayFormat.FormatString = "f2";
             this.colGrossProfit.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
             this.colGrossProfit.FieldName = "销售_商品数量";
             this.colGrossProfit.Name = "colGrossProfit";
@@ -709,7 +709,7 @@ namespace obriTro.Report
             this.colFacePrice.AppearanceHeader.Options.UseTextOptions = true;
             this.colFacePrice.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
             this.colFacePrice.Caption = "折扣金额";
-            this.colFacePrice.DisplayFormat.FormatString = "16";
+            this.colFacePrice.DisplayFormat.FormatString = "f2";
             this.colFacePrice.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
             this.colFacePrice.FieldName = "销售_折扣金额";
             this.colFacePrice.Name = "colFacePrice";
@@ -724,7 +724,7 @@ namespace obriTro.Report
             this.colEndCost.AppearanceHeader.Options.UseTextOptions = true;
             this.colEndCost.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
             this.colEndCost.Caption = "实收金额";
-            this.colEndCost.DisplayFormat.FormatString = "16";
+            this.colEndCost.DisplayFormat.FormatString = "f2";
             this.colEndCost.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
             this.colEndCost.FieldName = "销售_实收金额";
             this.colEndCost.Name = "colEndCost";
@@ -739,7 +739,7 @@ namespace obriTro.Report
             this.colRemark.AppearanceHeader.Options.UseTextOptions = true;
             this.colRemark.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
             this.colRemark.Caption = "积分";
-            this.colRemark.DisplayFormat.FormatString = "16";
+            this.colRemark.DisplayFormat.FormatString = "f2";
             this.colRemark.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
             this.colRemark.FieldName = "销售_会员积分";
             this.colRemark.Name = "colRemark";
@@ -754,7 +754,7 @@ namespace obriTro.Report
             this.colPurchasePrice.AppearanceHeader.Options.UseTextOptions = true;
             this.colPurchasePrice.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
             this.colPurchasePrice.Caption = "现金";
-            this.colPurchasePrice.DisplayFormat.FormatString = "16";
+            this.colPurchasePrice.DisplayFormat.FormatString = "f2";
             this.colPurchasePrice.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
             this.colPurchasePrice.FieldName = "销售_现金";
             this.colPurchasePrice.Name = "colPurchasePrice";
@@ -790,7 +790,7 @@ namespace obriTro.Report
             this.colUnitName.AppearanceHeader.Options.UseTextOptions = true;
             this.colUnitName.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
             this.colUnitName.Caption = "收款";
-            this.colUnitName.DisplayFormat.FormatString = "16";
+            this.colUnitName.DisplayFormat.FormatString = "f2";
             this.colUnitName.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
             this.colUnitName.FieldName = "销售_充值收款";
             this.colUnitName.Name = "colUnitName";
@@ -805,7 +805,7 @@ namespace obriTro.Report
             this.colContactSummary.AppearanceHeader.Options.UseTextOptions = true;
             this.colContactSummary.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
             this.colContactSummary.Caption = "充值金额";
-            this.colContactSummary.DisplayFormat.FormatString = "16";
+            this.colContactSummary.DisplayFormat.FormatString = "f2";
             this.colContactSummary.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
             this.colContactSummary.FieldName = "销售_充值金额";
             this.colContactSummary.Name = "colContactSummary";
@@ -831,7 +831,7 @@ namespace obriTro.Report
             this.colIncomeAmount.AppearanceHeader.Options.UseTextOptions = true;
             this.colIncomeAmount.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
             this.colIncomeAmount.Caption = "合计";
-            this.colIncomeAmount.DisplayFormat.FormatString = "16";
+            this.colIncomeAmount.DisplayFormat.FormatString = "f2";
             this.colIncomeAmount.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
             this.colIncomeAmount.FieldName = "销售_其它合计";
             this.colIncomeAmount.Name = "colIncomeAmount";
@@ -844,7 +844,7 @@ namespace obriTro.Report
             this.colIncomeRemark.AppearanceHeader.Options.UseTextOptions = true;
             this.colIncomeRemark.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
             this.colIncomeRemark.Caption = "说明";
-            this.colIncomeRemark.DisplayFormat.FormatString = "16";
+            this.colIncomeRemark.DisplayFormat.FormatString = "f2";
             this.colIncomeRemark.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
             this.colIncomeRemark.FieldName = "销售_其它说明";
             this.colIncomeRemark.Name = "colIncomeRemark";
@@ -876,7 +876,7 @@ namespace obriTro.Report
             this.colSpare1.AppearanceHeader.Options.UseTextOptions = true;
             this.colSpare1.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
             this.colSpare1.Caption = "入库数量";
-            this.colSpare1.DisplayFormat.FormatString = "16";
+            this.colSpare1.DisplayFormat.FormatString = "f2";
             this.colSpare1.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
             this.colSpare1.FieldName = "入库_商品数量";
             this.colSpare1.Name = "colSpare1";
@@ -891,7 +891,7 @@ namespace obriTro.Report
             this.colExpenseAmount.AppearanceHeader.Options.UseTextOptions = true;
             this.colExpenseAmount.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
             this.colExpenseAmount.Caption = "入库金额";
-            this.colExpenseAmount.DisplayFormat.FormatString = "16";
+            this.colExpenseAmount.DisplayFormat.FormatString = "f2";
             this.colExpenseAmount.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
             this.colExpenseAmount.FieldName = "入库_商品金额";
             this.colExpenseAmount.Name = "colExpenseAmount";
@@ -907,7 +907,7 @@ namespace obriTro.Report
             this.colExpenseRemark.AppearanceHeader.Options.UseTextOptions = true;
             this.colExpenseRemark.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
             this.colExpenseRemark.Caption = "出库数量";
-            this.colExpenseRemark.DisplayFormat.FormatString = "16";
+            this.colExpenseRemark.DisplayFormat.FormatString = "f2";
             this.colExpenseRemark.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
             this.colExpenseRemark.FieldName = "出库_商品数量";
             this.colExpenseRemark.Name = "colExpenseRemark";
@@ -923,7 +923,7 @@ namespace obriTro.Report
             this.colSpare2.AppearanceHeader.Options.UseTextOptions = true;
             this.colSpare2.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
             this.colSpare2.Caption = "出库金额";
-            this.colSpare2.DisplayFormat.FormatString = "16";
+            this.colSpare2.DisplayFormat.FormatString = "f2";
             this.colSpare2.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
             this.colSpare2.FieldName = "出库_商品金额";
             this.colSpare2.Name = "colSpare2";
@@ -952,7 +952,7 @@ namespace obriTro.Report
             this.colSpare4.AppearanceHeader.Options.UseTextOptions = true;
             this.colSpare4.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
             this.colSpare4.Caption = "单价";
-            this.colSpare4.DisplayFormat.FormatString = "16";
+            this.colSpare4.DisplayFormat.FormatString = "f2";
             this.colSpare4.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
             this.colSpare4.FieldName = "备4";
             this.colSpare4.Name = "colSpare4";
@@ -967,7 +967,7 @@ namespace obriTro.Report
             this.colCurrency.AppearanceHeader.Options.UseTextOptions = true;
             this.colCurrency.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
             this.colCurrency.Caption = "原币币种";
-            this.colCurrency.DisplayFormat.FormatString = "16";
+            this.colCurrency.DisplayFormat.FormatString = "f2";
             this.colCurrency.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
             this.colCurrency.FieldName = "原币币种";
             this.colCurrency.Name = "colCurrency";
@@ -982,7 +982,7 @@ namespace obriTro.Report
             this.colOriginalAmount.AppearanceHeader.Options.UseTextOptions = true;
             this.colOriginalAmount.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
             this.colOriginalAmount.Caption = "交易金额(原币)";
-            this.colOriginalAmount.DisplayFormat.FormatString = "16";
+            this.colOriginalAmount.DisplayFormat.FormatString = "f2";
             this.colOriginalAmount.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
             this.colOriginalAmount.FieldName = "交易金额(原币)";
             this.colOriginalAmount.Name = "colOriginalAmount";
@@ -1009,7 +1009,7 @@ namespace obriTro.Report
             this.colProductName.AppearanceHeader.Options.UseTextOptions = true;
             this.colProductName.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
             this.colProductName.Caption = "票数";
-            this.colProductName.DisplayFormat.FormatString = "16";
+            this.colProductName.DisplayFormat.FormatString = "f2";
             this.colProductName.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
             this.colProductName.FieldName = "退货_小票数量";
             this.colProductName.Name = "colProductName";
@@ -1024,7 +1024,7 @@ namespace obriTro.Report
             this.colExchangeRate.AppearanceHeader.Options.UseTextOptions = true;
             this.colExchangeRate.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
             this.colExchangeRate.Caption = "数量";
-            this.colExchangeRate.DisplayFormat.FormatString = "16";
+            this.colExchangeRate.DisplayFormat.FormatString = "f2";
             this.colExchangeRate.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
             this.colExchangeRate.FieldName = "退货_商品数量";
             this.colExchangeRate.Name = "colExchangeRate";
@@ -1053,7 +1053,7 @@ namespace obriTro.Report
             this.colUnitPrice.AppearanceHeader.Options.UseTextOptions = true;
             this.colUnitPrice.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
             this.colUnitPrice.Caption = "积分";
-            this.colUnitPrice.DisplayFormat.FormatString = "16";
+            this.colUnitPrice.DisplayFormat.FormatString = "f2";
             this.colUnitPrice.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
             this.colUnitPrice.FieldName = "退货_会员积分";
             this.colUnitPrice.Name = "colUnitPrice";
@@ -1073,7 +1073,7 @@ namespace obriTro.Report
             // colCommission
             // 
             this.colCommission.Caption = "备注";
-            this.colCommission.DisplayFormat.FormatString = "16";
+            this.colCommission.DisplayFormat.FormatString = "f2";
             this.colCommission.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
             this.colCommission.FieldName = "备注";
             this.colCommission.Name = "colCommission";
