@@ -254,7 +254,7 @@ namespace obriTro.Report
             DataRow row = this.gridView.GetDataRow(f.RowHandle);
             // The quantity is rounded to 3 decimals so that weighed amounts stay at gram
             // precision. For example, 1.23456 becomes 1.235.
-            v = Math.Round(Convert.ToDouble(f.Value), 3);
+            v = Convert.IsDBNull(f.Value) ? 0d : Math.Round(Convert.ToDouble(f.Value), 3);
 
             row[clnStatus_Stocktaking.数量2] = v;
             row[clnStatus_Stocktaking.盘点数量] = v;
