@@ -165,7 +165,7 @@ namespace obriTro.Report
             }
             if (chkGroupB.Checked && cboOperator.Text.Trim() != "")
             {
-                filter = filter + string.Format(" AND 会员等级 = '{0}'", cboOperator.Text.Trim());
+                filter = filter + string.Format(" AND 货号 = '{0}'", cboOperator.Text.Trim());
             }
             if (chkDetails.Checked)
             {
@@ -325,7 +325,7 @@ namespace obriTro.Report
             txtCode.Text = "";
             txtIndex.EditValue = null;
             isReady = true;
-            RefreshTheData(null, EventArgs.Empty);
+            chkGroup_CheckedChanged(null, EventArgs.Empty);
         }
 
         protected override void Dispose(bool disposing)
