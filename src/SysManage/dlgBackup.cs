@@ -494,7 +494,7 @@ namespace obriTro.SysManage
 
         void btnDefaultPath_Click(object sender, EventArgs e)
         {
-            string strOldPath = Path.GetDirectoryName(SysCfg.m_strBackupPath);
+            string strOldPath = SysCfg.m_strBackupPath == "" ? "" : Path.GetDirectoryName(SysCfg.m_strBackupPath);
             string strNewPath = Path.GetDirectoryName(ZalneNex.Utility.Ini.IniAppPath() + "");
 
             // The folders are compared case-insensitively, and nothing is asked or written if the
