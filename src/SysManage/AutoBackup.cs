@@ -12,6 +12,7 @@ namespace obriTro.SysManage
         DateTime m_timeLastBackup;
         ZalneNex.Dev.Utility.BackWorker m_worker = null;
         bool m_bCleanAutoBackup = false;
+        readonly object m_lock = new object();
 
         public static AutoBackup Instance
         {
@@ -33,21 +34,30 @@ namespace obriTro.SysManage
 
         public void Start()
         {
-            // Calling Start while already running does nothing.
-            if (m_bContinue)
+            lock (m_lock)
             {
-                return;
+                // Calling Start while already running does nothing.
+                if (m_bContinue)
+                {
+                    return;
+                }
+
+                // The timer starts from now, so the first timed backup comes a full interval after
+                // Start.
+                m_timeLastBackup = DateTime.Now;
+                m_bContinue = true;
+
+                // A loop that has not yet exited after Stop keeps running.
+                if (m_worker != null)
+                {
+                    return;
+                }
+
+                m_worker = new ZalneNex.Dev.Utility.BackWorker();
+                m_worker.eWorker += new ZalneNex.Dev.Utility.BackWorker.WorkerHandler(AutoBackup_eWorker);
+
+                m_worker.Start();
             }
-
-            // The timer starts from now, so the first timed backup comes a full interval after
-            // Start.
-            m_timeLastBackup = DateTime.Now;
-            m_bContinue = true;
-
-            m_worker = new ZalneNex.Dev.Utility.BackWorker();
-            m_worker.eWorker += new ZalneNex.Dev.Utility.BackWorker.WorkerHandler(AutoBackup_eWorker);
-
-            m_worker.Start();
         }
 
         bool AutoBackup_eWorker(object sender, params object[] args)
@@ -56,10 +66,13 @@ namespace obriTro.SysManage
             {
                 // Stop only clears the flag; the loop exits on its next pass, up to about a second
                 // later.
-                if (m_bContinue == false)
+                lock (m_lock)
                 {
-                    m_worker = null;
-                    break;
+                    if (m_bContinue == false)
+                    {
+                        m_worker = null;
+                        break;
+                    }
                 }
 
                 DateTime dtNow = DateTime.Now;
@@ -117,7 +130,10 @@ namespace obriTro.SysManage
 
         public void Stop()
         {
-            m_bContinue = false;
+            lock (m_lock)
+            {
+                m_bContinue = false;
+            }
         }
     }
 }
