@@ -106,7 +106,7 @@ ADD COLUMN `检验类型` int(1) NOT NULL DEFAULT 0 COMMENT '为化验指标设�
             {
                 // The version string follows the class name, so renaming this class changes which
                 // stored version matches.
-                return this.GetType().Name.Replace("VersionStatus", "").Replace(@"_", @".");
+                return this.GetType().Name.Replace("VersionStatus_", "").Replace(@"_", @".");
             }
         }
         #endregion

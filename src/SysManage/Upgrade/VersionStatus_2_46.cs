@@ -53,7 +53,7 @@ namespace obriTro.SysManage.Upgrade
             {
                 // Derived from the class name, e.g. VersionStatus_2_46 gives "2.46", so renaming
                 // the class changes the version this step matches.
-                return GetType().Name.Replace("VersionStatus", "").Replace("_", ".");
+                return GetType().Name.Replace("VersionStatus_", "").Replace("_", ".");
             }
         }
     }
