@@ -112,7 +112,7 @@ namespace obriTro.SysManage.Upgrade
             DataTable dt = DataMgr.Instance.ExecuteForTable(sql);
             foreach (DataRow row in dt.Rows)
             {
-                object date = DataCRUD.GetStocktakingTableName((long)row["日期"]);
+                object date = row["日期"];
                 sql = string.Format(@"update StockTakingIn SET 提交 = 1 WHERE 日期 = '{0}'", date);
                 DataMgr.Instance.ExecuteNonQueryEx(sql);
             }
