@@ -115,27 +115,27 @@ namespace obriTro.SysManage.Upgrade
 		//重算商品帐，更新1
 		public static bool RecalcGoodsAccount_Update1( string strNo )
 		{
-			// The select draws from goodsaccount, so nothing is written and false is returned
-			// unless goodsaccount already has a row for strNo.
+			// The select yields one row for strNo even when goodsaccount has none, in which case
+			// the columns compared with ga.批次号 are left empty.
 			string sql = @"replace into goodsaccount (编号,入库,出库,本期售出,本期进货,上期入库,上期出库,初始入库,初始出库,进项,销项,售价毛利,库存金额,盘点日期,批次号,返积,积分销)
 select ? as 编号
 ,(select ifnull(sum(数量),0) from putdetailview where 编号=?) as 入库
 ,(select ifnull(sum(数量),0) from saledetailview where 编号=?) as 出库
 ,(select sum(数量) from saledetailview where 编号=? and 批次号>ga.批次号) as 本期售出
 ,(select sum(数量) from putdetailview where 编号=? and 批次号>ga.批次号) as 本期进货
-,(select sum(上期入库) as 上期入库 from goodscounttmp group by 编号) as 上期入库
-,(select sum(上期出库) as 上期出库 from goodscounttmp group by 编号) as 上期出库
-,(select sum(上期入库) as 初始入库 from goodscounttmp group by 编号) as 初始入库
-,(select sum(上期出库) as 初始出库 from goodscounttmp group by 编号) as 初始出库
-,(select sum(进项) as 进项 from goodscounttmp group by 编号) as 进项
-,(select sum(销项) as 进项 from goodscounttmp group by 编号) as 进项
-,(select sum(售价毛利) as 售价毛利 from goodscounttmp group by 编号) as 售价毛利
-,(select sum(库存金额) as 售价毛利 from goodscounttmp group by 编号) as 售价毛利
+,(select sum(上期入库) as 上期入库 from goodscounttmp where 编号=k.编号 group by 编号) as 上期入库
+,(select sum(上期出库) as 上期出库 from goodscounttmp where 编号=k.编号 group by 编号) as 上期出库
+,(select sum(上期入库) as 初始入库 from goodscounttmp where 编号=k.编号 group by 编号) as 初始入库
+,(select sum(上期出库) as 初始出库 from goodscounttmp where 编号=k.编号 group by 编号) as 初始出库
+,(select sum(进项) as 进项 from goodscounttmp where 编号=k.编号 group by 编号) as 进项
+,(select sum(销项) as 进项 from goodscounttmp where 编号=k.编号 group by 编号) as 进项
+,(select sum(售价毛利) as 售价毛利 from goodscounttmp where 编号=k.编号 group by 编号) as 售价毛利
+,(select sum(库存金额) as 售价毛利 from goodscounttmp where 编号=k.编号 group by 编号) as 售价毛利
 ,(select max(date) from 批次时间 ) as 盘点日期
-,(select sum(批次号) from 批次时间) as 批次号
+,(select max(批次号) from 批次时间) as 批次号
 ,0 as 返积
 ,(select sum(数量 * 参与积分) as 积分销 from saledetailview where 编号=? and 批次号>ga.批次号) as 积分销
-from goodsaccount as ga where 编号=?";
+from (select ? as 编号) as k left join goodsaccount as ga on ga.编号=k.编号";
 			// Seven placeholders, all bound to the same item number.
 			object[] args = new object[]{ strNo, strNo, strNo, strNo, strNo, strNo, strNo };
 			return DataMgr.Instance.ExecuteNonQuery( sql, args ) > 0;
