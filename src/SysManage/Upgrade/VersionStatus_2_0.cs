@@ -22,7 +22,8 @@ namespace obriTro.SysManage.Upgrade
                 {
                     // Existing customer rows take 0 in the new Entps column.
                     string sql = "alter table t_CustomerInfo add column Entps integer default 0; ";
-                    Data.DataMgr.Instance.ExecuteNonQueryEx(sql);
+                    if (!Data.DataMgr.Instance.ExecuteForTable("select * from t_CustomerInfo").Columns.Contains("Entps"))
+                        Data.DataMgr.Instance.ExecuteNonQueryEx(sql);
                     sql = string.Format("select * from {0}", GlobalSet.T_CUSTOMERINFO);
                     System.Data.DataTable dtCustDetail = Data.DataMgr.Instance.ExecuteForTable(sql);
                     foreach (System.Data.DataRow dr in dtCustDetail.Rows)
