@@ -107,6 +107,10 @@ namespace obriTro.SysManage.User
                 return false;
             }
             UserInfo info = this.BuildUserInfo();
+            if (this.txtPassword.Text.Trim().Length == 0)
+            {
+                info.密码 = m_editInfo.密码;
+            }
             if (!DataCRUD.SaveUser(info))
             {
                 ZalneNex.Dev.PublicFunc.MsgError("修改失败");
