@@ -288,7 +288,7 @@ namespace obriTro.SysManage.User
 		private void btnSavePower_Click(object sender, System.EventArgs e)
 		{
 			DataTable dt = treePower.DataSource as DataTable;
-			if (dt == null)
+			if (dt == null || m_drCurrent == null)
 				return;
 			// The logged-in user cannot change their own permissions.
 			if ((long)m_drCurrent[GetText(21388)] == DataUser.CurrentUser.ID)
