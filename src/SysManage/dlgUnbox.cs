@@ -200,7 +200,7 @@ namespace obriTro.SysManage
             i = gridUnbox.DataSource as DataTable;
             foreach (DataRow m in i.Rows)
             {
-                if (m["成品条码"].ToString() == g || m["半品条码"].ToString() == o)
+                if (m["成品条码"].ToString() == g && m["半品条码"].ToString() == o)
                 {
                     // Returning right after Remove keeps the foreach from continuing over the
                     // changed collection. Only the first matching row is removed.
