@@ -645,10 +645,9 @@ namespace ZalneNex.Db
             strSql = string.Format("select count(*) as count from {0} where ", strTable);
             if (bIgnoreCase == true)
             {
-                // Both sides are upper-cased, the column by SQLite and the value by .NET, so the
-                // comparison ignores case.
-                strSql += string.Format("upper({0})= ? and ID !={1} {2} ", strField, nID, strOther);
-                strParam = strValue.ToUpper();
+                // Both sides are upper-cased by SQLite, so the comparison ignores case.
+                strSql += string.Format("upper({0})= upper(?) and ID !={1} {2} ", strField, nID, strOther);
+                strParam = strValue ?? "";
             }
             else
             {
