@@ -21,11 +21,20 @@ namespace ZalneNex.Dev.DevForm
             // All three steps share one transaction and each runs only if the previous one
             // returned true. A failure anywhere undoes every insert made so far.
             DataMgr.Instance.BeginTrans();
-            bool ok = InsertStoreroom();
-            if (ok)
-                ok = InsertBarcodeStock();
-            if (ok)
-                ok = RecalcGoodsAccounts();
+            bool ok;
+            try
+            {
+                ok = InsertStoreroom();
+                if (ok)
+                    ok = InsertBarcodeStock();
+                if (ok)
+                    ok = RecalcGoodsAccounts();
+            }
+            catch
+            {
+                DataMgr.Instance.Rollback();
+                throw;
+            }
 
             if (ok)
             {
@@ -176,7 +185,7 @@ values
             }
 
             // 取回数据库中生成的货品编号
-            DataTable exist_dt = DataMgr.Instance.ExecuteForTable("select barcode from storeroom");
+            DataTable exist_dt = DataMgr.Instance.ExecuteForTable("select * from storeroom");
             exist_dt.PrimaryKey = new DataColumn[] { exist_dt.Columns["barcode"] };
 
             m_nTotalCount = m_dtList.Rows.Count;
