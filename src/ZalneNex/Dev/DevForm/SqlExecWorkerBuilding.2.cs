@@ -33,14 +33,22 @@ namespace ZalneNex.Dev.DevForm
 
             // The order matters: goods must be inserted first to create the idx values, skus use
             // those idx values, and the recalculation needs both.
-            b = InsertGoods();
-            if (b)
+            try
             {
-                b = InsertSkus();
-
-                // 重算账
+                b = InsertGoods();
                 if (b)
-                    b = RecalcAccounts();
+                {
+                    b = InsertSkus();
+
+                    // 重算账
+                    if (b)
+                        b = RecalcAccounts();
+                }
+            }
+            catch
+            {
+                obriTro.Data.DataMgr.Instance.Rollback();
+                throw;
             }
 
             if (!b)
