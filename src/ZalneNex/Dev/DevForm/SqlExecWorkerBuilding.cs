@@ -33,14 +33,22 @@ namespace ZalneNex.Dev.DevForm
             FilterExistedBarcodes();
 
             dataMgr.BeginTrans();
-            bResult = UpdateProductUuid_2Sqlite();
-            if (bResult)
+            try
             {
-                bResult = UpdateBarcode();
+                bResult = UpdateProductUuid_2Sqlite();
+                if (bResult)
+                {
+                    bResult = UpdateBarcode();
+                }
+                if (bResult)
+                {
+                    bResult = RecalcGoodsAccounts();
+                }
             }
-            if (bResult)
+            catch
             {
-                bResult = RecalcGoodsAccounts();
+                dataMgr.Rollback();
+                throw;
             }
             if (!bResult)
             {
@@ -157,7 +165,7 @@ namespace ZalneNex.Dev.DevForm
 
             // Concord is read again after the writes to copy each row's id into m_dtList, because
             // the later steps read dr["id"].
-            DataTable dtExist = obriTro.Data.DataMgr.Instance.ExecuteForTable("SELECT code from concord");
+            DataTable dtExist = obriTro.Data.DataMgr.Instance.ExecuteForTable("SELECT id, code from concord");
             dtExist.PrimaryKey = new DataColumn[] { dtExist.Columns["code"] };
 
             m_nTotalCount = m_dtList.Rows.Count;
@@ -197,6 +205,10 @@ namespace ZalneNex.Dev.DevForm
                 parms[i] = new System.Data.SQLite.SQLiteParameter();
             }
             cmd.Parameters.AddRange(parms);
+            System.Data.SQLite.SQLiteParameter parmUuid = new System.Data.SQLite.SQLiteParameter("@uuid");
+            cmd.Parameters.Add(parmUuid);
+            System.Data.SQLite.SQLiteParameter parmBarcodes = new System.Data.SQLite.SQLiteParameter("@barcodes");
+            cmd.Parameters.Add(parmBarcodes);
             int nCol;
 
             foreach (DataRow dr in m_dtList.Rows)
@@ -219,6 +231,9 @@ namespace ZalneNex.Dev.DevForm
                 parms[nCol++].Value = dr["category"];
                 parms[nCol++].Value = dr["stockmin"];
                 parms[nCol++].Value = dr["stockmax"];
+
+                parmUuid.Value = dr["code"];
+                parmBarcodes.Value = dr["barcodes"];
 
                 // If no row is affected, the method returns false and the caller rolls back.
                 if (cmd.ExecuteNonQuery() <= 0)
