@@ -269,9 +269,9 @@ namespace ZalneNex.MelbeTor.Shortcut
             bool enabled = this.chkEnabled.Checked;
             var selectedModKey = ((KeyValuePairEx<RegisterHotKeyClass.MODKEY, string>)this.cboModKey.SelectedItem).Key;
             var selectedKey = (Keys)this.cboKey.SelectedItem;
-            // Only the modifier and key are compared with what Load read. When both match, nothing
-            // is written and the dialog closes with Cancel.
-            if (this.modKey == selectedModKey && this.key == selectedKey)
+            // The enabled flag, modifier and key are compared with the stored settings. When all
+            // match, nothing is written and the dialog closes with Cancel.
+            if (this.modKey == selectedModKey && this.key == selectedKey && (new Ini().IniReadInt("ShortcutLock", "Enabled", 1) == 1) == enabled)
             {
                 this.DialogResult = DialogResult.Cancel;
                 return;
