@@ -183,7 +183,7 @@ namespace ZalneNex.Msg
                                 Handle(3);	// 网址没有得到需要的信息
                                 return;
                             }
-                            if (m_strAppVer.CompareTo(m_strNewVersion) >= 0)
+                            if (CompareVersion(m_strAppVer, m_strNewVersion) >= 0)
                             {
                                 Handle(4);	// 没有新版本，不需要下载
                                 return;
@@ -236,6 +236,19 @@ namespace ZalneNex.Msg
         {
             if (m_parent.IsHandleCreated)
                 m_parent.BeginInvoke(m_checkHandler, new object[] { nState });
+        }
+
+        // 按数字比较版本号，无法解析时按文本比较
+        private static int CompareVersion(string strA, string strB)
+        {
+            try
+            {
+                return new Version(strA).CompareTo(new Version(strB));
+            }
+            catch (Exception)
+            {
+                return strA.CompareTo(strB);
+            }
         }
 
         // 获取版本检测文件的相关信息
