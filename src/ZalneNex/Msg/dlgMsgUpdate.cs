@@ -173,7 +173,7 @@ namespace ZalneNex.Msg
         /// </summary>
         private void cbUpdateInform_CheckedChanged(object sender, EventArgs e)
         {
-            SysCfg.m_bUpdateInform = false;
+            SysCfg.m_bUpdateInform = !this.cbUpdateInform.Checked;
             SysCfg.SaveConfig();
         }
 
