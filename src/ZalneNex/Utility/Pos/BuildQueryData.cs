@@ -311,7 +311,8 @@ namespace ZalneNex.Utility.Pos
 
 				wReq.Timeout = 5000;
 
-				wReq.BeginGetResponse(new AsyncCallback(OnGetUrlResponse), arg);
+				IAsyncResult ar = wReq.BeginGetResponse(new AsyncCallback(OnGetUrlResponse), arg);
+				ThreadPool.RegisterWaitForSingleObject(ar.AsyncWaitHandle, new WaitOrTimerCallback(OnGetUrlTimeout), wReq, wReq.Timeout, true);
 
 				return;
 			}
@@ -319,6 +320,11 @@ namespace ZalneNex.Utility.Pos
 			{
 				DlLog.Log(err, strUrl);
 			}
+		}
+
+		private static void OnGetUrlTimeout(object state, bool timedOut)
+		{
+			if (timedOut) (state as HttpWebRequest).Abort();
 		}
 
 		/// <summary>
