@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
@@ -45,7 +46,7 @@ namespace obriTro.Tests
         public void SalesListShowsEachSoldLineAndOnlyTheOwnSalesOfAClerk()
         {
             PosInfo mine = Sale(Day1, "admin", PosType.销售, "A1", 2, "B1", 1);
-            Sale(Day2, "clerk", PosType.销售, "A1", 3);
+            PosInfo theirs = Sale(Day2, "clerk", PosType.销售, "A1", 3);
             dlgPosList list = new dlgPosList();
             Call(list, "dlgPosList_Load", null, EventArgs.Empty);
             DataView rows = Rows(list, "Pt6xxVKTL1");
@@ -53,6 +54,19 @@ namespace obriTro.Tests
             rows.RowFilter = "barcode='B1'";
             Assert.Equal(mine.流水号, rows[0]["销售单号"]);
             Assert.Equal(5.0, (double)rows[0]["sumMoney"]);
+
+            // A memo edited from the list goes onto that ticket; Up (the previous ticket) serves only during a sale.
+            rows.RowFilter = "userName='clerk'";
+            Get<DevExpress.XtraGrid.Views.Grid.GridView>(list, "MjpxVHkDhU").FocusedRowHandle = 0;
+            Answering(() => Call(list, "EditTicketMemo", null, EventArgs.Empty), f =>
+            {
+                Call(f, "dlgPosMemo_KeyDown", null, new KeyEventArgs(Keys.Up));
+                Get<MemoEdit>(f, "txtMemo").Text = "换货";
+                Call(f, "btnOK_Click", null, EventArgs.Empty);
+                return true;
+            });
+            Assert.Equal("换货", DataCRUD.GetPosInfo(theirs.ID).备注);
+            Assert.NotEqual("换货", DataCRUD.GetPosInfo(mine.ID).备注);
 
             // Whoever may only see their own sales gets the clerk's ticket alone, whatever the user filter says.
             UserInfo clerk = new UserInfo();
@@ -237,6 +251,9 @@ namespace obriTro.Tests
             DataView rows = Rows(list, "gridControl");
             Assert.Equal(1, rows.Count);
             Assert.Equal(25.0, Convert.ToDouble(rows[0]["销售_实收金额"]));
+            // Each figure shows its own value.
+            DataGridView pane = Get<GridControl>(list, "gridControl").Controls.OfType<DataGridView>().Single();
+            Assert.Equal("2.00", pane.Rows[0].Cells.Cast<DataGridViewCell>().Single(c => c.OwningColumn.DataPropertyName == "销售_小票数量").FormattedValue);
 
             // Deleting takes its own right; the administrator's delete, once confirmed, removes the settlement.
             Get<DevExpress.XtraGrid.Views.BandedGrid.BandedGridView>(list, "bandedGridView").FocusedRowHandle = 0;

@@ -4,6 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using obriTro.Basic;
@@ -81,6 +82,8 @@ namespace obriTro.Tests
             view.FocusedRowHandle = 0;
             view.SelectRow(0);
             Assert.Equal(8d, view.GetDataRow(0)["Qty"]);
+            // 毛利率 is profit over the retail amount: (48 - 24) / 48.
+            Assert.Equal("50.00%", Get<GridColumn>(dlg, "gridColProfitRate").SummaryItem.SummaryValue);
             Click(dlg, "CopyId_Click");
             Assert.Equal("G1", Clipboard.GetText());
             Click(dlg, "Delete_Click");
@@ -98,6 +101,11 @@ namespace obriTro.Tests
             Get<TextEdit>(dlg, "txtNo").Text = "G1";
             Call(dlg, "txtNo_Leave", null, EventArgs.Empty);
             Get<CalcEdit>(dlg, "calcCount").Value = 4;
+            // An emptied date is refused with a message, not a crash.
+            Get<DateEdit>(dlg, "dateOut").EditValue = null;
+            Assert.Single(Answering(() => Call(dlg, "btnOK_Click", null, EventArgs.Empty)));
+            Assert.Equal(10, Goods("G1").库存数量);
+            Get<DateEdit>(dlg, "dateOut").EditValue = DateTime.Now;
             Click(dlg, "btnOK_Click");
             dlg.Close();
             Assert.Equal(6, Goods("G1").库存数量);
