@@ -9,9 +9,9 @@ namespace obriTro
         /// </summary>
         private void InitializeComponent()
         {
-            this.hbi2nTZJfI = new System.ComponentModel.Container();
+            this.components = new System.ComponentModel.Container();
             this.ribbon = new DevExpress.XtraBars.Ribbon.RibbonControl();
-            this.O0wcx6HPnf = new DevExpress.XtraBars.BarButtonItem();
+            this.btn商品浏览 = new DevExpress.XtraBars.BarButtonItem();
             this.btn商品入库 = new DevExpress.XtraBars.BarButtonItem();
             this.btn入库统计 = new DevExpress.XtraBars.BarButtonItem();
             this.btn商品出库 = new DevExpress.XtraBars.BarButtonItem();
@@ -64,7 +64,7 @@ namespace obriTro
             this.btn上一页 = new DevExpress.XtraBars.BarButtonItem();
             this.btn下一页 = new DevExpress.XtraBars.BarButtonItem();
             this.btn退出 = new DevExpress.XtraBars.BarButtonItem();
-            this.XP7c5xy9ln = new DevExpress.XtraBars.BarStaticItem();
+            this.lblTime = new DevExpress.XtraBars.BarStaticItem();
             this.lblUser = new DevExpress.XtraBars.BarStaticItem();
             this.lblReg = new DevExpress.XtraBars.BarStaticItem();
             this.lblDate = new DevExpress.XtraBars.BarStaticItem();
@@ -85,12 +85,12 @@ namespace obriTro
             this.group注册 = new DevExpress.XtraBars.Ribbon.RibbonPageGroup();
             this.statusBar = new DevExpress.XtraBars.Ribbon.RibbonStatusBar();
             this.mdiManager = new ZalneNex.Dev.Utility.TabbedMdiManager();
-            this.UcjcNpdKk8 = new System.Windows.Forms.NotifyIcon(this.hbi2nTZJfI);
-            this.menuNotify = new System.Windows.Forms.ContextMenuStrip(this.hbi2nTZJfI);
+            this.trayIcon = new System.Windows.Forms.NotifyIcon(this.components);
+            this.menuNotify = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.mnu帮助 = new System.Windows.Forms.ToolStripMenuItem();
             this.mnu关于 = new System.Windows.Forms.ToolStripMenuItem();
             this.mnu退出 = new System.Windows.Forms.ToolStripMenuItem();
-            this.x5M2EViIdo = new System.Windows.Forms.Timer(this.hbi2nTZJfI);
+            this.timerClock = new System.Windows.Forms.Timer(this.components);
             ((System.ComponentModel.ISupportInitialize)(this.ribbon)).BeginInit();
             this.menuNotify.SuspendLayout();
             this.SuspendLayout();
@@ -98,7 +98,7 @@ namespace obriTro
             // ribbon
             // 
             this.ribbon.Items.AddRange(new DevExpress.XtraBars.BarItem[] {
-            this.O0wcx6HPnf,
+            this.btn商品浏览,
             this.btn商品入库,
             this.btn入库统计,
             this.btn商品出库,
@@ -151,7 +151,7 @@ namespace obriTro
             this.btn上一页,
             this.btn下一页,
             this.btn退出,
-            this.XP7c5xy9ln,
+            this.lblTime,
             this.lblUser,
             this.lblReg,
             this.lblDate});
@@ -172,21 +172,21 @@ namespace obriTro
             this.ribbon.Toolbar.ItemLinks.Add(this.btn上一页);
             this.ribbon.Toolbar.ItemLinks.Add(this.btn下一页);
             this.ribbon.Toolbar.ItemLinks.Add(this.btn退出);
-            this.O0wcx6HPnf.Caption = "商品浏览";
-            this.O0wcx6HPnf.Name = "O0wcx6HPnf";
-            this.O0wcx6HPnf.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.TQArVhsL9i);
+            this.btn商品浏览.Caption = "商品浏览";
+            this.btn商品浏览.Name = "O0wcx6HPnf";
+            this.btn商品浏览.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.btn商品浏览_ItemClick);
             this.btn商品入库.Caption = "商品入库";
             this.btn商品入库.Name = "btn商品入库";
-            this.btn商品入库.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.XrCrCpqXR8);
+            this.btn商品入库.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.btn商品入库_ItemClick);
             this.btn入库统计.Caption = "入库统计";
             this.btn入库统计.Name = "btn入库统计";
-            this.btn入库统计.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.h9qrxyxxGp);
+            this.btn入库统计.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.btn入库统计_ItemClick);
             this.btn商品出库.Caption = "商品出库";
             this.btn商品出库.Name = "btn商品出库";
-            this.btn商品出库.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.UlkrFcULFw);
+            this.btn商品出库.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.btn商品出库_ItemClick);
             this.btn出库统计.Caption = "出库统计";
             this.btn出库统计.Name = "btn出库统计";
-            this.btn出库统计.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.o7mrvPQkV4);
+            this.btn出库统计.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.btn出库统计_ItemClick);
             this.lst商品管理.Caption = "商品管理";
             this.lst商品管理.Name = "lst商品管理";
             this.lst商品管理.Strings.AddRange(new string[] {
@@ -197,43 +197,43 @@ namespace obriTro
             "导购员管理",
             "商品免税设置",
             "下载商品"});
-            this.lst商品管理.ListItemClick += new DevExpress.XtraBars.ListItemClickEventHandler(this.HjIrpUXj7A);
+            this.lst商品管理.ListItemClick += new DevExpress.XtraBars.ListItemClickEventHandler(this.lst商品管理_ListItemClick);
             this.btn库存盘点.Caption = "库存盘点";
             this.btn库存盘点.LargeGlyph = obriTro.Properties.Resources.库存盘点;
             this.btn库存盘点.Name = "btn库存盘点";
-            this.btn库存盘点.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.suc25KhTEs);
+            this.btn库存盘点.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.btn库存盘点_ItemClick);
             this.btn盘点统计.Caption = "盘点统计";
             this.btn盘点统计.LargeGlyph = obriTro.Properties.Resources.盘点统计;
             this.btn盘点统计.Name = "btn盘点统计";
-            this.btn盘点统计.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.VXH2NE9Vk2);
+            this.btn盘点统计.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.btn盘点统计_ItemClick);
             this.btn商品拆装.Caption = "商品拆装";
             this.btn商品拆装.Name = "btn商品拆装";
-            this.btn商品拆装.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.Ld42r7lx8N);
+            this.btn商品拆装.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.btn商品拆装_ItemClick);
             this.btn商品积分设置.Caption = "商品积分设置";
             this.btn商品积分设置.LargeGlyph = obriTro.Properties.Resources.商品积分设置;
             this.btn商品积分设置.Name = "btn商品积分设置";
-            this.btn商品积分设置.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.HTF2IVyAhC);
+            this.btn商品积分设置.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.btn商品积分设置_ItemClick);
             this.lst积分折扣.Caption = "积分折扣";
             this.lst积分折扣.Name = "lst积分折扣";
             this.lst积分折扣.Strings.AddRange(new string[] {
             "商品积分设置",
             "商品折扣设置"});
-            this.lst积分折扣.ListItemClick += new DevExpress.XtraBars.ListItemClickEventHandler(this.pa422DgZMO);
+            this.lst积分折扣.ListItemClick += new DevExpress.XtraBars.ListItemClickEventHandler(this.lst积分折扣_ListItemClick);
             this.btn收银台.Caption = "收银台";
             this.btn收银台.Name = "btn收银台";
-            this.btn收银台.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.dDWrhimjW4);
+            this.btn收银台.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.btn收银台_ItemClick);
             this.btn退货.Caption = "退货";
             this.btn退货.Name = "btn退货";
-            this.btn退货.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.YgArEQtDar);
+            this.btn退货.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.btn退货_ItemClick);
             this.btn销售统计.Caption = "销售统计";
             this.btn销售统计.Name = "btn销售统计";
-            this.btn销售统计.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.FDcrnU1nMY);
+            this.btn销售统计.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.btn销售统计_ItemClick);
             this.btn销售明细.Caption = "销售明细";
             this.btn销售明细.Name = "btn销售明细";
-            this.btn销售明细.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.pLkr1qh9GR);
+            this.btn销售明细.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.btn销售明细_ItemClick);
             this.btn销售分析.Caption = "销售分析";
             this.btn销售分析.Name = "btn销售分析";
-            this.btn销售分析.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.Jy2rfGIu7K);
+            this.btn销售分析.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.btn销售分析_ItemClick);
             this.lst销售报表.Caption = "销售报表";
             this.lst销售报表.Name = "lst销售报表";
             this.lst销售报表.Strings.AddRange(new string[] {
@@ -242,131 +242,131 @@ namespace obriTro
             "销售日月统计",
             "导购销售统计",
             "商品销售统计"});
-            this.lst销售报表.ListItemClick += new DevExpress.XtraBars.ListItemClickEventHandler(this.NEyrKj8q1G);
+            this.lst销售报表.ListItemClick += new DevExpress.XtraBars.ListItemClickEventHandler(this.lst销售报表_ListItemClick);
             this.btn交班结算.Caption = "交班结算";
             this.btn交班结算.LargeGlyph = obriTro.Properties.Resources.交班结算;
             this.btn交班结算.Name = "btn交班结算";
-            this.btn交班结算.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.JYL2JGTJYw);
+            this.btn交班结算.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.btn交班结算_ItemClick);
             this.btn交班统计.Caption = "交班统计";
             this.btn交班统计.LargeGlyph = obriTro.Properties.Resources.交班统计;
             this.btn交班统计.Name = "btn交班统计";
-            this.btn交班统计.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.m5f2oHMeWb);
+            this.btn交班统计.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.btn交班统计_ItemClick);
             this.btn增加会员.Caption = "增加会员";
             this.btn增加会员.Name = "btn增加会员";
-            this.btn增加会员.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.X3E2cFlcnx);
+            this.btn增加会员.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.btn增加会员_ItemClick);
             this.btn会员信息.Caption = "会员信息";
             this.btn会员信息.Name = "btn会员信息";
-            this.btn会员信息.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.eP82iiWEBR);
+            this.btn会员信息.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.btn会员信息_ItemClick);
             this.btn会员充值.Caption = "会员充值";
             this.btn会员充值.Name = "btn会员充值";
-            this.btn会员充值.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.SBn26XCEKy);
+            this.btn会员充值.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.btn会员充值_ItemClick);
             this.btn充值统计.Caption = "充值统计";
             this.btn充值统计.Name = "btn充值统计";
-            this.btn充值统计.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.YCc2WWCaHF);
+            this.btn充值统计.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.btn充值统计_ItemClick);
             this.btn积分历史.Caption = "积分历史";
             this.btn积分历史.Name = "btn积分历史";
-            this.btn积分历史.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.Xy72SOvcx6);
+            this.btn积分历史.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.btn积分历史_ItemClick);
             this.btn消费明细.Caption = "消费明细";
             this.btn消费明细.Name = "btn消费明细";
-            this.btn消费明细.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.uIs2AIlIBg);
+            this.btn消费明细.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.btn消费明细_ItemClick);
             this.btn收支明细.Caption = "收支明细";
             this.btn收支明细.Name = "btn收支明细";
-            this.btn收支明细.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ALe2L2Cnff);
+            this.btn收支明细.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.btn收支明细_ItemClick);
             this.btn折扣设置.Caption = "折扣设置";
             this.btn折扣设置.Name = "btn折扣设置";
-            this.btn折扣设置.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.Gbp2lnwAju);
+            this.btn折扣设置.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.btn折扣设置_ItemClick);
             this.btn生日提醒.Caption = "生日提醒";
             this.btn生日提醒.Name = "btn生日提醒";
-            this.btn生日提醒.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.dyq2jcSxW4);
+            this.btn生日提醒.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.btn生日提醒_ItemClick);
             this.btn会员配置.Caption = "会员配置";
             this.btn会员配置.Name = "btn会员配置";
-            this.btn会员配置.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.tjG2wA2NxZ);
+            this.btn会员配置.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.btn会员配置_ItemClick);
             this.btn参数配置.Caption = "参数配置";
             this.btn参数配置.Name = "btn参数配置";
-            this.btn参数配置.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.osKrPjAx7x);
+            this.btn参数配置.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.btn参数配置_ItemClick);
             this.btn修改密码.Caption = "修改密码";
             this.btn修改密码.Name = "btn修改密码";
-            this.btn修改密码.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.vvSrdEMQIB);
+            this.btn修改密码.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.btn修改密码_ItemClick);
             this.btn用户管理.Caption = "用户管理";
             this.btn用户管理.Name = "btn用户管理";
-            this.btn用户管理.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.rXxrD7XwWT);
+            this.btn用户管理.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.btn用户管理_ItemClick);
             this.btn备份还原.Caption = "备份还原";
             this.btn备份还原.Name = "btn备份还原";
-            this.btn备份还原.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.SVo2OvsUaA);
+            this.btn备份还原.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.btn备份还原_ItemClick);
             this.lst导入信息.Caption = "导入信息";
             this.lst导入信息.Name = "lst导入信息";
             this.lst导入信息.Strings.AddRange(new string[] {
             "导入商品信息",
             "导入会员信息"});
-            this.lst导入信息.ListItemClick += new DevExpress.XtraBars.ListItemClickEventHandler(this.DPN2keJq2h);
+            this.lst导入信息.ListItemClick += new DevExpress.XtraBars.ListItemClickEventHandler(this.lst导入信息_ListItemClick);
             this.lst数据维护.Caption = "数据维护";
             this.lst数据维护.Name = "lst数据维护";
             this.lst数据维护.Strings.AddRange(new string[] {
             "数据初始化",
             "数据检查",
             "数据库修复"});
-            this.lst数据维护.ListItemClick += new DevExpress.XtraBars.ListItemClickEventHandler(this.L7F2QlXvaw);
+            this.lst数据维护.ListItemClick += new DevExpress.XtraBars.ListItemClickEventHandler(this.lst数据维护_ListItemClick);
             this.btn帮助.Caption = "帮助";
             this.btn帮助.Name = "btn帮助";
-            this.btn帮助.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.RwM2HMYgfW);
+            this.btn帮助.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.btn帮助_ItemClick);
             this.btn帮助教程.Caption = "帮助教程";
             this.btn帮助教程.Name = "btn帮助教程";
-            this.btn帮助教程.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.tSZ2eObE3n);
+            this.btn帮助教程.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.btn帮助教程_ItemClick);
             this.btn关于.Caption = "关于";
             this.btn关于.Name = "btn关于";
-            this.btn关于.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.oIu2t8LZIi);
+            this.btn关于.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.btn关于_ItemClick);
             this.btn检查更新.Caption = "检查更新";
             this.btn检查更新.Name = "btn检查更新";
-            this.btn检查更新.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.Nqn24bNB9l);
+            this.btn检查更新.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.btn检查更新_ItemClick);
             this.btn客户服务.Caption = "客户服务";
             this.btn客户服务.Name = "btn客户服务";
-            this.btn客户服务.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.tCA2TR8IGA);
+            this.btn客户服务.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.btn客户服务_ItemClick);
             this.btn官方网站.Caption = "官方网站";
             this.btn官方网站.Name = "btn官方网站";
-            this.btn官方网站.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.aGj2BP4WRw);
+            this.btn官方网站.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.btn官方网站_ItemClick);
             this.btn留言反馈.Caption = "留言反馈";
             this.btn留言反馈.Name = "btn留言反馈";
-            this.btn留言反馈.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.sat2URBnlL);
+            this.btn留言反馈.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.btn留言反馈_ItemClick);
             this.lst网络链接.Caption = "网络链接";
             this.lst网络链接.Name = "lst网络链接";
             this.lst网络链接.Strings.AddRange(new string[] {
             "打开链接"});
-            this.lst网络链接.ListItemClick += new DevExpress.XtraBars.ListItemClickEventHandler(this.spM2YhvVJ8);
+            this.lst网络链接.ListItemClick += new DevExpress.XtraBars.ListItemClickEventHandler(this.lst网络链接_ListItemClick);
             this.btn注册认证.Caption = "注册认证";
             this.btn注册认证.Name = "btn注册认证";
             this.btn注册认证.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.AcH2M70gBZ);
             this.btn购买软件.Caption = "购买软件";
             this.btn购买软件.Name = "btn购买软件";
-            this.btn购买软件.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.yvN23iLyu1);
+            this.btn购买软件.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.btn购买软件_ItemClick);
             this.btnTop商品浏览.Caption = "商品浏览";
             this.btnTop商品浏览.Name = "btnTop商品浏览";
-            this.btnTop商品浏览.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.nHArs7woBp);
+            this.btnTop商品浏览.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.btnTop商品浏览_ItemClick);
             this.btn打印.Caption = "打印";
             this.btn打印.Name = "btn打印";
-            this.btn打印.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.AkJrgwT3ef);
+            this.btn打印.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.btn打印_ItemClick);
             this.btn导出.Caption = "导出";
             this.btn导出.Name = "btn导出";
-            this.btn导出.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.rMqrzX8TsR);
+            this.btn导出.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.btn导出_ItemClick);
             this.btn刷新.Caption = "刷新";
             this.btn刷新.Name = "btn刷新";
-            this.btn刷新.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.nRurqnNPn4);
+            this.btn刷新.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.btn刷新_ItemClick);
             this.lst刷新.Caption = "刷新方式";
             this.lst刷新.Name = "lst刷新";
             this.lst刷新.Strings.AddRange(new string[] {
             "刷新当前",
             "刷新全部"});
-            this.lst刷新.ListItemClick += new DevExpress.XtraBars.ListItemClickEventHandler(this.k26rGuuv0h);
+            this.lst刷新.ListItemClick += new DevExpress.XtraBars.ListItemClickEventHandler(this.lst刷新_ListItemClick);
             this.btn上一页.Caption = "上一页";
             this.btn上一页.Name = "btn上一页";
-            this.btn上一页.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.yCUrycoQEB);
+            this.btn上一页.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.btn上一页_ItemClick);
             this.btn下一页.Caption = "下一页";
             this.btn下一页.Name = "btn下一页";
-            this.btn下一页.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.LChrmtkgGi);
+            this.btn下一页.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.btn下一页_ItemClick);
             this.btn退出.Caption = "退出";
             this.btn退出.Name = "btn退出";
-            this.btn退出.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.JNT27bkBuy);
-            this.XP7c5xy9ln.Caption = "时间";
-            this.XP7c5xy9ln.Name = "XP7c5xy9ln";
+            this.btn退出.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.btn退出_ItemClick);
+            this.lblTime.Caption = "时间";
+            this.lblTime.Name = "XP7c5xy9ln";
             this.lblUser.Caption = "当前用户";
             this.lblUser.Name = "lblUser";
             this.lblReg.Caption = "注册信息";
@@ -382,7 +382,7 @@ namespace obriTro
             this.group商品积分设置});
             this.page商品管理.Name = "page商品管理";
             this.page商品管理.Text = "商品管理";
-            this.group商品.ItemLinks.Add(this.O0wcx6HPnf);
+            this.group商品.ItemLinks.Add(this.btn商品浏览);
             this.group商品.ItemLinks.Add(this.btn商品入库);
             this.group商品.ItemLinks.Add(this.btn入库统计);
             this.group商品.ItemLinks.Add(this.btn商品出库);
@@ -484,7 +484,7 @@ namespace obriTro
             this.statusBar.ItemLinks.Add(this.lblUser);
             this.statusBar.ItemLinks.Add(this.lblReg);
             this.statusBar.ItemLinks.Add(this.lblDate);
-            this.statusBar.ItemLinks.Add(this.XP7c5xy9ln);
+            this.statusBar.ItemLinks.Add(this.lblTime);
             this.statusBar.Location = new System.Drawing.Point(0, 676);
             this.statusBar.Name = "statusBar";
             this.statusBar.Ribbon = this.ribbon;
@@ -494,10 +494,10 @@ namespace obriTro
             // 
             this.mdiManager.MdiParent = this;
             // 
-            // UcjcNpdKk8
+            // trayIcon
             // 
-            this.UcjcNpdKk8.ContextMenuStrip = this.menuNotify;
-            this.UcjcNpdKk8.Icon = this.Icon;
+            this.trayIcon.ContextMenuStrip = this.menuNotify;
+            this.trayIcon.Icon = this.Icon;
             // 
             // menuNotify
             // 
@@ -510,20 +510,20 @@ namespace obriTro
             this.mnu帮助.Name = "mnu帮助";
             this.mnu帮助.Size = new System.Drawing.Size(100, 22);
             this.mnu帮助.Text = "帮助";
-            this.mnu帮助.Click += new System.EventHandler(this.gbi29BlSKh);
+            this.mnu帮助.Click += new System.EventHandler(this.mnu帮助_Click);
             this.mnu关于.Name = "mnu关于";
             this.mnu关于.Size = new System.Drawing.Size(100, 22);
             this.mnu关于.Text = "关于";
-            this.mnu关于.Click += new System.EventHandler(this.thA2R4sOr9);
+            this.mnu关于.Click += new System.EventHandler(this.mnu关于_Click);
             this.mnu退出.Name = "mnu退出";
             this.mnu退出.Size = new System.Drawing.Size(100, 22);
             this.mnu退出.Text = "退出";
-            this.mnu退出.Click += new System.EventHandler(this.ARt28xLCM4);
+            this.mnu退出.Click += new System.EventHandler(this.mnu退出_Click);
             // 
-            // x5M2EViIdo
+            // timerClock
             // 
-            this.x5M2EViIdo.Interval = 1000;
-            this.x5M2EViIdo.Tick += new System.EventHandler(this.IYcrXd23C8);
+            this.timerClock.Interval = 1000;
+            this.timerClock.Tick += new System.EventHandler(this.timerClock_Tick);
             // 
             // Main
             // 
@@ -549,7 +549,7 @@ namespace obriTro
 
         #endregion
 
-        private System.ComponentModel.IContainer hbi2nTZJfI;
+        private System.ComponentModel.IContainer components;
         private DevExpress.XtraBars.Ribbon.RibbonControl ribbon;
         private DevExpress.XtraBars.Ribbon.RibbonStatusBar statusBar;
         private DevExpress.XtraBars.Ribbon.RibbonPage page商品管理;
@@ -567,7 +567,7 @@ namespace obriTro
         private DevExpress.XtraBars.Ribbon.RibbonPage page帮助支持;
         private DevExpress.XtraBars.Ribbon.RibbonPageGroup group帮助支持;
         private DevExpress.XtraBars.Ribbon.RibbonPageGroup group注册;
-        private DevExpress.XtraBars.BarButtonItem O0wcx6HPnf;
+        private DevExpress.XtraBars.BarButtonItem btn商品浏览;
         private DevExpress.XtraBars.BarButtonItem btn商品入库;
         private DevExpress.XtraBars.BarButtonItem btn入库统计;
         private DevExpress.XtraBars.BarButtonItem btn商品出库;
@@ -620,16 +620,16 @@ namespace obriTro
         private DevExpress.XtraBars.BarButtonItem btn上一页;
         private DevExpress.XtraBars.BarButtonItem btn下一页;
         private DevExpress.XtraBars.BarButtonItem btn退出;
-        private DevExpress.XtraBars.BarStaticItem XP7c5xy9ln;
+        private DevExpress.XtraBars.BarStaticItem lblTime;
         private DevExpress.XtraBars.BarStaticItem lblUser;
         private DevExpress.XtraBars.BarStaticItem lblReg;
         private DevExpress.XtraBars.BarStaticItem lblDate;
         private ZalneNex.Dev.Utility.TabbedMdiManager mdiManager;
-        private System.Windows.Forms.NotifyIcon UcjcNpdKk8;
+        private System.Windows.Forms.NotifyIcon trayIcon;
         private System.Windows.Forms.ContextMenuStrip menuNotify;
         private System.Windows.Forms.ToolStripMenuItem mnu帮助;
         private System.Windows.Forms.ToolStripMenuItem mnu关于;
         private System.Windows.Forms.ToolStripMenuItem mnu退出;
-        private System.Windows.Forms.Timer x5M2EViIdo;
+        private System.Windows.Forms.Timer timerClock;
     }
 }

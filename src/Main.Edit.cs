@@ -44,7 +44,7 @@ namespace obriTro
 
                 // On auto run, the window opens only when this call returns true, and that value
                 // is also what the method returns.
-                bHaveRemind = w7ARBafjBBRFLHKjoDi();
+                bHaveRemind = BirthdayRemindNeeded();
             }
 
             if (bHaveRemind == true)
@@ -78,7 +78,7 @@ namespace obriTro
                 return;
             }
 
-            OF7VI5fiEQPlKMVvTqw();
+            ShowConfigDialog();
         }
 
         /// <summary>
@@ -86,7 +86,7 @@ namespace obriTro
         /// </summary>
         public void 用户管理()
         {
-            if (OZE6RPf83g4PgLbWNGo() == false)
+            if (HasAdminPowerWithMsg() == false)
             {
                 return;
             }
@@ -100,7 +100,7 @@ namespace obriTro
         public void 购买软件()
         {
             dlgBuy dlg = new dlgBuy();
-            aKPk5QsMfKulrBvZpmp(dlg);
+            ShowModalDialog(dlg);
         }
 
         /// <summary>
@@ -111,20 +111,20 @@ namespace obriTro
             dlgInit dlg = null;
 
             // 权限检查
-            if (OZE6RPf83g4PgLbWNGo() == false)
+            if (HasAdminPowerWithMsg() == false)
             {
                 return;
             }
 
             dlg = new dlgInit();
             // The child windows are closed only after the dialog returns OK.
-            if (aKPk5QsMfKulrBvZpmp(dlg) != DialogResult.OK)
+            if (ShowModalDialog(dlg) != DialogResult.OK)
             {
                 return;
             }
 
             CloseAllChild();
-            mOhjSgfODNpRf4sKAVq(O0wcx6HPnf);
+            PerformItemClick(btn商品浏览);
         }
 
         /// <summary>
@@ -135,14 +135,14 @@ namespace obriTro
             dlgBackWorker dlg = null;
 
             // 权限检查
-            if (OZE6RPf83g4PgLbWNGo() == false)
+            if (HasAdminPowerWithMsg() == false)
             {
                 return;
             }
 
             // This runs before the progress dialog opens, on the same database object the progress
             // function uses.
-            L0QtAyfR72Mi4ZINNbJ(GetDataMgr());
+            BackupBeforeCheck(GetDataMgr());
 
             dlg = new dlgBackWorker();
             dlg.m_strTitleInit = (string)FAHImfwj5EAuIVtGeCK(47138);
@@ -154,15 +154,15 @@ namespace obriTro
             dlg.m_strMsgSucceed = (string)FAHImfwj5EAuIVtGeCK(47228);
             dlg.m_strMsgFailed = (string)FAHImfwj5EAuIVtGeCK(47260);
 
-            xO3PZtfB5MAaJUU9dp1(dlg, new ZalneNex.Dev.Utility.dlgBackWorker.ProgressFuncDelegate(dlg_eProgressFunc));
+            AddProgressFunc(dlg, new ZalneNex.Dev.Utility.dlgBackWorker.ProgressFuncDelegate(dlg_eProgressFunc));
             // Unless the dialog returns OK, open windows stay open and the call below is skipped.
-            if (aKPk5QsMfKulrBvZpmp(dlg) != DialogResult.OK)
+            if (ShowModalDialog(dlg) != DialogResult.OK)
             {
                 return;
             }
 
             CloseAllChild(); // 避免在这里修改了数据，而已经打开了的数据窗口中得不到动态更新
-            mOhjSgfODNpRf4sKAVq(O0wcx6HPnf);
+            PerformItemClick(btn商品浏览);
         }
 
         /// <summary>
@@ -173,7 +173,7 @@ namespace obriTro
             string sSql = null;
             string s = null;
  
-            if (OZE6RPf83g4PgLbWNGo() == false)
+            if (HasAdminPowerWithMsg() == false)
             {
                 return;
             }
@@ -196,23 +196,23 @@ namespace obriTro
             catch(Exception ex)
             {
                 string[] aMsg = new string[1] { sSql }; 
-                TImedUf5askXHHYNqeD(ex, aMsg);
+                LogException(ex, aMsg);
             }
 
             // This runs before the check below, so it has already happened even if the method
             // stops there.
-            EPcuMmfWBn6RUNTWJmv(GetDataMgr());
+            BackupBeforeRepair(GetDataMgr());
 
             s = (string)FAHImfwj5EAuIVtGeCK(47432);
 
             // When this check fails, a message is shown and the processes below are left running.
-            if (hYleDPfeGtYN1wXB8y8(ConcatStrings((string)lO6qcYfgkTPxEWRmRi7(), s)) == false)
+            if (FileExists(ConcatStrings((string)GetIniAppPath(), s)) == false)
             {
                 ShowError((string)FAHImfwj5EAuIVtGeCK(47462));
                 return;
             }
 
-            B0XSjyfGhPkvJVpvrhl(s, true, new string[1] { (string)FAHImfwj5EAuIVtGeCK(47532) });
+            StartProcess(s, true, new string[1] { (string)FAHImfwj5EAuIVtGeCK(47532) });
 
             // The processes are ended only after the call above. Both names are handled the same
             // way.
@@ -236,15 +236,15 @@ namespace obriTro
                 {
                     Process p = processArray[i];
                     // Only processes for which this check returns false are passed on.
-                    if (VfUvMGfugo59DyvfnXZ(p) == false)
+                    if (HasProcessExited(p) == false)
                     {
-                        GJLliLfkwqGQDhZDaZ6(p);
+                        KillProcess(p);
                     }
                 }
             }
             catch (Exception ex)
             {
-                TImedUf5askXHHYNqeD(ex, new string[0]);
+                LogException(ex, new string[0]);
                 ShowError((string)FAHImfwj5EAuIVtGeCK(47598));
             }
         }
@@ -256,9 +256,9 @@ namespace obriTro
         protected bool dlg_eProgressFunc()
         {
             // This always runs first. The delegate's result comes only from the check below.
-            GyHZFhwfM0vRElvMm6H(GetDataMgr());
+            SetSqliteInstance(GetDataMgr());
 
-            if (GyoWmkfwpwM9IldA6tH() == false)
+            if (RecalcDataInfo() == false)
             {
                 return false;
             }
@@ -280,7 +280,7 @@ namespace obriTro
 
             frm = new frmImportSelect_Goods();
             // RefreshAllForm runs whatever the dialog returned, including cancel.
-            aKPk5QsMfKulrBvZpmp(frm);
+            ShowModalDialog(frm);
 
             RefreshAllForm(); // 刷新所有打开form的数据 避免编辑数据时将导入的数据覆盖
         }
@@ -298,7 +298,7 @@ namespace obriTro
             }
 
             frm = new frmImportSelect_Member();
-            aKPk5QsMfKulrBvZpmp(frm);
+            ShowModalDialog(frm);
 
             RefreshAllForm(); // 刷新所有打开form的数据 避免编辑数据时将导入的数据覆盖
         }
@@ -313,7 +313,7 @@ namespace obriTro
                 return;
             }
 
-            RfTNOWfsLI2k0g1ZqW5(0L);
+            ShowSettlement(0L);
         }
 
         /// <summary>
@@ -407,7 +407,7 @@ namespace obriTro
             }
 
             dlg = new dlgUnbox();
-            aKPk5QsMfKulrBvZpmp(dlg);
+            ShowModalDialog(dlg);
         }
 
         /// <summary>
@@ -433,7 +433,7 @@ namespace obriTro
                     return false;
                 }
 
-                bHaveRemind = iuKVhNffU322soZADEJ();
+                bHaveRemind = ExpirationRemindNeeded();
             }
 
             if (bHaveRemind == true)
@@ -488,12 +488,12 @@ namespace obriTro
 
         int GetLastBuildId()
         {
-            return (int)j7vm1CfXobveFOtgJoT();
+            return (int)ReadLastBuildId();
         }
 
         void UpdateBuild()
         {
-            O1ydFpfVIhfJbaCcZw4();
+            SaveBuildId();
         }
 
         void SetLastBuildId(int nStatement)
@@ -510,9 +510,9 @@ namespace obriTro
         {
             // The field is disposed only on an explicit Dispose, not from a finalizer. The base
             // class is always called.
-            if (disposing && hbi2nTZJfI != null)
+            if (disposing && components != null)
             {
-                hbi2nTZJfI.Dispose();
+                components.Dispose();
             }
 
             base.Dispose(disposing);

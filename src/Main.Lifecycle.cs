@@ -37,8 +37,8 @@ namespace obriTro
         private void Main_Load(object sender, EventArgs e)
         {
             SetControlText(this, ConcatObjects(GetControlText(this), GetAppCaptionVersionNo()));
-            SetNotifyIconText(UcjcNpdKk8, GetControlText(this));
-            SetNotifyIconVisible(UcjcNpdKk8, true);
+            SetNotifyIconText(trayIcon, GetControlText(this));
+            SetNotifyIconVisible(trayIcon, true);
             SetBarItemCaption(lblUser, FormatString("当前用户：{0}", DataUser.CurrentUser.姓名));
             SetBarItemCaption(lblDate, (string)GetChineseDateString());
             SetTabbedMdiBackImage(mdiManager, (Image)GetAppImage());
@@ -53,7 +53,7 @@ namespace obriTro
             GetBuildQueryData().InitQuery();
 
             InitRegister();
-            aXprbBv9Hx();
+            StartClock();
 
             if (SysCfg.m_bShowGoodsViewOnStart)
                 商品浏览(false);
@@ -92,7 +92,7 @@ namespace obriTro
             }
 
             StopAutoBackup(GetAutoBackup());
-            SetNotifyIconVisible(UcjcNpdKk8, false);
+            SetNotifyIconVisible(trayIcon, false);
             CloseDatabase(GetDataMgr());
         }
         #endregion
@@ -210,7 +210,7 @@ namespace obriTro
 
         public void ShowNotify(string strMsg)
         {
-            ShowNotifyBalloonTip(UcjcNpdKk8, 100, GetControlText(this), strMsg, ToolTipIcon.Info);
+            ShowNotifyBalloonTip(trayIcon, 100, GetControlText(this), strMsg, ToolTipIcon.Info);
         }
 
         void ShowProductModify(string strNo) { Basic.dlgGoods.Show(strNo); }
@@ -228,73 +228,73 @@ namespace obriTro
         internal static object FAHImfwj5EAuIVtGeCK(int n) { return sESkYBEWshntw7Yheu.pjDmcmepljerU57wPe.Fc58WKhcMqM(n); }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static bool ptY8sMsoaInbAasSrx3(string strPath) { return string.Equals(Path.GetPathRoot(strPath), Path.GetPathRoot(Application.StartupPath), StringComparison.OrdinalIgnoreCase); }
+        internal static bool IsOnProgramDrive(string strPath) { return string.Equals(Path.GetPathRoot(strPath), Path.GetPathRoot(Application.StartupPath), StringComparison.OrdinalIgnoreCase); }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object ef8Fv3sQ2REoDjTnEvR(long nMinSpace) { return GetHardDiskSpaceAlarm(Application.StartupPath, nMinSpace); }
+        internal static object GetProgramDiskSpaceAlarm(long nMinSpace) { return GetHardDiskSpaceAlarm(Application.StartupPath, nMinSpace); }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void NiFB5nslYQJevAxi9AY(string strUrl) { DlWeb.ExecWeb(strUrl); }
+        internal static void OpenUrl(string strUrl) { DlWeb.ExecWeb(strUrl); }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static bool w7ARBafjBBRFLHKjoDi() { return Member.dlgMemberBirthday.NeedToShow(); }
+        internal static bool BirthdayRemindNeeded() { return Member.dlgMemberBirthday.NeedToShow(); }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static bool iuKVhNffU322soZADEJ() { return Report.dlgGoodsExpiration.NeedToShow(); }
+        internal static bool ExpirationRemindNeeded() { return Report.dlgGoodsExpiration.NeedToShow(); }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void OF7VI5fiEQPlKMVvTqw() { SysManage.dlgConfig.Show(); }
+        internal static void ShowConfigDialog() { SysManage.dlgConfig.Show(); }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static bool OZE6RPf83g4PgLbWNGo() { return DataUser.HasAdminPowerWithMsg(); }
+        internal static bool HasAdminPowerWithMsg() { return DataUser.HasAdminPowerWithMsg(); }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static DialogResult aKPk5QsMfKulrBvZpmp(Form dlg) { return dlg.ShowDialog(); }
+        internal static DialogResult ShowModalDialog(Form dlg) { return dlg.ShowDialog(); }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void mOhjSgfODNpRf4sKAVq(DevExpress.XtraBars.BarItem item) { item.PerformClick(); }
+        internal static void PerformItemClick(DevExpress.XtraBars.BarItem item) { item.PerformClick(); }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static bool L0QtAyfR72Mi4ZINNbJ(DataMgr db) { return db.Backup_BeforeChek(); }
+        internal static bool BackupBeforeCheck(DataMgr db) { return db.Backup_BeforeChek(); }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void xO3PZtfB5MAaJUU9dp1(ZalneNex.Dev.Utility.dlgBackWorker dlg, ZalneNex.Dev.Utility.dlgBackWorker.ProgressFuncDelegate func) { dlg.eProgressFunc += func; }
+        internal static void AddProgressFunc(ZalneNex.Dev.Utility.dlgBackWorker dlg, ZalneNex.Dev.Utility.dlgBackWorker.ProgressFuncDelegate func) { dlg.eProgressFunc += func; }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static bool TImedUf5askXHHYNqeD(Exception ex, string[] aMsg) { return DlLog.Log(ex, aMsg); }
+        internal static bool LogException(Exception ex, string[] aMsg) { return DlLog.Log(ex, aMsg); }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static bool EPcuMmfWBn6RUNTWJmv(DataMgr db) { return db.Backup_BeforeRepair(); }
+        internal static bool BackupBeforeRepair(DataMgr db) { return db.Backup_BeforeRepair(); }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object lO6qcYfgkTPxEWRmRi7() { return Ini.IniAppPath(); }
+        internal static object GetIniAppPath() { return Ini.IniAppPath(); }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static bool hYleDPfeGtYN1wXB8y8(string strFile) { return File.Exists(strFile); }
+        internal static bool FileExists(string strFile) { return File.Exists(strFile); }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void B0XSjyfGhPkvJVpvrhl(string strFile, bool bWait, string[] args) { Process p = Process.Start(strFile, string.Join(" ", args)); if (bWait) p.WaitForExit(); }
+        internal static void StartProcess(string strFile, bool bWait, string[] args) { Process p = Process.Start(strFile, string.Join(" ", args)); if (bWait) p.WaitForExit(); }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static bool VfUvMGfugo59DyvfnXZ(Process p) { return p.HasExited; }
+        internal static bool HasProcessExited(Process p) { return p.HasExited; }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void GJLliLfkwqGQDhZDaZ6(Process p) { p.Kill(); }
+        internal static void KillProcess(Process p) { p.Kill(); }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void GyHZFhwfM0vRElvMm6H(DataMgr db) { ZalneNex.Db.Sqlite.SetInstance(db); }
+        internal static void SetSqliteInstance(DataMgr db) { ZalneNex.Db.Sqlite.SetInstance(db); }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static bool GyoWmkfwpwM9IldA6tH() { return DataCRUD.RecalcDataInfo(); }
+        internal static bool RecalcDataInfo() { return DataCRUD.RecalcDataInfo(); }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void RfTNOWfsLI2k0g1ZqW5(long nID) { Basic.dlgSettlement.Show(nID); }
+        internal static void ShowSettlement(long nID) { Basic.dlgSettlement.Show(nID); }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object j7vm1CfXobveFOtgJoT() { return SysCfg.m_nLastBuildID; }
+        internal static object ReadLastBuildId() { return SysCfg.m_nLastBuildID; }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void O1ydFpfVIhfJbaCcZw4() { DataCRUD.SaveBuildID(); }
+        internal static void SaveBuildId() { DataCRUD.SaveBuildID(); }
         #endregion
     }
 }

@@ -26,14 +26,14 @@ namespace obriTro
         /// the tick lands on second 0, so a timer interval over one second can skip a whole minute and miss
         /// them.
         /// </summary>
-        private void IYcrXd23C8(object sender, EventArgs e)
+        private void timerClock_Tick(object sender, EventArgs e)
         {
             string message = "";
             string backupError = "";
             string cleanError = "";
 
             //更新时间，每隔 n 毫秒执行一次循环  
-            XP7c5xy9ln.Caption = DateTime.Now.ToLongDateString() + " " + DateTime.Now.GetDateTimeFormats('D')[0].ToString();
+            lblTime.Caption = DateTime.Now.ToLongDateString() + " " + DateTime.Now.GetDateTimeFormats('D')[0].ToString();
 
             // The chime needs the hour-tip setting on and the clock at exactly minute 0, second 0,
             // so it fires at most once an hour if each tick falls within a new second.
@@ -56,9 +56,9 @@ namespace obriTro
             cleanError = "";
             // When the backup path is on another drive than the program, the program's drive is
             // checked too; its text is kept apart so both alarms can be reported together.
-            if (!ptY8sMsoaInbAasSrx3(Data.SysCfg.m_strBackupPath))
+            if (!IsOnProgramDrive(Data.SysCfg.m_strBackupPath))
             {
-                cleanError = (string)ef8Fv3sQ2REoDjTnEvR(100L);
+                cleanError = (string)GetProgramDiskSpaceAlarm(100L);
             }
 
             // Joins the two error texts: when both are present a separator string goes between
@@ -76,50 +76,50 @@ namespace obriTro
             // silent.
             if (!string.IsNullOrEmpty(backupError))
             {
-                ShowNotifyBalloonTip(UcjcNpdKk8, 100, "每小时备份 失败！", backupError, ToolTipIcon.Error);
+                ShowNotifyBalloonTip(trayIcon, 100, "每小时备份 失败！", backupError, ToolTipIcon.Error);
             }
         }
 
-        private void aXprbBv9Hx()
+        private void StartClock()
         {
-            StartTimer(x5M2EViIdo);
+            StartTimer(timerClock);
         }
 
         #endregion
 
         #region "打开页面"
 
-        private void TQArVhsL9i(object sender, ItemClickEventArgs e)
+        private void btn商品浏览_ItemClick(object sender, ItemClickEventArgs e)
         {
             商品浏览();
         }        
 
-        private void XrCrCpqXR8(object sender, ItemClickEventArgs e)
+        private void btn商品入库_ItemClick(object sender, ItemClickEventArgs e)
         {
             商品入库("");
         }
         
-        private void dDWrhimjW4(object sender, ItemClickEventArgs e)
+        private void btn收银台_ItemClick(object sender, ItemClickEventArgs e)
         {
             收银台();
         }
         
-        private void YgArEQtDar(object sender, ItemClickEventArgs e)
+        private void btn退货_ItemClick(object sender, ItemClickEventArgs e)
         {
             退货("");
         }
                
-        private void FDcrnU1nMY(object sender, ItemClickEventArgs e)
+        private void btn销售统计_ItemClick(object sender, ItemClickEventArgs e)
         {
             销售统计();
         }
 
-        private void pLkr1qh9GR(object sender, ItemClickEventArgs e)
+        private void btn销售明细_ItemClick(object sender, ItemClickEventArgs e)
         {
             销售明细();
         }        
         
-        private void Jy2rfGIu7K(object sender, ItemClickEventArgs e)
+        private void btn销售分析_ItemClick(object sender, ItemClickEventArgs e)
         {
             销售分析();
         }
@@ -128,7 +128,7 @@ namespace obriTro
         /// Menu list order decides the screen: 0 analysis, 1 category, 2 daily/monthly, 3 per
         /// salesperson, 4 per goods. Reordering the list items means changing these cases too.
         /// </summary>
-        private void NEyrKj8q1G(object sender, ListItemClickEventArgs e)
+        private void lst销售报表_ListItemClick(object sender, ListItemClickEventArgs e)
         {
             switch (e.Index)
             {
@@ -150,17 +150,17 @@ namespace obriTro
             }
         }
 
-        private void h9qrxyxxGp(object sender, ItemClickEventArgs e)
+        private void btn入库统计_ItemClick(object sender, ItemClickEventArgs e)
         {
             入库统计();
         }
 
-        private void UlkrFcULFw(object sender, ItemClickEventArgs e)
+        private void btn商品出库_ItemClick(object sender, ItemClickEventArgs e)
         {
             商品出库("");
         }
 
-        private void o7mrvPQkV4(object sender, ItemClickEventArgs e)
+        private void btn出库统计_ItemClick(object sender, ItemClickEventArgs e)
         {
             出库统计();
         }
@@ -169,7 +169,7 @@ namespace obriTro
         /// Indexes follow the list item order; 2 opens the shelf-life reminder with false, as a
         /// manual open. An index above 6 does nothing.
         /// </summary>
-        private void HjIrpUXj7A(object sender, ListItemClickEventArgs e)
+        private void lst商品管理_ListItemClick(object sender, ListItemClickEventArgs e)
         {
             switch (e.Index)
             {
@@ -198,22 +198,22 @@ namespace obriTro
         }
 
 
-        private void osKrPjAx7x(object sender, ItemClickEventArgs e)
+        private void btn参数配置_ItemClick(object sender, ItemClickEventArgs e)
         {
             配置();
         }
 
-        private void vvSrdEMQIB(object sender, ItemClickEventArgs e)
+        private void btn修改密码_ItemClick(object sender, ItemClickEventArgs e)
         {
              修改密码();
         }
 
-        private void rXxrD7XwWT(object sender, ItemClickEventArgs e)
+        private void btn用户管理_ItemClick(object sender, ItemClickEventArgs e)
         {
              用户管理();
         }
 
-        private void nRurqnNPn4(object sender, ItemClickEventArgs e)
+        private void btn刷新_ItemClick(object sender, ItemClickEventArgs e)
         {
             刷新当前();
         }
@@ -221,7 +221,7 @@ namespace obriTro
         /// <summary>
         /// Index 0 refreshes only the current screen; any other index runs the full refresh.
         /// </summary>
-        private void k26rGuuv0h(object sender, ListItemClickEventArgs e)
+        private void lst刷新_ListItemClick(object sender, ListItemClickEventArgs e)
         {
             if (e.Index == 0)
             {
@@ -237,7 +237,7 @@ namespace obriTro
         /// Moves to the previous entry in the collection this form returns. The loop keeps the last
         /// index whose entry matches the current one; with no match it stays 0, and nothing moves.
         /// </summary>
-        private void yCUrycoQEB(object sender, ItemClickEventArgs e)
+        private void btn上一页_ItemClick(object sender, ItemClickEventArgs e)
         {
             int current = 0;
             int index = 0;
@@ -265,7 +265,7 @@ namespace obriTro
         /// <summary>
         /// Same search as the previous-entry handler, but steps forward one entry.
         /// </summary>
-        private void LChrmtkgGi(object sender, ItemClickEventArgs e)
+        private void btn下一页_ItemClick(object sender, ItemClickEventArgs e)
         {
             int current = 0;
             int index = 0;
@@ -292,17 +292,17 @@ namespace obriTro
 
         #region "顶部区域"
 
-        private void nHArs7woBp(object sender, ItemClickEventArgs e)
+        private void btnTop商品浏览_ItemClick(object sender, ItemClickEventArgs e)
         {
             商品浏览();
         }
         
-        private void AkJrgwT3ef(object sender, ItemClickEventArgs e)
+        private void btn打印_ItemClick(object sender, ItemClickEventArgs e)
         {
              打印记录();
         }
 
-        private void rMqrzX8TsR(object sender, ItemClickEventArgs e)
+        private void btn导出_ItemClick(object sender, ItemClickEventArgs e)
         {
             导出记录();
         }
@@ -311,12 +311,12 @@ namespace obriTro
         /// The menu item and the event-handler variant below both go through the same exit routine,
         /// so exit steps stay in one place.
         /// </summary>
-        private void JNT27bkBuy(object sender, ItemClickEventArgs e)
+        private void btn退出_ItemClick(object sender, ItemClickEventArgs e)
         {
              退出();
         }
 
-        private void ARt28xLCM4(object sender, EventArgs e)
+        private void mnu退出_Click(object sender, EventArgs e)
         {
             退出();
         }
@@ -330,7 +330,7 @@ namespace obriTro
         /// <summary>
         /// Only index 0 imports goods; every other index imports members.
         /// </summary>
-        private void DPN2keJq2h(object sender, ListItemClickEventArgs e)
+        private void lst导入信息_ListItemClick(object sender, ListItemClickEventArgs e)
         {
             if (e.Index == 0)
             {
@@ -346,7 +346,7 @@ namespace obriTro
         /// Cases are out of order on purpose of mapping: index 0 initialises data, 1 checks it, 2
         /// repairs the database. Other indexes do nothing.
         /// </summary>
-        private void L7F2QlXvaw(object sender, ListItemClickEventArgs e)
+        private void lst数据维护_ListItemClick(object sender, ListItemClickEventArgs e)
         {
             switch (e.Index)
             {
@@ -362,7 +362,7 @@ namespace obriTro
             }
         }
 
-        private void SVo2OvsUaA(object sender, ItemClickEventArgs e)
+        private void btn备份还原_ItemClick(object sender, ItemClickEventArgs e)
         {
             备份还原();
         }
@@ -371,12 +371,12 @@ namespace obriTro
 
         #region "日常结算"
 
-        private void JYL2JGTJYw(object sender, ItemClickEventArgs e)
+        private void btn交班结算_ItemClick(object sender, ItemClickEventArgs e)
         {
             交班结算();
         }
         
-        private void m5f2oHMeWb(object sender, ItemClickEventArgs e)
+        private void btn交班统计_ItemClick(object sender, ItemClickEventArgs e)
         {
              交班统计();
         }
@@ -385,17 +385,17 @@ namespace obriTro
 
         #region "库存管理"
 
-        private void suc25KhTEs(object sender, ItemClickEventArgs e)
+        private void btn库存盘点_ItemClick(object sender, ItemClickEventArgs e)
         {
             库存盘点();
         }
         
-        private void VXH2NE9Vk2(object sender, ItemClickEventArgs e)
+        private void btn盘点统计_ItemClick(object sender, ItemClickEventArgs e)
         {
              盘点统计();
         }
 
-        private void Ld42r7lx8N(object sender, ItemClickEventArgs e)
+        private void btn商品拆装_ItemClick(object sender, ItemClickEventArgs e)
         {
             商品拆装();
         }
@@ -404,7 +404,7 @@ namespace obriTro
         
         #region "商品积分设置"
 
-        private void HTF2IVyAhC(object sender, ItemClickEventArgs e)
+        private void btn商品积分设置_ItemClick(object sender, ItemClickEventArgs e)
         {
             商品积分设置();
         }
@@ -412,7 +412,7 @@ namespace obriTro
         /// <summary>
         /// Index 0 opens points settings; any other index opens goods discount settings.
         /// </summary>
-        private void pa422DgZMO(object sender, ListItemClickEventArgs e)
+        private void lst积分折扣_ListItemClick(object sender, ListItemClickEventArgs e)
         {
             if (e.Index == 0)
             {
@@ -428,52 +428,52 @@ namespace obriTro
 
         #region "会员管理"
 
-        private void X3E2cFlcnx(object sender, ItemClickEventArgs e)
+        private void btn增加会员_ItemClick(object sender, ItemClickEventArgs e)
         {
             增加会员();
         }
 
-        private void eP82iiWEBR(object sender, ItemClickEventArgs e)
+        private void btn会员信息_ItemClick(object sender, ItemClickEventArgs e)
         {
             会员信息();
         }
 
-        private void tjG2wA2NxZ(object sender, ItemClickEventArgs e)
+        private void btn会员配置_ItemClick(object sender, ItemClickEventArgs e)
         {
             会员配置();
         }
         
-        private void Xy72SOvcx6(object sender, ItemClickEventArgs e)
+        private void btn积分历史_ItemClick(object sender, ItemClickEventArgs e)
         {
              积分历史();
         }
 
-        private void uIs2AIlIBg(object sender, ItemClickEventArgs e)
+        private void btn消费明细_ItemClick(object sender, ItemClickEventArgs e)
         {
              消费明细();
         }
 
-        private void ALe2L2Cnff(object sender, ItemClickEventArgs e)
+        private void btn收支明细_ItemClick(object sender, ItemClickEventArgs e)
         {
              收支明细();
         }
 
-        private void Gbp2lnwAju(object sender, ItemClickEventArgs e)
+        private void btn折扣设置_ItemClick(object sender, ItemClickEventArgs e)
         {
              折扣设置();
         }
 
-        private void SBn26XCEKy(object sender, ItemClickEventArgs e)
+        private void btn会员充值_ItemClick(object sender, ItemClickEventArgs e)
         {
             会员充值();
         }
 
-        private void YCc2WWCaHF(object sender, ItemClickEventArgs e)
+        private void btn充值统计_ItemClick(object sender, ItemClickEventArgs e)
         {
             充值统计();
         }
 
-        private void dyq2jcSxW4(object sender, ItemClickEventArgs e)
+        private void btn生日提醒_ItemClick(object sender, ItemClickEventArgs e)
         {
             生日提醒(false);
         }
@@ -481,28 +481,28 @@ namespace obriTro
         #endregion
 
         #region "帮助支持"
-        private void gbi29BlSKh(object sender, EventArgs e)
+        private void mnu帮助_Click(object sender, EventArgs e)
         {
             帮助();
         }
 
-        private void thA2R4sOr9(object sender, EventArgs e)
+        private void mnu关于_Click(object sender, EventArgs e)
         {
             关于();
         }
 
 
-        private void RwM2HMYgfW(object sender, ItemClickEventArgs e)
+        private void btn帮助_ItemClick(object sender, ItemClickEventArgs e)
         {
              帮助();
         }
 
-        private void oIu2t8LZIi(object sender, ItemClickEventArgs e)
+        private void btn关于_ItemClick(object sender, ItemClickEventArgs e)
         {
              关于();
         }
 
-        private void yvN23iLyu1(object sender, ItemClickEventArgs e)
+        private void btn购买软件_ItemClick(object sender, ItemClickEventArgs e)
         {
             购买软件();
         }
@@ -512,27 +512,27 @@ namespace obriTro
             注册认证();
         }
 
-        private void tCA2TR8IGA(object sender, ItemClickEventArgs e)
+        private void btn客户服务_ItemClick(object sender, ItemClickEventArgs e)
         {
             客户服务();
         }
 
-        private void aGj2BP4WRw(object sender, ItemClickEventArgs e)
+        private void btn官方网站_ItemClick(object sender, ItemClickEventArgs e)
         {
             官方网站();
         }
 
-        private void sat2URBnlL(object sender, ItemClickEventArgs e)
+        private void btn留言反馈_ItemClick(object sender, ItemClickEventArgs e)
         {
             留言反馈();
         }
 
-        private void Nqn24bNB9l(object sender, ItemClickEventArgs e)
+        private void btn检查更新_ItemClick(object sender, ItemClickEventArgs e)
         {
             检查更新();
         }
 
-        private void tSZ2eObE3n(object sender, ItemClickEventArgs e)
+        private void btn帮助教程_ItemClick(object sender, ItemClickEventArgs e)
         {
              帮助教程();
         }
@@ -543,14 +543,14 @@ namespace obriTro
         /// Only the first list item acts; it passes a stored string to the call below, and other
         /// items are ignored.
         /// </summary>
-        private void spM2YhvVJ8(object sender, ListItemClickEventArgs e)
+        private void lst网络链接_ListItemClick(object sender, ListItemClickEventArgs e)
         {
             string target = "";
 
             if (e.Index != 0) return;
 
             target = (string)FAHImfwj5EAuIVtGeCK(46888);
-            NiFB5nslYQJevAxi9AY(target);
+            OpenUrl(target);
         }
 
         #endregion
