@@ -9,10 +9,10 @@ namespace obriTro
 {
     internal static class Program
     {
-        /// <param name="e">参数(KillPID)</param>
+        /// <param name="args">参数(KillPID)</param>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [STAThread]
-        private static void Main(string[] e)
+        private static void Main(string[] args)
         {
             if (ZalneNex.Utility.App.IsFromNet())
             {
@@ -23,11 +23,11 @@ namespace obriTro
             int processId = 0;
 
             //分析唯一码Application.StartupPath + 字符串组合而成,单机字符串无需服务器下发
-            if (e.Length > 0)
+            if (args.Length > 0)
             {
                 // A first argument equal to this marker selects point-of-sale mode; any other
                 // first argument is read as the id of a process to end.
-                if (e[0] == "AAA280D1-21B1-4636-9E56-1A0DD3CC40BF")
+                if (args[0] == "AAA280D1-21B1-4636-9E56-1A0DD3CC40BF")
                 {
                     obriTro.Data.SysCfg.m_bIsPos = true;
                     // Appending a second marker gives point-of-sale mode its own mutex name, so a
@@ -37,7 +37,7 @@ namespace obriTro
                 else
                 {
                     // A non-numeric argument leaves processId at 0, so nothing is killed.
-                    int.TryParse(e[0], out processId);
+                    int.TryParse(args[0], out processId);
 
                     if (processId > 0)
                     {
