@@ -16,7 +16,7 @@ namespace obriTro.SysManage
             InitializeComponent();
         }
 
-        private void dlgUnbox_Load(object e, EventArgs f)
+        private void dlgUnbox_Load(object sender, EventArgs e)
         {
             // KeyPreview lets the form see arrow and Delete keys before the focused editor does.
             this.KeyPreview = true;
@@ -28,17 +28,17 @@ namespace obriTro.SysManage
             menuDelete.Click += new EventHandler(menuDelete_Click);
 
             string sql = "select * from F_Unbox";
-            DataTable o;
-            o = (DataTable)DataMgr.Instance.ExecuteForTable(sql);
-            gridUnbox.DataSource = o;
+            DataTable dt;
+            dt = (DataTable)DataMgr.Instance.ExecuteForTable(sql);
+            gridUnbox.DataSource = dt;
 
             SetHelp();
         }
 
-        private void dlgUnbox_KeyDown(object e, KeyEventArgs f)
+        private void dlgUnbox_KeyDown(object sender, KeyEventArgs e)
         {
-            Keys o = f.KeyCode;
-            switch (o)
+            Keys key = e.KeyCode;
+            switch (key)
             {
                 case Keys.Up:
                 case Keys.Down:
@@ -46,34 +46,34 @@ namespace obriTro.SysManage
                         gridUnbox.Select();
                     return;
             }
-            if (o == Keys.Delete)
+            if (key == Keys.Delete)
             {
                 if (gridUnbox.Focused)
                     DeleteCurrentRow();
             }
         }
 
-        private void calcQuantity_KeyDown(object e, KeyEventArgs f)
+        private void calcQuantity_KeyDown(object sender, KeyEventArgs e)
         {
-            if (f.KeyCode == Keys.Return)
+            if (e.KeyCode == Keys.Return)
             {
                 // Marking Enter handled keeps the editor from processing it, so Enter only
                 // triggers Add.
-                f.Handled = true;
+                e.Handled = true;
                 btnAdd.PerformClick();
             }
         }
 
-        private void viewUnbox_FocusedRowChanged(object e, DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventArgs f)
+        private void viewUnbox_FocusedRowChanged(object sender, DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventArgs e)
         {
-            DataRow o = DevFunc.GetCurrentDataRow(viewUnbox);
-            if (o == null)
+            DataRow row = DevFunc.GetCurrentDataRow(viewUnbox);
+            if (row == null)
                 return;
-            txtProductCode.Text = o["成品条码"].ToString();
-            txtPartCode.Text = o["半品条码"].ToString();
+            txtProductCode.Text = row["成品条码"].ToString();
+            txtPartCode.Text = row["半品条码"].ToString();
             // The column holds a boxed double, so it must be unboxed as double first; unboxing
             // straight to decimal would throw InvalidCastException.
-            calcQuantity.Value = (decimal)(double)o["拆装"];
+            calcQuantity.Value = (decimal)(double)row["拆装"];
         }
 
         private void SetHelp()
@@ -84,142 +84,142 @@ namespace obriTro.SysManage
 
         private void DeleteCurrentRow()
         {
-            DataRow o = DevFunc.GetCurrentDataRow(viewUnbox);
-            if (o == null)
+            DataRow row = DevFunc.GetCurrentDataRow(viewUnbox);
+            if (row == null)
             {
                 ZalneNex.PublicFunc.PlayErrorSound();
                 return;
             }
-            DataTable e;
-            e = gridUnbox.DataSource as DataTable;
-            e.Rows.Remove(o);
+            DataTable dt;
+            dt = gridUnbox.DataSource as DataTable;
+            dt.Rows.Remove(row);
             ZalneNex.PublicFunc.PlayOKSound();
         }
 
-        private void menuDelete_Click(object e, EventArgs f)
+        private void menuDelete_Click(object sender, EventArgs e)
         {
             DeleteCurrentRow();
         }
 
-        private void btnAdd_Click(object e, EventArgs f)
+        private void btnAdd_Click(object sender, EventArgs e)
         {
-            string o, g;
-            double i;
-            GoodsInfo h, j;
-            DataTable k;
-            DataRow l;
+            string strPartCode, strProductCode;
+            double dbQuantity;
+            GoodsInfo productInfo, partInfo;
+            DataTable dt;
+            DataRow drNew;
 
             if (DevFunc.TextEditMsgEmpty(txtProductCode, "请输入成品条码"))
                 return;
             if (DevFunc.TextEditMsgEmpty(txtPartCode, "请输入半品条码"))
                 return;
-            g = txtProductCode.Text.Trim();
-            o = txtPartCode.Text.Trim();
+            strProductCode = txtProductCode.Text.Trim();
+            strPartCode = txtPartCode.Text.Trim();
             // Rounds to three places to match the editor's Precision of 3, e.g. 12.3456 becomes
             // 12.346.
-            i = (double)DlMath.Round(calcQuantity.Value, 3);
-            if (g == o)
+            dbQuantity = (double)DlMath.Round(calcQuantity.Value, 3);
+            if (strProductCode == strPartCode)
             {
                 DevFunc.TextEditMsgError(txtPartCode, "成品与半品条码不能相同");
                 return;
             }
-            h = DataCRUD.GetGoodsInfo(g);
-            if (h == null)
+            productInfo = DataCRUD.GetGoodsInfo(strProductCode);
+            if (productInfo == null)
             {
                 DevFunc.TextEditMsgError(txtProductCode, "成品条码不存在");
                 return;
             }
-            j = DataCRUD.GetGoodsInfo(o);
-            if (j == null)
+            partInfo = DataCRUD.GetGoodsInfo(strPartCode);
+            if (partInfo == null)
             {
                 DevFunc.TextEditMsgError(txtPartCode, "半品条码不存在");
                 return;
             }
             // Checked after both barcode lookups, so a bad barcode is reported first. The quantity
             // must be greater than 1: 1 is rejected, 1.5 is accepted.
-            if (i <= 1d)
+            if (dbQuantity <= 1d)
             {
                 DevFunc.TextEditMsgError(calcQuantity, "请正确输入拆装数量");
                 return;
             }
 
-            k = gridUnbox.DataSource as DataTable;
+            dt = gridUnbox.DataSource as DataTable;
             // The part barcode is the match key, so a part maps to at most one row. On a match the
             // user may overwrite that row's product and quantity instead of adding a duplicate.
-            foreach (DataRow n in k.Rows)
+            foreach (DataRow dr in dt.Rows)
             {
-                if (n["半品条码"].ToString() != o)
+                if (dr["半品条码"].ToString() != strPartCode)
                     continue;
                 ZalneNex.PublicFunc.PlayOKSound();
-                if (!ZalneNex.Dev.PublicFunc.MsgQuestion(string.Format("半品条码{0}已存在，是否覆盖？", o)))
+                if (!ZalneNex.Dev.PublicFunc.MsgQuestion(string.Format("半品条码{0}已存在，是否覆盖？", strPartCode)))
                     return;
-                n["成品ID"] = h.GoodsID;
-                n["成品条码"] = g;
-                n["成品品名"] = h.品名;
-                n["成品规格"] = h.规格;
-                n["拆装"] = i;
-                n["半品ID"] = j.GoodsID;
-                n["半品品名"] = j.品名;
-                n["半品规格"] = j.规格;
-                DevFunc.SelectGridRow(viewUnbox, new string[] { "半品ID", j.GoodsID.ToString() });
+                dr["成品ID"] = productInfo.GoodsID;
+                dr["成品条码"] = strProductCode;
+                dr["成品品名"] = productInfo.品名;
+                dr["成品规格"] = productInfo.规格;
+                dr["拆装"] = dbQuantity;
+                dr["半品ID"] = partInfo.GoodsID;
+                dr["半品品名"] = partInfo.品名;
+                dr["半品规格"] = partInfo.规格;
+                DevFunc.SelectGridRow(viewUnbox, new string[] { "半品ID", partInfo.GoodsID.ToString() });
                 ZalneNex.PublicFunc.PlayOKSound();
                 txtProductCode.Select();
                 return;
             }
 
-            l = k.NewRow();
-            l["成品ID"] = h.GoodsID;
-            l["成品条码"] = g;
-            l["成品品名"] = h.品名;
-            l["成品规格"] = h.规格;
-            l["拆装"] = i;
-            l["半品ID"] = j.GoodsID;
-            l["半品条码"] = o;
-            l["半品品名"] = j.品名;
-            l["半品规格"] = j.规格;
-            k.Rows.Add(l);
+            drNew = dt.NewRow();
+            drNew["成品ID"] = productInfo.GoodsID;
+            drNew["成品条码"] = strProductCode;
+            drNew["成品品名"] = productInfo.品名;
+            drNew["成品规格"] = productInfo.规格;
+            drNew["拆装"] = dbQuantity;
+            drNew["半品ID"] = partInfo.GoodsID;
+            drNew["半品条码"] = strPartCode;
+            drNew["半品品名"] = partInfo.品名;
+            drNew["半品规格"] = partInfo.规格;
+            dt.Rows.Add(drNew);
             txtPartCode.Text = "";
             txtProductCode.Text = "";
-            DevFunc.SelectGridRow(viewUnbox, new string[] { "半品ID", j.GoodsID.ToString() });
+            DevFunc.SelectGridRow(viewUnbox, new string[] { "半品ID", partInfo.GoodsID.ToString() });
             ZalneNex.PublicFunc.PlayOKSound();
             txtProductCode.Select();
         }
 
-        private void btnRemove_Click(object e, EventArgs f)
+        private void btnRemove_Click(object sender, EventArgs e)
         {
-            string o, g;
-            DataTable i;
-            g = txtProductCode.Text.Trim();
-            o = txtPartCode.Text.Trim();
-            if (g == "")
+            string strPartCode, strProductCode;
+            DataTable dt;
+            strProductCode = txtProductCode.Text.Trim();
+            strPartCode = txtPartCode.Text.Trim();
+            if (strProductCode == "")
                 return;
-            if (o == "")
+            if (strPartCode == "")
                 return;
             txtProductCode.Text = "";
             txtPartCode.Text = "";
-            i = gridUnbox.DataSource as DataTable;
-            foreach (DataRow m in i.Rows)
+            dt = gridUnbox.DataSource as DataTable;
+            foreach (DataRow dr in dt.Rows)
             {
-                if (m["成品条码"].ToString() == g && m["半品条码"].ToString() == o)
+                if (dr["成品条码"].ToString() == strProductCode && dr["半品条码"].ToString() == strPartCode)
                 {
                     // Returning right after Remove keeps the foreach from continuing over the
                     // changed collection. Only the first matching row is removed.
-                    i.Rows.Remove(m);
+                    dt.Rows.Remove(dr);
                     ZalneNex.PublicFunc.PlayOKSound();
                     return;
                 }
             }
         }
 
-        private void btnOK_Click(object e, EventArgs f)
+        private void btnOK_Click(object sender, EventArgs e)
         {
-            DataTable o;
-            o = gridUnbox.DataSource as DataTable;
+            DataTable dt;
+            dt = gridUnbox.DataSource as DataTable;
             // ClearUnbox and SaveUnbox share one transaction, so a failed save rolls back the
             // clear as well and the stored pairs stay as they were.
             DataMgr.Instance.BeginTrans();
             DataCRUD.ClearUnbox();
-            if (!DataCRUD.SaveUnbox(o))
+            if (!DataCRUD.SaveUnbox(dt))
             {
                 DataMgr.Instance.Rollback();
                 ZalneNex.Dev.PublicFunc.MsgError("数据保存失败");
@@ -232,30 +232,30 @@ namespace obriTro.SysManage
             ZalneNex.Dev.PublicFunc.MsgSuccess("数据保存成功");
         }
 
-        private void txtFilter_EditValueChanged(object e, EventArgs f)
+        private void txtFilter_EditValueChanged(object sender, EventArgs e)
         {
             Filter();
         }
 
         protected void Filter()
         {
-            string o, e;
-            o = "";
-            e = txtFilter.Text.Trim();
+            string strFilter, strText;
+            strFilter = "";
+            strText = txtFilter.Text.Trim();
             // Doubling single quotes keeps the text inside the RowFilter string literal. An empty
             // filter string shows every row.
-            if (e != "")
-                o = string.Format("成品条码 like '%{0}%' or 半品条码 like '%{0}%'", e.Replace("'", "''"));
+            if (strText != "")
+                strFilter = string.Format("成品条码 like '%{0}%' or 半品条码 like '%{0}%'", strText.Replace("'", "''"));
 
             // Input such as "a%b" puts a wildcard mid-pattern, which the LIKE operator rejects.
             // The error is logged and the previous filter stays in place.
             try
             {
-                (gridUnbox.DataSource as DataTable).DefaultView.RowFilter = o;
+                (gridUnbox.DataSource as DataTable).DefaultView.RowFilter = strFilter;
             }
-            catch (Exception f)
+            catch (Exception ex)
             {
-                DlLog.Log(f, new string[] { o });
+                DlLog.Log(ex, new string[] { strFilter });
             }
         }
     }
