@@ -206,53 +206,53 @@ namespace ZalneNex.MelbeTor.Shortcut
         {
             this.InitializeComponent();
         }
-        private void dlgSetupShortcutLock_Load(object e, EventArgs f)
+        private void dlgSetupShortcutLock_Load(object sender, EventArgs e)
         {
             this.cboModKey.Properties.Items.Add(new KeyValuePairEx<RegisterHotKeyClass.MODKEY, string>(RegisterHotKeyClass.MODKEY.CTRL, "Ctrl"));
             this.cboModKey.Properties.Items.Add(new KeyValuePairEx<RegisterHotKeyClass.MODKEY, string>(RegisterHotKeyClass.MODKEY.ALT, "Alt"));
             this.cboModKey.Properties.Items.Add(new KeyValuePairEx<RegisterHotKeyClass.MODKEY, string>(RegisterHotKeyClass.MODKEY.SHIFT, "Shift"));
             this.cboModKey.Properties.Items.Add(new KeyValuePairEx<RegisterHotKeyClass.MODKEY, string>(RegisterHotKeyClass.MODKEY.WIN, "Win"));
             // Items are boxed Keys values, so selecting this.key later matches by value.
-            foreach (Keys m in (Keys[])Enum.GetValues(typeof(Keys)))
+            foreach (Keys keyValue in (Keys[])Enum.GetValues(typeof(Keys)))
             {
-                this.cboKey.Properties.Items.Add(m);
+                this.cboKey.Properties.Items.Add(keyValue);
             }
-            Ini o = new Ini();
-            bool enabled = o.IniReadInt("ShortcutLock", "Enabled", 1) == 1;
+            Ini ini = new Ini();
+            bool enabled = ini.IniReadInt("ShortcutLock", "Enabled", 1) == 1;
             // The modifier is stored as the integer value of MODKEY, and Key as the integer value
             // of Keys.
-            this.modKey = (RegisterHotKeyClass.MODKEY)o.IniReadInt("ShortcutLock", "ModKey", 2);
-            this.key = (Keys)o.IniReadInt("ShortcutLock", "Key", (int)Keys.L);
+            this.modKey = (RegisterHotKeyClass.MODKEY)ini.IniReadInt("ShortcutLock", "ModKey", 2);
+            this.key = (Keys)ini.IniReadInt("ShortcutLock", "Key", (int)Keys.L);
             this.chkEnabled.Checked = enabled;
             // A stored value that matches no entry selects nothing and leaves the combo empty. OK
             // then rejects it while the shortcut is enabled.
-            foreach (KeyValuePairEx<RegisterHotKeyClass.MODKEY, string> m in this.cboModKey.Properties.Items)
+            foreach (KeyValuePairEx<RegisterHotKeyClass.MODKEY, string> item in this.cboModKey.Properties.Items)
             {
-                if (m.Key == this.modKey)
+                if (item.Key == this.modKey)
                 {
-                    this.cboModKey.SelectedItem = m;
+                    this.cboModKey.SelectedItem = item;
                 }
             }
             this.cboKey.SelectedItem = this.key;
         }
-        private void chkEnabled_CheckedChanged(object e, EventArgs f)
+        private void chkEnabled_CheckedChanged(object sender, EventArgs e)
         {
             this.cboModKey.Enabled = this.chkEnabled.Checked;
             this.cboKey.Enabled = this.chkEnabled.Checked;
             this.btnDefault.Enabled = this.chkEnabled.Checked;
         }
-        private void btnDefault_Click(object e, EventArgs f)
+        private void btnDefault_Click(object sender, EventArgs e)
         {
-            foreach (KeyValuePairEx<RegisterHotKeyClass.MODKEY, string> m in this.cboModKey.Properties.Items)
+            foreach (KeyValuePairEx<RegisterHotKeyClass.MODKEY, string> item in this.cboModKey.Properties.Items)
             {
-                if (m.Key == RegisterHotKeyClass.MODKEY.CTRL)
+                if (item.Key == RegisterHotKeyClass.MODKEY.CTRL)
                 {
-                    this.cboModKey.SelectedItem = m;
+                    this.cboModKey.SelectedItem = item;
                 }
             }
             this.cboKey.SelectedItem = Keys.L;
         }
-        private void btnOK_Click(object e, EventArgs f)
+        private void btnOK_Click(object sender, EventArgs e)
         {
             if (this.chkEnabled.Checked)
             {
@@ -276,10 +276,10 @@ namespace ZalneNex.MelbeTor.Shortcut
                 this.DialogResult = DialogResult.Cancel;
                 return;
             }
-            Ini o = new Ini();
-            o.IniWriteInt("ShortcutLock", "Enabled", enabled ? 1 : 0);
-            o.IniWriteInt("ShortcutLock", "ModKey", (int)selectedModKey);
-            o.IniWriteInt("ShortcutLock", "Key", (int)selectedKey);
+            Ini ini = new Ini();
+            ini.IniWriteInt("ShortcutLock", "Enabled", enabled ? 1 : 0);
+            ini.IniWriteInt("ShortcutLock", "ModKey", (int)selectedModKey);
+            ini.IniWriteInt("ShortcutLock", "Key", (int)selectedKey);
             this.DialogResult = DialogResult.OK;
             Dev.PublicFunc.MsgSuccess("保存成功");
         }
@@ -291,31 +291,31 @@ namespace ZalneNex.MelbeTor.Shortcut
         /// <param name="OnHotKey">委托指向一个处理函数</param>
         public static void RegisterKey(IntPtr handle, RegisterHotKeyClass.HotKeyPass OnHotKey)
         {
-            var o = new Ini();
-            var evalField = o.IniReadInt("ShortcutLock", "Enabled", 1) == 1;
-            var m = (RegisterHotKeyClass.MODKEY)o.IniReadInt("ShortcutLock", "ModKey", 2);
-            var f = (Keys)o.IniReadInt("ShortcutLock", "Key", (int)Keys.L);
+            var ini = new Ini();
+            var enabled = ini.IniReadInt("ShortcutLock", "Enabled", 1) == 1;
+            var modKey = (RegisterHotKeyClass.MODKEY)ini.IniReadInt("ShortcutLock", "ModKey", 2);
+            var keyCode = (Keys)ini.IniReadInt("ShortcutLock", "Key", (int)Keys.L);
             // When the shortcut is disabled, nothing is registered and the handler is not
             // attached.
-            if (!evalField)
+            if (!enabled)
             {
                 return;
             }
             try
             {
-                hotKey.Keys = f;
-                hotKey.ModKey = m;
+                hotKey.Keys = keyCode;
+                hotKey.ModKey = modKey;
                 hotKey.WindowHandle = handle;
                 // Each call attaches OnHotKey again to the one shared instance, so calling this
                 // twice without StopKey leaves two subscriptions.
                 hotKey.HotKey += new RegisterHotKeyClass.HotKeyPass(OnHotKey);
                 hotKey.StarHotKey();
             }
-            catch (Exception f1)
+            catch (Exception ex)
             {
                 // Failures are only logged, so the caller cannot tell whether the hotkey was
                 // registered.
-                DlLog.Log(f1);
+                DlLog.Log(ex);
             }
         }
         /// <summary>
@@ -327,9 +327,9 @@ namespace ZalneNex.MelbeTor.Shortcut
             {
                 hotKey.StopHotKey();
             }
-            catch (Exception f1)
+            catch (Exception ex)
             {
-                DlLog.Log(f1);
+                DlLog.Log(ex);
             }
         }
     }
