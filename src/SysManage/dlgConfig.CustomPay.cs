@@ -12,7 +12,7 @@ using ZalneNex.Dev;
 namespace obriTro.SysManage {
 	public partial class dlgConfig : XtraForm {
 
-        private void OnConfigButtonClick(object e, EventArgs f)
+        private void OnConfigButtonClick(object sender, EventArgs e)
         {
             ShowCustomFieldPay(ZalneNex.Dev.DevForm.CustomPayConfig.m_sysConfig);
         }

@@ -11,7 +11,7 @@ namespace obriTro.SysManage
 {
     public partial class dlgConfig : XtraForm
     {
-        private void ck使用客显_CheckedChanged(object e, EventArgs f)
+        private void ck使用客显_CheckedChanged(object sender, EventArgs e)
         {
             this.cboDisplayPort.Enabled = this.cbDisplayUse.Checked;
             this.cboDisplayType.Enabled = this.cbDisplayUse.Checked;
@@ -19,7 +19,7 @@ namespace obriTro.SysManage
             this.cboDisplayBaudRate.Enabled = this.cbDisplayUse.Checked;
         }
 
-        private void ck使用打印机_CheckedChanged(object e, EventArgs f)
+        private void ck使用打印机_CheckedChanged(object sender, EventArgs e)
         {
             this.cboPrinterPort.Enabled = this.cbPrint.Checked;
             this.btnTestPrinter.Enabled = this.cbPrint.Checked;
@@ -31,7 +31,7 @@ namespace obriTro.SysManage
             this.lblPrinterPort.Visible = this.cbPrint.Checked;
         }
 
-        private void cb数量小数位_EditValueChanged(object e, EventArgs f)
+        private void cb数量小数位_EditValueChanged(object sender, EventArgs e)
         {
             DecimalCountType type = ((DecimalCountType)(this.cboGoodsInDecimalType.EditValue));
             // Two decimal places always round half up, so the rounding choice is forced and
@@ -43,7 +43,7 @@ namespace obriTro.SysManage
             }
         }
 
-        private void cb金额小数位_EditValueChanged(object e, EventArgs f)
+        private void cb金额小数位_EditValueChanged(object sender, EventArgs e)
         {
             DecimalCountType type = ((DecimalCountType)(this.cboPosDecimalType.EditValue));
             this.cboPosCountHandleType.Enabled = !(type == DecimalCountType.二位);
@@ -53,15 +53,15 @@ namespace obriTro.SysManage
             }
         }
 
-        private void btnLangs_Click(object e, EventArgs f)
+        private void btnLangs_Click(object sender, EventArgs e)
         {
             dlgLang dlg = new dlgLang(this.m_langManage);
             dlg.ShowDialog();
         }
 
-        private void btn客显测试_Click(object e, EventArgs f)
+        private void btn客显测试_Click(object sender, EventArgs e)
         {
-            int type;
+            int nBaudRate;
             Ini ini;
             bool m_bUseDisplay;
             DisplayType m_dtDisplayType;
@@ -74,7 +74,7 @@ namespace obriTro.SysManage
                 this.cboDisplayPort.Text = "COM1";
                 return;
             }
-            if (!int.TryParse((string)this.cboDisplayBaudRate.Text, out type))
+            if (!int.TryParse((string)this.cboDisplayBaudRate.Text, out nBaudRate))
             {
                 this.cboDisplayBaudRate.Text = "2400";
                 return;
@@ -82,7 +82,7 @@ namespace obriTro.SysManage
             ini = new Ini();
             // The baud rate is written to the port's section of Config.ini, where SerialControl reads
             // it, before the test and is kept even after the SysCfg values below are restored.
-            ini.IniWriteInt(this.cboDisplayPort.Text, "Baudrate", type);
+            ini.IniWriteInt(this.cboDisplayPort.Text, "Baudrate", nBaudRate);
             m_bUseDisplay = SysCfg.m_bUseDisplay;
             m_strDisplayPort = SysCfg.m_strDisplayPort;
             m_dtDisplayType = SysCfg.m_dtDisplayType;
@@ -97,7 +97,7 @@ namespace obriTro.SysManage
             SysCfg.m_dtDisplayType = m_dtDisplayType;
         }
 
-        private void btn打印测试_Click(object e, EventArgs f)
+        private void btn打印测试_Click(object sender, EventArgs e)
         {
             // An empty field is only filled with LPT1 and nothing is printed; the user presses the
             // button again to test.
