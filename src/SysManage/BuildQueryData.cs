@@ -238,7 +238,7 @@ namespace obriTro.SysManage
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void eWorkComplete(bool e, params object[] args)
+        private void eWorkComplete(bool bSucceed, params object[] args)
         {
             // Raised whether or not the check succeeded; handlers should read m_bCanVisitWeb.
             if (eCheckWebComplete != null)
@@ -248,7 +248,7 @@ namespace obriTro.SysManage
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private bool eWork(object e, params object[] args)
+        private bool eWork(object sender, params object[] args)
         {
             if (DlWeb.IsConnectNetwork() == false)
                 return false;
