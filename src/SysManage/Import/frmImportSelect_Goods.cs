@@ -88,15 +88,15 @@ namespace obriTro.SysManage.Import
 		/// <summary>
 		/// 返回消息处理
 		/// </summary>
-		/// <param name="e"></param>
-		/// <param name="f"></param>
-		/// <param name="m"></param>
-		private void Prot_PostMessage(ImportFromExcelEx.MsgType e, object f, string m)
+		/// <param name="type"></param>
+		/// <param name="data"></param>
+		/// <param name="strMsg"></param>
+		private void Prot_PostMessage(ImportFromExcelEx.MsgType type, object data, string strMsg)
 		{
-			switch(e)
+			switch(type)
 			{
 				case ImportFromExcelEx.MsgType.start://正式导入开始前
-					this._maxVoch=(int)f;
+					this._maxVoch=(int)data;
 					this.progBar.Maximum=this._maxVoch;
 					this.btnSave.Enabled=false;
 					this.btnCancel.Enabled=false;
@@ -108,7 +108,7 @@ namespace obriTro.SysManage.Import
 					ZalneNex.PublicFunc.PlayOKSound();
 					break;
 				case ImportFromExcelEx.MsgType.progress://进度条
-					int value=(int)f;
+					int value=(int)data;
 					// ProgressBar.Value throws outside Minimum..Maximum, so progress values beyond
 					// the count sent with start are dropped.
 					if(value<=this.progBar.Maximum)
@@ -117,7 +117,7 @@ namespace obriTro.SysManage.Import
 					}
 					break;
 				case ImportFromExcelEx.MsgType.errorData:
-					PublicFunc.MsgError(m);
+					PublicFunc.MsgError(strMsg);
 					this.btnSave.Enabled=true;
 					this.btnCancel.Enabled=true;
 					break;
@@ -127,11 +127,11 @@ namespace obriTro.SysManage.Import
 				case ImportFromExcelEx.MsgType.question://信息询问
 					// The importer waits on this answer; rows it cannot import are shown for
 					// review, and a non-DataTable payload arrives as null.
-					this._cls.AnsweQuestion(frmInvalidData.Show(f as DataTable));
+					this._cls.AnsweQuestion(frmInvalidData.Show(data as DataTable));
 					break;
 			}
 			//消息显示
-			this.lbl_Msg.Text=m;
+			this.lbl_Msg.Text=strMsg;
 		}
 		#endregion
 
