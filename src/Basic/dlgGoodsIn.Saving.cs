@@ -9,7 +9,7 @@ namespace obriTro.Basic
     public partial class dlgGoodsIn : obriTro.Temp.dlgBaseAddEdit
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void InitFormItem(Boolean e)
+        private void InitFormItem(Boolean bEditable)
         {
             // When this setting is on, the fields keep their current read-only state whatever is
             // passed in.
@@ -18,23 +18,23 @@ namespace obriTro.Basic
                 return;
             }
 
-            txt_GoodsName.Properties.ReadOnly = !e;
-            txt_Model.Properties.ReadOnly = !e;
-            cmb_Unit.Properties.ReadOnly = !e;
-            cmb_Spec.Properties.ReadOnly = !e;
-            cmb_Category.Properties.ReadOnly = !e;
-            cmb_Supplier.Properties.ReadOnly = !e;
-            cmb_Warehouse.Properties.ReadOnly = !e;
-            chk_ProduceDate.Properties.ReadOnly = !e;
-            dte_ProduceDate.Properties.ReadOnly = !e;
-            dte_ValidDate.Properties.ReadOnly = !e;
-            txt_BatchCode.Properties.ReadOnly = !e;
-            spin_OtherFee.Properties.ReadOnly = !e;
-            rdo_Mode1.Properties.ReadOnly = !e;
-            spin_Mode2Rate.Properties.ReadOnly = !e;
-            spin_Mode3Rate.Properties.ReadOnly = !e;
-            Cb_Eabled.Properties.ReadOnly = !e;
-            spin_ShelfLife.Properties.ReadOnly = !e;
+            txt_GoodsName.Properties.ReadOnly = !bEditable;
+            txt_Model.Properties.ReadOnly = !bEditable;
+            cmb_Unit.Properties.ReadOnly = !bEditable;
+            cmb_Spec.Properties.ReadOnly = !bEditable;
+            cmb_Category.Properties.ReadOnly = !bEditable;
+            cmb_Supplier.Properties.ReadOnly = !bEditable;
+            cmb_Warehouse.Properties.ReadOnly = !bEditable;
+            chk_ProduceDate.Properties.ReadOnly = !bEditable;
+            dte_ProduceDate.Properties.ReadOnly = !bEditable;
+            dte_ValidDate.Properties.ReadOnly = !bEditable;
+            txt_BatchCode.Properties.ReadOnly = !bEditable;
+            spin_OtherFee.Properties.ReadOnly = !bEditable;
+            rdo_Mode1.Properties.ReadOnly = !bEditable;
+            spin_Mode2Rate.Properties.ReadOnly = !bEditable;
+            spin_Mode3Rate.Properties.ReadOnly = !bEditable;
+            Cb_Eabled.Properties.ReadOnly = !bEditable;
+            spin_ShelfLife.Properties.ReadOnly = !bEditable;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void btnOK_Click(object sender, EventArgs e)
@@ -148,44 +148,44 @@ namespace obriTro.Basic
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected obriTro.Data.Model.GoodsInInfo GetInfo()
         {
-            obriTro.Data.Model.GoodsInInfo e = new obriTro.Data.Model.GoodsInInfo();
+            obriTro.Data.Model.GoodsInInfo info = new obriTro.Data.Model.GoodsInInfo();
 
             // These casts throw if a date editor's EditValue is null.
-            e.日期 = (DateTime)dte_Madetime.EditValue;
-            e.编号 = txt_GoodsCode.Text.Trim();
+            info.日期 = (DateTime)dte_Madetime.EditValue;
+            info.编号 = txt_GoodsCode.Text.Trim();
             // A null Tag gives GoodsID 0.
-            e.GoodsID = (Int64)ZalneNex.PublicFunc.IsNull(txt_GoodsName.Tag, 0L);
-            e.品名 = txt_GoodsName.Text.Trim();
-            e.简拼 = ZalneNex.Utility.JianPin2.GetJP(txt_GoodsName.Text.Trim());
-            e.单位 = cmb_Unit.Text.Trim();
-            e.货号 = txt_Model.Text.Trim();
-            e.规格 = cmb_Spec.Text.Trim();
-            e.类别 = cmb_Category.Text.Trim();
+            info.GoodsID = (Int64)ZalneNex.PublicFunc.IsNull(txt_GoodsName.Tag, 0L);
+            info.品名 = txt_GoodsName.Text.Trim();
+            info.简拼 = ZalneNex.Utility.JianPin2.GetJP(txt_GoodsName.Text.Trim());
+            info.单位 = cmb_Unit.Text.Trim();
+            info.货号 = txt_Model.Text.Trim();
+            info.规格 = cmb_Spec.Text.Trim();
+            info.类别 = cmb_Category.Text.Trim();
             // The purchase price is rounded to 2 places before the amount is computed, so the
             // amount matches the saved price: 1.005 becomes 1.01, and 1.01 × 3 gives 3.03.
-            e.进价 = Convert.ToDouble(Math.Round(spin_Paid.Value, 2, MidpointRounding.AwayFromZero));
-            e.零售价 = Convert.ToDouble(spin_Price.Value);
-            e.会员价 = Convert.ToDouble(spin_Cost.Value);
-            e.数量 = Convert.ToDouble(spin_Qty.Value);
-            e.金额 = Math.Round(e.进价 * e.数量, 2, MidpointRounding.AwayFromZero);
-            e.供应商 = cmb_Supplier.Text.Trim();
-            e.品牌 = cmb_Warehouse.Text.Trim();
-            e.使用保质期 = chk_ProduceDate.Checked ? 1 : 0;
-            e.生产日期 = (DateTime)dte_ProduceDate.EditValue;
-            e.保质期 = Convert.ToInt32(spin_ShelfLife.Value);
-            e.到期日期 = (DateTime)dte_ValidDate.EditValue;
-            e.生产批号 = txt_BatchCode.Text.Trim();
-            e.库存报警 = Convert.ToDouble(spin_OtherFee.Value);
-            e.参与打折 = Cb_Eabled.Checked ? 1 : 0;
-            e.参与积分 = (Int32)GetIntegralType();
+            info.进价 = Convert.ToDouble(Math.Round(spin_Paid.Value, 2, MidpointRounding.AwayFromZero));
+            info.零售价 = Convert.ToDouble(spin_Price.Value);
+            info.会员价 = Convert.ToDouble(spin_Cost.Value);
+            info.数量 = Convert.ToDouble(spin_Qty.Value);
+            info.金额 = Math.Round(info.进价 * info.数量, 2, MidpointRounding.AwayFromZero);
+            info.供应商 = cmb_Supplier.Text.Trim();
+            info.品牌 = cmb_Warehouse.Text.Trim();
+            info.使用保质期 = chk_ProduceDate.Checked ? 1 : 0;
+            info.生产日期 = (DateTime)dte_ProduceDate.EditValue;
+            info.保质期 = Convert.ToInt32(spin_ShelfLife.Value);
+            info.到期日期 = (DateTime)dte_ValidDate.EditValue;
+            info.生产批号 = txt_BatchCode.Text.Trim();
+            info.库存报警 = Convert.ToDouble(spin_OtherFee.Value);
+            info.参与打折 = Cb_Eabled.Checked ? 1 : 0;
+            info.参与积分 = (Int32)GetIntegralType();
             // Math.Round without a mode uses banker's rounding, unlike the price above: 2.5
             // becomes 2 and 3.5 becomes 4.
-            e.积分价格 = Convert.ToDouble(Math.Round(spin_Mode2Rate.Value));
-            e.积分数量 = Convert.ToDouble(Math.Round(spin_Mode3Rate.Value));
-            e.备注 = memo_Remark.Text.Trim();
-            e.ID = m_nEditID;
+            info.积分价格 = Convert.ToDouble(Math.Round(spin_Mode2Rate.Value));
+            info.积分数量 = Convert.ToDouble(Math.Round(spin_Mode3Rate.Value));
+            info.备注 = memo_Remark.Text.Trim();
+            info.ID = m_nEditID;
 
-            return e;
+            return info;
         }
     }
 }
