@@ -196,18 +196,18 @@ namespace obriTro.Data
         /// <summary>
         /// 构建用户表参数
         /// </summary>
-        /// <param name="e"></param>
+        /// <param name="info"></param>
         /// <returns></returns>
-        static SQLiteParameter[] BuildUserParas(Object e)
+        static SQLiteParameter[] BuildUserParas(Object info)
         {
             SQLiteParameter[] paras = new SQLiteParameter[5];
             int nNo = 0;
 
-            paras[nNo++] = new SQLiteParameter(SQL.FLD_USER_NAME, ((UserInfo)e).姓名);
-            paras[nNo++] = new SQLiteParameter(SQL.FLD_USER_PSWD, ((UserInfo)e).密码);
-            paras[nNo++] = new SQLiteParameter(SQL.FLD_USER_COMMENT, ((UserInfo)e).备注);
-            paras[nNo++] = new SQLiteParameter(SQL.FLD_USER_TYPE, ((UserInfo)e).类型);
-            paras[nNo++] = new SQLiteParameter(SQL.FLD_USER_ID, ((UserInfo)e).ID);
+            paras[nNo++] = new SQLiteParameter(SQL.FLD_USER_NAME, ((UserInfo)info).姓名);
+            paras[nNo++] = new SQLiteParameter(SQL.FLD_USER_PSWD, ((UserInfo)info).密码);
+            paras[nNo++] = new SQLiteParameter(SQL.FLD_USER_COMMENT, ((UserInfo)info).备注);
+            paras[nNo++] = new SQLiteParameter(SQL.FLD_USER_TYPE, ((UserInfo)info).类型);
+            paras[nNo++] = new SQLiteParameter(SQL.FLD_USER_ID, ((UserInfo)info).ID);
             return paras;
         }
 
