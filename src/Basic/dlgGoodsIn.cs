@@ -24,7 +24,7 @@ namespace obriTro.Basic
         /// </summary>
         public static void Show(long nEditID)
         {
-            dlgGoodsIn f = null;
+            dlgGoodsIn dlg = null;
 
             if (!Data.DataCRUD.IsGoodsOnSale_GoodsIn(nEditID))
             {
@@ -32,10 +32,10 @@ namespace obriTro.Basic
                 return;
             }
 
-            f = new dlgGoodsIn();
+            dlg = new dlgGoodsIn();
             if (nEditID > 0)
-                f.EditID = nEditID;
-            f.ShowDialog();
+                dlg.EditID = nEditID;
+            dlg.ShowDialog();
         }
 
         /// <summary>
@@ -44,21 +44,21 @@ namespace obriTro.Basic
         /// <param name="strPrepareNo">预入库单号</param>
         public static void Show(string strPrepareNo)
         {
-            dlgGoodsIn f = null;
+            dlgGoodsIn dlg = null;
 
             // An empty number opens a blank dialog. A given number must match an existing prepared
             // receipt, otherwise nothing opens.
             if (string.IsNullOrEmpty(strPrepareNo) || Data.DataCRUD.IsGoodsOnSale(0L, strPrepareNo))
             {
-                f = new dlgGoodsIn();
-                f._PrepareNo = strPrepareNo;
+                dlg = new dlgGoodsIn();
+                dlg._PrepareNo = strPrepareNo;
             }
             else
             {
                 ZalneNex.Dev.PublicFunc.MsgError("对不起，您要调用的预入库单不存在！");
                 return;
             }
-            f.ShowDialog();
+            dlg.ShowDialog();
         }
 
         private DevExpress.XtraEditors.TextEdit txt_GoodsName;
