@@ -143,11 +143,11 @@ namespace obriTro.Basic
         {
             // ShowDialog blocks until the dialog closes, and sStartNo must be set before Load
             // runs.
-            dlgGoods f = new dlgGoods();
+            dlgGoods dlg = new dlgGoods();
 
-            f.sStartNo = strNo;
-            f.Tag = 5L;
-            f.ShowDialog();
+            dlg.sStartNo = strNo;
+            dlg.Tag = 5L;
+            dlg.ShowDialog();
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
