@@ -576,191 +576,191 @@ internal static void SetScaleStart(object e, bool value) {
 internal static object GetScaleError(object e) {
  return ((SerialControlScale)e).Error;
 }        [MethodImpl(MethodImplOptions.NoInlining)]
-internal static object Wa39cqN9gHp4ZYWtDnA() {
+internal static object GetCurrentMethod() {
  return System.Reflection.MethodBase.GetCurrentMethod();
 }
         [MethodImpl(MethodImplOptions.NoInlining)]
-internal static void PBApLrNamSsy1EYxuD3(object e, object f) {
+internal static void ShowLog(object e, object f) {
  ZalneNex.PublicFunc.ShowLog((string[])f);
 }
         [MethodImpl(MethodImplOptions.NoInlining)]
-internal static object c1O04sNDxM2EUM1CAFP(object e, object f) {
+internal static object ConcatObjects(object e, object f) {
  return string.Concat(e, f);
 }
         [MethodImpl(MethodImplOptions.NoInlining)]
-internal static Keys lvLuTBZy57k96u2KvTm(object e) {
+internal static Keys GetKeyCode(object e) {
  return ((KeyEventArgs)e).KeyCode;
 }
         [MethodImpl(MethodImplOptions.NoInlining)]
-internal static bool gAwLM3NO6bGPvZK3sYH(object e) {
+internal static bool IsControlDown(object e) {
  return ((KeyEventArgs)e).Control;
 }
         [MethodImpl(MethodImplOptions.NoInlining)]
-internal static void uMIoobNepDNevnPWVT7(object e, bool f) {
+internal static void SetHandled(object e, bool f) {
  ((KeyEventArgs)e).Handled = f;
 }
         [MethodImpl(MethodImplOptions.NoInlining)]
-internal static bool U0mV6wNqaD8k9ld51V2(object e) {
+internal static bool IsEditFocused(object e) {
  return ((BaseEdit)e).Focused;
 }
         [MethodImpl(MethodImplOptions.NoInlining)]
-internal static bool l8YKeGNSvBLHmAFTBK6(object e) {
+internal static bool IsGridFocused(object e) {
  return ((GridControl)e).Focused;
 }
         [MethodImpl(MethodImplOptions.NoInlining)]
-internal static bool DlRZrQN1hYlkAcjb0LR(object e) {
+internal static bool FocusControl(object e) {
  return ((Control)e).Focus();
 }
         [MethodImpl(MethodImplOptions.NoInlining)]
-internal static void bG5w0sNTbrJ2uLm2FTS(object e) {
+internal static void SelectControl(object e) {
  ((Control)e).Select();
 }
         [MethodImpl(MethodImplOptions.NoInlining)]
-internal static void BBPJUmN0iXyiajNQbc2(object e) {
+internal static void SelectAllText(object e) {
  ((TextEdit)e).SelectAll();
 }
         [MethodImpl(MethodImplOptions.NoInlining)]
-internal static object zQDggOZj99ZkrmQS9I8(object e) {
+internal static object GetControlText(object e) {
  return ((Control)e).Text;
 }
         [MethodImpl(MethodImplOptions.NoInlining)]
-internal static object aSByJiN7twIBIDN55kC(object e) {
+internal static object TrimString(object e) {
  return ((string)e).Trim();
 }
         [MethodImpl(MethodImplOptions.NoInlining)]
-internal static bool RBBVZANcyS32nNZjNTF(object e, object f) {
+internal static bool StringEquals(object e, object f) {
  return (string)e == (string)f;
 }
         [MethodImpl(MethodImplOptions.NoInlining)]
-internal static bool z2medrNjJd887Cu13tP(object e, object f) {
+internal static bool StringNotEquals(object e, object f) {
  return (string)e != (string)f;
 }
         [MethodImpl(MethodImplOptions.NoInlining)]
-internal static int UgIk9aNV3X3Qq6BXW92(object e) {
+internal static int GetStringLength(object e) {
  return ((string)e).Length;
 }
         [MethodImpl(MethodImplOptions.NoInlining)]
-internal static string o8jXnhZJZ8xjo31f3LT(object e, object f) {
+internal static string Format1(object e, object f) {
  return string.Format((string)e, f);
 }
         [MethodImpl(MethodImplOptions.NoInlining)]
-internal static void buOKeDNKBHeWyshiQuS(object e, object f) {
+internal static void SetErrorText(object e, object f) {
  ((BaseEdit)e).ErrorText = (string)f;
 }
         [MethodImpl(MethodImplOptions.NoInlining)]
-internal static void geqJETNiLkvdg4Xsq6v(object e, bool f) {
+internal static void SetBarItemChecked(object e, bool f) {
  ((BarCheckItem)e).Checked = f;
 }
         [MethodImpl(MethodImplOptions.NoInlining)]
-internal static void yJof0uN8xFomuf1idUb(object e) {
+internal static void CloseForm(object e) {
  ((Form)e).Close();
 }
         [MethodImpl(MethodImplOptions.NoInlining)]
-internal static void DxoZnZZPSNMyprqohrW(object e, FormWindowState f) {
+internal static void SetWindowState(object e, FormWindowState f) {
  ((Form)e).WindowState = f;
 }
         [MethodImpl(MethodImplOptions.NoInlining)]
-internal static DialogResult ADsnVIZ9M2K8gAytZv8(object e) {
+internal static DialogResult ShowFormDialog(object e) {
  return ((Form)e).ShowDialog();
 }
         [MethodImpl(MethodImplOptions.NoInlining)]
-internal static void eoOcLMZiXc7WWBvNJdb(object e, int f, object m, object o, ToolTipIcon p) {
+internal static void ShowBalloonTip(object e, int f, object m, object o, ToolTipIcon p) {
  ((NotifyIcon)e).ShowBalloonTip(f, (string)m, (string)o, p);
 }
         [MethodImpl(MethodImplOptions.NoInlining)]
-internal static void bVlajOZl9Ht91Wd2Ma7(object e) {
+internal static void PerformButtonClick(object e) {
  ((SimpleButton)e).PerformClick();
 }
         [MethodImpl(MethodImplOptions.NoInlining)]
-internal static bool vN8J1pN57nP5LR7dHFW(object e) {
+internal static bool IsFirstRow(object e) {
  return ((GridView)e).IsFirstRow;
 }
         [MethodImpl(MethodImplOptions.NoInlining)]
-internal static bool KQ9DvuNWd7TtLMNKfC2(object e) {
+internal static bool IsLastRow(object e) {
  return ((GridView)e).IsLastRow;
 }
         [MethodImpl(MethodImplOptions.NoInlining)]
-internal static object fREQjpNsrtmu9gA943X(object e) {
+internal static object GetFocusedDataRow(object e) {
  return ((ColumnView)e).GetFocusedDataRow();
 }
         [MethodImpl(MethodImplOptions.NoInlining)]
-internal static int kVxdfrNftlwsChU0yVs(object e) {
+internal static int GetFocusedRowHandle(object e) {
  return ((ColumnView)e).FocusedRowHandle;
 }
         [MethodImpl(MethodImplOptions.NoInlining)]
-internal static object KuVBPlN2lvbNF9cIM20(object e) {
+internal static object GetDataSource(object e) {
  return ((GridControl)e).DataSource;
 }
         [MethodImpl(MethodImplOptions.NoInlining)]
-internal static void K2UqPRNwtdhoe0qlBPQ(object e, object f) {
+internal static void SetDataSource(object e, object f) {
  ((GridControl)e).DataSource = f;
 }
         [MethodImpl(MethodImplOptions.NoInlining)]
-internal static object axiLnhNutCIAtSiTZ8e(object e) {
+internal static object GetRows(object e) {
  return ((DataTable)e).Rows;
 }
         [MethodImpl(MethodImplOptions.NoInlining)]
-internal static int zPRnC9NkAIrZXSHyhWF(object e) {
+internal static int GetRowCount(object e) {
  return ((DataRowCollection)e).Count;
 }
         [MethodImpl(MethodImplOptions.NoInlining)]
-internal static object NX6QpANbt6pnuXq77lN(object e, object f) {
+internal static object GetRowValue(object e, object f) {
  return ((DataRow)e)[(string)f];
 }
         [MethodImpl(MethodImplOptions.NoInlining)]
-internal static void X75C7kNZ2Aw2YOjCTHs(object e, object f, object m) {
+internal static void SetRowValue(object e, object f, object m) {
  ((DataRow)e)[(string)f] = m;
 }
         [MethodImpl(MethodImplOptions.NoInlining)]
-internal static object SE2mIVZAvdtMQ94Icp0(object e) {
+internal static object GetControlName(object e) {
  return ((Control)e).Name;
 }
         [MethodImpl(MethodImplOptions.NoInlining)]
-internal static void kI8xWrZw6aPwnnLCDEI(object e, object f) {
+internal static void InitGrid(object e, object f) {
  DevFunc.InitGrid((GridView)e, (GridColumn[])f);
 }
         [MethodImpl(MethodImplOptions.NoInlining)]
-internal static void X2rHXyZs5jQdCSkmrfA(object e, object f) {
+internal static void AddDoubleClickHandler(object e, object f) {
  ((BaseView)e).DoubleClick += (EventHandler)f;
 }
         [MethodImpl(MethodImplOptions.NoInlining)]
-internal static void tlBZ1SZXKvjXDP6kowp(object e, object f) {
+internal static void AddViewKeyDownHandler(object e, object f) {
  ((ColumnView)e).KeyDown += (KeyEventHandler)f;
 }
         [MethodImpl(MethodImplOptions.NoInlining)]
-internal static bool tZr4nDZpSoHaXAIGDWY(obriTro.Data.PowerType ptType) {
+internal static bool HasPower(obriTro.Data.PowerType ptType) {
  return DataUser.HasPower(ptType);
 }
         [MethodImpl(MethodImplOptions.NoInlining)]
-internal static object Uob6jRZbGdQQoYD4vvZ() {
+internal static object GetColumnConfig() {
  return DevColumnConfig.Instance;
 }
         [MethodImpl(MethodImplOptions.NoInlining)]
-internal static void v84fxnZHuj326qyyuUu(object e, object f, object m, object o, bool p, bool q) {
+internal static void InitGridColumnConfig(object e, object f, object m, object o, bool p, bool q) {
  ((DevColumnConfig)e).InitGridColumnConfig((GridView)f, (ContextMenuStrip)m, (string)o, p, q);
 }
         [MethodImpl(MethodImplOptions.NoInlining)]
-internal static object mgVBw8ZMSgV9v91exPR() {
+internal static object GetHelpManager() {
  return HelpManager.Instance;
 }
         [MethodImpl(MethodImplOptions.NoInlining)]
-internal static bool e8WQpfZUNJTglTxrTXU(object e) {
+internal static bool MsgQuestion(object e) {
  return ZalneNex.Dev.PublicFunc.MsgQuestion((string)e);
 }
         [MethodImpl(MethodImplOptions.NoInlining)]
-internal static void t0V1lJZmy5e4I7pgtPc() {
+internal static void PlayOKSound() {
  ZalneNex.PublicFunc.PlayOKSound();
 }
         [MethodImpl(MethodImplOptions.NoInlining)]
-internal static void P5AUbWNBKBa3iZI4DeG(bool bManual) {
+internal static void OpenBox(bool bManual) {
  BoxHandler.OpenBox();
 }
         [MethodImpl(MethodImplOptions.NoInlining)]
-internal static double FWUpQwNH8PpuaN8XSqd(string strGoodsNo) {
+internal static double GetGoodsStock(string strGoodsNo) {
  return obriTro.Data.DataCRUD.GetGoodsInfo_Barcode(strGoodsNo).库存数量;
 }
         [MethodImpl(MethodImplOptions.NoInlining)]
-internal static object aaEyEcZYfKhbXJTKPS6() {
+internal static object GetDataMgr() {
  return obriTro.Data.DataMgr.Instance;
 }
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -37,7 +37,7 @@ namespace obriTro.POS
                         {
                             return false;
                         }
-                        DeleteGoodsCountAndMoney(row, uWtAqD607T);
+                        DeleteGoodsCountAndMoney(row, m_dbScaleWeight);
                         return true;
                     }
                     double cost = 0d;
@@ -73,7 +73,7 @@ namespace obriTro.POS
                     {
                         return false;
                     }
-                    VUyiP71O4m(cost, money, point);
+                    AddNoBarcodeGoods(cost, money, point);
                     return true;
                 }
                 case '+':
@@ -230,7 +230,7 @@ namespace obriTro.POS
                         row[(string)GetString(60230)] = DiscountType.dtDiscountRate;
                     }
                     CalculateRow(row, false);
-                    // This must run after oTSwegg2y9 so that it adds the amount just recalculated,
+                    // This must run after CalculateRow so that it adds the amount just recalculated,
                     // which the last row's remainder depends on.
                     discountedAmount += (double)row[(string)GetString(7908)];
                 }
@@ -246,57 +246,57 @@ namespace obriTro.POS
                 return;
             }
             string code = row[(string)GetString(7220)].ToString();
-            double value = FWUpQwNH8PpuaN8XSqd(code);
-            barStaticItem1.Caption = o8jXnhZJZ8xjo31f3LT(GetString(60248), value.ToString((string)GetString(21730)));
+            double value = GetGoodsStock(code);
+            barStaticItem1.Caption = Format1(GetString(60248), value.ToString((string)GetString(21730)));
         }
 
         private void OnActionClick(object sender, EventArgs args)
         {
-            kF3w0yTC2t();
+            ShowGoodsQuery();
         }
 
         private void RefreshAmountLabels()
         {
-            lblTotalNote1.Text = o8jXnhZJZ8xjo31f3LT(GetString(60268), (object)tAeAa1y5Yf);
+            lblTotalNote1.Text = Format1(GetString(60268), (object)m_dbTotalCount);
             if (SysCfg.m_bPosShowShoudPayMoney)
             {
-                lblTotal.Text = o8jXnhZJZ8xjo31f3LT(GetString(60288), (object)lRmAEOSEXQ);
+                lblTotal.Text = Format1(GetString(60288), (object)m_dbShouldPay);
             }
             else
             {
                 // When the configured value is not shown, the tax is added to the payable amount
                 // for the 价外税 tax type.
-                double payable = PZoA0SHEjK;
-                if (e0CAVXLpyU == TaxType.价外税)
+                double payable = m_dbTotalAmount;
+                if (m_taxType == TaxType.价外税)
                 {
-                    payable += cMZACv84Ta;
+                    payable += m_dbTotalTax;
                 }
-                lblTotal.Text = o8jXnhZJZ8xjo31f3LT(GetString(60288), (object)payable);
+                lblTotal.Text = Format1(GetString(60288), (object)payable);
             }
-            lblTotalNote2.Text = o8jXnhZJZ8xjo31f3LT(GetString(60306), (object)wXnAuWj6Ld);
+            lblTotalNote2.Text = Format1(GetString(60306), (object)m_dbTotalDiscount);
             // The tax label is shown only when the tax type is not the default value.
-            if (e0CAVXLpyU != default(TaxType))
+            if (m_taxType != default(TaxType))
             {
                 lblTotalInfo.Visible = true;
-                lblTotalInfo.Text = o8jXnhZJZ8xjo31f3LT(GetString(60326), (object)cMZACv84Ta);
+                lblTotalInfo.Text = Format1(GetString(60326), (object)m_dbTotalTax);
             }
             else
             {
                 lblTotalInfo.Visible = false;
             }
-            txtAmount1.Text = lRmAEOSEXQ.ToString((string)GetString(8552));
-            if (z2medrNjJd887Cu13tP(aSByJiN7twIBIDN55kC(zQDggOZj99ZkrmQS9I8(txtAmount2)), ""))
+            txtAmount1.Text = m_dbShouldPay.ToString((string)GetString(8552));
+            if (StringNotEquals(TrimString(GetControlText(txtAmount2)), ""))
             {
                 double paid;
                 // If the entered paid amount does not parse, the method returns early, which skips
                 // both the display refresh and the customer display update.
-                if (!double.TryParse((string)aSByJiN7twIBIDN55kC(zQDggOZj99ZkrmQS9I8(txtAmount2)), out paid))
+                if (!double.TryParse((string)TrimString(GetControlText(txtAmount2)), out paid))
                 {
                     return;
                 }
                 txtAmount2.Text = paid.ToString((string)GetString(8552));
-                // Change is the paid amount minus lRmAEOSEXQ, and it can come out negative.
-                txtAmount3.Text = (paid - lRmAEOSEXQ).ToString((string)GetString(8552));
+                // Change is the paid amount minus m_dbShouldPay, and it can come out negative.
+                txtAmount3.Text = (paid - m_dbShouldPay).ToString((string)GetString(8552));
             }
             ShowMemberInfo();
             SendCustomerDisplay();
@@ -319,7 +319,7 @@ namespace obriTro.POS
             }
             object[] data = new object[2];
             data[0] = price;
-            data[1] = lRmAEOSEXQ;
+            data[1] = m_dbShouldPay;
             obriTro.POS.Print.DisplayHandler.SendData(obriTro.POS.Print.DisplayHandler.DisplayCommand.PriceAndTotal, data);
         }
     }

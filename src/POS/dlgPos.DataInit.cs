@@ -14,14 +14,14 @@ namespace obriTro.POS
         static dlgPos()
         {
             mPWLfwZqOMmlM1ihm5g();
-            YRjAnv8vlV = "";
-            qCXA1P0rvL = 0L;
+            m_strLastFlowNo = "";
+            m_lLastSaleID = 0L;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void AddFocusedGoods()
         {
-            DataRow row = (DataRow)fREQjpNsrtmu9gA943X(gridViewTop);
+            DataRow row = (DataRow)GetFocusedDataRow(gridViewTop);
             // With nothing focused in the lookup grid the sale and the box are left as they are.
             if (row == null)
             {
@@ -32,7 +32,7 @@ namespace obriTro.POS
             SetVisible(gridTop, false);
             // The box is emptied before the call that follows on it, so that call sees it blank.
             SetControlText(buttonEditTop, "");
-            DlRZrQN1hYlkAcjb0LR(buttonEditTop);
+            FocusControl(buttonEditTop);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -387,7 +387,7 @@ namespace obriTro.POS
             superToolTip8.Items.Add(toolTipItem8);
             this.buttonEditTop.SuperTip = superToolTip8;
             this.buttonEditTop.TabIndex = 1;
-            this.buttonEditTop.KeyDown += new System.Windows.Forms.KeyEventHandler(this.HmXiZR8RjJ);
+            this.buttonEditTop.KeyDown += new System.Windows.Forms.KeyEventHandler(this.buttonEditTop_KeyDown);
 
             this.panelTotal.Appearance.BackColor = System.Drawing.Color.FromArgb(128, 128, 255);
             this.panelTotal.Appearance.BackColor2 = System.Drawing.Color.FromArgb(128, 128, 255);

@@ -13,169 +13,169 @@ namespace obriTro.POS
         // ---------------------------------------
 
         // 窗体按键事件：快捷键处理
-        private void r6vieEg1Bj(object e, KeyEventArgs f)
+        private void dlgPos_KeyDown(object sender, KeyEventArgs e)
         {
-            PBApLrNamSsy1EYxuD3(Wa39cqN9gHp4ZYWtDnA(), new string[] { (string)GetString(60150), (string)c1O04sNDxM2EUM1CAFP(GetString(60182), lvLuTBZy57k96u2KvTm(f)) });
+            ShowLog(GetCurrentMethod(), new string[] { (string)GetString(60150), (string)ConcatObjects(GetString(60182), GetKeyCode(e)) });
 
             // Every case reads the key from this value; the second switch reads it again, so each
             // key press may run one action from each switch.
-            Keys key = lvLuTBZy57k96u2KvTm(f);
+            Keys key = GetKeyCode(e);
             switch (key)
             {
                 case Keys.Return:
                     // With the barcode box focused, Return is left to that box's own KeyDown
                     // handler, which adds the goods or moves on to the amount box.
-                    if (U0mV6wNqaD8k9ld51V2(buttonEditTop))
+                    if (IsEditFocused(buttonEditTop))
                         return;
                     // While the pick list is shown, Return is left for choosing a row, so focus
                     // does not move away from it.
-                    if (l8YKeGNSvBLHmAFTBK6(gridTop))
+                    if (IsGridFocused(gridTop))
                         return;
-                    if (U0mV6wNqaD8k9ld51V2(calcEditBottom))
+                    if (IsEditFocused(calcEditBottom))
                     {
-                        bG5w0sNTbrJ2uLm2FTS(txtAmount2);
-                        BBPJUmN0iXyiajNQbc2(txtAmount2);
+                        SelectControl(txtAmount2);
+                        SelectAllText(txtAmount2);
                     }
-                    if (l8YKeGNSvBLHmAFTBK6(gridMain))
+                    if (IsGridFocused(gridMain))
                     {
-                        bG5w0sNTbrJ2uLm2FTS(txtAmount2);
-                        BBPJUmN0iXyiajNQbc2(txtAmount2);
+                        SelectControl(txtAmount2);
+                        SelectAllText(txtAmount2);
                     }
                     break;
                 case Keys.Escape:
                     // Escape backs out one level each time: first it closes the pick list, then it
                     // clears the barcode text, then it leaves full-screen or closes the form.
-                    if (l8YKeGNSvBLHmAFTBK6(gridTop))
+                    if (IsGridFocused(gridTop))
                     {
                         SetVisible(gridTop, false);
                         SetControlText(buttonEditTop, "");
-                        DlRZrQN1hYlkAcjb0LR(buttonEditTop);
+                        FocusControl(buttonEditTop);
                     }
-                    else if (z2medrNjJd887Cu13tP(aSByJiN7twIBIDN55kC(zQDggOZj99ZkrmQS9I8(buttonEditTop)), ""))
+                    else if (StringNotEquals(TrimString(GetControlText(buttonEditTop)), ""))
                     {
                         SetControlText(buttonEditTop, "");
-                        DlRZrQN1hYlkAcjb0LR(buttonEditTop);
+                        FocusControl(buttonEditTop);
                     }
                     else if (SysCfg.m_bPosFullScreen)
                     {
                         // In full-screen mode, Escape only acts on the control named here and does
                         // not close the form.
-                        geqJETNiLkvdg4Xsq6v(barCheckItem1, false);
+                        SetBarItemChecked(barCheckItem1, false);
                     }
                     else
                     {
-                        yJof0uN8xFomuf1idUb(this);
+                        CloseForm(this);
                     }
                     break;
                 case Keys.Left:
-                    if (U0mV6wNqaD8k9ld51V2(txtAmount2) || U0mV6wNqaD8k9ld51V2(buttonEditTop))
+                    if (IsEditFocused(txtAmount2) || IsEditFocused(buttonEditTop))
                     {
-                        bG5w0sNTbrJ2uLm2FTS(buttonEditBottom);
-                        BBPJUmN0iXyiajNQbc2(buttonEditBottom);
+                        SelectControl(buttonEditBottom);
+                        SelectAllText(buttonEditBottom);
                     }
-                    else if (U0mV6wNqaD8k9ld51V2(cboTop))
+                    else if (IsEditFocused(cboTop))
                     {
-                        bG5w0sNTbrJ2uLm2FTS(buttonEditTop);
-                        BBPJUmN0iXyiajNQbc2(buttonEditTop);
+                        SelectControl(buttonEditTop);
+                        SelectAllText(buttonEditTop);
                     }
                     break;
                 case Keys.Right:
-                    if (U0mV6wNqaD8k9ld51V2(buttonEditBottom))
+                    if (IsEditFocused(buttonEditBottom))
                     {
-                        bG5w0sNTbrJ2uLm2FTS(txtAmount2);
-                        BBPJUmN0iXyiajNQbc2(txtAmount2);
+                        SelectControl(txtAmount2);
+                        SelectAllText(txtAmount2);
                     }
-                    else if (U0mV6wNqaD8k9ld51V2(buttonEditTop))
+                    else if (IsEditFocused(buttonEditTop))
                     {
-                        bG5w0sNTbrJ2uLm2FTS(cboTop);
-                        BBPJUmN0iXyiajNQbc2(cboTop);
+                        SelectControl(cboTop);
+                        SelectAllText(cboTop);
                     }
                     break;
                 case Keys.Up:
-                    if (l8YKeGNSvBLHmAFTBK6(gridTop))
+                    if (IsGridFocused(gridTop))
                     {
                         // The call's result decides whether focus goes back to the barcode box, so
                         // Up past the top of the list returns to text entry when it reports true.
-                        if (vN8J1pN57nP5LR7dHFW(gridViewTop))
-                            DlRZrQN1hYlkAcjb0LR(buttonEditTop);
+                        if (IsFirstRow(gridViewTop))
+                            FocusControl(buttonEditTop);
                     }
-                    else if (U0mV6wNqaD8k9ld51V2(buttonEditTop))
+                    else if (IsEditFocused(buttonEditTop))
                     {
                     }
-                    else if (U0mV6wNqaD8k9ld51V2(buttonEditBottom))
+                    else if (IsEditFocused(buttonEditBottom))
                     {
-                        DlRZrQN1hYlkAcjb0LR(buttonEditTop);
+                        FocusControl(buttonEditTop);
                     }
-                    else if (U0mV6wNqaD8k9ld51V2(txtAmount2))
+                    else if (IsEditFocused(txtAmount2))
                     {
-                        DlRZrQN1hYlkAcjb0LR(txtAmount1);
+                        FocusControl(txtAmount1);
                     }
-                    else if (!l8YKeGNSvBLHmAFTBK6(gridMain))
+                    else if (!IsGridFocused(gridMain))
                     {
-                        DlRZrQN1hYlkAcjb0LR(gridMain);
+                        FocusControl(gridMain);
                     }
                     break;
                 case Keys.Down:
-                    if (l8YKeGNSvBLHmAFTBK6(gridTop))
+                    if (IsGridFocused(gridTop))
                     {
                         // This mirrors Up: the call's result decides whether focus returns to the
                         // barcode box.
-                        if (KQ9DvuNWd7TtLMNKfC2(gridViewTop))
-                            DlRZrQN1hYlkAcjb0LR(buttonEditTop);
+                        if (IsLastRow(gridViewTop))
+                            FocusControl(buttonEditTop);
                     }
-                    else if (U0mV6wNqaD8k9ld51V2(buttonEditTop) && IsVisible(gridTop))
+                    else if (IsEditFocused(buttonEditTop) && IsVisible(gridTop))
                     {
-                        DlRZrQN1hYlkAcjb0LR(gridTop);
+                        FocusControl(gridTop);
                     }
-                    else if (!l8YKeGNSvBLHmAFTBK6(gridMain))
+                    else if (!IsGridFocused(gridMain))
                     {
-                        DlRZrQN1hYlkAcjb0LR(gridMain);
+                        FocusControl(gridMain);
                     }
                     break;
                 case Keys.Add:
                 case Keys.Oemplus:
                     // The payment hotkey is honoured only from the three controls named here; the
                     // call before it receives the key arguments and true before payment starts.
-                    if (U0mV6wNqaD8k9ld51V2(txtAmount2) || U0mV6wNqaD8k9ld51V2(txtAmount1) || U0mV6wNqaD8k9ld51V2(txtAmount3))
+                    if (IsEditFocused(txtAmount2) || IsEditFocused(txtAmount1) || IsEditFocused(txtAmount3))
                     {
-                        uMIoobNepDNevnPWVT7(f, true);
+                        SetHandled(e, true);
                         UnionPayIndependent();
                     }
                     break;
                 case Keys.Divide:
                 case Keys.OemQuestion:
-                    if (U0mV6wNqaD8k9ld51V2(buttonEditTop))
+                    if (IsEditFocused(buttonEditTop))
                         return;
-                    if (U0mV6wNqaD8k9ld51V2(buttonEditBottom))
+                    if (IsEditFocused(buttonEditBottom))
                         return;
-                    if (!l8YKeGNSvBLHmAFTBK6(gridMain))
-                        bVlajOZl9Ht91Wd2Ma7(btnRight2);
+                    if (!IsGridFocused(gridMain))
+                        PerformButtonClick(btnRight2);
                     break;
                 case Keys.F2:
-                    DlRZrQN1hYlkAcjb0LR(buttonEditTop);
+                    FocusControl(buttonEditTop);
                     break;
                 case Keys.F3:
-                    veGiYuon1I();
+                    FillPaidAmount();
                     break;
                 case Keys.F4:
-                    bVlajOZl9Ht91Wd2Ma7(btnRight1);
+                    PerformButtonClick(btnRight1);
                     break;
                 case Keys.F5:
                     RefreshTableGoodsQuery();
                     break;
                 case Keys.F6:
-                    DlRZrQN1hYlkAcjb0LR(gridMain);
+                    FocusControl(gridMain);
                     break;
                 case Keys.F7:
-                    kF3w0yTC2t();
+                    ShowGoodsQuery();
                     break;
                 case Keys.F8:
-                    P5AUbWNBKBa3iZI4DeG(true);
+                    OpenBox(true);
                     break;
                 case Keys.F9:
                     // With the modifier held, F9 runs a different action from the plain key, which
                     // prints.
-                    if (gAwLM3NO6bGPvZK3sYH(f))
+                    if (IsControlDown(e))
                         PrintList();
                     else
                         this.Print(true);
@@ -184,10 +184,10 @@ namespace obriTro.POS
 
             // Everything below runs only when the modifier tested here is held. F-key and arrow
             // handling above has already run by this point, so a key can trigger both.
-            if (!gAwLM3NO6bGPvZK3sYH(f))
+            if (!IsControlDown(e))
                 return;
 
-            switch (lvLuTBZy57k96u2KvTm(f))
+            switch (GetKeyCode(e))
             {
                 case Keys.D1:
                 case Keys.NumPad1:
@@ -195,7 +195,7 @@ namespace obriTro.POS
                     break;
                 case Keys.D2:
                 case Keys.NumPad2:
-                    xLewoyTOXl();
+                    SearchMember();
                     break;
                 case Keys.D3:
                 case Keys.NumPad3:
@@ -208,31 +208,31 @@ namespace obriTro.POS
         }
 
         // 金额重新计算时的响应函数
-        private void veGiYuon1I()
+        private void FillPaidAmount()
         {
             // The amount box is refilled from the stored value using the format string looked up
             // here, then focused.
-            SetControlText(this.txtAmount2, this.lRmAEOSEXQ.ToString((string)GetString(8552)));
+            SetControlText(this.txtAmount2, this.m_dbShouldPay.ToString((string)GetString(8552)));
 
-            DlRZrQN1hYlkAcjb0LR(this.txtAmount2);
+            FocusControl(this.txtAmount2);
         }
 
         // 条码输入框按键事件
-        private void HmXiZR8RjJ(object e, KeyEventArgs f)
+        private void buttonEditTop_KeyDown(object sender, KeyEventArgs e)
         {
-            Keys key = lvLuTBZy57k96u2KvTm(f);
+            Keys key = GetKeyCode(e);
 
             if (key == Keys.Return)
             {
-                string text = (string)aSByJiN7twIBIDN55kC(zQDggOZj99ZkrmQS9I8(buttonEditTop));
-                text = (string)aSByJiN7twIBIDN55kC(text);
+                string text = (string)TrimString(GetControlText(buttonEditTop));
+                text = (string)TrimString(text);
 
                 // An empty entry (after the text is passed through the call above) adds nothing
                 // and hands focus to the amount box.
-                if (RBBVZANcyS32nNZjNTF(text, ""))
+                if (StringEquals(text, ""))
                 {
-                    bG5w0sNTbrJ2uLm2FTS(txtAmount2);
-                    BBPJUmN0iXyiajNQbc2(txtAmount2);
+                    SelectControl(txtAmount2);
+                    SelectAllText(txtAmount2);
                     return;
                 }
 
@@ -256,18 +256,18 @@ namespace obriTro.POS
         }
 
         // 条码输入框内容改变事件：即时搜索商品并显示在列表中
-        private void B6TiaaORNV(object e, EventArgs f)
+        private void buttonEditTop_EditValueChanged(object sender, EventArgs e)
         {
             // Instant search is switched off by configuration, so the pick list is neither shown
             // nor hidden here.
             if (!SysCfg.m_bPosQueryImediately)
                 return;
 
-            string text = (string)aSByJiN7twIBIDN55kC(zQDggOZj99ZkrmQS9I8(buttonEditTop));
-            text = (string)aSByJiN7twIBIDN55kC(text);
+            string text = (string)TrimString(GetControlText(buttonEditTop));
+            text = (string)TrimString(text);
 
             // Empty text hides the pick list rather than querying with an empty filter.
-            if (RBBVZANcyS32nNZjNTF(text, ""))
+            if (StringEquals(text, ""))
             {
                 SetVisible(gridTop, false);
                 return;
@@ -283,25 +283,25 @@ namespace obriTro.POS
 
             // The list is shown only when at least one row matched. When there are zero rows, the
             // list keeps whatever visibility and data it had before.
-            if (zPRnC9NkAIrZXSHyhWF(axiLnhNutCIAtSiTZ8e(result)) >= 1)
+            if (GetRowCount(GetRows(result)) >= 1)
             {
                 SetVisible(gridTop, true);
-                K2UqPRNwtdhoe0qlBPQ(gridTop, result);
+                SetDataSource(gridTop, result);
             }
         }
 
         // 条码输入框KeyUp事件：手动输入数量时使用
-        private void uVXi0Z8Mty(object e, KeyEventArgs f)
+        private void gridViewMain_KeyDown(object sender, KeyEventArgs e)
         {
-            PBApLrNamSsy1EYxuD3(Wa39cqN9gHp4ZYWtDnA(), new string[] { (string)GetString(60192), lvLuTBZy57k96u2KvTm(f).ToString() });
+            ShowLog(GetCurrentMethod(), new string[] { (string)GetString(60192), GetKeyCode(e).ToString() });
 
-            DataRow row = (DataRow)fREQjpNsrtmu9gA943X(this.gridViewMain);
-            Keys key = lvLuTBZy57k96u2KvTm(f);
+            DataRow row = (DataRow)GetFocusedDataRow(this.gridViewMain);
+            Keys key = GetKeyCode(e);
 
             // Up on the first row (or with no focused row, when the index is negative) sends focus
             // back to the barcode box.
-            if (key == Keys.Up && kVxdfrNftlwsChU0yVs(this.gridViewMain) <= 0)
-                DlRZrQN1hYlkAcjb0LR(buttonEditTop);
+            if (key == Keys.Up && GetFocusedRowHandle(this.gridViewMain) <= 0)
+                FocusControl(buttonEditTop);
 
             // The key handling below needs a selected row; with none, only the Up check above can
             // take effect.

@@ -18,12 +18,12 @@ namespace obriTro.POS
         public DataTable TableGoodsQuery
         {
             // Queried on first access and cached. RefreshTableGoodsQuery forces a new query.
-            get { if (kVIAFfNbue == null) kVIAFfNbue = Data.DataCRUD.GetGoodsInfo(); return kVIAFfNbue; }
+            get { if (m_dtGoodsQuery == null) m_dtGoodsQuery = Data.DataCRUD.GetGoodsInfo(); return m_dtGoodsQuery; }
         }
 
         public void RefreshTableGoodsQuery()
         {
-            kVIAFfNbue = Data.DataCRUD.GetGoodsInfo();
+            m_dtGoodsQuery = Data.DataCRUD.GetGoodsInfo();
         }
         #endregion
 
@@ -67,11 +67,11 @@ namespace obriTro.POS
 
             #region 事件
             this.FormClosing += new FormClosingEventHandler(dlgPos_FormClosing);
-            this.KeyDown += new KeyEventHandler(r6vieEg1Bj);
+            this.KeyDown += new KeyEventHandler(dlgPos_KeyDown);
             ZalneNex.Dev.DevFunc.InitGrid(gridViewMain, new DevExpress.XtraGrid.Columns.GridColumn[] { colMain14 });
-            gridViewMain.DoubleClick += new EventHandler(oHliVfDd3q);
+            gridViewMain.DoubleClick += new EventHandler(gridViewMain_DoubleClick);
             gridViewMain.FocusedRowChanged += new DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventHandler(OnFocusedRowChanged);
-            gridViewMain.KeyDown += new KeyEventHandler(uVXi0Z8Mty);
+            gridViewMain.KeyDown += new KeyEventHandler(gridViewMain_KeyDown);
             InitSaleHistoryEditor(gridViewMain);
             txtAmount2.Leave += new EventHandler(PaidEdit_Leave);
             txtAmount2.EditValueChanging += new DevExpress.XtraEditors.Controls.ChangingEventHandler(comboBoxEdit1_EditValueChanging);
@@ -82,14 +82,14 @@ namespace obriTro.POS
             // The change box gets both handlers: minus rounds the total and Return settles.
             txtAmount3.KeyDown += new KeyEventHandler(ChangeEdit_KeyDown);
             txtAmount1.KeyDown += new KeyEventHandler(MaLingEdit_KeyDown);
-            buttonEditTop.EditValueChanged += new EventHandler(B6TiaaORNV);
+            buttonEditTop.EditValueChanged += new EventHandler(buttonEditTop_EditValueChanged);
             buttonEditTop.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(ButtonEdit_ButtonClick);
             #endregion
 
             #region 语言
             obriTro.POS.Print.LangManage.TranLabelControls(lblTotal, lblTotalNote2, lblTotalInfo, lblTotalNote1);
             if (obriTro.POS.Print.LangManage.Instance.m_bUseLang)
-                e0CAVXLpyU = obriTro.POS.Print.LangManage.Instance.m_taxType;
+                m_taxType = obriTro.POS.Print.LangManage.Instance.m_taxType;
             #endregion
 
             gridMain.Focus();
@@ -110,9 +110,9 @@ namespace obriTro.POS
         #region 窗体关闭时
         private void dlgPos_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // In till mode with close-to-hide set, closing only locks the window unless CmlAKZr4iy
+            // In till mode with close-to-hide set, closing only locks the window unless m_bForceClose
             // is set.
-            if (Data.SysCfg.m_bIsPos && !CmlAKZr4iy && Data.SysCfg.m_bPosCloseHide)
+            if (Data.SysCfg.m_bIsPos && !m_bForceClose && Data.SysCfg.m_bPosCloseHide)
             {
                 e.Cancel = true;
                 Lock(false);
@@ -217,12 +217,12 @@ namespace obriTro.POS
 
             // This rebuilds the unrounded amount and asks GetMaLing for the next rounding. The
             // total and display are only refreshed when that rounding differs.
-            double dbSS = Data.SysCfg.RoundEx(lRmAEOSEXQ + m_dbMaLing);
+            double dbSS = Data.SysCfg.RoundEx(m_dbShouldPay + m_dbMaLing);
             double dbMaling = Data.SysCfg.GetMaLing(dbSS, m_dbMaLing);
             if (dbMaling == m_dbMaLing)
                 return;
 
-            lRmAEOSEXQ = dbSS - dbMaling;
+            m_dbShouldPay = dbSS - dbMaling;
             m_dbMaLing = dbMaling;
             RefreshAmountLabels();
         }
@@ -242,21 +242,21 @@ namespace obriTro.POS
                 // floors to one decimal. With 12.37 due, the first press gives 12 with 0.37
                 // dropped; the second gives 12.3 with 0.07 dropped. Because each press starts from
                 // the unrounded amount, repeated presses toggle and never drop more.
-                dbSS = Math.Floor(lRmAEOSEXQ + m_dbMaLing);
+                dbSS = Math.Floor(m_dbShouldPay + m_dbMaLing);
                 m_bFirstMaling = false;
             }
             else
             {
-                dbSS = Math.Floor((lRmAEOSEXQ + m_dbMaLing) * 10) / 10.0;
+                dbSS = Math.Floor((m_dbShouldPay + m_dbMaLing) * 10) / 10.0;
                 m_bFirstMaling = true;
             }
 
             // The flag flips even when the floored value equals the current total, so the next
             // press then tries the other rounding.
-            if (dbSS != lRmAEOSEXQ)
+            if (dbSS != m_dbShouldPay)
             {
-                m_dbMaLing = Data.SysCfg.RoundEx(lRmAEOSEXQ + m_dbMaLing - dbSS);
-                lRmAEOSEXQ = dbSS;
+                m_dbMaLing = Data.SysCfg.RoundEx(m_dbShouldPay + m_dbMaLing - dbSS);
+                m_dbShouldPay = dbSS;
                 RefreshAmountLabels();
             }
         }
@@ -278,15 +278,15 @@ namespace obriTro.POS
             if (!double.TryParse(txtAmount2.Text.Trim(), out dbPaid))
                 txtAmount2.ErrorText = Data.SystemCfg.GetCfgString(Data.CfgType.POS, 60124);
 
-            double dbTotal = lRmAEOSEXQ;
+            double dbTotal = m_dbShouldPay;
             double dbChange = dbPaid - dbTotal;
             // Member balance only covers a shortfall. Change is clamped to 0, so the balance never
             // pays out cash. With 50 paid, 30 balance and 70 due, change is 0. With 10 balance it
             // stays -10.
-            if (dbPaid < dbTotal && eYrAPcHXAT != null)
+            if (dbPaid < dbTotal && m_Member != null)
             {
                 // 会员余额抵扣
-                dbChange = dbPaid + eYrAPcHXAT.账户余额 - dbTotal;
+                dbChange = dbPaid + m_Member.账户余额 - dbTotal;
                 if (dbChange > 0)
                     dbChange = 0;
             }

@@ -22,16 +22,16 @@ namespace obriTro.POS
             // Every field a sale carries is cleared here, including any pending point exchange, so
             // nothing from the previous sale carries over.
             UpdateStatusLabel();
-            wXnAuWj6Ld = 0;
+            m_dbTotalDiscount = 0;
             m_dbExchangePoint = 0;
             m_dbExchangeMoney = 0;
             SetControlText(txtAmount2, "0");
             SetControlText(txtAmount3, "0");
-            (KuVBPlN2lvbNF9cIM20(gridMain) as DataTable).Rows.Clear();
+            (GetDataSource(gridMain) as DataTable).Rows.Clear();
             RecalcSaleTotals();
             SetControlText(buttonEditBottom, "");
-            xSrAp9T89k = "";
-            UqIAf7uBhE = "";
+            m_strHoldFlowNo = "";
+            m_strMemo = "";
 
             // The guide field is cleared only when the setting asks for it. Otherwise it stays for
             // the next sale.
@@ -52,7 +52,7 @@ namespace obriTro.POS
 
         private void cmdSearchMember_Click(object sender, EventArgs e)
         {
-            xLewoyTOXl();
+            SearchMember();
         }
 
         private void cmdNewMember_Click(object sender, EventArgs e)
@@ -62,10 +62,10 @@ namespace obriTro.POS
 
         private void cmdCloseMemberPanel_Click(object sender, EventArgs e)
         {
-            t0V1lJZmy5e4I7pgtPc();
+            PlayOKSound();
             // Nothing changes unless the user confirms. The setting is switched off before the
             // panel is hidden.
-            if (!e8WQpfZUNJTglTxrTXU(MsgString.Common_SureCloseMemberPanel))
+            if (!MsgQuestion(MsgString.Common_SureCloseMemberPanel))
                 return;
             SysCfg.m_bUseMemberInPos = false;
             SaveDbConfig();
@@ -87,7 +87,7 @@ namespace obriTro.POS
         
         private void txtCard_KeyDown(object sender, KeyEventArgs e)
         {
-            if (lvLuTBZy57k96u2KvTm(e) == Keys.Return)
+            if (GetKeyCode(e) == Keys.Return)
             {
                 GetCard();
             }
@@ -110,7 +110,7 @@ namespace obriTro.POS
         }
 
         // 查找会员：会员查询窗口选中的会员
-        void xLewoyTOXl()
+        void SearchMember()
         {
             long lCardID = ShowMemberQuery("");
             if (lCardID > 0)
@@ -122,7 +122,7 @@ namespace obriTro.POS
             long lCardID;
             string strCard;
 
-            strCard = (string)aSByJiN7twIBIDN55kC(zQDggOZj99ZkrmQS9I8(buttonEditBottom));
+            strCard = (string)TrimString(GetControlText(buttonEditBottom));
             // The cached members are searched first, and the database only on a miss. An ID of
             // zero or less leaves the result null, which clears the current member.
             MemberInfo oMemberInfo = (MemberInfo)GetMemberInfo(strCard);       // 先在已缓存会员查找
@@ -156,17 +156,17 @@ namespace obriTro.POS
         void ShowMemberInfo()
         {
             string strInfo = (string)GetString(61210);
-            if (eYrAPcHXAT != null)
+            if (m_Member != null)
             {
-                strInfo = (string)Format2(GetString(61218), eYrAPcHXAT.姓名, IsNullOrEmpty(eYrAPcHXAT.类型) ? "" : o8jXnhZJZ8xjo31f3LT(GetString(61290), eYrAPcHXAT.类型));
-                strInfo = (string)Concat(strInfo, o8jXnhZJZ8xjo31f3LT(GetString(61304), eYrAPcHXAT.积分.ToString((string)GetString(58256))));
+                strInfo = (string)Format2(GetString(61218), m_Member.姓名, IsNullOrEmpty(m_Member.类型) ? "" : Format1(GetString(61290), m_Member.类型));
+                strInfo = (string)Concat(strInfo, Format1(GetString(61304), m_Member.积分.ToString((string)GetString(58256))));
                 // This line shows the member's points plus the value now in calcEditBottom.
-                strInfo = (string)Concat(strInfo, o8jXnhZJZ8xjo31f3LT(GetString(61380), (eYrAPcHXAT.积分 + (double)ToDouble(GetCalcValue(calcEditBottom))).ToString((string)GetString(58256))));
-                strInfo = (string)Concat(strInfo, o8jXnhZJZ8xjo31f3LT(GetString(61456), eYrAPcHXAT.账户余额.ToString((string)GetString(7634))));
+                strInfo = (string)Concat(strInfo, Format1(GetString(61380), (m_Member.积分 + (double)ToDouble(GetCalcValue(calcEditBottom))).ToString((string)GetString(58256))));
+                strInfo = (string)Concat(strInfo, Format1(GetString(61456), m_Member.账户余额.ToString((string)GetString(7634))));
             }
             SetControlText(lblBottom4, strInfo);
             // The card box follows the current member, or is emptied when there is none.
-            SetControlText(buttonEditBottom, eYrAPcHXAT != null ? eYrAPcHXAT.卡号 : "");
+            SetControlText(buttonEditBottom, m_Member != null ? m_Member.卡号 : "");
         }
 
         private void calcPoint_EditValueChanged(object sender, EventArgs e)
@@ -196,9 +196,9 @@ namespace obriTro.POS
             DataRow oRow;
 
             // An exchange needs a member. Without one, the card box gets the message instead.
-            if (eYrAPcHXAT == null)
+            if (m_Member == null)
             {
-                buOKeDNKBHeWyshiQuS(buttonEditBottom, GetString(61530));
+                SetErrorText(buttonEditBottom, GetString(61530));
                 return;
             }
             if (ShowExchangeCalc(m_dbExchangePoint, m_dbExchangeMoney))
@@ -219,7 +219,7 @@ namespace obriTro.POS
                     }
                 }
             }
-            DlRZrQN1hYlkAcjb0LR(calcEditBottom);
+            FocusControl(calcEditBottom);
         } 
         #endregion
 
@@ -228,7 +228,7 @@ namespace obriTro.POS
 
         private void btnShortcutHelp_ItemClick(object sender, ItemClickEventArgs e)
         {
-            ShowHelp(mgVBw8ZMSgV9v91exPR(), this, ZalneNex.Utility.HelpType.快捷键);
+            ShowHelp(GetHelpManager(), this, ZalneNex.Utility.HelpType.快捷键);
         }
 
         #endregion
@@ -237,20 +237,20 @@ namespace obriTro.POS
 
         void ShowCurrentUser()
         {
-            SetControlText(lblTop4, o8jXnhZJZ8xjo31f3LT(GetString(46304), DataUser.CurrentUser.姓名));
+            SetControlText(lblTop4, Format1(GetString(46304), DataUser.CurrentUser.姓名));
         }
 
         private void btnPassword_ItemClick(object sender, ItemClickEventArgs e)
         {
             obriTro.SysManage.dlgPassword dlg = new obriTro.SysManage.dlgPassword();
-            ADsnVIZ9M2K8gAytZv8(dlg);
+            ShowFormDialog(dlg);
         }
 
         private void btnReLogin_ItemClick(object sender, ItemClickEventArgs e)
         {
             obriTro.SysManage.dlgReLogin dlg;
             dlg = new obriTro.SysManage.dlgReLogin();
-            if (ADsnVIZ9M2K8gAytZv8(dlg) != DialogResult.OK)
+            if (ShowFormDialog(dlg) != DialogResult.OK)
             {
                 return;
             }
@@ -280,7 +280,7 @@ namespace obriTro.POS
                 // When the test on the form passes, it is just maximized and no password is asked.
                 if (IsVisible(this))
                 {
-                    DxoZnZZPSNMyprqohrW(this, FormWindowState.Maximized);
+                    SetWindowState(this, FormWindowState.Maximized);
                     return;
                 }
                 if (SysCfg.m_bPosLock == true)
@@ -296,7 +296,7 @@ namespace obriTro.POS
             }
 
             // The lock tip is shown on the tray icon before the form is hidden.
-            eoOcLMZiXc7WWBvNJdb(notifyIcon, 100, MsgString.POS_LockInfo, MsgString.POS_LockInfoTip, ToolTipIcon.Info);
+            ShowBalloonTip(notifyIcon, 100, MsgString.POS_LockInfo, MsgString.POS_LockInfoTip, ToolTipIcon.Info);
 
             CallSetVisibleCore(this, false);
         }
@@ -316,10 +316,10 @@ namespace obriTro.POS
         #region 根据条码获取商品代码
         private void lblBarCode_Changed(object sender, EventArgs e)
         {
-            // CmlAKZr4iy is true only for the length of this call.
-            CmlAKZr4iy = true;
-            yJof0uN8xFomuf1idUb(this);
-            CmlAKZr4iy = false;
+            // m_bForceClose is true only for the length of this call.
+            m_bForceClose = true;
+            CloseForm(this);
+            m_bForceClose = false;
         }
 
         private void cmdLocateGoods_Click(object sender, EventArgs e)
@@ -332,15 +332,15 @@ namespace obriTro.POS
             bool bResult = false;
 
             // The saved memo is replaced only when the lookup succeeds and the memo dialog chose
-            // to save. Otherwise UqIAf7uBhE keeps its value.
-            bResult = ShowPosMemo(zQDggOZj99ZkrmQS9I8(lblTop1), true, UqIAf7uBhE);
+            // to save. Otherwise m_strMemo keeps its value.
+            bResult = ShowPosMemo(GetControlText(lblTop1), true, m_strMemo);
             if (bResult)
             {
                 if (dlgPosMemo.m_bSaveSalingMemo == false)
                 {
                     return;
                 }
-                UqIAf7uBhE = dlgPosMemo.m_strInputMemo;
+                m_strMemo = dlgPosMemo.m_strInputMemo;
             }
         }
 
@@ -353,20 +353,20 @@ namespace obriTro.POS
                 return;
             // The line is changed only when the discount dialog (折扣额 plus 金额 as the full amount,
             // 折扣 as the old rate) is confirmed.
-            if (!ShowDiscount((double)NX6QpANbt6pnuXq77lN(oRow, "折扣额") + (double)NX6QpANbt6pnuXq77lN(oRow, "金额"), (double)NX6QpANbt6pnuXq77lN(oRow, "折扣"), true))
+            if (!ShowDiscount((double)GetRowValue(oRow, "折扣额") + (double)GetRowValue(oRow, "金额"), (double)GetRowValue(oRow, "折扣"), true))
                 return;
 
             // In rate mode 折扣 is written, and otherwise 金额. 折扣类型 is set to match the field that
             // was written.
             if (SysCfg.m_bUseDiscountRateInPos == true)
             {
-                X75C7kNZ2Aw2YOjCTHs(oRow, "折扣", dlgDisaccount.m_dcDiscount);
-                X75C7kNZ2Aw2YOjCTHs(oRow, "折扣类型", DiscountType.dtDiscountRate);
+                SetRowValue(oRow, "折扣", dlgDisaccount.m_dcDiscount);
+                SetRowValue(oRow, "折扣类型", DiscountType.dtDiscountRate);
             }
             else
             {
-                X75C7kNZ2Aw2YOjCTHs(oRow, "金额", dlgDisaccount.m_dcRealMoney);
-                X75C7kNZ2Aw2YOjCTHs(oRow, "折扣类型", DiscountType.dtMoney);
+                SetRowValue(oRow, "金额", dlgDisaccount.m_dcRealMoney);
+                SetRowValue(oRow, "折扣类型", DiscountType.dtMoney);
             }
             CalculateRow(oRow, true);
         }

@@ -21,13 +21,13 @@ namespace obriTro.POS
         void btnOK_Click(object sender, EventArgs e)
         {
             // A zero amount is rejected first, because the rate below divides by it.
-            if (this.PZoA0SHEjK == 0){ MsgInformation("未知打折（没有选择打折率）"); return; }
+            if (this.m_dbTotalAmount == 0){ MsgInformation("未知打折（没有选择打折率）"); return; }
 
             if (HasPowerWithMsg(PowerType.商品销售_销售打折) == false)
                 return;
             // Discount as a percentage of the full amount. Example: 200 with 30 off gives 85.
-            double dbZhekou = RoundDouble((this.PZoA0SHEjK - this.wXnAuWj6Ld) / this.PZoA0SHEjK * 100, 2);
-            if (ShowDiscount(this.PZoA0SHEjK, dbZhekou, false) == false)
+            double dbZhekou = RoundDouble((this.m_dbTotalAmount - this.m_dbTotalDiscount) / this.m_dbTotalAmount * 100, 2);
+            if (ShowDiscount(this.m_dbTotalAmount, dbZhekou, false) == false)
                 return;
             ApplyOrderDiscount();
             this.txtAmount2.Select();
@@ -42,25 +42,25 @@ namespace obriTro.POS
             // The drawer opens before the save is attempted, whenever any net cash or change is
             // involved, even if the save then fails.
             if (xmlSale.现金 > 0 || xmlSale.找零 > 0)
-                P5AUbWNBKBa3iZI4DeG(false);
+                OpenBox(false);
 
             // 保存数据
-            BeginTrans(aaEyEcZYfKhbXJTKPS6());
+            BeginTrans(GetDataMgr());
             // Both inserts share one transaction, so a failure in either rolls back the whole
             // sale. The customer display, printing and screen clearing run only after the commit.
             // Pieces the sale takes below zero are made up by opening their boxes (拆装).
             if (SavePosInfo(xmlSale) == false || SaveSeller(this.cboTop.Text.Trim()) == false
                 || DataCRUD.HandleUnbox(xmlSale.ID, xmlSale.流水号) == false)
             {
-                RollbackTrans(aaEyEcZYfKhbXJTKPS6());
+                RollbackTrans(GetDataMgr());
                 MsgInformation("保存结账数据失败！");
                 this.buttonEditTop.Focus();
                 return;
             }
-            CommitTrans(aaEyEcZYfKhbXJTKPS6());
+            CommitTrans(GetDataMgr());
             obriTro.POS.Print.DisplayHandler.SendData(obriTro.POS.Print.DisplayHandler.DisplayCommand.saleRefreshDisplay, new object[] { xmlSale.实收, xmlSale.找零 });
-            YRjAnv8vlV = xmlSale.流水号;
-            qCXA1P0rvL = xmlSale.ID;
+            m_strLastFlowNo = xmlSale.流水号;
+            m_lLastSaleID = xmlSale.ID;
             // Prints run automatically only when manual printing is off, once per configured copy.
             // A count of zero prints nothing.
             if (SysCfg.m_bManualPrint == false)
@@ -70,8 +70,8 @@ namespace obriTro.POS
                     this.Print(false);
                 }
             }
-            if (string.IsNullOrEmpty(this.xSrAp9T89k) == false)
-                DeletePosInfoReset(this.xSrAp9T89k);
+            if (string.IsNullOrEmpty(this.m_strHoldFlowNo) == false)
+                DeletePosInfoReset(this.m_strHoldFlowNo);
             obriTro.POS.Print.DisplayHandler.SendData(obriTro.POS.Print.DisplayHandler.DisplayCommand.Clear, new object[] { 0d, 0d });
             if (SysCfg.m_bShowPosOK)
                 ShowPosOK(xmlSale.实收, xmlSale.找零);
@@ -104,28 +104,28 @@ namespace obriTro.POS
                 return;
             }
             this.txtAmount2.Text = dcCash.ToString("0.00");
-            this.txtAmount3.Text = (dcCash - this.rnKAvtyLJQ.dcShoudPay).ToString("0.00");
-            this.rnKAvtyLJQ.dcCash = dcCash;
-            if (this.rnKAvtyLJQ.dcCash < this.rnKAvtyLJQ.dcShoudPay && this.eYrAPcHXAT != null)
+            this.txtAmount3.Text = (dcCash - this.m_PayHandler.dcShoudPay).ToString("0.00");
+            this.m_PayHandler.dcCash = dcCash;
+            if (this.m_PayHandler.dcCash < this.m_PayHandler.dcShoudPay && this.m_Member != null)
             {  //储值卡支付金额=应收-现金支付额
                 // The stored-value card covers what the cash leaves unpaid, capped at the card
                 // balance. Example: 120 due, 50 cash, balance 40 gives 40 on the card.
-                this.rnKAvtyLJQ.dcStore = this.rnKAvtyLJQ.dcShoudPay - this.rnKAvtyLJQ.dcCash;
-                if (Convert.ToDecimal(this.eYrAPcHXAT.账户余额) < this.rnKAvtyLJQ.dcStore)
-                    this.rnKAvtyLJQ.dcStore = Convert.ToDecimal(this.eYrAPcHXAT.账户余额);
+                this.m_PayHandler.dcStore = this.m_PayHandler.dcShoudPay - this.m_PayHandler.dcCash;
+                if (Convert.ToDecimal(this.m_Member.账户余额) < this.m_PayHandler.dcStore)
+                    this.m_PayHandler.dcStore = Convert.ToDecimal(this.m_Member.账户余额);
             }
             // Change counts the card amount too. A negative result is a shortfall; in the example
             // above it is 50 + 40 - 120 = -30.
-            this.rnKAvtyLJQ.dcReturn = this.rnKAvtyLJQ.dcCash + this.rnKAvtyLJQ.dcStore - this.rnKAvtyLJQ.dcShoudPay;
-            if (this.rnKAvtyLJQ.dcReturn < 0)
+            this.m_PayHandler.dcReturn = this.m_PayHandler.dcCash + this.m_PayHandler.dcStore - this.m_PayHandler.dcShoudPay;
+            if (this.m_PayHandler.dcReturn < 0)
             {
                 if (SysCfg.m_bAutoPay)
                 {
                     // Auto pay makes cash cover exactly the rest after the card, so no change is
                     // given.
-                    this.rnKAvtyLJQ.dcCash = this.rnKAvtyLJQ.dcShoudPay - this.rnKAvtyLJQ.dcStore;
-                    this.rnKAvtyLJQ.dcReturn = 0;
-                    this.txtAmount2.Text = this.lRmAEOSEXQ.ToString("0.00");
+                    this.m_PayHandler.dcCash = this.m_PayHandler.dcShoudPay - this.m_PayHandler.dcStore;
+                    this.m_PayHandler.dcReturn = 0;
+                    this.txtAmount2.Text = this.m_dbShouldPay.ToString("0.00");
                 }
                 else if (SysCfg.m_bUseUnionPay)
                 {
@@ -161,18 +161,18 @@ namespace obriTro.POS
         {
             // A new handler for every payment attempt, so amounts from an earlier attempt never
             // carry over.
-            this.rnKAvtyLJQ = new PayTypeHandler();
-            this.rnKAvtyLJQ.dcShoudPay = Convert.ToDecimal(this.lRmAEOSEXQ);
+            this.m_PayHandler = new PayTypeHandler();
+            this.m_PayHandler.dcShoudPay = Convert.ToDecimal(this.m_dbShouldPay);
             decimal dcBalance = 0;
-            if (this.eYrAPcHXAT != null)
-                dcBalance = Convert.ToDecimal(this.eYrAPcHXAT.账户余额);
-            this.rnKAvtyLJQ.dcBalance = dcBalance;
-            return this.rnKAvtyLJQ;
+            if (this.m_Member != null)
+                dcBalance = Convert.ToDecimal(this.m_Member.账户余额);
+            this.m_PayHandler.dcBalance = dcBalance;
+            return this.m_PayHandler;
         }
 
         private bool ShowUnionPay()
         {
-            dlgUnionPay dlg = new dlgUnionPay(this.rnKAvtyLJQ);
+            dlgUnionPay dlg = new dlgUnionPay(this.m_PayHandler);
             return dlg.ShowDialog() == DialogResult.OK;
         }
 
@@ -186,7 +186,7 @@ namespace obriTro.POS
             }
             if (SysCfg.m_bPosGuideEmptyConfirm && this.cboTop.Text.Trim() == "")
             {
-                if (e8WQpfZUNJTglTxrTXU("没有选择导购员，是否继续？") == false)
+                if (MsgQuestion("没有选择导购员，是否继续？") == false)
                 {
                     this.cboTop.Focus();
                     return false;
@@ -202,34 +202,34 @@ namespace obriTro.POS
             PosInfo xmlSale = new PosInfo();
             xmlSale.流水号 = this.lblTop1.Text;
             xmlSale.收银员 = DataUser.CurrentUser.姓名;
-            xmlSale.数量 = this.tAeAa1y5Yf;
-            xmlSale.金额 = this.PZoA0SHEjK;
-            xmlSale.折扣额 = this.wXnAuWj6Ld;
-            xmlSale.商品额 = this.zUrAX6Lvu3;
-            xmlSale.税类型 = this.e0CAVXLpyU;
-            xmlSale.税额 = this.cMZACv84Ta;
+            xmlSale.数量 = this.m_dbTotalCount;
+            xmlSale.金额 = this.m_dbTotalAmount;
+            xmlSale.折扣额 = this.m_dbTotalDiscount;
+            xmlSale.商品额 = this.m_dbTotalMoney;
+            xmlSale.税类型 = this.m_taxType;
+            xmlSale.税额 = this.m_dbTotalTax;
             if (xmlSale.税类型 != TaxType.无)
                 xmlSale.税率 = obriTro.POS.Print.LangManage.Instance.m_dbTax;
-            xmlSale.税后额 = this.ouGAhQfqv1;
+            xmlSale.税后额 = this.m_dbTotalAfterTax;
             // Both rounding adjustments are stored together as one amount.
             xmlSale.抹零 = this.m_dbMaLing + this.m_dbRound;
-            xmlSale.应收 = this.lRmAEOSEXQ;
-            xmlSale.实收 = ToDouble(GetTotalPay(this.rnKAvtyLJQ));
+            xmlSale.应收 = this.m_dbShouldPay;
+            xmlSale.实收 = ToDouble(GetTotalPay(this.m_PayHandler));
             // Cash is stored net of change. Example: 100.00 tendered on 86.50 due gives change
             // 13.50 and stores 86.50 cash.
-            xmlSale.现金 = Convert.ToDouble(this.rnKAvtyLJQ.dcCash - this.rnKAvtyLJQ.dcReturn);
-            xmlSale.储值卡 = Convert.ToDouble(this.rnKAvtyLJQ.dcStore);
-            CopyCustomPays(this.rnKAvtyLJQ, xmlSale.CustomPay);
+            xmlSale.现金 = Convert.ToDouble(this.m_PayHandler.dcCash - this.m_PayHandler.dcReturn);
+            xmlSale.储值卡 = Convert.ToDouble(this.m_PayHandler.dcStore);
+            CopyCustomPays(this.m_PayHandler, xmlSale.CustomPay);
             xmlSale.付款方式 = GetPayType(xmlSale.现金, xmlSale.储值卡, xmlSale.CustomPay);
-            xmlSale.找零 = Convert.ToDouble(this.rnKAvtyLJQ.dcReturn);
-            xmlSale.利润 = this.DXCAbuQaaT;
+            xmlSale.找零 = Convert.ToDouble(this.m_PayHandler.dcReturn);
+            xmlSale.利润 = this.m_dbTotalProfit;
             xmlSale.类型 = PosType.销售;
             xmlSale.结账方式 = this.cboPay.Text.Trim();
             xmlSale.导购员 = this.cboTop.Text.Trim();
-            xmlSale.备注 = this.UqIAf7uBhE;
-            if (this.eYrAPcHXAT != null)
+            xmlSale.备注 = this.m_strMemo;
+            if (this.m_Member != null)
             {
-                xmlSale.会员ID = this.eYrAPcHXAT.ID;
+                xmlSale.会员ID = this.m_Member.ID;
                 xmlSale.积分 = this.m_dbTotalPoint;
             }
             xmlSale.DataPosDetail = dt;

@@ -29,11 +29,11 @@ namespace obriTro.POS
         {
             // Re-entrancy guard: the flag is cleared while this runs and set again at the end, so
             // a nested call made during repricing returns at once.
-            if (!this.RGMAdPicot)
+            if (!this.m_bCanSetMember)
             {
                 return;
             }
-            this.RGMAdPicot = false;
+            this.m_bCanSetMember = false;
             // A member that fails the availability check is treated exactly like no member, so
             // lines fall back to their sale price.
             if (info != null && !ShowMemberPwd(info))
@@ -41,13 +41,13 @@ namespace obriTro.POS
                 info = null;
             }
             bool memberChanged = false;
-            if (this.eYrAPcHXAT != null)
+            if (this.m_Member != null)
             {
                 if (info == null)
                 {
                     memberChanged = true;
                 }
-                else if (this.eYrAPcHXAT.ID != info.ID)
+                else if (this.m_Member.ID != info.ID)
                 {
                     memberChanged = true;
                 }
@@ -56,7 +56,7 @@ namespace obriTro.POS
             {
                 memberChanged = true;
             }
-            this.eYrAPcHXAT = info;
+            this.m_Member = info;
             if (memberChanged)
             {
                 DataTable dataTable = this.gridMain.DataSource as DataTable;
@@ -76,7 +76,7 @@ namespace obriTro.POS
                 this.RecalcSaleTotals();
             }
             this.ShowMemberInfo();
-            this.RGMAdPicot = true;
+            this.m_bCanSetMember = true;
         }
 
         /// <summary>
@@ -162,7 +162,7 @@ namespace obriTro.POS
             double price = salePrice;
             double discountRate = 100.0;
             bool ifDiscount = (long)dataRow["参与打折"] == 1L;
-            if (this.eYrAPcHXAT == null)
+            if (this.m_Member == null)
             {
                 if (keepDiscountType)
                 {
@@ -178,18 +178,18 @@ namespace obriTro.POS
             else
             {
                 double memberPrice = (double)dataRow["会员价"];
-                double discountPrice = ZalneNex.Utility.DlMath.Round(salePrice * this.eYrAPcHXAT.会员折扣 / 100.0);
+                double discountPrice = ZalneNex.Utility.DlMath.Round(salePrice * this.m_Member.会员折扣 / 100.0);
                 // With both member price and member discount allowed, ThisPublic.GetGoodsPrice
                 // chooses between them. The discount applies only to goods whose IfDiscount is 1.
-                if (this.eYrAPcHXAT.使用会员价 > 0L)
+                if (this.m_Member.使用会员价 > 0L)
                 {
-                    if (this.eYrAPcHXAT.使用折扣率 > 0L && ifDiscount)
+                    if (this.m_Member.使用折扣率 > 0L && ifDiscount)
                     {
                         bool useDiscount = false;
                         price = ThisPublic.GetGoodsPrice(memberPrice, discountPrice, ref useDiscount);
                         if (useDiscount)
                         {
-                            discountRate = this.eYrAPcHXAT.会员折扣;
+                            discountRate = this.m_Member.会员折扣;
                             discountType = DiscountType.dtDiscountRate;
                         }
                         else
@@ -204,9 +204,9 @@ namespace obriTro.POS
                         price = memberPrice;
                     }
                 }
-                else if (this.eYrAPcHXAT.使用折扣率 > 0L && ifDiscount)
+                else if (this.m_Member.使用折扣率 > 0L && ifDiscount)
                 {
-                    discountRate = this.eYrAPcHXAT.会员折扣;
+                    discountRate = this.m_Member.会员折扣;
                     discountType = DiscountType.dtDiscountRate;
                 }
                 else
@@ -259,7 +259,7 @@ namespace obriTro.POS
             this.ShowLibNegMsg(dataRow["编号"].ToString(), num);
         }
 
-        private void oHliVfDd3q(object sender, EventArgs e)
+        private void gridViewMain_DoubleClick(object sender, EventArgs e)
         {
             this.EditFocusedNumber();
         }

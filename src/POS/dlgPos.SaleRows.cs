@@ -121,7 +121,7 @@ namespace obriTro.POS
         /// <summary>
         /// 无条码商品（*）：成本、金额记入零散商品行，积分加在该行上。
         /// </summary>
-        private void VUyiP71O4m(double dcCost, double dcMoney, double dcPoint)
+        private void AddNoBarcodeGoods(double dcCost, double dcMoney, double dcPoint)
         {
             AddMiscGoodsRow(0d, dcMoney, dcCost);
             DataRow drRow = gridViewMain.GetFocusedDataRow();

@@ -51,7 +51,7 @@ namespace obriTro.POS
             // When check is true, the row is handled only if the purchase check passes.
             if (check)
             {
-                if (!e8WQpfZUNJTglTxrTXU(SysCfg.m_Buy))
+                if (!MsgQuestion(SysCfg.m_Buy))
                 {
                     return;
                 }
@@ -71,13 +71,13 @@ namespace obriTro.POS
             m_bFirstMaling = true;
             m_dbMaLing = 0;
             m_dbRound = 0;
-            tAeAa1y5Yf = 0;
-            PZoA0SHEjK = 0;
-            zUrAX6Lvu3 = 0;
-            DXCAbuQaaT = 0;
-            wXnAuWj6Ld = 0;
+            m_dbTotalCount = 0;
+            m_dbTotalAmount = 0;
+            m_dbTotalMoney = 0;
+            m_dbTotalProfit = 0;
+            m_dbTotalDiscount = 0;
             m_dbTotalPoint = 0;
-            cMZACv84Ta = 0;
+            m_dbTotalTax = 0;
 
             double dbTemp = 0;
             // The loop assumes the grid source is a DataTable whose amount columns hold doubles
@@ -87,10 +87,10 @@ namespace obriTro.POS
 
             foreach (System.Data.DataRow dr in dt.Rows)
             {
-                tAeAa1y5Yf += (double)dr[Language.m_str_OfflinQty];
-                zUrAX6Lvu3 += (double)dr[Language.m_str_OfflinXSJE];
-                DXCAbuQaaT += (double)dr[Language.m_str_OfflinBackPoint];
-                wXnAuWj6Ld += (double)dr[Language.m_str_OfflinYSJe];
+                m_dbTotalCount += (double)dr[Language.m_str_OfflinQty];
+                m_dbTotalMoney += (double)dr[Language.m_str_OfflinXSJE];
+                m_dbTotalProfit += (double)dr[Language.m_str_OfflinBackPoint];
+                m_dbTotalDiscount += (double)dr[Language.m_str_OfflinYSJe];
                 m_dbTotalPoint += (double)dr[Language.m_str_OfflinSXJF];
 
                 if ((int)(long)dr[Language.m_str_SubTotalType] == 1)
@@ -108,29 +108,29 @@ namespace obriTro.POS
             // Sales and receivable totals pass through GetPosRowMoney before they feed the
             // grand total and the tax base, so tax is always worked out from the processed sum,
             // not the raw row sum.
-            zUrAX6Lvu3 = GetPosRowMoney(zUrAX6Lvu3);
-            wXnAuWj6Ld = GetPosRowMoney(wXnAuWj6Ld);
-            PZoA0SHEjK = zUrAX6Lvu3 + wXnAuWj6Ld;
-            ouGAhQfqv1 = zUrAX6Lvu3;
+            m_dbTotalMoney = GetPosRowMoney(m_dbTotalMoney);
+            m_dbTotalDiscount = GetPosRowMoney(m_dbTotalDiscount);
+            m_dbTotalAmount = m_dbTotalMoney + m_dbTotalDiscount;
+            m_dbTotalAfterTax = m_dbTotalMoney;
 
-            if (e0CAVXLpyU != obriTro.Data.TaxType.无)
+            if (m_taxType != obriTro.Data.TaxType.无)
             {
                 // Tax applies only to the amount of rows whose subtotal type is not 1. For
                 // example, with a sales total of 100, 20 of it in type-1 rows and a tax rate of
                 // 0.05, the tax is 80 * 0.05 = 4.
-                cMZACv84Ta = GetPosRowMoney((zUrAX6Lvu3 - dbTemp) * LangManage.Instance.m_dbTax);
+                m_dbTotalTax = GetPosRowMoney((m_dbTotalMoney - dbTemp) * LangManage.Instance.m_dbTax);
                 // Only exclusive tax raises the payable amount. Under inclusive tax the tax is
-                // kept in cMZACv84Ta, but the payable amount stays at the sales total.
-                if (e0CAVXLpyU == obriTro.Data.TaxType.价外税)
+                // kept in m_dbTotalTax, but the payable amount stays at the sales total.
+                if (m_taxType == obriTro.Data.TaxType.价外税)
                 {
-                    ouGAhQfqv1 = zUrAX6Lvu3 + cMZACv84Ta;
+                    m_dbTotalAfterTax = m_dbTotalMoney + m_dbTotalTax;
                 }
             }
 
-            lRmAEOSEXQ = GetPosShouldPay(ouGAhQfqv1);
+            m_dbShouldPay = GetPosShouldPay(m_dbTotalAfterTax);
             // The rounding difference is the payable amount before adjustment minus the adjusted
             // amount, so it is positive when GetPosShouldPay lowers the amount.
-            m_dbRound = ouGAhQfqv1 - lRmAEOSEXQ;
+            m_dbRound = m_dbTotalAfterTax - m_dbShouldPay;
 
             SetCalcValue(calcEditBottom, ToDecimal((double)GetPosTotalPoint(m_dbTotalPoint)));
 
@@ -144,41 +144,41 @@ namespace obriTro.POS
         /*110319*/
         private void InitSaleHistoryEditor(DevExpress.XtraGrid.Views.Grid.GridView view)
         {
-            RpsADtv1mk = new DevExpress.XtraEditors.Repository.RepositoryItemComboBox();
-            if (RBBVZANcyS32nNZjNTF(SE2mIVZAvdtMQ94Icp0(this), SysCfg.m_bGiftGoodsDisc))
+            m_rpyComBatch = new DevExpress.XtraEditors.Repository.RepositoryItemComboBox();
+            if (StringEquals(GetControlName(this), SysCfg.m_bGiftGoodsDisc))
             {
-                SetAppearanceFont(GetAppearanceDropDown(RpsADtv1mk), new Font("", 14f));
-                SetUseFont(GetAppearanceOptions(GetAppearanceDropDown(RpsADtv1mk)), true);
+                SetAppearanceFont(GetAppearanceDropDown(m_rpyComBatch), new Font("", 14f));
+                SetUseFont(GetAppearanceOptions(GetAppearanceDropDown(m_rpyComBatch)), true);
             }
-            SetRepositoryItemAutoHeight(RpsADtv1mk, false);
-            SetRepositoryItemName(RpsADtv1mk, "0007202");
+            SetRepositoryItemAutoHeight(m_rpyComBatch, false);
+            SetRepositoryItemName(m_rpyComBatch, "0007202");
 
-            SetColumnEdit(colMain14, RpsADtv1mk);
-            SetTextEditStyle(RpsADtv1mk, DevExpress.XtraEditors.Controls.TextEditStyles.HideTextEditor);
+            SetColumnEdit(colMain14, m_rpyComBatch);
+            SetTextEditStyle(m_rpyComBatch, DevExpress.XtraEditors.Controls.TextEditStyles.HideTextEditor);
             AddShownEditorHandler(gridViewMain, new EventHandler(SaleView_ShownEditor));
-            AddSelectedIndexChangedHandler(RpsADtv1mk, new EventHandler(SaleHistory_SelectedIndexChanged));
+            AddSelectedIndexChangedHandler(m_rpyComBatch, new EventHandler(SaleHistory_SelectedIndexChanged));
         }
 
-        private void SaleHistory_SelectedIndexChanged(object e, EventArgs f)
+        private void SaleHistory_SelectedIndexChanged(object sender, EventArgs e)
         {
-            ComboBoxEdit cb = e as ComboBoxEdit;
+            ComboBoxEdit cb = sender as ComboBoxEdit;
             IYVePx9sPayTVRMvko.xMjxMjkKn0qG3Wlj3b item = GetSelectedItem(cb) as IYVePx9sPayTVRMvko.xMjxMjkKn0qG3Wlj3b;
-            SetRowCellValue(gridViewMain, kVxdfrNftlwsChU0yVs(gridViewMain), (string)Language.m_str_OfflinRQ, (object)item.Xovydnc8ep);
-            SetRowCellValue(gridViewMain, kVxdfrNftlwsChU0yVs(gridViewMain), (string)Language.m_str_OfflinId, (object)item.xmWyqWSBsa);
-            SetRowCellValue(gridViewMain, kVxdfrNftlwsChU0yVs(gridViewMain), (string)Language.m_str_OfflinSJ, (object)item.ikbyDukuTj);
+            SetRowCellValue(gridViewMain, GetFocusedRowHandle(gridViewMain), (string)Language.m_str_OfflinRQ, (object)item.Xovydnc8ep);
+            SetRowCellValue(gridViewMain, GetFocusedRowHandle(gridViewMain), (string)Language.m_str_OfflinId, (object)item.xmWyqWSBsa);
+            SetRowCellValue(gridViewMain, GetFocusedRowHandle(gridViewMain), (string)Language.m_str_OfflinSJ, (object)item.ikbyDukuTj);
         }
 
 
         /*110318*/
-        private void SaleView_ShownEditor(object e, EventArgs f)
+        private void SaleView_ShownEditor(object sender, EventArgs e)
         {
-            DevExpress.XtraGrid.Views.Grid.GridView gv = e as DevExpress.XtraGrid.Views.Grid.GridView;
+            DevExpress.XtraGrid.Views.Grid.GridView gv = sender as DevExpress.XtraGrid.Views.Grid.GridView;
 
-            if (RBBVZANcyS32nNZjNTF(GetFieldName(GetFocusedColumn(gv)), SysCfg.m_IsSalebook))
+            if (StringEquals(GetFieldName(GetFocusedColumn(gv)), SysCfg.m_IsSalebook))
             {
                 long iSeq;
                 DataTable dt;
-                iSeq = (long)IsNull(GetRowCellValue(gv, kVxdfrNftlwsChU0yVs(gv), Language.m_str_GoodsGID), (object)0L);
+                iSeq = (long)IsNull(GetRowCellValue(gv, GetFocusedRowHandle(gv), Language.m_str_GoodsGID), (object)0L);
                 // Earlier sales are looked up only when the goods ID is above 2. Rows with a
                 // smaller or missing ID (missing counts as 0) keep their current list.
                 if (iSeq > 2)
@@ -203,7 +203,7 @@ namespace obriTro.POS
             }
         }
 
-        private void OpenWeightScale(bool e)
+        private void OpenWeightScale(bool bOpen)
         {
             // The scale object and its weight handler are created only once, so opening the scale
             // again does not attach a second handler.
@@ -212,7 +212,7 @@ namespace obriTro.POS
                 m_SerialScale = new SerialControlScale();
                 AddReceiveWeightHandler(m_SerialScale, new SerialControlScale.DelegateReceiveWeight(OnScaleWeight));
             }
-            if (SysCfg.m_WeightScale_Use && e)
+            if (SysCfg.m_WeightScale_Use && bOpen)
             {
                 // If the port fails to open, an error is shown and the scale is not started.
                 if (!OpenScale(m_SerialScale))
@@ -226,9 +226,9 @@ namespace obriTro.POS
                 CloseScale(m_SerialScale);
         }
 
-        private void OnScaleWeight(decimal e)
+        private void OnScaleWeight(decimal dcWeight)
         {
-            uWtAqD607T = (double)ToDouble(e);
+            m_dbScaleWeight = (double)ToDouble(dcWeight);
         }
 
         /*100916*/
@@ -239,12 +239,12 @@ namespace obriTro.POS
             // The query grid's size is set to half of the sale grid's value. ResizeQueryGrid
             // repeats this on every resize to keep the ratio.
             SetControlHeight(gridTop, GetControlHeight(gridMain) / 2);
-            kI8xWrZw6aPwnnLCDEI(gridViewTop, new DevExpress.XtraGrid.Columns.GridColumn[0]);
-            X2rHXyZs5jQdCSkmrfA(gridViewTop, new EventHandler(btnAdd_Click));
-            tlBZ1SZXKvjXDP6kowp(gridViewTop, new KeyEventHandler(GoodsQueryView_KeyDown));
+            InitGrid(gridViewTop, new DevExpress.XtraGrid.Columns.GridColumn[0]);
+            AddDoubleClickHandler(gridViewTop, new EventHandler(btnAdd_Click));
+            AddViewKeyDownHandler(gridViewTop, new KeyEventHandler(GoodsQueryView_KeyDown));
             AddToolStripItemClick(menuTop1, new EventHandler(barBtnYHJM_ItemClick));
-            bool ba = tZr4nDZpSoHaXAIGDWY(PowerType.其他功能_列配置);
-            v84fxnZHuj326qyyuUu(Uob6jRZbGdQQoYD4vvZ(), gridViewTop, contextMenuTop, Concat(SE2mIVZAvdtMQ94Icp0(this), Language.m_str_ColumnSetting), ba, ba);
+            bool ba = HasPower(PowerType.其他功能_列配置);
+            InitGridColumnConfig(GetColumnConfig(), gridViewTop, contextMenuTop, Concat(GetControlName(this), Language.m_str_ColumnSetting), ba, ba);
 
             if (SysCfg.m_bPosQueryImediately)
             {
@@ -253,17 +253,17 @@ namespace obriTro.POS
         }
 
         // 商品查询：查询窗口选中的商品加入购物车
-        void kF3w0yTC2t()
+        void ShowGoodsQuery()
         {
-            string strNo = dlgGoodsQuery.Show((string)zQDggOZj99ZkrmQS9I8(buttonEditTop));
+            string strNo = dlgGoodsQuery.Show((string)GetControlText(buttonEditTop));
             if (strNo != "")
                 FindGoods(strNo);
         }
 
-        void GoodsQueryView_KeyDown(object e, KeyEventArgs f)
+        void GoodsQueryView_KeyDown(object sender, KeyEventArgs e)
         {
             Keys key = Keys.A;
-            key = lvLuTBZy57k96u2KvTm(f);
+            key = GetKeyCode(e);
             // Only Enter and Backspace are handled in the query view. Backspace hides the query
             // grid and sends a value derived from buttonEditTop back to it.
             if (key == Keys.Return)
@@ -273,7 +273,7 @@ namespace obriTro.POS
             else if (key == Keys.Back)
             {
                 SetVisible(gridTop, false);
-                SelectText(buttonEditTop, UgIk9aNV3X3Qq6BXW92(zQDggOZj99ZkrmQS9I8(buttonEditTop)), 0);
+                SelectText(buttonEditTop, GetStringLength(GetControlText(buttonEditTop)), 0);
             }
             else
             {
@@ -282,7 +282,7 @@ namespace obriTro.POS
 
         }
 
-        void ResizeQueryGrid(object e, EventArgs f)
+        void ResizeQueryGrid(object sender, EventArgs e)
         {
             SetControlHeight(gridTop, GetControlHeight(gridMain) / 2);
         }

@@ -326,48 +326,48 @@ namespace obriTro.POS
 
 		// 应收 (after rounding), total quantity, amount before discount, goods amount, profit,
 		// discount, tax and amount after tax of the current sale.
-		private double lRmAEOSEXQ;
+		private double m_dbShouldPay;
 
-		private double tAeAa1y5Yf;
+		private double m_dbTotalCount;
 
-		private double PZoA0SHEjK;
+		private double m_dbTotalAmount;
 
-		private double zUrAX6Lvu3;
+		private double m_dbTotalMoney;
 
-		private double DXCAbuQaaT;
+		private double m_dbTotalProfit;
 
-		private double wXnAuWj6Ld;
+		private double m_dbTotalDiscount;
 
-		private double cMZACv84Ta;
+		private double m_dbTotalTax;
 
-		private double ouGAhQfqv1;
+		private double m_dbTotalAfterTax;
 
-		private TaxType e0CAVXLpyU;
+		private TaxType m_taxType;
 
 		// The member of the current sale; null when there is none.
-		private MemberInfo eYrAPcHXAT;
+		private MemberInfo m_Member;
 
-		private ZalneNex.Dev.DevForm.PayTypeHandler rnKAvtyLJQ;
+		private ZalneNex.Dev.DevForm.PayTypeHandler m_PayHandler;
 
 		// Flow number of the held bill taken back, and the memo of the current sale.
-		private string xSrAp9T89k = "";
+		private string m_strHoldFlowNo = "";
 
-		private string UqIAf7uBhE = "";
+		private string m_strMemo = "";
 
 		// Flow number and ID of the last sale saved, for printing it.
-		private static string YRjAnv8vlV;
+		private static string m_strLastFlowNo;
 
-		private static long qCXA1P0rvL;
+		private static long m_lLastSaleID;
 
-		private DataTable kVIAFfNbue;
+		private DataTable m_dtGoodsQuery;
 
-		private bool RGMAdPicot = true;
+		private bool m_bCanSetMember = true;
 
-		private bool CmlAKZr4iy;
+		private bool m_bForceClose;
 
-		private double uWtAqD607T;
+		private double m_dbScaleWeight;
 
-		private RepositoryItemComboBox RpsADtv1mk;
+		private RepositoryItemComboBox m_rpyComBatch;
 
     }
 }

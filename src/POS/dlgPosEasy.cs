@@ -50,7 +50,7 @@ namespace obriTro.POS
 
         protected void Print(bool bManual)
         {
-            if (YRjAnv8vlV == "")
+            if (m_strLastFlowNo == "")
             {
                 MsgInformation(GetString(60972));
                 return;
@@ -59,20 +59,20 @@ namespace obriTro.POS
             // nothing and shows no message.
             if (!bManual)
             {
-                PrintPos(qCXA1P0rvL);
+                PrintPos(m_lLastSaleID);
             }
             else
             {
                 if (DataUser.HasPower(PowerType.商品销售_收银手动打印))
                 {
-                    PrintPos(qCXA1P0rvL);
+                    PrintPos(m_lLastSaleID);
                 }
             }
         }
 
         void LoadCurrentBill()
         {
-            PosInfo pos = (PosInfo)GetPosInfoRest(xSrAp9T89k);
+            PosInfo pos = (PosInfo)GetPosInfoRest(m_strHoldFlowNo);
             if (pos == null)
             {
                 PlayErrorSound();
@@ -80,7 +80,7 @@ namespace obriTro.POS
             }
 
             lblTop1.Text = pos.流水号;
-            wXnAuWj6Ld = 0;
+            m_dbTotalDiscount = 0;
             txtAmount2.Text = GetString(8552);
             txtAmount3.Text = GetString(8552);
             DataTable dt = gridMain.DataSource as DataTable;
@@ -139,10 +139,10 @@ namespace obriTro.POS
                 dt.Rows.Add(row);
             }
 
-            xSrAp9T89k = pos.流水号;
-            UqIAf7uBhE = pos.备注;
+            m_strHoldFlowNo = pos.流水号;
+            m_strMemo = pos.备注;
             cboTop.Text = pos.导购员;
-            t0V1lJZmy5e4I7pgtPc();
+            PlayOKSound();
             RecalcSaleTotals();
             obriTro.Data.Model.MemberInfo m = null;
             if (pos.会员ID > 0L)
@@ -201,30 +201,30 @@ namespace obriTro.POS
 
         void FocusProduct_Click(object sender, EventArgs e)
         {
-            DlRZrQN1hYlkAcjb0LR(buttonEditTop);
+            FocusControl(buttonEditTop);
         }
 
         void FocusMember_Click(object sender, EventArgs e)
         {
-            DlRZrQN1hYlkAcjb0LR(txtAmount2);
+            FocusControl(txtAmount2);
         }
 
         void ConfirmCurrentBill()
         {
-            if (string.IsNullOrEmpty(xSrAp9T89k))
+            if (string.IsNullOrEmpty(m_strHoldFlowNo))
             {
                 PlayErrorSound();
                 return;
             }
             // Declining the confirmation leaves the bill as it is.
-            if (!e8WQpfZUNJTglTxrTXU(Concat(GetString(61002), xSrAp9T89k)))
+            if (!MsgQuestion(Concat(GetString(61002), m_strHoldFlowNo)))
                 return;
-            if (!DeletePosInfoReset(xSrAp9T89k))
+            if (!DeletePosInfoReset(m_strHoldFlowNo))
             {
                 PlayErrorSound();
                 return;
             }
-            t0V1lJZmy5e4I7pgtPc();
+            PlayOKSound();
             CmdReset();
         }
 
@@ -253,17 +253,17 @@ namespace obriTro.POS
             // This is copied after CreateXmlSale builds the bill, so the saved points match
             // m_dbTotalPoint.
             pos.积分 = m_dbTotalPoint;
-            // The same aaEyEcZYfKhbXJTKPS6() result goes to the call before the save and to
+            // The same GetDataMgr() result goes to the call before the save and to
             // exactly one of the two calls after it, chosen by whether the save succeeds.
-            BeginTrans(aaEyEcZYfKhbXJTKPS6());
+            BeginTrans(GetDataMgr());
             if (!SavePosInfoRest(pos))
             {
-                RollbackTrans(aaEyEcZYfKhbXJTKPS6());
+                RollbackTrans(GetDataMgr());
                 MsgInformation(GetString(60368));
                 return;
             }
-            CommitTrans(aaEyEcZYfKhbXJTKPS6());
-            t0V1lJZmy5e4I7pgtPc();
+            CommitTrans(GetDataMgr());
+            PlayOKSound();
             CmdReset();
         }
         #endregion
