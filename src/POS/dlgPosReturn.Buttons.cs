@@ -261,28 +261,28 @@ namespace obriTro.POS
             }
         }
 
-        private void SetRowDiscount(DataRow dataRow_0)
+        private void SetRowDiscount(DataRow row)
         {
-            if (!ShowDisaccount((double)dataRow_0["出库价"] * (double)dataRow_0["数量"], (double)dataRow_0["折扣"], true))
+            if (!ShowDisaccount((double)row["出库价"] * (double)row["数量"], (double)row["折扣"], true))
             {
                 return;
             }
-            if (!IsEqual((double)dataRow_0["出库价"] + (double)dataRow_0["单价"], (double)dataRow_0["折扣额"], true))
+            if (!IsEqual((double)row["出库价"] + (double)row["单价"], (double)row["折扣额"], true))
             {
                 return;
             }
             // The config decides whether the discount is stored as a rate or as a price.
             if (SysCfg.m_bUseDiscountRateInPos)
             {
-                dataRow_0["折扣额"] = dlgDisaccount.m_dcDiscount;
-                dataRow_0["折扣类型"] = DiscountType.dtDiscountRate;
+                row["折扣额"] = dlgDisaccount.m_dcDiscount;
+                row["折扣类型"] = DiscountType.dtDiscountRate;
             }
             else
             {
-                dataRow_0["单价"] = dlgDisaccount.m_dcRealMoney;
-                dataRow_0["折扣类型"] = DiscountType.dtMoney;
+                row["单价"] = dlgDisaccount.m_dcRealMoney;
+                row["折扣类型"] = DiscountType.dtMoney;
             }
-            CalcRow(dataRow_0, true);
+            CalcRow(row, true);
         }
     }
 }

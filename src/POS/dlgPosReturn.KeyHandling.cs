@@ -15,14 +15,14 @@ namespace obriTro.POS
 {
     public partial class dlgPosReturn : DevExpress.XtraEditors.XtraForm
     {
-        void DetailView_KeyDown(object e, KeyEventArgs f)
+        void DetailView_KeyDown(object sender, KeyEventArgs e)
         {
             // With no focused row every shortcut is ignored, including Delete.
-            DataRow kk = (DataRow)gvGoodsList.GetFocusedDataRow();
-            if (kk == null) return;
+            DataRow row = (DataRow)gvGoodsList.GetFocusedDataRow();
+            if (row == null) return;
 
-            Console.WriteLine(f.KeyCode.ToString());
-            Keys key = f.KeyCode;
+            Console.WriteLine(e.KeyCode.ToString());
+            Keys key = e.KeyCode;
             if (key == Keys.Delete)
             {
                 this.DeleteFocusedRow(true);
@@ -44,7 +44,7 @@ namespace obriTro.POS
                     return;
                 case Keys.Divide:
                 case Keys.OemQuestion:
-                    this.SetRowDiscount(kk);
+                    this.SetRowDiscount(row);
                     return;
                 default:
                     return;
@@ -52,22 +52,22 @@ namespace obriTro.POS
             // The switch sets the step to 1 for both plus and minus keys, and only the minus keys
             // flip it to -1 here. A new step key must be added to the switch as well, or it hits
             // the default and returns.
-            if (f.KeyCode == Keys.Subtract || f.KeyCode == Keys.OemMinus)
+            if (e.KeyCode == Keys.Subtract || e.KeyCode == Keys.OemMinus)
                 num = -1;
-            this.AddCount(kk, num);
+            this.AddCount(row, num);
         }
 
-        void Button_Click(object e, EventArgs f)
+        void Button_Click(object sender, EventArgs e)
         {
             this.DiscountBill();
         }
-        void EditButton_Click(object e, ButtonPressedEventArgs f)
+        void EditButton_Click(object sender, ButtonPressedEventArgs e)
         {
             XtraMessageBox.Show(GXLHsZPrCXNaxTUKvL8w(60100));
         }
-        void GoodsEdit_KeyDown(object e, KeyEventArgs f)
+        void GoodsEdit_KeyDown(object sender, KeyEventArgs e)
         {
-            Keys key = f.KeyCode;
+            Keys key = e.KeyCode;
             if (key == Keys.Escape)
             {
                 text_bh.Text = "";
@@ -92,7 +92,7 @@ namespace obriTro.POS
             QueryGoods(cv);
         }
 
-        void GoodsEdit_TextChanged(object e, EventArgs f)
+        void GoodsEdit_TextChanged(object sender, EventArgs e)
         {
             // The live search runs only when the immediate-query setting is on. With it off, goods
             // are searched only on Enter.
@@ -118,18 +118,18 @@ namespace obriTro.POS
             gcQuery.Visible = true;
             gcQuery.DataSource = table;
         }
-        void EditButton2_Click(object e, ButtonPressedEventArgs f)
+        void EditButton2_Click(object sender, ButtonPressedEventArgs e)
         {
             XtraMessageBox.Show(GXLHsZPrCXNaxTUKvL8w(60100));
         }
-        void BillEdit_KeyDown(object e, KeyEventArgs f)
+        void BillEdit_KeyDown(object sender, KeyEventArgs e)
         {
-            if (f.KeyCode == Keys.Escape)
+            if (e.KeyCode == Keys.Escape)
             {
                 text_fydh.Text = "";
                 return;
             }
-            if (f.KeyCode != Keys.Return)
+            if (e.KeyCode != Keys.Return)
                 return;
 
             string billNo = text_fydh.Text.Trim();

@@ -166,10 +166,10 @@ namespace obriTro.POS
             if ((string)GetFieldName(GetFocusedColumn(co)) != GXLHsZPrCXNaxTUKvL8w(9028))
                 return;
 
-            long v = (long)IsNull(GetRowCellValue(co, GetFocusedRowHandle(co), GXLHsZPrCXNaxTUKvL8w(60544)), 0L);
+            long nGoodsID = (long)IsNull(GetRowCellValue(co, GetFocusedRowHandle(co), GXLHsZPrCXNaxTUKvL8w(60544)), 0L);
             // Account values of 2 or below get no account list loaded, so the editor keeps
             // whatever items it already had.
-            if (v <= 2)
+            if (nGoodsID <= 2)
                 return;
 
             DevExpress.XtraEditors.ComboBoxEdit combo = (DevExpress.XtraEditors.ComboBoxEdit)GetActiveEditor(co);
@@ -177,7 +177,7 @@ namespace obriTro.POS
             // carry over.
             combo.Properties.Items.Clear(); // 清空列表
 
-            DataTable table = (DataTable)GetGoodsProductionBatch(v);
+            DataTable table = (DataTable)GetGoodsProductionBatch(nGoodsID);
             // An empty result leaves the list cleared, so no account can be picked for this row.
             if (table.Rows.Count == 0)
                 return;
