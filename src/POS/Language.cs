@@ -35,16 +35,16 @@ namespace obriTro.POS
     {
         public class xMjxMjkKn0qG3Wlj3b
         {
-            public System.DateTime Xovydnc8ep;
-            public long xmWyqWSBsa;
-            public System.DateTime ikbyDukuTj;
+            public System.DateTime m_dtProduce;
+            public long m_nDays;
+            public System.DateTime m_dtExpire;
             public string m_strBatch;
 
             public xMjxMjkKn0qG3Wlj3b(System.DateTime dtProduce, long nDays, System.DateTime dtExpire, string strBatch)
             {
-                Xovydnc8ep = dtProduce;
-                xmWyqWSBsa = nDays;
-                ikbyDukuTj = dtExpire;
+                m_dtProduce = dtProduce;
+                m_nDays = nDays;
+                m_dtExpire = dtExpire;
                 m_strBatch = strBatch;
             }
 

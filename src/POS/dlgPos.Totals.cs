@@ -163,9 +163,9 @@ namespace obriTro.POS
         {
             ComboBoxEdit cb = sender as ComboBoxEdit;
             IYVePx9sPayTVRMvko.xMjxMjkKn0qG3Wlj3b item = GetSelectedItem(cb) as IYVePx9sPayTVRMvko.xMjxMjkKn0qG3Wlj3b;
-            SetRowCellValue(gridViewMain, GetFocusedRowHandle(gridViewMain), (string)Language.m_str_OfflinRQ, (object)item.Xovydnc8ep);
-            SetRowCellValue(gridViewMain, GetFocusedRowHandle(gridViewMain), (string)Language.m_str_OfflinId, (object)item.xmWyqWSBsa);
-            SetRowCellValue(gridViewMain, GetFocusedRowHandle(gridViewMain), (string)Language.m_str_OfflinSJ, (object)item.ikbyDukuTj);
+            SetRowCellValue(gridViewMain, GetFocusedRowHandle(gridViewMain), (string)Language.m_str_OfflinRQ, (object)item.m_dtProduce);
+            SetRowCellValue(gridViewMain, GetFocusedRowHandle(gridViewMain), (string)Language.m_str_OfflinId, (object)item.m_nDays);
+            SetRowCellValue(gridViewMain, GetFocusedRowHandle(gridViewMain), (string)Language.m_str_OfflinSJ, (object)item.m_dtExpire);
         }
 
 

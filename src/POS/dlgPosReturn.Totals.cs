@@ -152,9 +152,9 @@ namespace obriTro.POS
 
             // All three account fields are written to the focused row, so the row always matches
             // the picked account as a whole.
-            SetRowCellValue(gvGoodsList, GetFocusedRowHandle(gvGoodsList), GXLHsZPrCXNaxTUKvL8w(8862), account.Xovydnc8ep);
-            SetRowCellValue(gvGoodsList, GetFocusedRowHandle(gvGoodsList), GXLHsZPrCXNaxTUKvL8w(8918), account.xmWyqWSBsa);
-            SetRowCellValue(gvGoodsList, GetFocusedRowHandle(gvGoodsList), GXLHsZPrCXNaxTUKvL8w(8976), account.ikbyDukuTj);
+            SetRowCellValue(gvGoodsList, GetFocusedRowHandle(gvGoodsList), GXLHsZPrCXNaxTUKvL8w(8862), account.m_dtProduce);
+            SetRowCellValue(gvGoodsList, GetFocusedRowHandle(gvGoodsList), GXLHsZPrCXNaxTUKvL8w(8918), account.m_nDays);
+            SetRowCellValue(gvGoodsList, GetFocusedRowHandle(gvGoodsList), GXLHsZPrCXNaxTUKvL8w(8976), account.m_dtExpire);
         }
 
         /// <summary>
