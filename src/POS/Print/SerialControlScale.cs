@@ -147,9 +147,9 @@ namespace obriTro.POS.Print
         /// <summary>
         /// 接收数据
         /// </summary>
+        /// <param name="sender"></param>
         /// <param name="e"></param>
-        /// <param name="f"></param>
-        private void DataReceived(object e, SerialDataReceivedEventArgs f)
+        private void DataReceived(object sender, SerialDataReceivedEventArgs e)
         {
             string strData = null;
             decimal dcData = 0;
