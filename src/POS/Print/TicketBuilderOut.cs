@@ -18,14 +18,14 @@ namespace obriTro.POS.Print
             this.InitHeaderAndFooter();
         }
 
-        private string GetGrid(DataTable v)
+        private string GetGrid(DataTable dtGoods)
         {
             StringBuilder sd = new StringBuilder();
 
             string name = "";
             // A null or empty table yields an empty string, so not even the column header row is
             // printed.
-            if (v == null || v.Columns.Count <= 0 || v.Rows.Count <= 0)
+            if (dtGoods == null || dtGoods.Columns.Count <= 0 || dtGoods.Rows.Count <= 0)
             {
                 return sd.ToString();
             }
@@ -37,23 +37,23 @@ namespace obriTro.POS.Print
             sd.Append(AddBlankChar("金额", TicketWidth, m_dcCollWidth[3], true));
             sd.Append("\r\n");
             sd.Append(CreateLineLight());
-            for (int i = 0; i < v.Rows.Count; i++)
+            for (int i = 0; i < dtGoods.Rows.Count; i++)
             {
                 // Each item takes two printed lines: a code-and-spec line across the full width,
                 // then the column row.
-                name = string.Format("{0} {1}", v.Rows[i]["编码"].ToString(), v.Rows[i]["规格"].ToString());
+                name = string.Format("{0} {1}", dtGoods.Rows[i]["编码"].ToString(), dtGoods.Rows[i]["规格"].ToString());
                 sd.Append(SetArgPosition(name, TicketWidth, false));//品名栏 
-                sd.Append(AddBlankChar(v.Rows[i]["品名"].ToString(), TicketWidth, m_dcCollWidth[0], false));//品名列
+                sd.Append(AddBlankChar(dtGoods.Rows[i]["品名"].ToString(), TicketWidth, m_dcCollWidth[0], false));//品名列
                 // Casts assume the price, quantity and amount columns hold Double; any other type
                 // throws InvalidCastException.
-                sd.Append(AddBlankChar(((Double)v.Rows[i]["单价"]).ToString("0.00"), TicketWidth, m_dcCollWidth[1], true));//单价列
-                sd.Append(AddBlankChar(((Double)v.Rows[i]["数量"]).ToString("0.###"), TicketWidth, m_dcCollWidth[2], true));//数量列
-                sd.Append(AddBlankChar(((Double)v.Rows[i]["金额"]).ToString("0.00"), TicketWidth, m_dcCollWidth[3], true));//金额列
+                sd.Append(AddBlankChar(((Double)dtGoods.Rows[i]["单价"]).ToString("0.00"), TicketWidth, m_dcCollWidth[1], true));//单价列
+                sd.Append(AddBlankChar(((Double)dtGoods.Rows[i]["数量"]).ToString("0.###"), TicketWidth, m_dcCollWidth[2], true));//数量列
+                sd.Append(AddBlankChar(((Double)dtGoods.Rows[i]["金额"]).ToString("0.00"), TicketWidth, m_dcCollWidth[3], true));//金额列
                 sd.Append("\r\n");
                 // Returned goods arrive negated from the query, so these totals are net of
                 // returns.
-                numTotal += (Double)v.Rows[i]["数量"];
-                total += (Double)v.Rows[i]["金额"];
+                numTotal += (Double)dtGoods.Rows[i]["数量"];
+                total += (Double)dtGoods.Rows[i]["金额"];
             }
             sd.Append(CreateLineLight());
             //合计
