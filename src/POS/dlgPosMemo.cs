@@ -23,22 +23,22 @@ namespace obriTro.POS
         /// </summary>
         public static bool Show(string strCurrNo, bool bIsSaling, string strOldMemo)
         {
-            var f = new dlgPosMemo();
-            f.m_strOldMemo = strOldMemo;
-            f.m_strCurrNo = strCurrNo;
-            f.m_bIsSaling = bIsSaling;
+            var dlg = new dlgPosMemo();
+            dlg.m_strOldMemo = strOldMemo;
+            dlg.m_strCurrNo = strCurrNo;
+            dlg.m_bIsSaling = bIsSaling;
             if (!bIsSaling)
             {
                 // Outside a sale the slip must already exist; if it does not, the dialog is never
                 // shown and false is returned.
-                f.m_CurrPosInfo = DataCRUD.GetPosInfo(strCurrNo);
-                if (f.m_CurrPosInfo == null)
+                dlg.m_CurrPosInfo = DataCRUD.GetPosInfo(strCurrNo);
+                if (dlg.m_CurrPosInfo == null)
                 {
                     PublicFunc.MsgError(string.Format("[140640]", strCurrNo));
                     return false;
                 }
             }
-            return f.ShowDialog() == DialogResult.OK;
+            return dlg.ShowDialog() == DialogResult.OK;
         }
         /// <summary>
         /// 小窗口的 [Load] 函数
