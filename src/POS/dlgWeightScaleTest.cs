@@ -62,24 +62,24 @@ namespace obriTro.POS
         /// <summary>
         /// 显示埠重信息
         /// </summary>
-        /// <param name="e"></param>
-        private void m_SerialScale_eReceiveData(string e)
+        /// <param name="strData"></param>
+        private void m_SerialScale_eReceiveData(string strData)
         {
-            Console.WriteLine(e.ToString());
+            Console.WriteLine(strData.ToString());
             // BeginInvoke queues the update on the form's UI thread and returns without waiting,
             // so this handler never touches the controls directly.
-            this.BeginInvoke(m_ShowData, e);
+            this.BeginInvoke(m_ShowData, strData);
         }
 
         /// <summary>
         /// 显示重量的回调函数
         /// </summary>
-        private void m_SerialScale_eReceiveWeight(decimal e)
+        private void m_SerialScale_eReceiveWeight(decimal dcWeight)
         {
-            Console.WriteLine(e);
+            Console.WriteLine(dcWeight);
             // Same as the raw data path: the weight is posted to the UI thread rather than written
             // to txtWeight here.
-            this.BeginInvoke(m_ShowWeight, e);
+            this.BeginInvoke(m_ShowWeight, dcWeight);
         }
 
         /// <summary>
