@@ -36,39 +36,39 @@ namespace obriTro.POS
 		/// A null passes the cast and is handed on as a null string. The same holds for every
 		/// object parameter in these helpers.
 		/// </summary>
-		internal static object GetMemberInfo(object A_0)
+		internal static object GetMemberInfo(object strCard)
 		{
-			return DataCRUD.GetMemberInfo((string)A_0);
+			return DataCRUD.GetMemberInfo((string)strCard);
 		}
 
-		internal static long ShowMemberQuery(object A_0)
+		internal static long ShowMemberQuery(object strCard)
 		{
-			return dlgMemberQuery.Show((string)A_0);
+			return dlgMemberQuery.Show((string)strCard);
 		}
 
-		internal static object ConcatStrings(object A_0, object A_1)
+		internal static object ConcatStrings(object first, object second)
 		{
 			// A null operand acts as an empty string, so null + "x" gives "x". The result is never
 			// null: two nulls give an empty string.
-			return (string)A_0 + (string)A_1;
+			return (string)first + (string)second;
 		}
 
-		internal static decimal GetCalcValue(object A_0)
+		internal static decimal GetCalcValue(object target)
 		{
-			return ((CalcEdit)A_0).Value;
+			return ((CalcEdit)target).Value;
 		}
 
-		internal static double DecimalToDouble(decimal A_0)
+		internal static double DecimalToDouble(decimal value)
 		{
 			// A double cannot hold most decimal fractions exactly, so 0.1m becomes the nearest
 			// binary value. Converting back through DoubleToDecimal can then differ in the last
 			// digits from the amount that went in.
-			return (double)A_0;
+			return (double)value;
 		}
 
-		internal static bool RoundCalcEdit(object A_0)
+		internal static bool RoundCalcEdit(object calcEdit)
 		{
-			return ZalneNex.Dev.DevFunc.Round((CalcEdit)A_0);
+			return ZalneNex.Dev.DevFunc.Round((CalcEdit)calcEdit);
 		}
 
 		internal static double GetPosTotalPoint(double dbPoint)
@@ -76,29 +76,29 @@ namespace obriTro.POS
 			return ThisPublic.GetPosTotalPoint(dbPoint);
 		}
 
-		internal static decimal DoubleToDecimal(double a)
+		internal static decimal DoubleToDecimal(double value)
 		{
-			// Throws OverflowException when a is NaN, infinity or outside the decimal range, so a
+			// Throws OverflowException when value is NaN, infinity or outside the decimal range, so a
 			// bad till calculation stops here instead of becoming a wrong amount. The result keeps
 			// at most about 15 significant digits of the double.
-			return (decimal)a;
+			return (decimal)value;
 		}
 
-		internal static bool DecimalNotEqual(decimal A_0, decimal A_1)
+		internal static bool DecimalNotEqual(decimal left, decimal right)
 		{
 			// This compares numeric value only, so 1.0m and 1.00m count as equal even though their
 			// scales differ.
-			return A_0 != A_1;
+			return left != right;
 		}
 
-		internal static void SetCalcValue(object A_0, decimal A_1)
+		internal static void SetCalcValue(object target, decimal value)
 		{
-			((CalcEdit)A_0).Value = A_1;
+			((CalcEdit)target).Value = value;
 		}
 
-		internal static bool ShowPosMemo(object A_0, bool bIsSaling, object A_2)
+		internal static bool ShowPosMemo(object strCurrNo, bool bIsSaling, object strOldMemo)
 		{
-			return dlgPosMemo.Show((string)A_0, bIsSaling, (string)A_2);
+			return dlgPosMemo.Show((string)strCurrNo, bIsSaling, (string)strOldMemo);
 		}
 
 		internal static bool ShowDisaccount(double dcTotalMoney, double dcOldDiscount, bool bSingle)
@@ -111,9 +111,9 @@ namespace obriTro.POS
 			return ThisPublic.GetPosRowMoney(dbMoney);
 		}
 
-		internal static bool ShowMemberPwd(object A_0)
+		internal static bool ShowMemberPwd(object member)
 		{
-			return dlgMemberPwd.Show((MemberInfo)A_0);
+			return dlgMemberPwd.Show((MemberInfo)member);
 		}
 
 		internal static double ShowEditCount(double dcInput)
@@ -125,14 +125,14 @@ namespace obriTro.POS
 		/// The handle is negative when no data row is focused, so check it before passing it to
 		/// DeleteViewRow.
 		/// </summary>
-		internal static int GetFocusedRowHandle(object A_0)
+		internal static int GetFocusedRowHandle(object target)
 		{
-			return ((ColumnView)A_0).FocusedRowHandle;
+			return ((ColumnView)target).FocusedRowHandle;
 		}
 
-		internal static void DeleteViewRow(object A_0, int A_1)
+		internal static void DeleteViewRow(object target, int rowHandle)
 		{
-			((ColumnView)A_0).DeleteRow(A_1);
+			((ColumnView)target).DeleteRow(rowHandle);
 		}
 
 		internal static double GetPosShoudPay(double dbMoney)
@@ -140,108 +140,108 @@ namespace obriTro.POS
 			return ThisPublic.GetPosShoudPay(dbMoney);
 		}
 
-		internal static object GetAppearanceDropDown(object A_0)
+		internal static object GetAppearanceDropDown(object target)
 		{
-			return ((RepositoryItemPopupBase)A_0).AppearanceDropDown;
+			return ((RepositoryItemPopupBase)target).AppearanceDropDown;
 		}
 
-		internal static void SetAppearanceFont(object A_0, object A_1)
+		internal static void SetAppearanceFont(object target, object value)
 		{
-			((AppearanceObject)A_0).Font = (System.Drawing.Font)A_1;
+			((AppearanceObject)target).Font = (System.Drawing.Font)value;
 		}
 
-		internal static object GetAppearanceOptions(object A_0)
+		internal static object GetAppearanceOptions(object target)
 		{
-			return ((AppearanceObject)A_0).Options;
+			return ((AppearanceObject)target).Options;
 		}
 
-		internal static void SetUseFont(object A_0, bool A_1)
+		internal static void SetUseFont(object target, bool value)
 		{
-			((AppearanceOptions)A_0).UseFont = A_1;
+			((AppearanceOptions)target).UseFont = value;
 		}
 
-		internal static void SetRepositoryAutoHeight(object A_0, bool A_1)
+		internal static void SetRepositoryAutoHeight(object target, bool value)
 		{
-			((RepositoryItem)A_0).AutoHeight = A_1;
+			((RepositoryItem)target).AutoHeight = value;
 		}
 
-		internal static void SetRepositoryName(object A_0, object A_1)
+		internal static void SetRepositoryName(object target, object value)
 		{
-			((RepositoryItem)A_0).Name = (string)A_1;
+			((RepositoryItem)target).Name = (string)value;
 		}
 
-		internal static void SetColumnEdit(object A_0, object A_1)
+		internal static void SetColumnEdit(object target, object value)
 		{
-			((GridColumn)A_0).ColumnEdit = (RepositoryItem)A_1;
+			((GridColumn)target).ColumnEdit = (RepositoryItem)value;
 		}
 
-		internal static void SetTextEditStyle(object A_0, TextEditStyles A_1)
+		internal static void SetTextEditStyle(object target, TextEditStyles value)
 		{
-			((RepositoryItemButtonEdit)A_0).TextEditStyle = A_1;
+			((RepositoryItemButtonEdit)target).TextEditStyle = value;
 		}
 
-		internal static void AddShownEditorHandler(object A_0, object A_1)
+		internal static void AddShownEditorHandler(object target, object handler)
 		{
-			((ColumnView)A_0).ShownEditor += (EventHandler)A_1;
+			((ColumnView)target).ShownEditor += (EventHandler)handler;
 		}
 
-		internal static void AddSelectedIndexChangedHandler(object A_0, object A_1)
+		internal static void AddSelectedIndexChangedHandler(object target, object handler)
 		{
-			((RepositoryItemComboBox)A_0).SelectedIndexChanged += (EventHandler)A_1;
+			((RepositoryItemComboBox)target).SelectedIndexChanged += (EventHandler)handler;
 		}
 
-		internal static object GetComboSelectedItem(object A_0)
+		internal static object GetComboSelectedItem(object target)
 		{
-			return ((ComboBoxEdit)A_0).SelectedItem;
+			return ((ComboBoxEdit)target).SelectedItem;
 		}
 
-		internal static void SetRowCellValue(object A_0, int A_1, object A_2, object A_3)
+		internal static void SetRowCellValue(object target, int rowHandle, object fieldName, object value)
 		{
-			((ColumnView)A_0).SetRowCellValue(A_1, (string)A_2, A_3);
+			((ColumnView)target).SetRowCellValue(rowHandle, (string)fieldName, value);
 		}
 
-		internal static object GetFocusedColumn(object A_0)
+		internal static object GetFocusedColumn(object target)
 		{
-			return ((ColumnView)A_0).FocusedColumn;
+			return ((ColumnView)target).FocusedColumn;
 		}
 
-		internal static object GetFieldName(object A_0)
+		internal static object GetFieldName(object target)
 		{
-			return ((GridColumn)A_0).FieldName;
+			return ((GridColumn)target).FieldName;
 		}
 
-		internal static object GetRowCellValue(object A_0, int A_1, object A_2)
+		internal static object GetRowCellValue(object target, int rowHandle, object fieldName)
 		{
-			return ((ColumnView)A_0).GetRowCellValue(A_1, (string)A_2);
+			return ((ColumnView)target).GetRowCellValue(rowHandle, (string)fieldName);
 		}
 
-		internal static object IsNull(object A_0, object A_1)
+		internal static object IsNull(object value, object defaultValue)
 		{
-			return ZalneNex.PublicFunc.IsNull(A_0, A_1);
+			return ZalneNex.PublicFunc.IsNull(value, defaultValue);
 		}
 
-		internal static object GetActiveEditor(object A_0)
+		internal static object GetActiveEditor(object target)
 		{
-			return ((BaseView)A_0).ActiveEditor;
+			return ((BaseView)target).ActiveEditor;
 		}
 
-		internal static object GetComboProperties(object A_0)
+		internal static object GetComboProperties(object target)
 		{
-			return ((ComboBoxEdit)A_0).Properties;
+			return ((ComboBoxEdit)target).Properties;
 		}
 
-		internal static object GetComboItems(object A_0)
+		internal static object GetComboItems(object target)
 		{
-			return ((RepositoryItemComboBox)A_0).Items;
+			return ((RepositoryItemComboBox)target).Items;
 		}
 
 		/// <summary>
 		/// Items stay until this is called, so refilling the combo without it appends the new
 		/// entries after the old ones.
 		/// </summary>
-		internal static void ClearCollection(object A_0)
+		internal static void ClearCollection(object target)
 		{
-			((System.Collections.CollectionBase)A_0).Clear();
+			((System.Collections.CollectionBase)target).Clear();
 		}
 
 		internal static object GetGoodsProductionBatch(long nGoodsID)
@@ -252,311 +252,311 @@ namespace obriTro.POS
 		/// <summary>
 		/// Returns the index at which the item was placed in the list.
 		/// </summary>
-		internal static int AddComboItem(object A_0, object A_1)
+		internal static int AddComboItem(object target, object item)
 		{
-			return ((ComboBoxItemCollection)A_0).Add(A_1);
+			return ((ComboBoxItemCollection)target).Add(item);
 		}
 
-		internal static void AddReceiveWeightHandler(object A_0, object A_1)
+		internal static void AddReceiveWeightHandler(object target, object handler)
 		{
-			((SerialControlScale)A_0).eReceiveWeight += (SerialControlScale.DelegateReceiveWeight)A_1;
+			((SerialControlScale)target).eReceiveWeight += (SerialControlScale.DelegateReceiveWeight)handler;
 		}
 
-		internal static bool OpenScale(object A_0)
+		internal static bool OpenScale(object target)
 		{
-			return ((SerialControlScale)A_0).Open();
+			return ((SerialControlScale)target).Open();
 		}
 
-		internal static void SetScaleStart(object A_0, bool value)
+		internal static void SetScaleStart(object target, bool value)
 		{
-			((SerialControlScale)A_0).Start = value;
+			((SerialControlScale)target).Start = value;
 		}
 
-		internal static object GetScaleError(object A_0)
+		internal static object GetScaleError(object target)
 		{
-			return ((SerialControlScale)A_0).Error;
+			return ((SerialControlScale)target).Error;
 		}
 
-		internal static bool CloseScale(object A_0)
+		internal static bool CloseScale(object target)
 		{
-			return ((SerialControlScale)A_0).Close();
+			return ((SerialControlScale)target).Close();
 		}
 
 		/// <summary>
 		/// Each call adds one more subscription, so calling it twice for the same handler runs that
 		/// handler twice on every resize.
 		/// </summary>
-		internal static void AddSizeChangedHandler(object A_0, object A_1)
+		internal static void AddSizeChangedHandler(object target, object handler)
 		{
-			((Control)A_0).SizeChanged += (EventHandler)A_1;
+			((Control)target).SizeChanged += (EventHandler)handler;
 		}
 
-		internal static int GetControlHeight(object A_0)
+		internal static int GetControlHeight(object target)
 		{
-			return ((Control)A_0).Height;
+			return ((Control)target).Height;
 		}
 
-		internal static void SetControlHeight(object A_0, int A_1)
+		internal static void SetControlHeight(object target, int value)
 		{
-			((Control)A_0).Height = A_1;
+			((Control)target).Height = value;
 		}
 
 		/// <summary>
 		/// As with the other += helpers, a repeated call makes the handler run once per
 		/// subscription on each click.
 		/// </summary>
-		internal static void AddToolStripClickHandler(object A_0, object A_1)
+		internal static void AddToolStripClickHandler(object target, object handler)
 		{
-			((ToolStripItem)A_0).Click += (EventHandler)A_1;
+			((ToolStripItem)target).Click += (EventHandler)handler;
 		}
 
-		internal static void DisposeForm(object A_0, bool A_1)
+		internal static void DisposeForm(object target, bool disposing)
 		{
-			((dlgPosReturn)A_0).Dispose(A_1);
+			((dlgPosReturn)target).Dispose(disposing);
 		}
 
-		internal static Type GetTypeFromHandle(RuntimeTypeHandle A_0)
+		internal static Type GetTypeFromHandle(RuntimeTypeHandle handle)
 		{
-			return Type.GetTypeFromHandle(A_0);
+			return Type.GetTypeFromHandle(handle);
 		}
 
 		/// <summary>
 		/// Every BeginInit needs a matching EndInit. Until then the component may defer applying
 		/// property changes.
 		/// </summary>
-		internal static void BeginInit(object A_0)
+		internal static void BeginInit(object target)
 		{
-			((System.ComponentModel.ISupportInitialize)A_0).BeginInit();
+			((System.ComponentModel.ISupportInitialize)target).BeginInit();
 		}
 
 		/// <summary>
 		/// Every call needs a matching ResumeLayout, or the control keeps skipping layout when its
 		/// children move or resize.
 		/// </summary>
-		internal static void SuspendControlLayout(object A_0)
+		internal static void SuspendControlLayout(object target)
 		{
-			((Control)A_0).SuspendLayout();
+			((Control)target).SuspendLayout();
 		}
 
-		internal static object GetButtonEditProperties(object A_0)
+		internal static object GetButtonEditProperties(object target)
 		{
-			return ((ButtonEdit)A_0).Properties;
+			return ((ButtonEdit)target).Properties;
 		}
 
-		internal static object GetCheckEditProperties(object A_0)
+		internal static object GetCheckEditProperties(object target)
 		{
-			return ((DevExpress.XtraEditors.CheckEdit)A_0).Properties;
+			return ((DevExpress.XtraEditors.CheckEdit)target).Properties;
 		}
 
-		internal static object GetCalcEditProperties(object A_0)
+		internal static object GetCalcEditProperties(object target)
 		{
-			return ((CalcEdit)A_0).Properties;
+			return ((CalcEdit)target).Properties;
 		}
 
 		/// <summary>
 		/// Pair it with ResumeLayout on the form after all child controls are added, so the form is
 		/// laid out only once.
 		/// </summary>
-		internal static void SuspendFormLayout(object A_0)
+		internal static void SuspendFormLayout(object target)
 		{
-			((XtraForm)A_0).SuspendLayout();
+			((XtraForm)target).SuspendLayout();
 		}
 
-		internal static object GetControls(object A_0)
+		internal static object GetControls(object target)
 		{
-			return ((Control)A_0).Controls;
+			return ((Control)target).Controls;
 		}
 
-		internal static void AddControl(object A_0, object A_1)
+		internal static void AddControl(object target, object control)
 		{
-			((Control.ControlCollection)A_0).Add((Control)A_1);
+			((Control.ControlCollection)target).Add((Control)control);
 		}
 
 		/// <summary>
 		/// A docked control takes its bounds from the parent's edge, so Location or Size values set
 		/// through SetLocation or SetSize are overridden for the docked side.
 		/// </summary>
-		internal static void SetDock(object A_0, System.Windows.Forms.DockStyle A_1)
+		internal static void SetDock(object target, System.Windows.Forms.DockStyle value)
 		{
-			((Control)A_0).Dock = A_1;
+			((Control)target).Dock = value;
 		}
 
-		internal static void SetLocation(object A_0, System.Drawing.Point A_1)
+		internal static void SetLocation(object target, System.Drawing.Point value)
 		{
-			((Control)A_0).Location = A_1;
+			((Control)target).Location = value;
 		}
 
-		internal static void SetControlName(object A_0, object A_1)
+		internal static void SetControlName(object target, object value)
 		{
-			((Control)A_0).Name = (string)A_1;
+			((Control)target).Name = (string)value;
 		}
 
-		internal static void SetSize(object A_0, System.Drawing.Size A_1)
+		internal static void SetSize(object target, System.Drawing.Size value)
 		{
-			((Control)A_0).Size = A_1;
+			((Control)target).Size = value;
 		}
 
-		internal static void SetTabIndex(object A_0, int A_1)
+		internal static void SetTabIndex(object target, int value)
 		{
-			((Control)A_0).TabIndex = A_1;
+			((Control)target).TabIndex = value;
 		}
 
 		/// <summary>
 		/// With this on, Enter moves focus to the next control in TabIndex order, so the values
 		/// given to SetTabIndex decide where Enter goes.
 		/// </summary>
-		internal static void SetEnterMoveNextControl(object A_0, bool A_1)
+		internal static void SetEnterMoveNextControl(object target, bool value)
 		{
-			((TextEdit)A_0).EnterMoveNextControl = A_1;
+			((TextEdit)target).EnterMoveNextControl = value;
 		}
 
-		internal static void SetMenuManager(object A_0, object A_1)
+		internal static void SetMenuManager(object target, object value)
 		{
-			((BaseEdit)A_0).MenuManager = (DevExpress.Utils.Menu.IDXMenuManager)A_1;
+			((BaseEdit)target).MenuManager = (DevExpress.Utils.Menu.IDXMenuManager)value;
 		}
 
-		internal static object GetEditButtons(object A_0)
+		internal static object GetEditButtons(object target)
 		{
-			return ((RepositoryItemButtonEdit)A_0).Buttons;
+			return ((RepositoryItemButtonEdit)target).Buttons;
 		}
 
-		internal static void AddEditButtons(object A_0, object A_1)
+		internal static void AddEditButtons(object target, object items)
 		{
-			((EditorButtonCollection)A_0).AddRange((EditorButton[])A_1);
+			((EditorButtonCollection)target).AddRange((EditorButton[])items);
 		}
 
-		internal static void SetToolTipText(object A_0, object A_1)
+		internal static void SetToolTipText(object target, object value)
 		{
-			((ToolTipItem)A_0).Text = (string)A_1;
+			((ToolTipItem)target).Text = (string)value;
 		}
 
-		internal static object GetSuperToolTipItems(object A_0)
+		internal static object GetSuperToolTipItems(object target)
 		{
-			return ((SuperToolTip)A_0).Items;
+			return ((SuperToolTip)target).Items;
 		}
 
-		internal static int AddToolTipItem(object A_0, object A_1)
+		internal static int AddToolTipItem(object target, object item)
 		{
-			return ((ToolTipItemCollection)A_0).Add((BaseToolTipItem)A_1);
+			return ((ToolTipItemCollection)target).Add((BaseToolTipItem)item);
 		}
 
-		internal static void SetSuperTip(object A_0, object A_1)
+		internal static void SetSuperTip(object target, object value)
 		{
-			((BaseControl)A_0).SuperTip = (SuperToolTip)A_1;
+			((BaseControl)target).SuperTip = (SuperToolTip)value;
 		}
 
-		internal static object GetBars(object A_0)
+		internal static object GetBars(object target)
 		{
-			return ((DevExpress.XtraBars.BarManager)A_0).Bars;
+			return ((DevExpress.XtraBars.BarManager)target).Bars;
 		}
 
-		internal static void AddBars(object A_0, object A_1)
+		internal static void AddBars(object target, object items)
 		{
-			((DevExpress.XtraBars.Bars)A_0).AddRange((Bar[])A_1);
+			((DevExpress.XtraBars.Bars)target).AddRange((Bar[])items);
 		}
 
-		internal static object GetDockControls(object A_0)
+		internal static object GetDockControls(object target)
 		{
-			return ((DevExpress.XtraBars.BarManager)A_0).DockControls;
+			return ((DevExpress.XtraBars.BarManager)target).DockControls;
 		}
 
-		internal static int AddDockControl(object A_0, object A_1)
+		internal static int AddDockControl(object target, object control)
 		{
-			return ((DevExpress.XtraBars.Helpers.Docking.BarDockControls)A_0).Add((BarDockControl)A_1);
+			return ((DevExpress.XtraBars.Helpers.Docking.BarDockControls)target).Add((BarDockControl)control);
 		}
 
-		internal static void SetBarManagerForm(object A_0, object A_1)
+		internal static void SetBarManagerForm(object target, object value)
 		{
-			((DevExpress.XtraBars.BarManager)A_0).Form = (Control)A_1;
+			((DevExpress.XtraBars.BarManager)target).Form = (Control)value;
 		}
 
-		internal static object GetBarItems(object A_0)
+		internal static object GetBarItems(object target)
 		{
-			return ((DevExpress.XtraBars.BarManager)A_0).Items;
+			return ((DevExpress.XtraBars.BarManager)target).Items;
 		}
 
-		internal static void AddBarItems(object A_0, object A_1)
+		internal static void AddBarItems(object target, object items)
 		{
-			((DevExpress.XtraBars.BarItems)A_0).AddRange((BarItem[])A_1);
+			((DevExpress.XtraBars.BarItems)target).AddRange((BarItem[])items);
 		}
 
 		/// <summary>
 		/// Keep this larger than every Id given through SetBarItemId, because the bar manager
 		/// numbers new items from it. Otherwise two items could share an Id.
 		/// </summary>
-		internal static void SetMaxItemId(object A_0, int A_1)
+		internal static void SetMaxItemId(object target, int value)
 		{
-			((DevExpress.XtraBars.BarManager)A_0).MaxItemId = A_1;
+			((DevExpress.XtraBars.BarManager)target).MaxItemId = value;
 		}
 
-		internal static void SetStatusBar(object A_0, object A_1)
+		internal static void SetStatusBar(object target, object value)
 		{
-			((DevExpress.XtraBars.BarManager)A_0).StatusBar = (Bar)A_1;
+			((DevExpress.XtraBars.BarManager)target).StatusBar = (Bar)value;
 		}
 
-		internal static void SetBarName(object A_0, object A_1)
+		internal static void SetBarName(object target, object value)
 		{
-			((Bar)A_0).BarName = (string)A_1;
+			((Bar)target).BarName = (string)value;
 		}
 
-		internal static void SetCanDockStyle(object A_0, BarCanDockStyle A_1)
+		internal static void SetCanDockStyle(object target, BarCanDockStyle value)
 		{
-			((Bar)A_0).CanDockStyle = A_1;
+			((Bar)target).CanDockStyle = value;
 		}
 
-		internal static void SetDockCol(object A_0, int A_1)
+		internal static void SetDockCol(object target, int value)
 		{
-			((Bar)A_0).DockCol = A_1;
+			((Bar)target).DockCol = value;
 		}
 
-		internal static void SetDockRow(object A_0, int A_1)
+		internal static void SetDockRow(object target, int value)
 		{
-			((Bar)A_0).DockRow = A_1;
+			((Bar)target).DockRow = value;
 		}
 
-		internal static void SetBarDockStyle(object A_0, BarDockStyle A_1)
+		internal static void SetBarDockStyle(object target, BarDockStyle value)
 		{
-			((Bar)A_0).DockStyle = A_1;
+			((Bar)target).DockStyle = value;
 		}
 
-		internal static object GetLinksPersistInfo(object A_0)
+		internal static object GetLinksPersistInfo(object target)
 		{
-			return ((Bar)A_0).LinksPersistInfo;
+			return ((Bar)target).LinksPersistInfo;
 		}
 
-		internal static void AddLinksPersistInfo(object A_0, object A_1)
+		internal static void AddLinksPersistInfo(object target, object items)
 		{
-			((DevExpress.XtraBars.LinksInfo)A_0).AddRange((LinkPersistInfo[])A_1);
+			((DevExpress.XtraBars.LinksInfo)target).AddRange((LinkPersistInfo[])items);
 		}
 
-		internal static object GetOptionsBar(object A_0)
+		internal static object GetOptionsBar(object target)
 		{
-			return ((Bar)A_0).OptionsBar;
+			return ((Bar)target).OptionsBar;
 		}
 
-		internal static void SetAllowQuickCustomization(object A_0, bool A_1)
+		internal static void SetAllowQuickCustomization(object target, bool value)
 		{
-			((BarOptions)A_0).AllowQuickCustomization = A_1;
+			((BarOptions)target).AllowQuickCustomization = value;
 		}
 
-		internal static void SetDrawDragBorder(object A_0, bool A_1)
+		internal static void SetDrawDragBorder(object target, bool value)
 		{
-			((BarOptions)A_0).DrawDragBorder = A_1;
+			((BarOptions)target).DrawDragBorder = value;
 		}
 
-		internal static void SetUseWholeRow(object A_0, bool A_1)
+		internal static void SetUseWholeRow(object target, bool value)
 		{
-			((BarOptions)A_0).UseWholeRow = A_1;
+			((BarOptions)target).UseWholeRow = value;
 		}
 
-		internal static void SetBarText(object A_0, object A_1)
+		internal static void SetBarText(object target, object value)
 		{
-			((Bar)A_0).Text = (string)A_1;
+			((Bar)target).Text = (string)value;
 		}
 
-		internal static void SetBarItemBorder(object A_0, DevExpress.XtraEditors.Controls.BorderStyles A_1)
+		internal static void SetBarItemBorder(object target, DevExpress.XtraEditors.Controls.BorderStyles value)
 		{
-			((BarItem)A_0).Border = A_1;
+			((BarItem)target).Border = value;
 		}
 
 		internal static object GetResourceImage()
@@ -564,32 +564,32 @@ namespace obriTro.POS
 			return obriTro.Properties.Resources.oTLqfPcN8R();
 		}
 
-		internal static void SetBarItemGlyph(object A_0, object A_1)
+		internal static void SetBarItemGlyph(object target, object value)
 		{
-			((BarItem)A_0).Glyph = (System.Drawing.Image)A_1;
+			((BarItem)target).Glyph = (System.Drawing.Image)value;
 		}
 
 		/// <summary>
 		/// Ids must be unique within the bar manager and below MaxItemId.
 		/// </summary>
-		internal static void SetBarItemId(object A_0, int A_1)
+		internal static void SetBarItemId(object target, int value)
 		{
-			((BarItem)A_0).Id = A_1;
+			((BarItem)target).Id = value;
 		}
 
-		internal static void SetItemShortcut(object A_0, object A_1)
+		internal static void SetItemShortcut(object target, object value)
 		{
-			((BarItem)A_0).ItemShortcut = (BarShortcut)A_1;
+			((BarItem)target).ItemShortcut = (BarShortcut)value;
 		}
 
-		internal static void SetBarItemName(object A_0, object A_1)
+		internal static void SetBarItemName(object target, object value)
 		{
-			((BarItem)A_0).Name = (string)A_1;
+			((BarItem)target).Name = (string)value;
 		}
 
-		internal static void SetPaintStyle(object A_0, BarItemPaintStyle A_1)
+		internal static void SetPaintStyle(object target, BarItemPaintStyle value)
 		{
-			((BarItem)A_0).PaintStyle = A_1;
+			((BarItem)target).PaintStyle = value;
 		}
 	}
 }
