@@ -18,12 +18,12 @@ namespace obriTro.POS
         public DataTable TableGoodsQuery
         {
             // Queried on first access and cached. RefreshTableGoodsQuery forces a new query.
-            get { if (m_dtGoodsQuery == null) m_dtGoodsQuery = Data.DataCRUD.GetGoodsInfo(); return m_dtGoodsQuery; }
+            get { if (m_tableGoodsQuery == null) m_tableGoodsQuery = Data.DataCRUD.GetGoodsInfo(); return m_tableGoodsQuery; }
         }
 
         public void RefreshTableGoodsQuery()
         {
-            m_dtGoodsQuery = Data.DataCRUD.GetGoodsInfo();
+            m_tableGoodsQuery = Data.DataCRUD.GetGoodsInfo();
         }
         #endregion
 
@@ -283,10 +283,10 @@ namespace obriTro.POS
             // Member balance only covers a shortfall. Change is clamped to 0, so the balance never
             // pays out cash. With 50 paid, 30 balance and 70 due, change is 0. With 10 balance it
             // stays -10.
-            if (dbPaid < dbTotal && m_Member != null)
+            if (dbPaid < dbTotal && m_member != null)
             {
                 // 会员余额抵扣
-                dbChange = dbPaid + m_Member.账户余额 - dbTotal;
+                dbChange = dbPaid + m_member.账户余额 - dbTotal;
                 if (dbChange > 0)
                     dbChange = 0;
             }

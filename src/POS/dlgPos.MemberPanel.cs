@@ -156,17 +156,17 @@ namespace obriTro.POS
         void ShowMemberInfo()
         {
             string strInfo = (string)GetString(61210);
-            if (m_Member != null)
+            if (m_member != null)
             {
-                strInfo = (string)Format2(GetString(61218), m_Member.姓名, IsNullOrEmpty(m_Member.类型) ? "" : Format1(GetString(61290), m_Member.类型));
-                strInfo = (string)Concat(strInfo, Format1(GetString(61304), m_Member.积分.ToString((string)GetString(58256))));
+                strInfo = (string)Format2(GetString(61218), m_member.姓名, IsNullOrEmpty(m_member.类型) ? "" : Format1(GetString(61290), m_member.类型));
+                strInfo = (string)Concat(strInfo, Format1(GetString(61304), m_member.积分.ToString((string)GetString(58256))));
                 // This line shows the member's points plus the value now in calcEditBottom.
-                strInfo = (string)Concat(strInfo, Format1(GetString(61380), (m_Member.积分 + (double)ToDouble(GetCalcValue(calcEditBottom))).ToString((string)GetString(58256))));
-                strInfo = (string)Concat(strInfo, Format1(GetString(61456), m_Member.账户余额.ToString((string)GetString(7634))));
+                strInfo = (string)Concat(strInfo, Format1(GetString(61380), (m_member.积分 + (double)ToDouble(GetCalcValue(calcEditBottom))).ToString((string)GetString(58256))));
+                strInfo = (string)Concat(strInfo, Format1(GetString(61456), m_member.账户余额.ToString((string)GetString(7634))));
             }
             SetControlText(lblBottom4, strInfo);
             // The card box follows the current member, or is emptied when there is none.
-            SetControlText(buttonEditBottom, m_Member != null ? m_Member.卡号 : "");
+            SetControlText(buttonEditBottom, m_member != null ? m_member.卡号 : "");
         }
 
         private void calcPoint_EditValueChanged(object sender, EventArgs e)
@@ -196,7 +196,7 @@ namespace obriTro.POS
             DataRow oRow;
 
             // An exchange needs a member. Without one, the card box gets the message instead.
-            if (m_Member == null)
+            if (m_member == null)
             {
                 SetErrorText(buttonEditBottom, GetString(61530));
                 return;

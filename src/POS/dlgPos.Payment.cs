@@ -106,13 +106,13 @@ namespace obriTro.POS
             this.txtAmount2.Text = dcCash.ToString("0.00");
             this.txtAmount3.Text = (dcCash - this.m_PayHandler.dcShoudPay).ToString("0.00");
             this.m_PayHandler.dcCash = dcCash;
-            if (this.m_PayHandler.dcCash < this.m_PayHandler.dcShoudPay && this.m_Member != null)
+            if (this.m_PayHandler.dcCash < this.m_PayHandler.dcShoudPay && this.m_member != null)
             {  //储值卡支付金额=应收-现金支付额
                 // The stored-value card covers what the cash leaves unpaid, capped at the card
                 // balance. Example: 120 due, 50 cash, balance 40 gives 40 on the card.
                 this.m_PayHandler.dcStore = this.m_PayHandler.dcShoudPay - this.m_PayHandler.dcCash;
-                if (Convert.ToDecimal(this.m_Member.账户余额) < this.m_PayHandler.dcStore)
-                    this.m_PayHandler.dcStore = Convert.ToDecimal(this.m_Member.账户余额);
+                if (Convert.ToDecimal(this.m_member.账户余额) < this.m_PayHandler.dcStore)
+                    this.m_PayHandler.dcStore = Convert.ToDecimal(this.m_member.账户余额);
             }
             // Change counts the card amount too. A negative result is a shortfall; in the example
             // above it is 50 + 40 - 120 = -30.
@@ -164,8 +164,8 @@ namespace obriTro.POS
             this.m_PayHandler = new PayTypeHandler();
             this.m_PayHandler.dcShoudPay = Convert.ToDecimal(this.m_dbShouldPay);
             decimal dcBalance = 0;
-            if (this.m_Member != null)
-                dcBalance = Convert.ToDecimal(this.m_Member.账户余额);
+            if (this.m_member != null)
+                dcBalance = Convert.ToDecimal(this.m_member.账户余额);
             this.m_PayHandler.dcBalance = dcBalance;
             return this.m_PayHandler;
         }
@@ -227,9 +227,9 @@ namespace obriTro.POS
             xmlSale.结账方式 = this.cboPay.Text.Trim();
             xmlSale.导购员 = this.cboTop.Text.Trim();
             xmlSale.备注 = this.m_strMemo;
-            if (this.m_Member != null)
+            if (this.m_member != null)
             {
-                xmlSale.会员ID = this.m_Member.ID;
+                xmlSale.会员ID = this.m_member.ID;
                 xmlSale.积分 = this.m_dbTotalPoint;
             }
             xmlSale.DataPosDetail = dt;

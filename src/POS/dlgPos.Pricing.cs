@@ -41,13 +41,13 @@ namespace obriTro.POS
                 info = null;
             }
             bool memberChanged = false;
-            if (this.m_Member != null)
+            if (this.m_member != null)
             {
                 if (info == null)
                 {
                     memberChanged = true;
                 }
-                else if (this.m_Member.ID != info.ID)
+                else if (this.m_member.ID != info.ID)
                 {
                     memberChanged = true;
                 }
@@ -56,7 +56,7 @@ namespace obriTro.POS
             {
                 memberChanged = true;
             }
-            this.m_Member = info;
+            this.m_member = info;
             if (memberChanged)
             {
                 DataTable dataTable = this.gridMain.DataSource as DataTable;
@@ -162,7 +162,7 @@ namespace obriTro.POS
             double price = salePrice;
             double discountRate = 100.0;
             bool ifDiscount = (long)dataRow["参与打折"] == 1L;
-            if (this.m_Member == null)
+            if (this.m_member == null)
             {
                 if (keepDiscountType)
                 {
@@ -178,18 +178,18 @@ namespace obriTro.POS
             else
             {
                 double memberPrice = (double)dataRow["会员价"];
-                double discountPrice = ZalneNex.Utility.DlMath.Round(salePrice * this.m_Member.会员折扣 / 100.0);
+                double discountPrice = ZalneNex.Utility.DlMath.Round(salePrice * this.m_member.会员折扣 / 100.0);
                 // With both member price and member discount allowed, ThisPublic.GetGoodsPrice
                 // chooses between them. The discount applies only to goods whose IfDiscount is 1.
-                if (this.m_Member.使用会员价 > 0L)
+                if (this.m_member.使用会员价 > 0L)
                 {
-                    if (this.m_Member.使用折扣率 > 0L && ifDiscount)
+                    if (this.m_member.使用折扣率 > 0L && ifDiscount)
                     {
                         bool useDiscount = false;
                         price = ThisPublic.GetGoodsPrice(memberPrice, discountPrice, ref useDiscount);
                         if (useDiscount)
                         {
-                            discountRate = this.m_Member.会员折扣;
+                            discountRate = this.m_member.会员折扣;
                             discountType = DiscountType.dtDiscountRate;
                         }
                         else
@@ -204,9 +204,9 @@ namespace obriTro.POS
                         price = memberPrice;
                     }
                 }
-                else if (this.m_Member.使用折扣率 > 0L && ifDiscount)
+                else if (this.m_member.使用折扣率 > 0L && ifDiscount)
                 {
-                    discountRate = this.m_Member.会员折扣;
+                    discountRate = this.m_member.会员折扣;
                     discountType = DiscountType.dtDiscountRate;
                 }
                 else

@@ -345,7 +345,7 @@ namespace obriTro.POS
 		private TaxType m_taxType;
 
 		// The member of the current sale; null when there is none.
-		private MemberInfo m_Member;
+		private MemberInfo m_member;
 
 		private ZalneNex.Dev.DevForm.PayTypeHandler m_PayHandler;
 
@@ -359,7 +359,7 @@ namespace obriTro.POS
 
 		private static long m_lLastSaleID;
 
-		private DataTable m_dtGoodsQuery;
+		private DataTable m_tableGoodsQuery;
 
 		private bool m_bCanSetMember = true;
 
