@@ -106,28 +106,28 @@ namespace obriTro.Report
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void gridView_CustomDrawCell(object sender, RowCellCustomDrawEventArgs f)
+        private void gridView_CustomDrawCell(object sender, RowCellCustomDrawEventArgs e)
         {
-            DataRow m; int o;
+            DataRow row; int difference;
             if (!SysCfg.m_bUseLibAlarm)
             {
                 return;
             }
 
-            m = bandedGridView1.GetDataRow(f.RowHandle);
+            row = bandedGridView1.GetDataRow(e.RowHandle);
             // GetDataRow gives null for rows with no data row behind them, such as group rows.
-            if (m == null)
+            if (row == null)
             {
                 return;
             }
 
             // A null difference is treated as 0. Only positive values turn the cell text red.
-            o = m["差值"] == DBNull.Value ? 0 : Convert.ToInt32(m["差值"]);
-            if (o <= 0)
+            difference = row["差值"] == DBNull.Value ? 0 : Convert.ToInt32(row["差值"]);
+            if (difference <= 0)
             {
                 return;
             }
-            f.Appearance.ForeColor = System.Drawing.Color.Red;
+            e.Appearance.ForeColor = System.Drawing.Color.Red;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
