@@ -12,29 +12,29 @@ namespace obriTro.Report
         /// <summary>
         /// 全选
         /// </summary>
+        /// <param name="sender"></param>
         /// <param name="e"></param>
-        /// <param name="f"></param>
-        private void SelectAllLeft_CheckedChanged(object e, EventArgs f)
+        private void SelectAllLeft_CheckedChanged(object sender, EventArgs e)
         {
-            DataTable m = gridLeft.DataSource as DataTable;
+            DataTable table = gridLeft.DataSource as DataTable;
 
             // Only rows visible through the current filter of the view are ticked or unticked.
-            foreach (DataRowView j in m.DefaultView)
+            foreach (DataRowView rowView in table.DefaultView)
             {
-                j["Selected"] = chkAllLeft.Checked;
+                rowView["Selected"] = chkAllLeft.Checked;
             }
         }
         /// <summary>
         /// 全选
         /// </summary>
+        /// <param name="sender"></param>
         /// <param name="e"></param>
-        /// <param name="f"></param>
-        private void SelectAllRight_CheckedChanged(object e, EventArgs f)
+        private void SelectAllRight_CheckedChanged(object sender, EventArgs e)
         {
-            DataTable m = gridRight.DataSource as DataTable;
+            DataTable table = gridRight.DataSource as DataTable;
 
-            foreach (DataRowView l in m.DefaultView)
-                l["Selected"] = chkAllRight.Checked;
+            foreach (DataRowView rowView in table.DefaultView)
+                rowView["Selected"] = chkAllRight.Checked;
         }
 
 
@@ -42,8 +42,8 @@ namespace obriTro.Report
         /// Handles edits in the point grid; setting Selected or Qty here raises this event again,
         /// so the m_bCellChanging flag makes those nested calls return at once.
         /// </summary>
-        private void PointView_CellValueChanged(object e,
-            DevExpress.XtraGrid.Views.Base.CellValueChangedEventArgs f)
+        private void PointView_CellValueChanged(object sender,
+            DevExpress.XtraGrid.Views.Base.CellValueChangedEventArgs e)
         {
             if (m_bCellChanging)
             {
@@ -51,38 +51,38 @@ namespace obriTro.Report
             }
 
             m_bCellChanging = true;                           // 标记
-            DataRow m = viewRight.GetDataRow(f.RowHandle);
+            DataRow row = viewRight.GetDataRow(e.RowHandle);
 
-            if (f.Column.FieldName == "Qty")
+            if (e.Column.FieldName == "Qty")
             {
                 // Editing Qty also ticks the row; a zero or negative quantity becomes 1, so a
                 // selected row never holds a quantity below or equal to zero.
-                if ((f.Value is double))
+                if ((e.Value is double))
                 {
-                    m["Selected"] = true;
-                    double o = (double)f.Value;
-                    if (o <= 0)
+                    row["Selected"] = true;
+                    double qty = (double)e.Value;
+                    if (qty <= 0)
                     {
-                        m["Qty"] = 1d;            // 数量列的默认
+                        row["Qty"] = 1d;            // 数量列的默认
                     }
                     else
                     {
-                        m["Qty"] = Convert.ToDouble(f.Value);
+                        row["Qty"] = Convert.ToDouble(e.Value);
                     }
                 }
             }
-            else if (f.Column.FieldName == "Selected")
+            else if (e.Column.FieldName == "Selected")
             {
-                bool j = (bool)f.Value;
+                bool selected = (bool)e.Value;
                 // Ticking a row gives it quantity 1; unticking clears the quantity to DBNull,
                 // which is why the save reads Qty only for selected rows.
-                if (j)
+                if (selected)
                 {
-                    m["Qty"] = 1d;            // 数量列的默认
+                    row["Qty"] = 1d;            // 数量列的默认
                 }
                 else
                 {
-                    m["Qty"] = System.DBNull.Value;
+                    row["Qty"] = System.DBNull.Value;
                 }
             }
 
@@ -92,10 +92,10 @@ namespace obriTro.Report
             m_bCellChanging = false;                              // 清除标记
         } // gOstne1BC5_CellValueChanged
 
-        private void btnSave_Click(object e, EventArgs f)
+        private void btnSave_Click(object sender, EventArgs e)
         {
-            DataTable m = gridRight.DataSource as DataTable;
-            if (m.Rows.Count == 0)
+            DataTable table = gridRight.DataSource as DataTable;
+            if (table.Rows.Count == 0)
             {
                 ZalneNex.Dev.PublicFunc.MsgError("请先设置基表设置-积分比率,再进入此功能.");
                 return;
@@ -104,27 +104,27 @@ namespace obriTro.Report
             // All rows are written inside one transaction, so a single failure rolls back every
             // earlier row.
             obriTro.Data.DataMgr.Instance.BeginTrans();
-            bool j = true;
-            foreach (DataRow o in m.Rows)
+            bool ok = true;
+            foreach (DataRow row in table.Rows)
             {
-                bool az = (bool)o["Selected"];
-                double ba = 0;
-                if (az)
+                bool selected = (bool)row["Selected"];
+                double qty = 0;
+                if (selected)
                 {
-                    ba = (double)o["Qty"];
+                    qty = (double)row["Qty"];
                 }
 
                 // Unselected rows are still saved, with a quantity of 0.
-                if (!obriTro.Data.DataCRUD.SavePointPrice(o["Price"].ToString(), az, ba))
+                if (!obriTro.Data.DataCRUD.SavePointPrice(row["Price"].ToString(), selected, qty))
                 {
-                    j = false;
+                    ok = false;
                     // Stops at the first failed row; the rollback below undoes the rows already
                     // written.
                     break;
                 }
             }
 
-            if (j)
+            if (ok)
             {
                 obriTro.Data.DataMgr.Instance.Commit();
                 ZalneNex.Dev.PublicFunc.MsgSuccess("基表设置-积分比率");
@@ -136,11 +136,11 @@ namespace obriTro.Report
             }
         }
 
-        void FilterLeft_Changed(object e, EventArgs f)
+        void FilterLeft_Changed(object sender, EventArgs e)
         {
             Filter();
         }
-        void FilterRight_Changed(object e, EventArgs f)
+        void FilterRight_Changed(object sender, EventArgs e)
         {
             FilterRight();
         }
