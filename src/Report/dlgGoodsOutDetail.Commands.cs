@@ -14,8 +14,8 @@ namespace obriTro.Report
 		{
 			// The flag is cleared only if it was set, and restored afterwards, so a caller that
 			// had it off keeps it off.
-			bool b = hasDetail;
-			if (b)
+			bool bWasLoaded = hasDetail;
+			if (bWasLoaded)
 				hasDetail = false;
 
 			switch (comboBoxEdit1.Text)
@@ -58,7 +58,7 @@ namespace obriTro.Report
 			dateEdit2.Enabled = comboBoxEdit1.Text == "去年";
 			dateEdit1.Enabled = comboBoxEdit1.Text == "去年";
 
-			if (b)
+			if (bWasLoaded)
 				hasDetail = true;
 
 			RefreshTheData(null, EventArgs.Empty);

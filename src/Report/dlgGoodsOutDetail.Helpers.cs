@@ -45,9 +45,9 @@ namespace obriTro.Report
 			return ((Form)form).ShowDialog();
 		}
 
-		internal static void InitGridView(object view, bool f, bool m, bool o, object columns)
+		internal static void InitGridView(object view, bool bShowIndicator, bool bShowFooter, bool bAutoWidth, object columns)
 		{
-			DevFunc.InitGrid((GridView)view, f, m, o, (GridColumn[])columns);
+			DevFunc.InitGrid((GridView)view, bShowIndicator, bShowFooter, bAutoWidth, (GridColumn[])columns);
 		}
 
 		internal static void InitGoodsPartCombo(object comboBox, GoodsPartInfo infoType)
@@ -236,9 +236,9 @@ namespace obriTro.Report
 			return DateTime.Now;
 		}
 
-		internal static void InitDateTime(object edit, DateTime value, bool m)
+		internal static void InitDateTime(object edit, DateTime value, bool bBegin)
 		{
-			DevDateEdit.InitDateTime((DateEdit)edit, value, m);
+			DevDateEdit.InitDateTime((DateEdit)edit, value, bBegin);
 		}
 
 		/// <summary>
