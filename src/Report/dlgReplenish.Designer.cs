@@ -218,7 +218,7 @@ namespace obriTro.Report
             this.panelControl3.Controls.Add(this.simpleButton3);
             this.simpleButton3.Location = new System.Drawing.Point(555, 8);
             this.simpleButton3.Text = "入库";
-            this.simpleButton3.Click += new System.EventHandler(this.PLi8Iq2Qv9t);
+            this.simpleButton3.Click += new System.EventHandler(this.btnStockIn_Click);
             this.panelControl3.Controls.Add(this.simpleButtonHelp);
             this.simpleButtonHelp.Location = new System.Drawing.Point(640, 8);
             this.simpleButtonHelp.Text = "帮助";

@@ -8,7 +8,7 @@ namespace obriTro.Report
 {
     public partial class dlgReplenish : DevExpress.XtraEditors.XtraForm
     {
-        private void PLi8Iq2Qv9t(object sender, System.EventArgs e)
+        private void btnStockIn_Click(object sender, System.EventArgs e)
         {
             string msg = null;
             DataTable dt = null;
@@ -19,15 +19,15 @@ namespace obriTro.Report
             double costprice = 0, taxrate = 0;
 
             msg = (string)GetString(256548);
-            if (!UDZFiftPmXyxbbkV2Wke(msg))
+            if (!AskQuestion(msg))
                 return;
-            dt = (DataTable)k8dc6kt1n9p2x83bQgFH(SpTDqwt17tcoR2bKShaf(gridControlRight.DataSource as DataTable));
+            dt = (DataTable)ViewToTable(GetDefaultView(gridControlRight.DataSource as DataTable));
             n = 0;
             // Starts true so an empty list, or one with only zero quantities, still commits and
             // reports 0.
             outok = true;
-            yYR94Lt1YKG7NgqE1kqD(J9tqfWtPlrPbWDGRWoJ8());
-            uMjVZut1ptEZCNDXxR7p(J9tqfWtPlrPbWDGRWoJ8());
+            BackupBeforeReplenish(GetDataMgr());
+            BeginTrans(GetDataMgr());
             foreach (DataRow dr in dt.Rows)
             {
                 qty = (double)dr[(string)GetString(174970)];
@@ -57,40 +57,40 @@ namespace obriTro.Report
             }
             if (outok)
             {
-                aGjWQrt1HiY9EHW9fuYI(J9tqfWtPlrPbWDGRWoJ8());
+                CommitTrans(GetDataMgr());
                 msg = (string)GetString(256694) + n;
-                kjNGjLt1xQaO4WleQZ5a(msg);
-                vW8Ciwt1ubeKJbNM7Pee(simpleButton3, false);
+                ShowSuccess(msg);
+                SetEnabled(simpleButton3, false);
             }
             else
             {
-                QJXeK8t1ARIKXJ1ouRYa(J9tqfWtPlrPbWDGRWoJ8());
-                p17iAgt1gDXXvYvRPrQ0(GetString(256668));
+                RollbackTrans(GetDataMgr());
+                ShowError(GetString(256668));
             }
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static bool UDZFiftPmXyxbbkV2Wke(object e) { return ZalneNex.Dev.PublicFunc.MsgQuestion((string)e); }
+        internal static bool AskQuestion(object message) { return ZalneNex.Dev.PublicFunc.MsgQuestion((string)message); }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object SpTDqwt17tcoR2bKShaf(object e) { return ((DataTable)e).DefaultView; }
+        internal static object GetDefaultView(object table) { return ((DataTable)table).DefaultView; }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object k8dc6kt1n9p2x83bQgFH(object e) { return ((DataView)e).ToTable(); }
+        internal static object ViewToTable(object view) { return ((DataView)view).ToTable(); }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object J9tqfWtPlrPbWDGRWoJ8() { return DataMgr.Instance; }
+        internal static object GetDataMgr() { return DataMgr.Instance; }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static bool yYR94Lt1YKG7NgqE1kqD(object e) { return ((DataMgr)e).Backup_BeforeResplenish(); }
+        internal static bool BackupBeforeReplenish(object db) { return ((DataMgr)db).Backup_BeforeResplenish(); }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void uMjVZut1ptEZCNDXxR7p(object e) { ((ZalneNex.Db.Sqlite)e).BeginTrans(); }
+        internal static void BeginTrans(object db) { ((ZalneNex.Db.Sqlite)db).BeginTrans(); }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void aGjWQrt1HiY9EHW9fuYI(object e) { ((ZalneNex.Db.Sqlite)e).Commit(); }
+        internal static void CommitTrans(object db) { ((ZalneNex.Db.Sqlite)db).Commit(); }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void QJXeK8t1ARIKXJ1ouRYa(object e) { ((ZalneNex.Db.Sqlite)e).Rollback(); }
+        internal static void RollbackTrans(object db) { ((ZalneNex.Db.Sqlite)db).Rollback(); }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void kjNGjLt1xQaO4WleQZ5a(object e) { ZalneNex.Dev.PublicFunc.MsgSuccess((string)e); }
+        internal static void ShowSuccess(object message) { ZalneNex.Dev.PublicFunc.MsgSuccess((string)message); }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void p17iAgt1gDXXvYvRPrQ0(object e) { ZalneNex.Dev.PublicFunc.MsgError((string)e); }
+        internal static void ShowError(object message) { ZalneNex.Dev.PublicFunc.MsgError((string)message); }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void vW8Ciwt1ubeKJbNM7Pee(object e, bool f) { ((Control)e).Enabled = f; }
+        internal static void SetEnabled(object control, bool enabled) { ((Control)control).Enabled = enabled; }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private static string GetString(int n) { return sESkYBEWshntw7Yheu.pjDmcmepljerU57wPe.Fc58WKhcMqM(n); }
 

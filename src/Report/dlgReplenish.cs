@@ -170,11 +170,11 @@ namespace obriTro.Report
             RefreshTheData(null, EventArgs.Empty);
         }
 
-        private void 关闭事件代码(object e, FormClosingEventArgs f)
+        private void 关闭事件代码(object sender, FormClosingEventArgs e)
         {
             // Asks only when the user closes the form; other close reasons never prompt. Saving
             // reuses the save button's click handler.
-            if (f.CloseReason == CloseReason.UserClosing && isModify)
+            if (e.CloseReason == CloseReason.UserClosing && isModify)
             {
                 if (ZalneNex.Dev.PublicFunc.MsgQuestion("ThisPublic.MsgAsk15"))
                     simpleButtonSave.PerformClick();
@@ -208,19 +208,19 @@ namespace obriTro.Report
 
             // The left list holds only goods of the current shop that are neither deleted nor
             // disabled.
-            string wijn = String.Format("SELECT * FROM 商品表 WHERE 是否删除 = 0 and 是否禁用 = 0 AND 商铺ID= {0}", ThisPublic.IDShop);
+            string sql = String.Format("SELECT * FROM 商品表 WHERE 是否删除 = 0 and 是否禁用 = 0 AND 商铺ID= {0}", ThisPublic.IDShop);
 
-            DataTable asd = DataMgr.Instance.ExecuteForTable(wijn);
+            DataTable dtGoods = DataMgr.Instance.ExecuteForTable(sql);
 
-            wijn = String.Format("SELECT * FROM 商铺货品视图 WHERE 商品是否删除 = 0 and 商品是否禁用 = 0");
+            sql = String.Format("SELECT * FROM 商铺货品视图 WHERE 商品是否删除 = 0 and 商品是否禁用 = 0");
 
-            DataTable uiug = DataMgr.Instance.ExecuteForTable(wijn);
+            DataTable dtShopGoods = DataMgr.Instance.ExecuteForTable(sql);
 
             // Both data sources are set before filtering, since Filter and FilterRight cast
             // DataSource to DataTable.
-            gridControlLeft.DataSource = asd;
+            gridControlLeft.DataSource = dtGoods;
 
-            gridControlRight.DataSource = uiug;
+            gridControlRight.DataSource = dtShopGoods;
 
             Filter();
 
