@@ -627,10 +627,10 @@ namespace obriTro.Report
             string sql = string.Format("SELECT COUNT(*) FROM t_Goods_Batch_Sale gbs, t_GOODS_INFO gi WHERE (gbs.商品ID=gi.ID) AND (gbs.数量>0) AND \n" +
                 "                        (gbs.失效日期!='' AND date(gbs.失效日期) < date('now', '+{0} days'))"
                                        , SysCfg.m_nExpirationDaysAlarm, 0);
-            object o = DataMgr.Instance.ExecuteScale(sql);
+            object count = DataMgr.Instance.ExecuteScale(sql);
             // Any result that is not a long, such as null, is treated as "nothing to show".
-            if (o is long)
-                return (long)o > 0;
+            if (count is long)
+                return (long)count > 0;
             return false;
         }
 
@@ -814,13 +814,13 @@ namespace obriTro.Report
                 return;
 
             bool bOk = true;
-            int[] cc = gridView1.GetSelectedRows();
+            int[] selectedRows = gridView1.GetSelectedRows();
             // All status changes share one transaction. The first failure stops the loop and rolls
             // back every change already made.
             DataMgr.Instance.BeginTrans();
-            foreach (int a in cc)
+            foreach (int rowHandle in selectedRows)
             {
-                DataRow r = gridView1.GetDataRow(a);
+                DataRow r = gridView1.GetDataRow(rowHandle);
                 // Special goods are skipped silently and do not count as a failure. 商品ID must come
                 // back from SQLite as a long for this cast.
                 if (ThisPublic.IsSpecialGoods((long)r["商品ID"]))
