@@ -58,7 +58,7 @@ namespace obriTro.Report
             UpdateButtonStatus();
         }
 
-        private void x7MsYh5Y1g_Click(object sender, EventArgs e)
+        private void BookStocktaking_Click(object sender, EventArgs e)
         {//--------单据完成，执行进出库
 
             if (false == DataUser.HasPowerWithMsg(PowerType.系统管理_盘点调整)) return;

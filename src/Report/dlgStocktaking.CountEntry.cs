@@ -11,7 +11,7 @@ namespace obriTro.Report
 {
     public partial class dlgStocktaking : DevExpress.XtraEditors.XtraForm, ZalneNex.Interface.IRefresh, ZalneNex.Interface.IPrint, ZalneNex.Interface.IExport
     {
-        private void BatchSetQty_Click(object e, EventArgs f)
+        private void BatchSetQty_Click(object sender, EventArgs e)
         {
             double qty;
             int[] selectedRowsHandle;
@@ -52,7 +52,7 @@ namespace obriTro.Report
             }
         }
 
-        private void GridMoveLast(object e, EventArgs f)
+        private void GridMoveLast(object sender, EventArgs e)
         {
             this.gridView.MoveLast();
         }
@@ -105,20 +105,20 @@ namespace obriTro.Report
         }
 
         #region 条码扫描
-        private void ShowHint_ButtonPressed(object e, ButtonPressedEventArgs f)
+        private void ShowHint_ButtonPressed(object sender, ButtonPressedEventArgs e)
         {
             MessageBox.Show("");
         }
-        private void Barcode_KeyDown(object e, KeyEventArgs f)
+        private void Barcode_KeyDown(object sender, KeyEventArgs e)
         {
-            if (f.KeyCode == Keys.Escape)
+            if (e.KeyCode == Keys.Escape)
             {
                 this.buttonEdit1.Text = "";
                 this.labelControl4.Text = "";
                 ZalneNex.PublicFunc.PlayErrorSound();
                 return;
             }
-            if (f.KeyCode != Keys.Return)
+            if (e.KeyCode != Keys.Return)
                 return;
 
             // Scans are accepted only while counting has started. In any other state the input is
@@ -236,25 +236,25 @@ namespace obriTro.Report
             return m_info;
         }
 
-        private void Filter_Handler(object e, EventArgs f)
+        private void Filter_Handler(object sender, EventArgs e)
         {
             Filter();
         }
 
         #endregion
 
-        private void GridView_CellValueChanged(object e, CellValueChangedEventArgs f)
+        private void GridView_CellValueChanged(object sender, CellValueChangedEventArgs e)
         {
             double v;
             // Only edits to 数量2 are handled. The derived columns are written here and are not
             // meant to be recomputed from their own edits.
-            if (f.Column.FieldName != clnStatus_Stocktaking.数量2)
+            if (e.Column.FieldName != clnStatus_Stocktaking.数量2)
                 return;
 
-            DataRow row = this.gridView.GetDataRow(f.RowHandle);
+            DataRow row = this.gridView.GetDataRow(e.RowHandle);
             // The quantity is rounded to 3 decimals so that weighed amounts stay at gram
             // precision. For example, 1.23456 becomes 1.235.
-            v = Convert.IsDBNull(f.Value) ? 0d : Math.Round(Convert.ToDouble(f.Value), 3);
+            v = Convert.IsDBNull(e.Value) ? 0d : Math.Round(Convert.ToDouble(e.Value), 3);
 
             row[clnStatus_Stocktaking.数量2] = v;
             row[clnStatus_Stocktaking.盘点数量] = v;

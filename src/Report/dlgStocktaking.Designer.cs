@@ -218,7 +218,7 @@ namespace obriTro.Report {
 			this.simpleButton8.Location = new System.Drawing.Point(266, 38);
 			this.simpleButton8.Size = new System.Drawing.Size(80, 23);
 			this.simpleButton8.Text = "盘点出入库";
-			this.simpleButton8.Click += new System.EventHandler(this.x7MsYh5Y1g_Click);
+			this.simpleButton8.Click += new System.EventHandler(this.BookStocktaking_Click);
 			this.panelTop.Controls.Add(this.simpleButton6);
 			this.simpleButton6.Location = new System.Drawing.Point(352, 38);
 			this.simpleButton6.Size = new System.Drawing.Size(80, 23);

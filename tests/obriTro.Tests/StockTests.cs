@@ -210,7 +210,7 @@ namespace obriTro.Tests
 
             Click(dlg, "EndStocktaking_Click");
             Assert.Equal(2L, Scalar("select count(*) from StocktakingDetail"));
-            Click(dlg, "x7MsYh5Y1g_Click");
+            Click(dlg, "BookStocktaking_Click");
             dlg.Close();
             Assert.Equal(1, Goods("A1").库存数量);
             Assert.Equal(8, Goods("B1").库存数量);
