@@ -16,22 +16,22 @@ namespace obriTro.Report
 	{
 		private void InitDateTypes()
 		{
-			InitDateEdit(XAMxAC7dmm, DateTime.Now, true);
-			InitDateEdit(hcExSaGPA6, DateTime.Now, true);
-			XAMxAC7dmm.EditValueChanged += new System.EventHandler(RefreshTheData);
-			hcExSaGPA6.EditValueChanged += new System.EventHandler(RefreshTheData);
-			S1qxctxIfx.Properties.TextEditStyle = TextEditStyles.HideTextEditor;
-			S1qxctxIfx.Properties.Items.Add("今天");
-			S1qxctxIfx.Properties.Items.Add("最近30天");
-			S1qxctxIfx.Properties.Items.Add("本月");
-			S1qxctxIfx.Properties.Items.Add("上月");
-			S1qxctxIfx.Properties.Items.Add("本季度");
-			S1qxctxIfx.Properties.Items.Add("今年");
-			S1qxctxIfx.Properties.Items.Add("CUSTOM_RANGE");
-			S1qxctxIfx.SelectedIndexChanged += new System.EventHandler(this.cboDateType_SelectedIndexChangedCommitted);
+			InitDateEdit(dateBegin, DateTime.Now, true);
+			InitDateEdit(dateEnd, DateTime.Now, true);
+			dateBegin.EditValueChanged += new System.EventHandler(RefreshTheData);
+			dateEnd.EditValueChanged += new System.EventHandler(RefreshTheData);
+			cboDateType.Properties.TextEditStyle = TextEditStyles.HideTextEditor;
+			cboDateType.Properties.Items.Add("今天");
+			cboDateType.Properties.Items.Add("最近30天");
+			cboDateType.Properties.Items.Add("本月");
+			cboDateType.Properties.Items.Add("上月");
+			cboDateType.Properties.Items.Add("本季度");
+			cboDateType.Properties.Items.Add("今年");
+			cboDateType.Properties.Items.Add("CUSTOM_RANGE");
+			cboDateType.SelectedIndexChanged += new System.EventHandler(this.cboDateType_SelectedIndexChangedCommitted);
 			// The handler is already wired, so this selection sets the initial last-30-days range
 			// and refreshes.
-			S1qxctxIfx.SelectedIndex = 1;
+			cboDateType.SelectedIndex = 1;
 		}
 
 		private void SetDateRange(DateTime dtBegin, DateTime dtEnd)
@@ -39,14 +39,14 @@ namespace obriTro.Report
 			// DateTime.MinValue as the begin means custom range, and the current dates are left as
 			// they are.
 			if (dtBegin == DateTime.MinValue) {
-				S1qxctxIfx.SelectedIndex = 6;
+				cboDateType.SelectedIndex = 6;
 				return;
 			}
 			// Selecting the first preset disables the date edits, and the given dates then replace
 			// its values.
-			S1qxctxIfx.SelectedIndex = 0;
-			XAMxAC7dmm.EditValue = dtBegin;
-			hcExSaGPA6.EditValue = dtEnd;
+			cboDateType.SelectedIndex = 0;
+			dateBegin.EditValue = dtBegin;
+			dateEnd.EditValue = dtEnd;
 		}
 		
 		private void cboDateType_SelectedIndexChangedCommitted(object sender, EventArgs e)
@@ -54,30 +54,30 @@ namespace obriTro.Report
 			// Both date edits call RefreshTheData on change, so the flag is cleared while the two
 			// dates are set and is restored only if it was set before. A single refresh then runs
 			// at the end.
-			bool bWasReady = rYLFtnIYJ0;
+			bool bWasReady = m_bLoaded;
 			if (bWasReady)
-				rYLFtnIYJ0 = false;
-			switch (S1qxctxIfx.Text) {
+				m_bLoaded = false;
+			switch (cboDateType.Text) {
 				case "今天":
-					XAMxAC7dmm.EditValue = DateTime.Now.Date;
+					dateBegin.EditValue = DateTime.Now.Date;
 					// The end is 23:59:59 of today, so the whole day is included.
-					hcExSaGPA6.EditValue = DateTime.Now.Date.AddDays(1).AddSeconds(-1);
+					dateEnd.EditValue = DateTime.Now.Date.AddDays(1).AddSeconds(-1);
 					break;
 				case "最近30天":
-					XAMxAC7dmm.EditValue = DateTime.Now.AddDays(-30).Date;
-					hcExSaGPA6.EditValue = DateTime.Now.Date.AddDays(1).AddSeconds(-1);
+					dateBegin.EditValue = DateTime.Now.AddDays(-30).Date;
+					dateEnd.EditValue = DateTime.Now.Date.AddDays(1).AddSeconds(-1);
 					break;
 				case "本月":
-					XAMxAC7dmm.EditValue = ParseDateTime(DateTime.Now.ToString("yyyy-MM-01")).Date;
-					hcExSaGPA6.EditValue = ((DateTime)XAMxAC7dmm.EditValue).AddMonths(1).AddSeconds(-1);
+					dateBegin.EditValue = ParseDateTime(DateTime.Now.ToString("yyyy-MM-01")).Date;
+					dateEnd.EditValue = ((DateTime)dateBegin.EditValue).AddMonths(1).AddSeconds(-1);
 					break;
 				case "上月":
 					{
 						DateTime dtTemp;
 						dtTemp = DateTime.Now;
 						dtTemp = dtTemp.AddMonths(-1);
-						XAMxAC7dmm.EditValue = ParseDateTime(dtTemp.ToString("yyyy-MM-01"));
-						hcExSaGPA6.EditValue = ((DateTime)XAMxAC7dmm.EditValue).AddMonths(1).AddSeconds(-1);
+						dateBegin.EditValue = ParseDateTime(dtTemp.ToString("yyyy-MM-01"));
+						dateEnd.EditValue = ((DateTime)dateBegin.EditValue).AddMonths(1).AddSeconds(-1);
 						break;
 					}
 				case "本季度":
@@ -87,60 +87,60 @@ namespace obriTro.Report
 						// 7/3*3+1 = 7 and month 12 gives 10.
 						month = (DateTime.Now.Month - 1) / 3 * 3 + 1;
 						string sBegin = DateTime.Now.ToString("yyyy-Q-01").Replace("Q", month.ToString());
-						XAMxAC7dmm.EditValue = ParseDateTime(sBegin);
+						dateBegin.EditValue = ParseDateTime(sBegin);
 						// The end is one second before the next quarter starts, so the range
 						// covers all three months.
-						hcExSaGPA6.EditValue = ((DateTime)XAMxAC7dmm.EditValue).AddMonths(3).AddSeconds(-1);
+						dateEnd.EditValue = ((DateTime)dateBegin.EditValue).AddMonths(3).AddSeconds(-1);
 					}
 					break;
 				case "今年":
-					XAMxAC7dmm.EditValue = ParseDateTime(DateTime.Now.ToString("yyyy-01-01"));
-					hcExSaGPA6.EditValue = ((DateTime)XAMxAC7dmm.EditValue).AddYears(1).AddSeconds(-1);
+					dateBegin.EditValue = ParseDateTime(DateTime.Now.ToString("yyyy-01-01"));
+					dateEnd.EditValue = ((DateTime)dateBegin.EditValue).AddYears(1).AddSeconds(-1);
 					break;
 				case "CUSTOM_RANGE":
 					break;
 			}
-			XAMxAC7dmm.Enabled = S1qxctxIfx.Text == "CUSTOM_RANGE";
-			hcExSaGPA6.Enabled = S1qxctxIfx.Text == "CUSTOM_RANGE";
+			dateBegin.Enabled = cboDateType.Text == "CUSTOM_RANGE";
+			dateEnd.Enabled = cboDateType.Text == "CUSTOM_RANGE";
 			if (bWasReady)
-				rYLFtnIYJ0 = true;
+				m_bLoaded = true;
 			RefreshTheData(null, EventArgs.Empty);
 		}
 		
-		private void cboDateType_SelectedIndexChanged(object e, EventArgs f)
+		private void cboDateType_SelectedIndexChanged(object sender, EventArgs e)
 		{
 			Filter();
 		}
 		
-		private void btnCancel_Click(object e, EventArgs f)
+		private void btnCancel_Click(object sender, EventArgs e)
 		{
-			rYLFtnIYJ0 = false;
-			fiTxiCrnMb.Text = "";
-			QpDxDEVY5j.Text = "";
-			icZFOLYhiU.Text = "";
-			yayx6VQ4em.Text = "";
-			S1qxctxIfx.EditValue = "CUSTOM_RANGE";
-			Xsnxv8blp3.Checked = true;
-			EMixpYSkd7.Checked = true;
-			rYLFtnIYJ0 = true;
+			m_bLoaded = false;
+			cboUser.Text = "";
+			cboShop.Text = "";
+			cboPayType.Text = "";
+			txtBarcode.Text = "";
+			cboDateType.EditValue = "CUSTOM_RANGE";
+			chkDeleted.Checked = true;
+			chkNormal.Checked = true;
+			m_bLoaded = true;
 			RefreshTheData(null, EventArgs.Empty);
 		}
 
-		private void tsmiSearchBill_Click(object e, EventArgs f)
+		private void tsmiSearchBill_Click(object sender, EventArgs e)
 		{
 			obriTro.POS.dlgPOSBill.thisForm.Search("");
 		}
 
-		private void tsmiShowPos_Click(object e, EventArgs f)
+		private void tsmiShowPos_Click(object sender, EventArgs e)
 		{
 			obriTro.POS.dlgPOSBill.thisForm.Show();
 		}
 
-		private void tsmiDelete_Click(object e, EventArgs f)
+		private void tsmiDelete_Click(object sender, EventArgs e)
 		{
 			if (!HasPower(PowerType.商品销售_删除))
 				return;
-			if (MjpxVHkDhU.SelectedRowsCount == 0) {
+			if (gvSaleList.SelectedRowsCount == 0) {
 				ShowError("请选择要删除的销售记录！");
 				return;
 			}
@@ -150,11 +150,11 @@ namespace obriTro.Report
 				return;
 			// Ids are collected before the delete, because the row handles may change once the
 			// data reloads.
-			int[] list = MjpxVHkDhU.GetSelectedRows();
+			int[] list = gvSaleList.GetSelectedRows();
 			int firstRow = list[0];
 			List<long> ids = new List<long>();
 			foreach (int row in list) {
-				DataRow dr = (DataRow)MjpxVHkDhU.GetDataRow(row);
+				DataRow dr = (DataRow)gvSaleList.GetDataRow(row);
 				// ROW_ID must hold a boxed long, or this cast throws.
 				ids.Add((long)dr["ROW_ID"]);
 			}
@@ -168,33 +168,33 @@ namespace obriTro.Report
 			CommitTransaction(DataCRUD.GetDb());
 			obriTro.POS.dlgPOSBill.thisForm.ReloadData();
 			// Focus moves to the row above the first selected one.
-			MjpxVHkDhU.FocusedRowHandle = firstRow - 1;
+			gvSaleList.FocusedRowHandle = firstRow - 1;
 			ShowSuccess("删除销售记录成功！");
 		}
 
 		public void Print(bool bPreview)
 		{
-			PrintGrid(Pt6xxVKTL1, Text);
+			PrintGrid(grdSaleList, Text);
 		}
 
 
 		public void Export()
 		{
-			ExportGrid(Pt6xxVKTL1, Text);
+			ExportGrid(grdSaleList, Text);
 		}
 
-		private void bsiItemPrint_Click(object e, EventArgs f)
+		private void bsiItemPrint_Click(object sender, EventArgs e)
 		{
 			Print(true);
 		}
 
-		private void bsiItemExport_Click(object e, EventArgs f)
+		private void bsiItemExport_Click(object sender, EventArgs e)
 		{
 			Export();
 		}
 
 		
-		private void sobtnHelp_Click(object e, EventArgs f)
+		private void sobtnHelp_Click(object sender, EventArgs e)
 		{
 			ShowHelpFor(ZalneNex.Utility.HelpManager.Instance, this, ZalneNex.Utility.HelpType.销售统计);
 		}
@@ -203,21 +203,21 @@ namespace obriTro.Report
 		
 		public void InitPopMenu()
 		{
-			eJkxUHrKoE.Click += new EventHandler(ShowTicketDetail);
-			RXhxBSFNpL.Click += new EventHandler(PrintFocusedTicket);
-			NHIxeZxYBV.Click += new EventHandler(tsmiShowPos_Click);
-			dUXxYEMXMT.Click += new EventHandler(tsmiEditOrder_Click);
-			aPGxZup066.Click += new EventHandler(tsmiDelete_Click);
-			ifBxbXCnmB.Click += new EventHandler(sobtnHelp_Click);
-			v4mx0ixU7P.Click += new EventHandler(bsiItemPrint_Click);
-			dqDxuko0yd.Click += new EventHandler(bsiItemExport_Click);
-			d68xG8i7Ql.Click += new EventHandler(tsmiRefesh_Click);
+			mnuDetail.Click += new EventHandler(ShowTicketDetail);
+			mnuReprint.Click += new EventHandler(PrintFocusedTicket);
+			mnuShowBill.Click += new EventHandler(tsmiShowPos_Click);
+			mnuEditOrder.Click += new EventHandler(tsmiEditOrder_Click);
+			mnuDelete.Click += new EventHandler(tsmiDelete_Click);
+			mnuHelp.Click += new EventHandler(sobtnHelp_Click);
+			mnuPrint.Click += new EventHandler(bsiItemPrint_Click);
+			mnuExport.Click += new EventHandler(bsiItemExport_Click);
+			mnuRefresh.Click += new EventHandler(tsmiRefesh_Click);
 		}
 
-		private void tsmiEditOrder_Click(object e, EventArgs f)
+		private void tsmiEditOrder_Click(object sender, EventArgs e)
 		{
 			string sOrderNumber = "";
-			DataRow dr = (DataRow) MjpxVHkDhU.GetFocusedDataRow();   
+			DataRow dr = (DataRow) gvSaleList.GetFocusedDataRow();   
 			long iPID = 0;
 			if (dr != null) {
 				iPID = (long)dr["posID"];
@@ -229,9 +229,9 @@ namespace obriTro.Report
 			obriTro.POS.dlgPOSBill.thisForm.LoadRecord(sOrderNumber);
 		}
 
-		private void tsmiRefesh_Click(object e, EventArgs f)
+		private void tsmiRefesh_Click(object sender, EventArgs e)
 		{
-			MjpxVHkDhU.RefreshData();
+			gvSaleList.RefreshData();
 		}
 	}
 }

@@ -11,14 +11,14 @@ namespace obriTro.Report
         {
             // At least one of the two filters stays checked. Unchecking the last one re-checks the
             // other, which raises that box's handler and runs the filter from there.
-            if (Xsnxv8blp3.Checked || EMixpYSkd7.Checked)
+            if (chkDeleted.Checked || chkNormal.Checked)
                 Filter();
             else
-                EMixpYSkd7.Checked = true;
+                chkNormal.Checked = true;
         }
         private void EditTicketMemo(object sender, System.EventArgs e)
         {
-            DataRow row = MjpxVHkDhU.GetFocusedDataRow();
+            DataRow row = gvSaleList.GetFocusedDataRow();
             if (null == row)
             {
                 ShowError("请选定要修改备注的购物小票！");
@@ -30,11 +30,11 @@ namespace obriTro.Report
         }
         private void TriggerMenuItem(object sender, System.EventArgs e)
         {
-            eJkxUHrKoE.PerformClick();
+            mnuDetail.PerformClick();
         }
         private void ToggleSelectedTickets(object sender, System.EventArgs e)
         {
-            int[] selectedRows = MjpxVHkDhU.GetSelectedRows();
+            int[] selectedRows = gvSaleList.GetSelectedRows();
             bool ok = true;
             // An empty selection leaves before any transaction is opened.
             if (0 == selectedRows.Length)
@@ -42,7 +42,7 @@ namespace obriTro.Report
             string ids = "";
             foreach (int handle in selectedRows)
             {
-                DataRow row = MjpxVHkDhU.GetDataRow(handle);
+                DataRow row = gvSaleList.GetDataRow(handle);
                 if (null == row)
                     continue;
                 string id = row["小票ID"].ToString();
@@ -79,7 +79,7 @@ namespace obriTro.Report
             // user lacks the own-detail power.
             if (!obriTro.Data.DataUser.HasPower(obriTro.Data.PowerType.商品销售_查看本人明细) && !HasPower(obriTro.Data.PowerType.商品销售_明细))
                 return;
-            DataRow row = MjpxVHkDhU.GetFocusedDataRow();
+            DataRow row = gvSaleList.GetFocusedDataRow();
             if (null == row)
                 return;
             long ticketId = (long)row["小票ID"];
@@ -93,7 +93,7 @@ namespace obriTro.Report
         {
             if (!HasPower(obriTro.Data.PowerType.商品销售_打印小票))
                 return;
-            DataRow row = MjpxVHkDhU.GetFocusedDataRow();
+            DataRow row = gvSaleList.GetFocusedDataRow();
             if (null == row)
             {
                 ShowError("请选定要打印的购物小票！");
@@ -110,10 +110,10 @@ namespace obriTro.Report
         /// </summary>
         private void OnFirstFilterCheckedChanged(object sender, EventArgs e)
         {
-            if (Xsnxv8blp3.Checked || EMixpYSkd7.Checked)
+            if (chkDeleted.Checked || chkNormal.Checked)
                 Filter();
             else
-                Xsnxv8blp3.Checked = true;
+                chkDeleted.Checked = true;
 
         }
         private void OnControlClick(object sender, EventArgs e)

@@ -26,7 +26,7 @@ namespace obriTro.Report
 
     public partial class dlgPosList : DevExpress.XtraEditors.XtraForm, IRefresh, ZalneNex.Interface.IPrint, ZalneNex.Interface.IExport
     {
-        private bool rYLFtnIYJ0;
+        private bool m_bLoaded;
         public bool m_UsingTimePeriod;
         public string m_TimeStart;
         public string m_TimeEnd;
@@ -45,41 +45,41 @@ namespace obriTro.Report
         private void ShowSalesHelp()
         {
             HelpManager.Instance.Add(this, HelpType.销售统计);
-            this.S1qxctxIfx.Focus();
+            this.cboDateType.Focus();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void dlgPosList_Load(object sender, EventArgs e)
         {
-            DevFunc.InitGrid(this.MjpxVHkDhU, true, true, true, new GridColumn[] { this.fBWFiyhQbF });
-            ThisPublic.InitGoodsCountPattern(new GridColumn[] { this.c8gxnLsVDZ });
-            this.MjpxVHkDhU.CustomDrawCell += new RowCellCustomDrawEventHandler(this.gvSaleList_CustomDrawCell);
-            ThisPublic.InitOperatorComboInfo(this.fiTxiCrnMb);
-            ThisPublic.InitComboSellers(this.QpDxDEVY5j);
-            ThisPublic.InitComboPayType(this.icZFOLYhiU);
-            DevBaseEdit.DobleClickClear(new DevExpress.XtraEditors.BaseEdit[] { this.yayx6VQ4em, this.OWwFNFZqsM, this.fiTxiCrnMb, this.icZFOLYhiU });
+            DevFunc.InitGrid(this.gvSaleList, true, true, true, new GridColumn[] { this.colFlowNo });
+            ThisPublic.InitGoodsCountPattern(new GridColumn[] { this.colNumbers });
+            this.gvSaleList.CustomDrawCell += new RowCellCustomDrawEventHandler(this.gvSaleList_CustomDrawCell);
+            ThisPublic.InitOperatorComboInfo(this.cboUser);
+            ThisPublic.InitComboSellers(this.cboShop);
+            ThisPublic.InitComboPayType(this.cboPayType);
+            DevBaseEdit.DobleClickClear(new DevExpress.XtraEditors.BaseEdit[] { this.txtBarcode, this.txtCustomer, this.cboUser, this.cboPayType });
             // This uses the same rights test as the own-sales restriction in RefreshTheData, so
             // the user filter cannot widen it.
             if (!DataUser.HasPower(PowerType.商品销售_统计) && DataUser.HasPower(PowerType.商品销售_查看本人统计))
             {
-                this.fiTxiCrnMb.Enabled = false;
+                this.cboUser.Enabled = false;
             }
             this.InitPopMenu();
             if (!DataUser.HasPower(PowerType.其他功能_查看成本))
             {
-                this.MjpxVHkDhU.Columns.Remove(this.oN9FS00ThV);
+                this.gvSaleList.Columns.Remove(this.colCost);
             }
             if (!DataUser.HasPower(PowerType.其他功能_查看利润))
             {
-                this.MjpxVHkDhU.Columns.Remove(this.ufcxKgiajh);
-                this.MjpxVHkDhU.Columns.Remove(this.mVDFwOQaNs);
+                this.gvSaleList.Columns.Remove(this.colProfit);
+                this.gvSaleList.Columns.Remove(this.colTicketProfit);
             }
             LangManage manage = LangManage.Instance;
             // The tax columns stay only when language settings are in use and a tax type is set.
             if (!manage.m_bUseLang || (manage.m_taxType == 0))
             {
-                this.MjpxVHkDhU.Columns.Remove(this.VfEFrgOXFx);
-                this.MjpxVHkDhU.Columns.Remove(this.SoiF2SUsJe);
+                this.gvSaleList.Columns.Remove(this.colTax);
+                this.gvSaleList.Columns.Remove(this.colAfterTax);
             }
             GridColumn column = null;
             int usedCount = 0;
@@ -88,7 +88,7 @@ namespace obriTro.Report
                 int k = 0;
                 while (k < ZalneNex.Dev.DevForm.CustomPayConfig.m_sysConfig.m_list.Count)
                 {
-                    column = this.MjpxVHkDhU.Columns.ColumnByName(string.Format("guLix{0}", k));
+                    column = this.gvSaleList.Columns.ColumnByName(string.Format("guLix{0}", k));
                     if (column != null)
                     {
                         column.Tag = ZalneNex.Dev.DevForm.CustomPayConfig.m_sysConfig.m_list[k];
@@ -102,22 +102,22 @@ namespace obriTro.Report
             }
             else
             {
-                this.MjpxVHkDhU.Columns.Remove(this.idBxmBC2ml);
+                this.gvSaleList.Columns.Remove(this.colOtherPay);
             }
             for (int j = usedCount; j < ZalneNex.Dev.DevForm.CustomPayConfig.MAX_COUNT; j++)
             {
-                column = this.MjpxVHkDhU.Columns.ColumnByName(string.Format("guLix{0}", j));
+                column = this.gvSaleList.Columns.ColumnByName(string.Format("guLix{0}", j));
                 if (column != null)
                 {
-                    this.MjpxVHkDhU.Columns.Remove(column);
+                    this.gvSaleList.Columns.Remove(column);
                 }
             }
-            DevColumnConfig.Instance.InitGridColumnConfig(this.MjpxVHkDhU, this.biaxTsqoSv, base.Name, DataUser.HasPower(PowerType.其他功能_列配置), DataUser.HasPower(PowerType.其他功能_列配置));
+            DevColumnConfig.Instance.InitGridColumnConfig(this.gvSaleList, this.gridMenu, base.Name, DataUser.HasPower(PowerType.其他功能_列配置), DataUser.HasPower(PowerType.其他功能_列配置));
             this.LoadTimePeriod();
             // Filter and RefreshTheData return early until this flag is set, so editor events
             // fired while the combos are filled and cleared above do not query or filter a
             // half-configured grid.
-            this.rYLFtnIYJ0 = true;
+            this.m_bLoaded = true;
             this.RefreshTheData(null, EventArgs.Empty);
             this.ShowSalesHelp();
         }
@@ -135,11 +135,11 @@ namespace obriTro.Report
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void RefreshTheData(object sender, EventArgs e)
         {
-            if (!this.rYLFtnIYJ0)
+            if (!this.m_bLoaded)
             {
                 return;
             }
-            DevGrid.BeginRefresh(this.MjpxVHkDhU);
+            DevGrid.BeginRefresh(this.gvSaleList);
             string sqlWhere = string.Format("select * from sales where 1=1", new object[0]);
             if (!DataUser.HasPower(PowerType.商品销售_统计) && DataUser.HasPower(PowerType.商品销售_查看本人统计))
             {
@@ -148,9 +148,9 @@ namespace obriTro.Report
                 sqlWhere = sqlWhere + string.Format(" and userName='{0}'", (DataUser.CurrentUser.姓名 ?? "").Replace("'", "''"));
             }
             // When this text is "对账" no date range is added, so sales from every date are loaded.
-            if (this.S1qxctxIfx.Text != "对账")
+            if (this.cboDateType.Text != "对账")
             {
-                sqlWhere = sqlWhere + string.Format(" and datetime {0}", DevDateEdit.FormatBetweenDateTime(this.XAMxAC7dmm, this.hcExSaGPA6));
+                sqlWhere = sqlWhere + string.Format(" and datetime {0}", DevDateEdit.FormatBetweenDateTime(this.dateBegin, this.dateEnd));
             }
             if (this.m_UsingTimePeriod)
             {
@@ -164,14 +164,14 @@ namespace obriTro.Report
             // memory, e.g. price 2.5 and numbers 4 give sumMoney 10.
             table.Columns.Add("sumMoney", typeof(double)).Expression = "price*numbers";
             table.Columns.Add("sumCost", typeof(double)).Expression = "cbjxs*numbers";
-            this.Pt6xxVKTL1.DataSource = table;
+            this.grdSaleList.DataSource = table;
             this.Filter();
             GridEndRefresh();
         }
 
         private void gvSaleList_CustomDrawCell(object sender, RowCellCustomDrawEventArgs e)
         {
-            DataRow data = this.MjpxVHkDhU.GetDataRow(e.RowHandle);
+            DataRow data = this.gvSaleList.GetDataRow(e.RowHandle);
             if (data != null)
             {
                 // The unboxing casts need isdel and checkState to arrive as Int64; any other
@@ -192,40 +192,40 @@ namespace obriTro.Report
 
         protected void Filter()
         {
-            if (!this.rYLFtnIYJ0)
+            if (!this.m_bLoaded)
             {
                 return;
             }
             string filter = "";
-            if (this.fiTxiCrnMb.Text.Trim() != "")
+            if (this.cboUser.Text.Trim() != "")
             {
-                filter = filter + string.Format(" and userName='{0}'", this.fiTxiCrnMb.Text.Trim().Replace("'", "''"));
+                filter = filter + string.Format(" and userName='{0}'", this.cboUser.Text.Trim().Replace("'", "''"));
             }
-            if (this.icZFOLYhiU.Text.Trim() != "")
+            if (this.cboPayType.Text.Trim() != "")
             {
-                filter = filter + string.Format(" and payType='{0}'", this.icZFOLYhiU.Text.Trim().Replace("'", "''"));
+                filter = filter + string.Format(" and payType='{0}'", this.cboPayType.Text.Trim().Replace("'", "''"));
             }
-            if (this.QpDxDEVY5j.Text.Trim() != "")
+            if (this.cboShop.Text.Trim() != "")
             {
-                filter = filter + string.Format(" and shopName='{0}'", this.QpDxDEVY5j.Text.Trim().Replace("'", "''"));
+                filter = filter + string.Format(" and shopName='{0}'", this.cboShop.Text.Trim().Replace("'", "''"));
             }
-            if (this.yayx6VQ4em.Text.Trim() != "")
+            if (this.txtBarcode.Text.Trim() != "")
             {
-                filter = filter + string.Format(" and barcode like '%{0}%'", this.yayx6VQ4em.Text.Trim().Replace("'", "''"));
+                filter = filter + string.Format(" and barcode like '%{0}%'", this.txtBarcode.Text.Trim().Replace("'", "''"));
             }
             // The deleted-state condition is added only when exactly one of the two boxes is
             // checked; both checked or both unchecked shows every row.
-            if (this.EMixpYSkd7.Checked && !this.Xsnxv8blp3.Checked)
+            if (this.chkNormal.Checked && !this.chkDeleted.Checked)
             {
                 filter = filter + string.Format(" and isdel={0}", 0L);
             }
-            else if (!this.EMixpYSkd7.Checked && this.Xsnxv8blp3.Checked)
+            else if (!this.chkNormal.Checked && this.chkDeleted.Checked)
             {
                 filter = filter + string.Format(" and isdel={0}", 1L);
             }
-            if (this.OWwFNFZqsM.Text.Trim() != "")
+            if (this.txtCustomer.Text.Trim() != "")
             {
-                filter = filter + string.Format(" and retailCustomer like '%{0}%'", this.OWwFNFZqsM.Text.Trim().Replace("'", "''"));
+                filter = filter + string.Format(" and retailCustomer like '%{0}%'", this.txtCustomer.Text.Trim().Replace("'", "''"));
             }
             // This strips the leading " and ", e.g. " and payType='Cash'" becomes
             // "payType='Cash'". An empty filter clears RowFilter and shows all loaded rows.
@@ -237,7 +237,7 @@ namespace obriTro.Report
             // to the user.
             try
             {
-                (this.Pt6xxVKTL1.DataSource as DataTable).DefaultView.RowFilter = filter;
+                (this.grdSaleList.DataSource as DataTable).DefaultView.RowFilter = filter;
             }
             catch (Exception exception)
             {

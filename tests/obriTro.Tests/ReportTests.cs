@@ -49,7 +49,7 @@ namespace obriTro.Tests
             PosInfo theirs = Sale(Day2, "clerk", PosType.销售, "A1", 3);
             dlgPosList list = new dlgPosList();
             Call(list, "dlgPosList_Load", null, EventArgs.Empty);
-            DataView rows = Rows(list, "Pt6xxVKTL1");
+            DataView rows = Rows(list, "grdSaleList");
             Assert.Equal(3, rows.Count);
             rows.RowFilter = "barcode='B1'";
             Assert.Equal(mine.流水号, rows[0]["销售单号"]);
@@ -57,7 +57,7 @@ namespace obriTro.Tests
 
             // A memo edited from the list goes onto that ticket; Up (the previous ticket) serves only during a sale.
             rows.RowFilter = "userName='clerk'";
-            Get<DevExpress.XtraGrid.Views.Grid.GridView>(list, "MjpxVHkDhU").FocusedRowHandle = 0;
+            Get<DevExpress.XtraGrid.Views.Grid.GridView>(list, "gvSaleList").FocusedRowHandle = 0;
             Answering(() => Call(list, "EditTicketMemo", null, EventArgs.Empty), f =>
             {
                 Call(f, "dlgPosMemo_KeyDown", null, new KeyEventArgs(Keys.Up));
@@ -76,8 +76,8 @@ namespace obriTro.Tests
             DataUser.SetCurrentUser(clerk);
             list = new dlgPosList();
             Call(list, "dlgPosList_Load", null, EventArgs.Empty);
-            Assert.False(Get<ComboBoxEdit>(list, "fiTxiCrnMb").Enabled);
-            rows = Rows(list, "Pt6xxVKTL1");
+            Assert.False(Get<ComboBoxEdit>(list, "cboUser").Enabled);
+            rows = Rows(list, "grdSaleList");
             Assert.Equal(1, rows.Count);
             Assert.Equal(15.0, (double)rows[0]["sumMoney"]);
 
@@ -85,11 +85,11 @@ namespace obriTro.Tests
             DataUser.SetCurrentUser(DataCRUD.GetUserInfo(0, "admin"));
             list = new dlgPosList();
             Call(list, "dlgPosList_Load", null, EventArgs.Empty);
-            Get<DevExpress.XtraGrid.Views.Grid.GridView>(list, "MjpxVHkDhU").FocusedRowHandle = 0;
+            Get<DevExpress.XtraGrid.Views.Grid.GridView>(list, "gvSaleList").FocusedRowHandle = 0;
             Click(list, "tsmiDelete_Click");
             Assert.Null(DataCRUD.GetPosInfo(mine.ID));
             list.RefreshTheData(null, EventArgs.Empty);
-            rows = Rows(list, "Pt6xxVKTL1");
+            rows = Rows(list, "grdSaleList");
             Assert.Equal(1, rows.Count);
             Assert.Equal("clerk", rows[0]["userName"]);
         }
