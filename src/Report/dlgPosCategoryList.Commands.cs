@@ -33,9 +33,9 @@ namespace obriTro.Report
         /// </summary>
         private void dteDate_SelectedIndexChanged(object sender, EventArgs e)
         {
-            bool b1 = m_bLoaded;
+            bool bWasLoaded = m_bLoaded;
 
-            if (b1)
+            if (bWasLoaded)
             {
                 m_bLoaded = false;
             }
@@ -88,7 +88,7 @@ namespace obriTro.Report
             dtStart.Enabled = cboDateRange.Text != "全部";
             dtEnd.Enabled = cboDateRange.Text != "全部";
 
-            if (b1)
+            if (bWasLoaded)
             {
                 m_bLoaded = true;
             }
