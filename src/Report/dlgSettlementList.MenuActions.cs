@@ -13,7 +13,7 @@ namespace obriTro.Report
     {
         #region 事件
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void mnuDelete_Click(object e, EventArgs f)
+        private void mnuDelete_Click(object sender, EventArgs e)
         {
             // The right is checked first, so users without it see no other message.
             if (!CheckPower(PowerType.系统管理_交班结算删除))
@@ -67,13 +67,13 @@ namespace obriTro.Report
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void mnuPrint_Click(object e, EventArgs f)
+        private void mnuPrint_Click(object sender, EventArgs e)
         {
             Print(true);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void mnuExport_Click(object e, EventArgs f)
+        private void mnuExport_Click(object sender, EventArgs e)
         {
             Export();
         }
@@ -94,8 +94,8 @@ namespace obriTro.Report
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void InitPopMenu()
         {
-            mnuView.Click += mnuOption1_Click;
-            mnuCopy.Click += mnuOption2_Click;
+            mnuView.Click += mnuView_Click;
+            mnuCopy.Click += mnuCopy_Click;
             mnuRefresh.Click += mnuRefresh_Click;
             mnuDelete.Click += mnuDelete_Click;
             mnuPrint.Click += mnuPrint_Click;
@@ -103,24 +103,24 @@ namespace obriTro.Report
             mnuColumnChooser.Click += mnuGridView_Click;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void mnuGridView_Click(object e, EventArgs f)
+        private void mnuGridView_Click(object sender, EventArgs e)
         {
             HandleGridView(bandedGridView);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void mnuOption1_Click(object e, EventArgs f)
+        private void mnuView_Click(object sender, EventArgs e)
         {
             ShowDetails();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void mnuOption2_Click(object e, EventArgs f)
+        private void mnuCopy_Click(object sender, EventArgs e)
         {
             ThisPublic.Copy(bandedGridView);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void mnuRefresh_Click(object e, EventArgs f)
+        private void mnuRefresh_Click(object sender, EventArgs e)
         {
             RefreshTheData(null, EventArgs.Empty);
         }

@@ -36,7 +36,7 @@ namespace obriTro.Report
         private void dlgSettlementList_Load(object sender, EventArgs e)
         {
             DevFunc.InitGrid(bandedGridView, new GridColumn[0]);
-            bandedGridView.DoubleClick += new EventHandler(gridView1_DoubleClick);
+            bandedGridView.DoubleClick += new EventHandler(bandedGridView_DoubleClick);
             ThisPublic.InitOperatorComboInfo(cboFlowType);
             InitPopMenu();
             InitHelp();
@@ -45,7 +45,7 @@ namespace obriTro.Report
             DevColumnConfig.Instance.InitGridColumnConfig(bandedGridView, gridMenu, this.Name, DataUser.HasPower(PowerType.其他功能_列配置), DataUser.HasPower(PowerType.其他功能_列配置));
             // The form is marked as loaded only after the grid, user list and options are set up.
             // Until then RefreshTheData and Filter return without doing anything.
-            jcg6PQXWjW = true;
+            m_bLoaded = true;
 
             RefreshTheData(null, EventArgs.Empty);
         }
@@ -83,7 +83,7 @@ namespace obriTro.Report
         {
             // Nothing is queried until the load flag is set, and nothing is queried while a preset
             // or reset is changing several controls at once.
-            if (!jcg6PQXWjW)
+            if (!m_bLoaded)
                 return;
             bandedGridView.ClearColumnsFilter();
             // The outer select takes each column from side A when it has a value and from side B
@@ -112,7 +112,7 @@ namespace obriTro.Report
 
         protected void Filter()
         {
-            if (!jcg6PQXWjW)
+            if (!m_bLoaded)
                 return;
             string whereSql = "";
             // Each condition starts with "并且" so they can be joined. The first "并且" is then
@@ -129,9 +129,9 @@ namespace obriTro.Report
             {
                 (gridControl.DataSource as DataTable).DefaultView.RowFilter = whereSql;
             }
-            catch (Exception fff)
+            catch (Exception ex)
             {
-                MessageBox.Show(fff.Message, whereSql, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show(ex.Message, whereSql, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
         }
 
@@ -142,9 +142,9 @@ namespace obriTro.Report
         /// </summary>
         private void dtp1_ValueChanged(object sender, EventArgs e)
         {
-            bool isLoaded = jcg6PQXWjW;
+            bool isLoaded = m_bLoaded;
             if (isLoaded)
-                jcg6PQXWjW = false;
+                m_bLoaded = false;
             switch (cboViewType.Text)
             {
                 case "当日":
@@ -188,7 +188,7 @@ namespace obriTro.Report
             dtpFrom.Enabled = (cboViewType.Text != "全部");
             dtpTo.Enabled = (cboViewType.Text != "全部");
             if (isLoaded)
-                jcg6PQXWjW = true;
+                m_bLoaded = true;
             RefreshTheData(null, EventArgs.Empty);
         }
 
@@ -216,12 +216,12 @@ namespace obriTro.Report
         {
             // The flag stops the text changes below from each starting a query, so only the final
             // refresh runs. Non-admins keep their own operator name.
-            jcg6PQXWjW = false;
+            m_bLoaded = false;
             if (DataUser.IsAdmin())
                 cboFlowType.Text = "";
             txtKeyword.Text = "";
             cboViewType.Text = "全部";
-            jcg6PQXWjW = true;
+            m_bLoaded = true;
         RefreshTheData(null, EventArgs.Empty);
         }
 
@@ -236,7 +236,7 @@ namespace obriTro.Report
             HelpManager.Instance.ShowHelp(this, HelpType.交班统计);
         }
 
-        private void gridView1_DoubleClick(object sender, EventArgs e)
+        private void bandedGridView_DoubleClick(object sender, EventArgs e)
         {
             ShowDetails();
         }
@@ -259,8 +259,8 @@ namespace obriTro.Report
             {
                 return;
             }
-            long ww = (long)selectData["序"];
-            obriTro.Basic.dlgSettlement.Show(ww);
+            long settlementId = (long)selectData["序"];
+            obriTro.Basic.dlgSettlement.Show(settlementId);
         }
     }
 }

@@ -89,7 +89,7 @@ namespace obriTro.Report
         private System.Windows.Forms.ToolStripMenuItem mnuView;
         private System.Windows.Forms.ToolStripMenuItem mnuRefresh;
         private System.Windows.Forms.ToolStripMenuItem mnuDelete;
-        private bool jcg6PQXWjW;
+        private bool m_bLoaded;
 
         protected override void Dispose(bool disposing)
         {
