@@ -14,9 +14,9 @@ namespace obriTro.Report
     /// </summary>
     public partial class dlgQueryNetData : XtraForm, IRefresh
     {
-        private System.ComponentModel.IContainer zv2829TTiO8 = null;
-        private DevExpress.XtraGrid.GridControl bmu82E1HXjj;
-        private DevExpress.XtraGrid.Views.Grid.GridView pgP82nrA7dr;
+        private System.ComponentModel.IContainer components = null;
+        private DevExpress.XtraGrid.GridControl gridMain;
+        private DevExpress.XtraGrid.Views.Grid.GridView gridViewMain;
         private PanelControl pnlTop;
         private LabelControl lblQuery;
         private TextEdit txtQuery;
@@ -39,9 +39,9 @@ namespace obriTro.Report
 
         private void InitializeComponent()
         {
-            this.zv2829TTiO8 = new System.ComponentModel.Container();
-            this.bmu82E1HXjj = new DevExpress.XtraGrid.GridControl();
-            this.pgP82nrA7dr = new DevExpress.XtraGrid.Views.Grid.GridView();
+            this.components = new System.ComponentModel.Container();
+            this.gridMain = new DevExpress.XtraGrid.GridControl();
+            this.gridViewMain = new DevExpress.XtraGrid.Views.Grid.GridView();
             this.pnlTop = new PanelControl();
             this.lblQuery = new LabelControl();
             this.txtQuery = new TextEdit();
@@ -79,14 +79,14 @@ namespace obriTro.Report
             this.pnlTop.Height = 40;
             this.pnlTop.Controls.AddRange(new Control[] { this.lblQuery, this.txtQuery, this.sbtFilterQuery, this.txtLocal,
                 this.simpleButton2, this.simpleButton3, this.sbtInverSel, this.simpleButton1 });
-            this.bmu82E1HXjj.Dock = DockStyle.Fill;
-            this.bmu82E1HXjj.MainView = this.pgP82nrA7dr;
-            this.pgP82nrA7dr.GridControl = this.bmu82E1HXjj;
-            this.pgP82nrA7dr.OptionsSelection.MultiSelect = true;
-            this.pgP82nrA7dr.OptionsView.ShowGroupPanel = false;
-            this.pgP82nrA7dr.OptionsView.ColumnAutoWidth = false;
+            this.gridMain.Dock = DockStyle.Fill;
+            this.gridMain.MainView = this.gridViewMain;
+            this.gridViewMain.GridControl = this.gridMain;
+            this.gridViewMain.OptionsSelection.MultiSelect = true;
+            this.gridViewMain.OptionsView.ShowGroupPanel = false;
+            this.gridViewMain.OptionsView.ColumnAutoWidth = false;
             this.ClientSize = new Size(760, 480);
-            this.Controls.Add(this.bmu82E1HXjj);
+            this.Controls.Add(this.gridMain);
             this.Controls.Add(this.pnlTop);
             this.Name = "dlgQueryNetData";
             this.Text = "下载商品";
@@ -115,7 +115,7 @@ namespace obriTro.Report
 
         public void RefreshTheData(object sender, EventArgs e)
         {
-            bmu82E1HXjj.DataSource = m_dtData;
+            gridMain.DataSource = m_dtData;
         }
 
         /// <summary>

@@ -14,9 +14,9 @@ namespace obriTro.Report
         protected override void Dispose(bool disposing)
         {
             // Components are released only on an explicit dispose, not on finalization.
-            if (disposing && (zv2829TTiO8 != null))
+            if (disposing && (components != null))
             {
-                zv2829TTiO8.Dispose();
+                components.Dispose();
             }
             base.Dispose(disposing);
         }
@@ -25,7 +25,7 @@ namespace obriTro.Report
         // Hand the grid data to the worker and refresh
         private void simpleButton1_Click(object sender, EventArgs e)
         {
-            DataTable dt = bmu82E1HXjj.DataSource as DataTable;
+            DataTable dt = gridMain.DataSource as DataTable;
 
             // The check also catches a grid whose data source is not a DataTable, because the cast
             // then yields null.
@@ -71,7 +71,7 @@ namespace obriTro.Report
         // Set an entered value on the selected rows
         private void simpleButton3_Click(object sender, EventArgs e)
         {
-            if (pgP82nrA7dr.SelectedRowsCount == 0)
+            if (gridViewMain.SelectedRowsCount == 0)
             {
                 SpLib.ShowTips("获取选中行失败");
                 return;
@@ -83,10 +83,10 @@ namespace obriTro.Report
             if (bmCode == double.MinValue)
                 return;
 
-            int[] sel = pgP82nrA7dr.GetSelectedRows();
+            int[] sel = gridViewMain.GetSelectedRows();
             foreach (int handle in sel)
             {
-                DataRow row = pgP82nrA7dr.GetDataRow(handle);
+                DataRow row = gridViewMain.GetDataRow(handle);
                 row["bmCode"] = bmCode;
             }
         }
@@ -94,19 +94,19 @@ namespace obriTro.Report
         // select invert
         private void sbtInverSel_Click(object sender, EventArgs e)
         {
-            if (pgP82nrA7dr.SelectedRowsCount == 0)
+            if (gridViewMain.SelectedRowsCount == 0)
             {
                 SpLib.ShowTips("请先选择行");
                 return;
             }
 
-            int[] selected = pgP82nrA7dr.GetSelectedRows();
-            for (int i = pgP82nrA7dr.RowCount - 1; i >= 0; --i)
+            int[] selected = gridViewMain.GetSelectedRows();
+            for (int i = gridViewMain.RowCount - 1; i >= 0; --i)
             {
                 if (Array.IndexOf(selected, i) >= 0)
-                    pgP82nrA7dr.UnselectRow(i);
+                    gridViewMain.UnselectRow(i);
                 else
-                    pgP82nrA7dr.SelectRow(i);
+                    gridViewMain.SelectRow(i);
             }
         }
     }
