@@ -19,7 +19,7 @@ namespace obriTro.Report
         {
             InitializeComponent();
         }
-        void dlgPosAnalyse_Load(object e, EventArgs f)
+        void dlgPosAnalyse_Load(object sender, EventArgs e)
         {
             dtp_startDate.EditValue = DateTime.Now.AddDays(-10);
             dtp_endDate.EditValue = DateTime.Now;
@@ -112,12 +112,12 @@ namespace obriTro.Report
             chartControl1.DataSource = DataMgr.Instance.ExecuteForTable(sql);
         }
 
-        private void dtp_EditValueChanged(object e, EventArgs f)
+        private void dtp_EditValueChanged(object sender, EventArgs e)
         {
-            RefreshTheData(e, f);
+            RefreshTheData(sender, e);
         }
 
-        void chk_series_CheckedChanged(object e, EventArgs f)
+        void chk_series_CheckedChanged(object sender, EventArgs e)
         {
             if (chk_month.Checked || chk_dateRange.Checked)
             {
@@ -127,20 +127,20 @@ namespace obriTro.Report
             }
             // When both boxes are cleared, the other one is re-checked so one series always stays
             // visible. That re-entry then takes the branch above.
-            if (e == chk_dateRange)
+            if (sender == chk_dateRange)
             {
                 chk_month.Checked = true;
             }else
             chk_dateRange.Checked = true;
         }
 
-        private void chk_mode_CheckedChanged(object e, EventArgs f)
+        private void chk_mode_CheckedChanged(object sender, EventArgs e)
         {
             // Both radio-grouped edits raise CheckedChanged, so only the newly checked one
             // refreshes.
-            if ((e as DevExpress.XtraEditors.CheckEdit).Checked)
+            if ((sender as DevExpress.XtraEditors.CheckEdit).Checked)
             {
-                RefreshTheData(e, f);
+                RefreshTheData(sender, e);
                 RefreshTheData1();
             }
         }
@@ -173,12 +173,12 @@ namespace obriTro.Report
 
         }
 
-        private void PrintClick(object e, EventArgs f)
+        private void PrintClick(object sender, EventArgs e)
         {
             Print(true);
         }
 
-        private void ExportClick(object e, EventArgs f)
+        private void ExportClick(object sender, EventArgs e)
         {
             Export();
         }
