@@ -773,7 +773,7 @@ namespace obriTro.Report {
 			RefreshTheData(null, EventArgs.Empty);
 		}
 
-		private void buttonQuery_Click(object e, EventArgs f) {
+		private void buttonQuery_Click(object sender, EventArgs e) {
 			RefreshTheData(null, EventArgs.Empty);
 		}
 		#endregion
@@ -784,10 +784,10 @@ namespace obriTro.Report {
 		public void Export() {
 			ThisPublic.Export(gridControl, Text);
 		}
-		private void menuPrint_Click(object e, EventArgs f) {
+		private void menuPrint_Click(object sender, EventArgs e) {
 			Print(true);
 		}
-		private void menuExport_Click(object e, EventArgs f) {
+		private void menuExport_Click(object sender, EventArgs e) {
 			Export();
 		}
 
@@ -797,11 +797,11 @@ namespace obriTro.Report {
 			menuCopy.Click += new EventHandler(menuCopy_Click);
 		}
 
-		private void menuCopy_Click(object e, EventArgs f) {
+		private void menuCopy_Click(object sender, EventArgs e) {
 			ThisPublic.Copy(gridView);
 		}
 
-		private void checkFilter_CheckedChanged(object e, EventArgs f) {
+		private void checkFilter_CheckedChanged(object sender, EventArgs e) {
 			Filter();
 		}
 		#endregion
