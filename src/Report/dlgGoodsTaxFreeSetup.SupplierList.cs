@@ -130,8 +130,8 @@ namespace obriTro.Report
             try {
                 foreach( int r in rows ) {
                     DataRow row = gridView1.GetDataRow(r);
-                    string i = row["IsSel"].ToString();
-                    if ( i.Equals("1"))
+                    string isSel = row["IsSel"].ToString();
+                    if ( isSel.Equals("1"))
                         row["IsSel"] = "0";
                     else
                         row["IsSel"] = "1";
