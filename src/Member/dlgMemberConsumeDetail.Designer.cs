@@ -4,53 +4,53 @@ namespace obriTro.Member
     {
         private System.ComponentModel.IContainer components;
         /// <summary>Set at the end of Load; until then refresh, filter and the summary do nothing.</summary>
-        private bool GYWqeGN03k;
-        private DevExpress.XtraGrid.GridControl DyqDbJW41m;
+        private bool m_bLoaded;
+        private DevExpress.XtraGrid.GridControl gridConsume;
         private DevExpress.XtraEditors.GroupControl groupControl1;
         private DevExpress.XtraEditors.LabelControl labelControl1;
-        private DevExpress.XtraEditors.ComboBoxEdit pxFqTGAYdC;
-        private DevExpress.XtraEditors.DateEdit rMoqU5Ni90;
+        private DevExpress.XtraEditors.ComboBoxEdit cboPeriod;
+        private DevExpress.XtraEditors.DateEdit dtBeginDate;
         private DevExpress.XtraEditors.LabelControl labelControl2;
-        private DevExpress.XtraEditors.DateEdit IsxqBgvcrk;
+        private DevExpress.XtraEditors.DateEdit dtEndDate;
         private DevExpress.XtraEditors.LabelControl labelControl3;
-        private DevExpress.XtraEditors.ComboBoxEdit bIrqNE7Kk5;
-        private DevExpress.XtraEditors.CheckEdit IBtqon0sBK;
-        private DevExpress.XtraEditors.CheckEdit TjKq5Z29NF;
+        private DevExpress.XtraEditors.ComboBoxEdit cboMemberType;
+        private DevExpress.XtraEditors.CheckEdit chkSales;
+        private DevExpress.XtraEditors.CheckEdit chkReturns;
         private DevExpress.XtraEditors.LabelControl labelControl4;
-        private DevExpress.XtraEditors.TextEdit OKuq2AKj0m;
+        private DevExpress.XtraEditors.TextEdit txtPhone;
         private DevExpress.XtraEditors.LabelControl labelControl5;
-        private DevExpress.XtraEditors.TextEdit tMVqrhK8ok;
+        private DevExpress.XtraEditors.TextEdit txtIDCard;
         private DevExpress.XtraEditors.LabelControl labelControl6;
-        private DevExpress.XtraEditors.TextEdit FZhqOn1xAG;
+        private DevExpress.XtraEditors.TextEdit txtName;
         private DevExpress.XtraEditors.SimpleButton btnSearch;
         private DevExpress.XtraEditors.SimpleButton btnReset;
-        private DevExpress.XtraEditors.SimpleButton oChDPiWvXS;
-        private DevExpress.XtraGrid.Views.Grid.GridView GTkDVuaG9B;
+        private DevExpress.XtraEditors.SimpleButton btnHelp;
+        private DevExpress.XtraGrid.Views.Grid.GridView gridViewConsume;
         private DevExpress.XtraGrid.Columns.GridColumn colDate;
-        private DevExpress.XtraGrid.Columns.GridColumn lxBqMe5S6I;
+        private DevExpress.XtraGrid.Columns.GridColumn colFlowNo;
         private DevExpress.XtraGrid.Columns.GridColumn colMemberNo;
         private DevExpress.XtraGrid.Columns.GridColumn colMemberName;
         private DevExpress.XtraGrid.Columns.GridColumn colMemberTel;
         private DevExpress.XtraGrid.Columns.GridColumn colMemberType;
-        private DevExpress.XtraGrid.Columns.GridColumn PutDxw1FDC;
-        private DevExpress.XtraGrid.Columns.GridColumn FKLDFQNc3n;
-        private DevExpress.XtraGrid.Columns.GridColumn Iwdq9M87JG;
-        private DevExpress.XtraGrid.Columns.GridColumn TfAqSYH58s;
-        private DevExpress.XtraGrid.Columns.GridColumn tCkqwkMNmy;
+        private DevExpress.XtraGrid.Columns.GridColumn colQuantity;
+        private DevExpress.XtraGrid.Columns.GridColumn colAmount;
+        private DevExpress.XtraGrid.Columns.GridColumn colCost;
+        private DevExpress.XtraGrid.Columns.GridColumn colProfit;
+        private DevExpress.XtraGrid.Columns.GridColumn colProfitRate;
         private DevExpress.XtraGrid.Columns.GridColumn colPoint;
         private DevExpress.XtraGrid.Columns.GridColumn colCash;
         private DevExpress.XtraGrid.Columns.GridColumn colStore;
         private DevExpress.XtraGrid.Columns.GridColumn colCashier;
         private DevExpress.XtraGrid.Columns.GridColumn colMemo;
-        private System.Windows.Forms.ContextMenuStrip QBQDGdX919;
-        private System.Windows.Forms.ToolStripMenuItem XFcDyRkQ1O;
-        private System.Windows.Forms.ToolStripMenuItem AgIDmjag9y;
+        private System.Windows.Forms.ContextMenuStrip contextMenuGrid;
+        private System.Windows.Forms.ToolStripMenuItem menuCashier;
+        private System.Windows.Forms.ToolStripMenuItem menuInStore;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator1;
-        private System.Windows.Forms.ToolStripMenuItem gQFDgcR0wb;
-        private System.Windows.Forms.ToolStripMenuItem dw7Dz9d7lv;
-        private System.Windows.Forms.ToolStripMenuItem PJxqA8EPsm;
+        private System.Windows.Forms.ToolStripMenuItem menuPrint;
+        private System.Windows.Forms.ToolStripMenuItem menuExport;
+        private System.Windows.Forms.ToolStripMenuItem menuCopy;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator2;
-        private System.Windows.Forms.ToolStripMenuItem B31q8Dv5Wi;
+        private System.Windows.Forms.ToolStripMenuItem menuHelp;
 
         /// <summary>
         /// The query panel above the members' sales, with the grid's menu. The controls keep the
@@ -59,63 +59,63 @@ namespace obriTro.Member
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            this.DyqDbJW41m = new DevExpress.XtraGrid.GridControl();
+            this.gridConsume = new DevExpress.XtraGrid.GridControl();
             this.groupControl1 = new DevExpress.XtraEditors.GroupControl();
             this.labelControl1 = new DevExpress.XtraEditors.LabelControl();
-            this.pxFqTGAYdC = new DevExpress.XtraEditors.ComboBoxEdit();
-            this.rMoqU5Ni90 = new DevExpress.XtraEditors.DateEdit();
+            this.cboPeriod = new DevExpress.XtraEditors.ComboBoxEdit();
+            this.dtBeginDate = new DevExpress.XtraEditors.DateEdit();
             this.labelControl2 = new DevExpress.XtraEditors.LabelControl();
-            this.IsxqBgvcrk = new DevExpress.XtraEditors.DateEdit();
+            this.dtEndDate = new DevExpress.XtraEditors.DateEdit();
             this.labelControl3 = new DevExpress.XtraEditors.LabelControl();
-            this.bIrqNE7Kk5 = new DevExpress.XtraEditors.ComboBoxEdit();
-            this.IBtqon0sBK = new DevExpress.XtraEditors.CheckEdit();
-            this.TjKq5Z29NF = new DevExpress.XtraEditors.CheckEdit();
+            this.cboMemberType = new DevExpress.XtraEditors.ComboBoxEdit();
+            this.chkSales = new DevExpress.XtraEditors.CheckEdit();
+            this.chkReturns = new DevExpress.XtraEditors.CheckEdit();
             this.labelControl4 = new DevExpress.XtraEditors.LabelControl();
-            this.OKuq2AKj0m = new DevExpress.XtraEditors.TextEdit();
+            this.txtPhone = new DevExpress.XtraEditors.TextEdit();
             this.labelControl5 = new DevExpress.XtraEditors.LabelControl();
-            this.tMVqrhK8ok = new DevExpress.XtraEditors.TextEdit();
+            this.txtIDCard = new DevExpress.XtraEditors.TextEdit();
             this.labelControl6 = new DevExpress.XtraEditors.LabelControl();
-            this.FZhqOn1xAG = new DevExpress.XtraEditors.TextEdit();
+            this.txtName = new DevExpress.XtraEditors.TextEdit();
             this.btnSearch = new DevExpress.XtraEditors.SimpleButton();
             this.btnReset = new DevExpress.XtraEditors.SimpleButton();
-            this.oChDPiWvXS = new DevExpress.XtraEditors.SimpleButton();
-            this.GTkDVuaG9B = new DevExpress.XtraGrid.Views.Grid.GridView();
+            this.btnHelp = new DevExpress.XtraEditors.SimpleButton();
+            this.gridViewConsume = new DevExpress.XtraGrid.Views.Grid.GridView();
             this.colDate = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.lxBqMe5S6I = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.colFlowNo = new DevExpress.XtraGrid.Columns.GridColumn();
             this.colMemberNo = new DevExpress.XtraGrid.Columns.GridColumn();
             this.colMemberName = new DevExpress.XtraGrid.Columns.GridColumn();
             this.colMemberTel = new DevExpress.XtraGrid.Columns.GridColumn();
             this.colMemberType = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.PutDxw1FDC = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.FKLDFQNc3n = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.Iwdq9M87JG = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.TfAqSYH58s = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.tCkqwkMNmy = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.colQuantity = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.colAmount = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.colCost = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.colProfit = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.colProfitRate = new DevExpress.XtraGrid.Columns.GridColumn();
             this.colPoint = new DevExpress.XtraGrid.Columns.GridColumn();
             this.colCash = new DevExpress.XtraGrid.Columns.GridColumn();
             this.colStore = new DevExpress.XtraGrid.Columns.GridColumn();
             this.colCashier = new DevExpress.XtraGrid.Columns.GridColumn();
             this.colMemo = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.QBQDGdX919 = new System.Windows.Forms.ContextMenuStrip(this.components);
-            this.XFcDyRkQ1O = new System.Windows.Forms.ToolStripMenuItem();
-            this.AgIDmjag9y = new System.Windows.Forms.ToolStripMenuItem();
+            this.contextMenuGrid = new System.Windows.Forms.ContextMenuStrip(this.components);
+            this.menuCashier = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuInStore = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
-            this.gQFDgcR0wb = new System.Windows.Forms.ToolStripMenuItem();
-            this.dw7Dz9d7lv = new System.Windows.Forms.ToolStripMenuItem();
-            this.PJxqA8EPsm = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuPrint = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuExport = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuCopy = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator2 = new System.Windows.Forms.ToolStripSeparator();
-            this.B31q8Dv5Wi = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuHelp = new System.Windows.Forms.ToolStripMenuItem();
             this.groupControl1.SuspendLayout();
-            this.QBQDGdX919.SuspendLayout();
+            this.contextMenuGrid.SuspendLayout();
             this.SuspendLayout();
             // 
-            // DyqDbJW41m
+            // gridConsume
             // 
-            this.DyqDbJW41m.MainView = this.GTkDVuaG9B;
-            this.DyqDbJW41m.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] { this.GTkDVuaG9B });
-            this.DyqDbJW41m.Name = "DyqDbJW41m";
-            this.DyqDbJW41m.ContextMenuStrip = this.QBQDGdX919;
-            this.DyqDbJW41m.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.gridConsume.MainView = this.gridViewConsume;
+            this.gridConsume.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] { this.gridViewConsume });
+            this.gridConsume.Name = "DyqDbJW41m";
+            this.gridConsume.ContextMenuStrip = this.contextMenuGrid;
+            this.gridConsume.Dock = System.Windows.Forms.DockStyle.Fill;
             // 
             // groupControl1
             // 
@@ -132,17 +132,17 @@ namespace obriTro.Member
             this.labelControl1.Size = new System.Drawing.Size(40, 14);
             this.labelControl1.Text = "日期:";
             // 
-            // pxFqTGAYdC
+            // cboPeriod
             // 
-            this.pxFqTGAYdC.Location = new System.Drawing.Point(50, 28);
-            this.pxFqTGAYdC.Name = "pxFqTGAYdC";
-            this.pxFqTGAYdC.Size = new System.Drawing.Size(90, 21);
+            this.cboPeriod.Location = new System.Drawing.Point(50, 28);
+            this.cboPeriod.Name = "pxFqTGAYdC";
+            this.cboPeriod.Size = new System.Drawing.Size(90, 21);
             // 
-            // rMoqU5Ni90
+            // dtBeginDate
             // 
-            this.rMoqU5Ni90.Location = new System.Drawing.Point(146, 28);
-            this.rMoqU5Ni90.Name = "rMoqU5Ni90";
-            this.rMoqU5Ni90.Size = new System.Drawing.Size(100, 21);
+            this.dtBeginDate.Location = new System.Drawing.Point(146, 28);
+            this.dtBeginDate.Name = "rMoqU5Ni90";
+            this.dtBeginDate.Size = new System.Drawing.Size(100, 21);
             // 
             // labelControl2
             // 
@@ -151,11 +151,11 @@ namespace obriTro.Member
             this.labelControl2.Size = new System.Drawing.Size(14, 14);
             this.labelControl2.Text = "至";
             // 
-            // IsxqBgvcrk
+            // dtEndDate
             // 
-            this.IsxqBgvcrk.Location = new System.Drawing.Point(268, 28);
-            this.IsxqBgvcrk.Name = "IsxqBgvcrk";
-            this.IsxqBgvcrk.Size = new System.Drawing.Size(100, 21);
+            this.dtEndDate.Location = new System.Drawing.Point(268, 28);
+            this.dtEndDate.Name = "IsxqBgvcrk";
+            this.dtEndDate.Size = new System.Drawing.Size(100, 21);
             // 
             // labelControl3
             // 
@@ -164,29 +164,29 @@ namespace obriTro.Member
             this.labelControl3.Size = new System.Drawing.Size(60, 14);
             this.labelControl3.Text = "会员类型:";
             // 
-            // bIrqNE7Kk5
+            // cboMemberType
             // 
-            this.bIrqNE7Kk5.Location = new System.Drawing.Point(440, 28);
-            this.bIrqNE7Kk5.Name = "bIrqNE7Kk5";
-            this.bIrqNE7Kk5.Size = new System.Drawing.Size(100, 21);
+            this.cboMemberType.Location = new System.Drawing.Point(440, 28);
+            this.cboMemberType.Name = "bIrqNE7Kk5";
+            this.cboMemberType.Size = new System.Drawing.Size(100, 21);
             // 
-            // IBtqon0sBK
+            // chkSales
             // 
-            this.IBtqon0sBK.Location = new System.Drawing.Point(550, 29);
-            this.IBtqon0sBK.Name = "IBtqon0sBK";
-            this.IBtqon0sBK.Size = new System.Drawing.Size(60, 19);
-            this.IBtqon0sBK.Properties.Caption = "销售";
-            this.IBtqon0sBK.Checked = true;
-            this.IBtqon0sBK.CheckedChanged += new System.EventHandler(this.FirstCheck_CheckedChanged);
+            this.chkSales.Location = new System.Drawing.Point(550, 29);
+            this.chkSales.Name = "IBtqon0sBK";
+            this.chkSales.Size = new System.Drawing.Size(60, 19);
+            this.chkSales.Properties.Caption = "销售";
+            this.chkSales.Checked = true;
+            this.chkSales.CheckedChanged += new System.EventHandler(this.FirstCheck_CheckedChanged);
             // 
-            // TjKq5Z29NF
+            // chkReturns
             // 
-            this.TjKq5Z29NF.Location = new System.Drawing.Point(610, 29);
-            this.TjKq5Z29NF.Name = "TjKq5Z29NF";
-            this.TjKq5Z29NF.Size = new System.Drawing.Size(60, 19);
-            this.TjKq5Z29NF.Properties.Caption = "退货";
-            this.TjKq5Z29NF.Checked = true;
-            this.TjKq5Z29NF.CheckedChanged += new System.EventHandler(this.SecondCheck_CheckedChanged);
+            this.chkReturns.Location = new System.Drawing.Point(610, 29);
+            this.chkReturns.Name = "TjKq5Z29NF";
+            this.chkReturns.Size = new System.Drawing.Size(60, 19);
+            this.chkReturns.Properties.Caption = "退货";
+            this.chkReturns.Checked = true;
+            this.chkReturns.CheckedChanged += new System.EventHandler(this.SecondCheck_CheckedChanged);
             // 
             // labelControl4
             // 
@@ -195,11 +195,11 @@ namespace obriTro.Member
             this.labelControl4.Size = new System.Drawing.Size(40, 14);
             this.labelControl4.Text = "电话:";
             // 
-            // OKuq2AKj0m
+            // txtPhone
             // 
-            this.OKuq2AKj0m.Location = new System.Drawing.Point(50, 58);
-            this.OKuq2AKj0m.Name = "OKuq2AKj0m";
-            this.OKuq2AKj0m.Size = new System.Drawing.Size(90, 21);
+            this.txtPhone.Location = new System.Drawing.Point(50, 58);
+            this.txtPhone.Name = "OKuq2AKj0m";
+            this.txtPhone.Size = new System.Drawing.Size(90, 21);
             // 
             // labelControl5
             // 
@@ -208,11 +208,11 @@ namespace obriTro.Member
             this.labelControl5.Size = new System.Drawing.Size(50, 14);
             this.labelControl5.Text = "证件号:";
             // 
-            // tMVqrhK8ok
+            // txtIDCard
             // 
-            this.tMVqrhK8ok.Location = new System.Drawing.Point(196, 58);
-            this.tMVqrhK8ok.Name = "tMVqrhK8ok";
-            this.tMVqrhK8ok.Size = new System.Drawing.Size(120, 21);
+            this.txtIDCard.Location = new System.Drawing.Point(196, 58);
+            this.txtIDCard.Name = "tMVqrhK8ok";
+            this.txtIDCard.Size = new System.Drawing.Size(120, 21);
             // 
             // labelControl6
             // 
@@ -221,11 +221,11 @@ namespace obriTro.Member
             this.labelControl6.Size = new System.Drawing.Size(40, 14);
             this.labelControl6.Text = "姓名:";
             // 
-            // FZhqOn1xAG
+            // txtName
             // 
-            this.FZhqOn1xAG.Location = new System.Drawing.Point(366, 58);
-            this.FZhqOn1xAG.Name = "FZhqOn1xAG";
-            this.FZhqOn1xAG.Size = new System.Drawing.Size(100, 21);
+            this.txtName.Location = new System.Drawing.Point(366, 58);
+            this.txtName.Name = "FZhqOn1xAG";
+            this.txtName.Size = new System.Drawing.Size(100, 21);
             // 
             // btnSearch
             // 
@@ -243,21 +243,21 @@ namespace obriTro.Member
             this.btnReset.Text = "清空";
             this.btnReset.Click += new System.EventHandler(this.ModifyFilter);
             // 
-            // oChDPiWvXS
+            // btnHelp
             // 
-            this.oChDPiWvXS.Location = new System.Drawing.Point(770, 27);
-            this.oChDPiWvXS.Name = "oChDPiWvXS";
-            this.oChDPiWvXS.Size = new System.Drawing.Size(75, 23);
-            this.oChDPiWvXS.Text = "帮助";
+            this.btnHelp.Location = new System.Drawing.Point(770, 27);
+            this.btnHelp.Name = "oChDPiWvXS";
+            this.btnHelp.Size = new System.Drawing.Size(75, 23);
+            this.btnHelp.Text = "帮助";
             // 
-            // GTkDVuaG9B
+            // gridViewConsume
             // 
-            this.GTkDVuaG9B.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {
-            this.colDate, this.lxBqMe5S6I, this.colMemberNo, this.colMemberName, this.colMemberTel, this.colMemberType, this.PutDxw1FDC, this.FKLDFQNc3n, this.Iwdq9M87JG, this.TfAqSYH58s, this.tCkqwkMNmy, this.colPoint, this.colCash, this.colStore, this.colCashier, this.colMemo});
-            this.GTkDVuaG9B.GridControl = this.DyqDbJW41m;
-            this.GTkDVuaG9B.Name = "GTkDVuaG9B";
-            this.GTkDVuaG9B.OptionsView.ShowGroupPanel = false;
-            this.GTkDVuaG9B.OptionsView.ShowFooter = true;
+            this.gridViewConsume.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {
+            this.colDate, this.colFlowNo, this.colMemberNo, this.colMemberName, this.colMemberTel, this.colMemberType, this.colQuantity, this.colAmount, this.colCost, this.colProfit, this.colProfitRate, this.colPoint, this.colCash, this.colStore, this.colCashier, this.colMemo});
+            this.gridViewConsume.GridControl = this.gridConsume;
+            this.gridViewConsume.Name = "GTkDVuaG9B";
+            this.gridViewConsume.OptionsView.ShowGroupPanel = false;
+            this.gridViewConsume.OptionsView.ShowFooter = true;
             // 
             // colDate
             // 
@@ -267,13 +267,13 @@ namespace obriTro.Member
             this.colDate.Visible = true;
             this.colDate.VisibleIndex = 0;
             // 
-            // lxBqMe5S6I
+            // colFlowNo
             // 
-            this.lxBqMe5S6I.Name = "lxBqMe5S6I";
-            this.lxBqMe5S6I.Caption = "流水号";
-            this.lxBqMe5S6I.FieldName = "流水号";
-            this.lxBqMe5S6I.Visible = true;
-            this.lxBqMe5S6I.VisibleIndex = 1;
+            this.colFlowNo.Name = "lxBqMe5S6I";
+            this.colFlowNo.Caption = "流水号";
+            this.colFlowNo.FieldName = "流水号";
+            this.colFlowNo.Visible = true;
+            this.colFlowNo.VisibleIndex = 1;
             // 
             // colMemberNo
             // 
@@ -307,53 +307,53 @@ namespace obriTro.Member
             this.colMemberType.Visible = true;
             this.colMemberType.VisibleIndex = 5;
             // 
-            // PutDxw1FDC
+            // colQuantity
             // 
-            this.PutDxw1FDC.Name = "PutDxw1FDC";
-            this.PutDxw1FDC.Caption = "数量";
-            this.PutDxw1FDC.FieldName = "数量";
-            this.PutDxw1FDC.Visible = true;
-            this.PutDxw1FDC.VisibleIndex = 6;
-            this.PutDxw1FDC.SummaryItem.DisplayFormat = "{0:f2}";
-            this.PutDxw1FDC.SummaryItem.SummaryType = DevExpress.Data.SummaryItemType.Sum;
+            this.colQuantity.Name = "PutDxw1FDC";
+            this.colQuantity.Caption = "数量";
+            this.colQuantity.FieldName = "数量";
+            this.colQuantity.Visible = true;
+            this.colQuantity.VisibleIndex = 6;
+            this.colQuantity.SummaryItem.DisplayFormat = "{0:f2}";
+            this.colQuantity.SummaryItem.SummaryType = DevExpress.Data.SummaryItemType.Sum;
             // 
-            // FKLDFQNc3n
+            // colAmount
             // 
-            this.FKLDFQNc3n.Name = "FKLDFQNc3n";
-            this.FKLDFQNc3n.Caption = "金额";
-            this.FKLDFQNc3n.FieldName = "金额";
-            this.FKLDFQNc3n.Visible = true;
-            this.FKLDFQNc3n.VisibleIndex = 7;
-            this.FKLDFQNc3n.SummaryItem.DisplayFormat = "{0:f2}";
-            this.FKLDFQNc3n.SummaryItem.SummaryType = DevExpress.Data.SummaryItemType.Sum;
+            this.colAmount.Name = "FKLDFQNc3n";
+            this.colAmount.Caption = "金额";
+            this.colAmount.FieldName = "金额";
+            this.colAmount.Visible = true;
+            this.colAmount.VisibleIndex = 7;
+            this.colAmount.SummaryItem.DisplayFormat = "{0:f2}";
+            this.colAmount.SummaryItem.SummaryType = DevExpress.Data.SummaryItemType.Sum;
             // 
-            // Iwdq9M87JG
+            // colCost
             // 
-            this.Iwdq9M87JG.Name = "Iwdq9M87JG";
-            this.Iwdq9M87JG.Caption = "成本";
-            this.Iwdq9M87JG.FieldName = "成本";
-            this.Iwdq9M87JG.Visible = true;
-            this.Iwdq9M87JG.VisibleIndex = 8;
-            this.Iwdq9M87JG.SummaryItem.DisplayFormat = "{0:f2}";
-            this.Iwdq9M87JG.SummaryItem.SummaryType = DevExpress.Data.SummaryItemType.Sum;
+            this.colCost.Name = "Iwdq9M87JG";
+            this.colCost.Caption = "成本";
+            this.colCost.FieldName = "成本";
+            this.colCost.Visible = true;
+            this.colCost.VisibleIndex = 8;
+            this.colCost.SummaryItem.DisplayFormat = "{0:f2}";
+            this.colCost.SummaryItem.SummaryType = DevExpress.Data.SummaryItemType.Sum;
             // 
-            // TfAqSYH58s
+            // colProfit
             // 
-            this.TfAqSYH58s.Name = "TfAqSYH58s";
-            this.TfAqSYH58s.Caption = "利润";
-            this.TfAqSYH58s.FieldName = "利润";
-            this.TfAqSYH58s.Visible = true;
-            this.TfAqSYH58s.VisibleIndex = 9;
-            this.TfAqSYH58s.SummaryItem.DisplayFormat = "{0:f2}";
-            this.TfAqSYH58s.SummaryItem.SummaryType = DevExpress.Data.SummaryItemType.Sum;
+            this.colProfit.Name = "TfAqSYH58s";
+            this.colProfit.Caption = "利润";
+            this.colProfit.FieldName = "利润";
+            this.colProfit.Visible = true;
+            this.colProfit.VisibleIndex = 9;
+            this.colProfit.SummaryItem.DisplayFormat = "{0:f2}";
+            this.colProfit.SummaryItem.SummaryType = DevExpress.Data.SummaryItemType.Sum;
             // 
-            // tCkqwkMNmy
+            // colProfitRate
             // 
-            this.tCkqwkMNmy.Name = "tCkqwkMNmy";
-            this.tCkqwkMNmy.Caption = "利润率";
-            this.tCkqwkMNmy.FieldName = "利润率";
-            this.tCkqwkMNmy.Visible = true;
-            this.tCkqwkMNmy.VisibleIndex = 10;
+            this.colProfitRate.Name = "tCkqwkMNmy";
+            this.colProfitRate.Caption = "利润率";
+            this.colProfitRate.FieldName = "利润率";
+            this.colProfitRate.Visible = true;
+            this.colProfitRate.VisibleIndex = 10;
             // 
             // colPoint
             // 
@@ -401,48 +401,48 @@ namespace obriTro.Member
             this.colMemo.Visible = true;
             this.colMemo.VisibleIndex = 15;
             // 
-            // QBQDGdX919
+            // contextMenuGrid
             // 
-            this.QBQDGdX919.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.XFcDyRkQ1O, this.AgIDmjag9y, this.toolStripSeparator1, this.gQFDgcR0wb, this.dw7Dz9d7lv, this.PJxqA8EPsm, this.toolStripSeparator2, this.B31q8Dv5Wi});
+            this.contextMenuGrid.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.menuCashier, this.menuInStore, this.toolStripSeparator1, this.menuPrint, this.menuExport, this.menuCopy, this.toolStripSeparator2, this.menuHelp});
             // 
-            // XFcDyRkQ1O
+            // menuCashier
             // 
-            this.XFcDyRkQ1O.Name = "XFcDyRkQ1O";
-            this.XFcDyRkQ1O.Text = "收银台";
+            this.menuCashier.Name = "XFcDyRkQ1O";
+            this.menuCashier.Text = "收银台";
             // 
-            // AgIDmjag9y
+            // menuInStore
             // 
-            this.AgIDmjag9y.Name = "AgIDmjag9y";
-            this.AgIDmjag9y.Text = "入库";
+            this.menuInStore.Name = "AgIDmjag9y";
+            this.menuInStore.Text = "入库";
             // 
             // toolStripSeparator1
             // 
             this.toolStripSeparator1.Name = "toolStripSeparator1";
             // 
-            // gQFDgcR0wb
+            // menuPrint
             // 
-            this.gQFDgcR0wb.Name = "gQFDgcR0wb";
-            this.gQFDgcR0wb.Text = "打印(&P)";
+            this.menuPrint.Name = "gQFDgcR0wb";
+            this.menuPrint.Text = "打印(&P)";
             // 
-            // dw7Dz9d7lv
+            // menuExport
             // 
-            this.dw7Dz9d7lv.Name = "dw7Dz9d7lv";
-            this.dw7Dz9d7lv.Text = "导出(&X)";
+            this.menuExport.Name = "dw7Dz9d7lv";
+            this.menuExport.Text = "导出(&X)";
             // 
-            // PJxqA8EPsm
+            // menuCopy
             // 
-            this.PJxqA8EPsm.Name = "PJxqA8EPsm";
-            this.PJxqA8EPsm.Text = "复制(&C)";
+            this.menuCopy.Name = "PJxqA8EPsm";
+            this.menuCopy.Text = "复制(&C)";
             // 
             // toolStripSeparator2
             // 
             this.toolStripSeparator2.Name = "toolStripSeparator2";
             // 
-            // B31q8Dv5Wi
+            // menuHelp
             // 
-            this.B31q8Dv5Wi.Name = "B31q8Dv5Wi";
-            this.B31q8Dv5Wi.Text = "帮助(&H)";
+            this.menuHelp.Name = "B31q8Dv5Wi";
+            this.menuHelp.Text = "帮助(&H)";
             // 
             // dlgMemberConsumeDetail
             // 
@@ -450,29 +450,29 @@ namespace obriTro.Member
             this.Name = "dlgMemberConsumeDetail";
             this.Text = "会员消费明细";
             this.Load += new System.EventHandler(this.InitControlValue);
-            this.Controls.Add(this.DyqDbJW41m);
+            this.Controls.Add(this.gridConsume);
             this.Controls.Add(this.groupControl1);
             this.groupControl1.Controls.Add(this.labelControl1);
-            this.groupControl1.Controls.Add(this.pxFqTGAYdC);
-            this.groupControl1.Controls.Add(this.rMoqU5Ni90);
+            this.groupControl1.Controls.Add(this.cboPeriod);
+            this.groupControl1.Controls.Add(this.dtBeginDate);
             this.groupControl1.Controls.Add(this.labelControl2);
-            this.groupControl1.Controls.Add(this.IsxqBgvcrk);
+            this.groupControl1.Controls.Add(this.dtEndDate);
             this.groupControl1.Controls.Add(this.labelControl3);
-            this.groupControl1.Controls.Add(this.bIrqNE7Kk5);
-            this.groupControl1.Controls.Add(this.IBtqon0sBK);
-            this.groupControl1.Controls.Add(this.TjKq5Z29NF);
+            this.groupControl1.Controls.Add(this.cboMemberType);
+            this.groupControl1.Controls.Add(this.chkSales);
+            this.groupControl1.Controls.Add(this.chkReturns);
             this.groupControl1.Controls.Add(this.labelControl4);
-            this.groupControl1.Controls.Add(this.OKuq2AKj0m);
+            this.groupControl1.Controls.Add(this.txtPhone);
             this.groupControl1.Controls.Add(this.labelControl5);
-            this.groupControl1.Controls.Add(this.tMVqrhK8ok);
+            this.groupControl1.Controls.Add(this.txtIDCard);
             this.groupControl1.Controls.Add(this.labelControl6);
-            this.groupControl1.Controls.Add(this.FZhqOn1xAG);
+            this.groupControl1.Controls.Add(this.txtName);
             this.groupControl1.Controls.Add(this.btnSearch);
             this.groupControl1.Controls.Add(this.btnReset);
-            this.groupControl1.Controls.Add(this.oChDPiWvXS);
+            this.groupControl1.Controls.Add(this.btnHelp);
             this.groupControl1.ResumeLayout(false);
             this.groupControl1.PerformLayout();
-            this.QBQDGdX919.ResumeLayout(false);
+            this.contextMenuGrid.ResumeLayout(false);
             this.ResumeLayout(false);
         }
     }

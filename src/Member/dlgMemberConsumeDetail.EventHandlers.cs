@@ -22,7 +22,7 @@ namespace obriTro.Member
     {
         #region 按钮事件的响应
         /// <summary>
-        /// The date presets change both date editors in a row. GYWqeGN03k is kept off while they
+        /// The date presets change both date editors in a row. m_bLoaded is kept off while they
         /// change and is put back only if it was on at entry. A flag that was already off stays
         /// off.
         /// </summary>
@@ -41,16 +41,16 @@ namespace obriTro.Member
 
             bool bUpdateDate;
 
-            bUpdateDate = GYWqeGN03k;
+            bUpdateDate = m_bLoaded;
 
             if(bUpdateDate)
 
-               GYWqeGN03k = false;
+               m_bLoaded = false;
 
             // The position in this array picks the case below, so the array order must match the
             // case numbers. The last entry and any unmatched text (-1) hit no case and leave the
             // dates as they are.
-            string strFilter = (string)qUBeiC18KHNTSSFat8WN(pxFqTGAYdC);
+            string strFilter = (string)GetControlText(cboPeriod);
 
             string[] filters = new string[] { (string)GetString(20874), (string)GetString(20882), (string)GetString(20894), (string)GetString(20902), (string)GetString(20910), (string)GetString(20918), (string)GetString(11352) };
 
@@ -64,13 +64,13 @@ namespace obriTro.Member
 
                 // Today, from 00:00:00 to 23:59:59. For 5 March 10:15 the range is 5 March
                 // 00:00:00 to 5 March 23:59:59.
-                dTime=mxFGbX18WVQLhIypXCJD();
+                dTime=GetNow();
 
-                Cw6tWu1i0oRtxrdRrRx4(rMoqU5Ni90,dTime.Date);
+                SetEditValue(dtBeginDate,dTime.Date);
 
-                dTime=mxFGbX18WVQLhIypXCJD();
+                dTime=GetNow();
 
-                Cw6tWu1i0oRtxrdRrRx4(IsxqBgvcrk,dTime.Date.AddDays(1).AddSeconds(-1));
+                SetEditValue(dtEndDate,dTime.Date.AddDays(1).AddSeconds(-1));
 
                 break;
 
@@ -79,67 +79,67 @@ namespace obriTro.Member
                 // The start is 30 days back, cut to midnight, and the end is the last second of
                 // the current day. For 31 May 10:15 the range is 1 May 00:00:00 to 31 May
                 // 23:59:59.
-                dTime=mxFGbX18WVQLhIypXCJD();
+                dTime=GetNow();
 
-                Cw6tWu1i0oRtxrdRrRx4(rMoqU5Ni90,dTime.AddDays(-30).Date);
+                SetEditValue(dtBeginDate,dTime.AddDays(-30).Date);
 
-                dTime=mxFGbX18WVQLhIypXCJD();
+                dTime=GetNow();
 
-                Cw6tWu1i0oRtxrdRrRx4(IsxqBgvcrk,dTime.Date.AddDays(1).AddSeconds(-1));
+                SetEditValue(dtEndDate,dTime.Date.AddDays(1).AddSeconds(-1));
 
                 break;
 
                 case 2:
 
-                dTime=mxFGbX18WVQLhIypXCJD();
+                dTime=GetNow();
 
-                // The end is read back from rMoqU5Ni90, so the start must be written first. If the
+                // The end is read back from dtBeginDate, so the start must be written first. If the
                 // start is 1 March 00:00:00, the end is 31 March 23:59:59.
-                Cw6tWu1i0oRtxrdRrRx4(rMoqU5Ni90,ParseDate(dTime.ToString((string)GetString(20926))).Date);
+                SetEditValue(dtBeginDate,ParseDate(dTime.ToString((string)GetString(20926))).Date);
 
-                Cw6tWu1i0oRtxrdRrRx4(IsxqBgvcrk,((DateTime)pDl6ed18JwSjWS1PcPi1(rMoqU5Ni90)).AddMonths(1).AddSeconds(-1));
+                SetEditValue(dtEndDate,((DateTime)GetEditValue(dtBeginDate)).AddMonths(1).AddSeconds(-1));
 
                 break;
 
                 case 3:
 
-                dTime=mxFGbX18WVQLhIypXCJD();
+                dTime=GetNow();
 
                 // This case formats the value one month earlier before parsing. The end is again
                 // that start plus one month minus one second.
-                Cw6tWu1i0oRtxrdRrRx4(rMoqU5Ni90,ParseDate(dTime.AddMonths(-1).ToString((string)GetString(20926))));
+                SetEditValue(dtBeginDate,ParseDate(dTime.AddMonths(-1).ToString((string)GetString(20926))));
 
-                Cw6tWu1i0oRtxrdRrRx4(IsxqBgvcrk,((DateTime)pDl6ed18JwSjWS1PcPi1(rMoqU5Ni90)).AddMonths(1).AddSeconds(-1));
+                SetEditValue(dtEndDate,((DateTime)GetEditValue(dtBeginDate)).AddMonths(1).AddSeconds(-1));
 
                 break;
 
                 case 4:
 
-                dTime=mxFGbX18WVQLhIypXCJD();
+                dTime=GetNow();
 
                 // This gives the first month of the quarter: months 1-3 give 1, 4-6 give 4, 7-9
                 // give 7 and 10-12 give 10. For August, (8-1)/3 = 2, then 2*3+1 = 7.
                 nQuarterMonth=(dTime.Month-1)/3*3+1;
 
-                dTime=mxFGbX18WVQLhIypXCJD();
+                dTime=GetNow();
 
                 strDate=(string)ReplaceText(dTime.ToString((string)GetString(20950)),GetString(20974),nQuarterMonth.ToString());
 
-                Cw6tWu1i0oRtxrdRrRx4(rMoqU5Ni90,ParseDate(strDate));
+                SetEditValue(dtBeginDate,ParseDate(strDate));
 
                 // Three months minus one second. A start of 1 July 00:00:00 ends at 30 September
                 // 23:59:59.
-                Cw6tWu1i0oRtxrdRrRx4(IsxqBgvcrk,((DateTime)pDl6ed18JwSjWS1PcPi1(rMoqU5Ni90)).AddMonths(3).AddSeconds(-1));
+                SetEditValue(dtEndDate,((DateTime)GetEditValue(dtBeginDate)).AddMonths(3).AddSeconds(-1));
 
                 break;
 
                 case 5:
 
-                Cw6tWu1i0oRtxrdRrRx4(rMoqU5Ni90,ParseDate(mxFGbX18WVQLhIypXCJD().ToString((string)GetString(20982))));
+                SetEditValue(dtBeginDate,ParseDate(GetNow().ToString((string)GetString(20982))));
 
                 // One year minus one second. A start of 1 January 00:00:00 ends at 31 December
                 // 23:59:59.
-                Cw6tWu1i0oRtxrdRrRx4(IsxqBgvcrk,((DateTime)pDl6ed18JwSjWS1PcPi1(rMoqU5Ni90)).AddYears(1).AddSeconds(-1));
+                SetEditValue(dtEndDate,((DateTime)GetEditValue(dtBeginDate)).AddYears(1).AddSeconds(-1));
 
                 break;
 
@@ -147,13 +147,13 @@ namespace obriTro.Member
 
             // Both date editors take the result of comparing the combo text with the same last
             // filter entry that ModifyFilter sets.
-            SetEnabled(rMoqU5Ni90, Hs3T5W189BjAwEpEmXel(qUBeiC18KHNTSSFat8WN(pxFqTGAYdC), GetString(11352)));
+            SetEnabled(dtBeginDate, TextNotEqual(GetControlText(cboPeriod), GetString(11352)));
 
-            SetEnabled(IsxqBgvcrk, Hs3T5W189BjAwEpEmXel(qUBeiC18KHNTSSFat8WN(pxFqTGAYdC), GetString(11352)));
+            SetEnabled(dtEndDate, TextNotEqual(GetControlText(cboPeriod), GetString(11352)));
 
             if(bUpdateDate)
 
-               GYWqeGN03k = true;
+               m_bLoaded = true;
 
             // This runs after the flag is put back, for every selection, including those that
             // moved no dates.
@@ -181,27 +181,27 @@ namespace obriTro.Member
 
             // Everything is reset with the flag off. Unlike the date presets, this method always
             // turns the flag back on at the end.
-            GYWqeGN03k=false;
+            m_bLoaded=false;
 
-            hLmNwy1i9vV0xZjLR1ma(bIrqNE7Kk5,"");
+            SetControlText(cboMemberType,"");
 
-            hLmNwy1i9vV0xZjLR1ma(OKuq2AKj0m,"");
+            SetControlText(txtPhone,"");
 
             // The combo is set to the last filter entry. That entry has no date case in
             // comboFilter_SelectedIndexChanged.
-            SetSelectedItem(pxFqTGAYdC,GetString(11352));
+            SetSelectedItem(cboPeriod,GetString(11352));
 
-            Cw6tWu1i0oRtxrdRrRx4(tMVqrhK8ok,null);
+            SetEditValue(txtIDCard,null);
 
-            Cw6tWu1i0oRtxrdRrRx4(FZhqOn1xAG,null);
+            SetEditValue(txtName,null);
 
             // Both boxes are checked again, which meets the rule kept by the two CheckedChanged
             // handlers that at least one is checked.
-            SetChecked(IBtqon0sBK,true);
+            SetChecked(chkSales,true);
 
-            SetChecked(TjKq5Z29NF,true);
+            SetChecked(chkReturns,true);
 
-            GYWqeGN03k=true;
+            m_bLoaded=true;
 
             RefreshTheData(null,System.EventArgs.Empty);
 
@@ -221,13 +221,13 @@ namespace obriTro.Member
             // call.
             memo="";
 
-            dr=(DataRow)GetFocusedRow(GTkDVuaG9B);
+            dr=(DataRow)GetFocusedRow(gridViewConsume);
 
             if(dr != null)
 
                memo=GetRowValue(dr,GetString(7220)).ToString();
 
-            OpenInStore(lgt3YT1ibNZyqvVQM8Ke(),memo);
+            OpenInStore(GetMainForm(),memo);
 
         }
 
@@ -236,7 +236,7 @@ namespace obriTro.Member
 
         {
 
-            OpenCashier(lgt3YT1ibNZyqvVQM8Ke());
+            OpenCashier(GetMainForm());
 
         }
 
@@ -247,28 +247,28 @@ namespace obriTro.Member
         public void Print(bool bPreview)
 
         {
-            PrintGrid(DyqDbJW41m, qUBeiC18KHNTSSFat8WN(this));
+            PrintGrid(gridConsume, GetControlText(this));
         }
 
         public void Export()
 
         {
-            ExportGrid(DyqDbJW41m, qUBeiC18KHNTSSFat8WN(this));
+            ExportGrid(gridConsume, GetControlText(this));
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void InitPopMenu()
 
         {
-            AddItemClick(XFcDyRkQ1O,new System.EventHandler(RefreshMenu_Click));
+            AddItemClick(menuCashier,new System.EventHandler(RefreshMenu_Click));
 
-            AddItemClick(AgIDmjag9y,new System.EventHandler(CopyRow));
+            AddItemClick(menuInStore,new System.EventHandler(CopyRow));
 
-            AddItemClick(gQFDgcR0wb,new System.EventHandler(PrintMenu_Click));
+            AddItemClick(menuPrint,new System.EventHandler(PrintMenu_Click));
 
-            AddItemClick(dw7Dz9d7lv,new System.EventHandler(ExportMenu_Click));
+            AddItemClick(menuExport,new System.EventHandler(ExportMenu_Click));
 
-            AddItemClick(PJxqA8EPsm,new System.EventHandler(DefaultColumnsMenu_Click));
+            AddItemClick(menuCopy,new System.EventHandler(DefaultColumnsMenu_Click));
 
         }
 
@@ -279,7 +279,7 @@ namespace obriTro.Member
 
         {
 
-            CopyGrid(GTkDVuaG9B);
+            CopyGrid(gridViewConsume);
 
         }
 
@@ -318,7 +318,7 @@ namespace obriTro.Member
 
               return;
 
-            dr=(DataRow)GetDataRow(GTkDVuaG9B,GetRowHandle(e));
+            dr=(DataRow)GetDataRow(gridViewConsume,GetRowHandle(e));
 
             if(dr == null)
 
@@ -341,7 +341,7 @@ namespace obriTro.Member
 
             // If either box is still checked, the list is filtered. If both are off, the box that
             // was just cleared is checked again, so the pair never ends with both unchecked.
-            if(IvulMK18jrX0OwYlndtM(IBtqon0sBK))
+            if(IsChecked(chkSales))
 
             {
 
@@ -351,7 +351,7 @@ namespace obriTro.Member
 
             }
 
-            if(IvulMK18jrX0OwYlndtM(TjKq5Z29NF))
+            if(IsChecked(chkReturns))
 
             {
 
@@ -361,7 +361,7 @@ namespace obriTro.Member
 
             }
 
-            SetChecked(IBtqon0sBK,true);
+            SetChecked(chkSales,true);
 
         }
 
@@ -372,7 +372,7 @@ namespace obriTro.Member
 
             // This mirrors FirstCheck_CheckedChanged, but here the second box is the one checked
             // again.
-            if(IvulMK18jrX0OwYlndtM(IBtqon0sBK))
+            if(IsChecked(chkSales))
 
             {
 
@@ -382,7 +382,7 @@ namespace obriTro.Member
 
             }
 
-            if(IvulMK18jrX0OwYlndtM(TjKq5Z29NF))
+            if(IsChecked(chkReturns))
 
             {
 
@@ -392,7 +392,7 @@ namespace obriTro.Member
 
             }
 
-            SetChecked(TjKq5Z29NF,true);
+            SetChecked(chkReturns,true);
 
         }
 
@@ -473,14 +473,14 @@ namespace obriTro.Member
         /// <summary>
         /// Every text id used in this form is looked up through this method.
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] internal static void Cw6tWu1i0oRtxrdRrRx4(object e, object f) { ((DevExpress.XtraEditors.BaseEdit)e).EditValue = f; }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] internal static System.DateTime mxFGbX18WVQLhIypXCJD() { return System.DateTime.Now; }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] internal static object qUBeiC18KHNTSSFat8WN(object e) { return ((System.Windows.Forms.Control)e).Text; }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] internal static object pDl6ed18JwSjWS1PcPi1(object e) { return ((DevExpress.XtraEditors.BaseEdit)e).EditValue; }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] internal static bool IvulMK18jrX0OwYlndtM(object e) { return ((DevExpress.XtraEditors.CheckEdit)e).Checked; }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] internal static object lgt3YT1ibNZyqvVQM8Ke() { return obriTro.Main.Instance; }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] internal static void hLmNwy1i9vV0xZjLR1ma(object e, object f) { ((System.Windows.Forms.Control)e).Text = (string)f; }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] internal static bool Hs3T5W189BjAwEpEmXel(object e, object f) { return (string)e != (string)f; }
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] internal static void SetEditValue(object e, object f) { ((DevExpress.XtraEditors.BaseEdit)e).EditValue = f; }
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] internal static System.DateTime GetNow() { return System.DateTime.Now; }
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] internal static object GetControlText(object e) { return ((System.Windows.Forms.Control)e).Text; }
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] internal static object GetEditValue(object e) { return ((DevExpress.XtraEditors.BaseEdit)e).EditValue; }
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] internal static bool IsChecked(object e) { return ((DevExpress.XtraEditors.CheckEdit)e).Checked; }
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] internal static object GetMainForm() { return obriTro.Main.Instance; }
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] internal static void SetControlText(object e, object f) { ((System.Windows.Forms.Control)e).Text = (string)f; }
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] internal static bool TextNotEqual(object e, object f) { return (string)e != (string)f; }
 
         internal static object GetString(int id)
         {

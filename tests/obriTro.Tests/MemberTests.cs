@@ -160,7 +160,7 @@ namespace obriTro.Tests
             AddSale(0, "P4", DateTime.Now.ToString("s"), 40, 0, 0);
             dlgMemberConsumeDetail dlg = new dlgMemberConsumeDetail();
             Call(dlg, "InitControlValue", null, EventArgs.Empty);
-            DataTable dt = (DataTable)Get<DevExpress.XtraGrid.GridControl>(dlg, "DyqDbJW41m").DataSource;
+            DataTable dt = (DataTable)Get<DevExpress.XtraGrid.GridControl>(dlg, "gridConsume").DataSource;
             Assert.Equal("P3", dt.Rows.Cast<DataRow>().Single()["流水号"]);
             dlg.Dispose();
         }
