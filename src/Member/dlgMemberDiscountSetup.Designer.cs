@@ -4,50 +4,50 @@ namespace obriTro.Member
     {
         private System.ComponentModel.IContainer components;
         /// <summary>Set at the end of Load; until then refresh and both filters do nothing.</summary>
-        private bool PfulW7Fo8f;
+        private bool m_bLoaded;
         /// <summary>Set while the discount cell is being corrected, so the change it makes is not handled again.</summary>
         private bool dataChangeFlag;
-        private DevExpress.XtraGrid.GridControl kQLlQrXwLx;
+        private DevExpress.XtraGrid.GridControl gridRight;
         private DevExpress.XtraEditors.GroupControl groupRight;
         private DevExpress.XtraEditors.GroupControl groupMiddle;
-        private DevExpress.XtraGrid.GridControl KyZLUSZT6G;
+        private DevExpress.XtraGrid.GridControl gridLeft;
         private DevExpress.XtraEditors.PanelControl panelLeftTop;
         private DevExpress.XtraEditors.GroupControl groupLeft;
         private DevExpress.XtraEditors.PanelControl panelRightTop;
         private DevExpress.XtraEditors.PanelControl panelBottom;
         private DevExpress.XtraEditors.LabelControl labelControl1;
-        private DevExpress.XtraEditors.TextEdit y91LdxhpFQ;
+        private DevExpress.XtraEditors.TextEdit txtFilterLeft;
         private DevExpress.XtraEditors.LabelControl labelControl2;
-        private DevExpress.XtraEditors.ComboBoxEdit jxhl2FcuHV;
-        private DevExpress.XtraEditors.CheckEdit j2RLqSM6KG;
+        private DevExpress.XtraEditors.ComboBoxEdit cbTypeLeft;
+        private DevExpress.XtraEditors.CheckEdit chkAllLeft;
         private DevExpress.XtraEditors.LabelControl labelControl3;
-        private DevExpress.XtraEditors.TextEdit XQLlkTgAOj;
+        private DevExpress.XtraEditors.TextEdit txtFilterRight;
         private DevExpress.XtraEditors.LabelControl labelControl4;
-        private DevExpress.XtraEditors.ComboBoxEdit oI3liL9aGy;
+        private DevExpress.XtraEditors.ComboBoxEdit cbTypeRight;
         private DevExpress.XtraEditors.CheckEdit chkAll;
-        private DevExpress.XtraEditors.CheckEdit vj8lldOPxA;
-        private DevExpress.XtraEditors.CalcEdit KQoLvydkPi;
-        private DevExpress.XtraEditors.CheckEdit MaSlLEl2dI;
+        private DevExpress.XtraEditors.CheckEdit chkDiscount;
+        private DevExpress.XtraEditors.CalcEdit calcDiscount;
+        private DevExpress.XtraEditors.CheckEdit chkNone;
         private DevExpress.XtraEditors.SimpleButton btnToRight;
         private DevExpress.XtraEditors.SimpleButton btnToLeft;
         private DevExpress.XtraEditors.SimpleButton btnBatchSet;
-        private DevExpress.XtraEditors.SimpleButton PiyLVy51VX;
-        private DevExpress.XtraEditors.LabelControl rUbLmUE4PE;
-        private DevExpress.XtraGrid.Views.Grid.GridView R7pL4newy9;
+        private DevExpress.XtraEditors.SimpleButton btnHelp;
+        private DevExpress.XtraEditors.LabelControl lblHelp;
+        private DevExpress.XtraGrid.Views.Grid.GridView viewLeft;
         private DevExpress.XtraGrid.Columns.GridColumn colL0;
         private DevExpress.XtraGrid.Columns.GridColumn colL1;
         private DevExpress.XtraGrid.Columns.GridColumn colL2;
         private DevExpress.XtraGrid.Columns.GridColumn colL3;
         private DevExpress.XtraGrid.Columns.GridColumn colL4;
         private DevExpress.XtraGrid.Columns.GridColumn colL5;
-        private DevExpress.XtraGrid.Views.Grid.GridView M8tlOO9MZL;
+        private DevExpress.XtraGrid.Views.Grid.GridView viewRight;
         private DevExpress.XtraGrid.Columns.GridColumn colR0;
         private DevExpress.XtraGrid.Columns.GridColumn colR1;
         private DevExpress.XtraGrid.Columns.GridColumn colR2;
         private DevExpress.XtraGrid.Columns.GridColumn colR3;
         private DevExpress.XtraGrid.Columns.GridColumn colR4;
         private DevExpress.XtraGrid.Columns.GridColumn colR5;
-        private System.Windows.Forms.ContextMenuStrip SYNL0ODupI;
+        private System.Windows.Forms.ContextMenuStrip menuGrid;
         private System.Windows.Forms.ToolStripMenuItem menuSelectAll;
         private System.Windows.Forms.ToolStripMenuItem menuUnSelectAll;
 
@@ -59,47 +59,47 @@ namespace obriTro.Member
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            this.kQLlQrXwLx = new DevExpress.XtraGrid.GridControl();
+            this.gridRight = new DevExpress.XtraGrid.GridControl();
             this.groupRight = new DevExpress.XtraEditors.GroupControl();
             this.groupMiddle = new DevExpress.XtraEditors.GroupControl();
-            this.KyZLUSZT6G = new DevExpress.XtraGrid.GridControl();
+            this.gridLeft = new DevExpress.XtraGrid.GridControl();
             this.panelLeftTop = new DevExpress.XtraEditors.PanelControl();
             this.groupLeft = new DevExpress.XtraEditors.GroupControl();
             this.panelRightTop = new DevExpress.XtraEditors.PanelControl();
             this.panelBottom = new DevExpress.XtraEditors.PanelControl();
             this.labelControl1 = new DevExpress.XtraEditors.LabelControl();
-            this.y91LdxhpFQ = new DevExpress.XtraEditors.TextEdit();
+            this.txtFilterLeft = new DevExpress.XtraEditors.TextEdit();
             this.labelControl2 = new DevExpress.XtraEditors.LabelControl();
-            this.jxhl2FcuHV = new DevExpress.XtraEditors.ComboBoxEdit();
-            this.j2RLqSM6KG = new DevExpress.XtraEditors.CheckEdit();
+            this.cbTypeLeft = new DevExpress.XtraEditors.ComboBoxEdit();
+            this.chkAllLeft = new DevExpress.XtraEditors.CheckEdit();
             this.labelControl3 = new DevExpress.XtraEditors.LabelControl();
-            this.XQLlkTgAOj = new DevExpress.XtraEditors.TextEdit();
+            this.txtFilterRight = new DevExpress.XtraEditors.TextEdit();
             this.labelControl4 = new DevExpress.XtraEditors.LabelControl();
-            this.oI3liL9aGy = new DevExpress.XtraEditors.ComboBoxEdit();
+            this.cbTypeRight = new DevExpress.XtraEditors.ComboBoxEdit();
             this.chkAll = new DevExpress.XtraEditors.CheckEdit();
-            this.vj8lldOPxA = new DevExpress.XtraEditors.CheckEdit();
-            this.KQoLvydkPi = new DevExpress.XtraEditors.CalcEdit();
-            this.MaSlLEl2dI = new DevExpress.XtraEditors.CheckEdit();
+            this.chkDiscount = new DevExpress.XtraEditors.CheckEdit();
+            this.calcDiscount = new DevExpress.XtraEditors.CalcEdit();
+            this.chkNone = new DevExpress.XtraEditors.CheckEdit();
             this.btnToRight = new DevExpress.XtraEditors.SimpleButton();
             this.btnToLeft = new DevExpress.XtraEditors.SimpleButton();
             this.btnBatchSet = new DevExpress.XtraEditors.SimpleButton();
-            this.PiyLVy51VX = new DevExpress.XtraEditors.SimpleButton();
-            this.rUbLmUE4PE = new DevExpress.XtraEditors.LabelControl();
-            this.R7pL4newy9 = new DevExpress.XtraGrid.Views.Grid.GridView();
+            this.btnHelp = new DevExpress.XtraEditors.SimpleButton();
+            this.lblHelp = new DevExpress.XtraEditors.LabelControl();
+            this.viewLeft = new DevExpress.XtraGrid.Views.Grid.GridView();
             this.colL0 = new DevExpress.XtraGrid.Columns.GridColumn();
             this.colL1 = new DevExpress.XtraGrid.Columns.GridColumn();
             this.colL2 = new DevExpress.XtraGrid.Columns.GridColumn();
             this.colL3 = new DevExpress.XtraGrid.Columns.GridColumn();
             this.colL4 = new DevExpress.XtraGrid.Columns.GridColumn();
             this.colL5 = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.M8tlOO9MZL = new DevExpress.XtraGrid.Views.Grid.GridView();
+            this.viewRight = new DevExpress.XtraGrid.Views.Grid.GridView();
             this.colR0 = new DevExpress.XtraGrid.Columns.GridColumn();
             this.colR1 = new DevExpress.XtraGrid.Columns.GridColumn();
             this.colR2 = new DevExpress.XtraGrid.Columns.GridColumn();
             this.colR3 = new DevExpress.XtraGrid.Columns.GridColumn();
             this.colR4 = new DevExpress.XtraGrid.Columns.GridColumn();
             this.colR5 = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.SYNL0ODupI = new System.Windows.Forms.ContextMenuStrip(this.components);
+            this.menuGrid = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.menuSelectAll = new System.Windows.Forms.ToolStripMenuItem();
             this.menuUnSelectAll = new System.Windows.Forms.ToolStripMenuItem();
             this.groupRight.SuspendLayout();
@@ -108,16 +108,16 @@ namespace obriTro.Member
             this.groupLeft.SuspendLayout();
             this.panelRightTop.SuspendLayout();
             this.panelBottom.SuspendLayout();
-            this.SYNL0ODupI.SuspendLayout();
+            this.menuGrid.SuspendLayout();
             this.SuspendLayout();
             // 
-            // kQLlQrXwLx
+            // gridRight
             // 
-            this.kQLlQrXwLx.MainView = this.M8tlOO9MZL;
-            this.kQLlQrXwLx.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] { this.M8tlOO9MZL });
-            this.kQLlQrXwLx.Name = "kQLlQrXwLx";
-            this.kQLlQrXwLx.ContextMenuStrip = this.SYNL0ODupI;
-            this.kQLlQrXwLx.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.gridRight.MainView = this.viewRight;
+            this.gridRight.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] { this.viewRight });
+            this.gridRight.Name = "kQLlQrXwLx";
+            this.gridRight.ContextMenuStrip = this.menuGrid;
+            this.gridRight.Dock = System.Windows.Forms.DockStyle.Fill;
             // 
             // groupRight
             // 
@@ -133,13 +133,13 @@ namespace obriTro.Member
             this.groupMiddle.Dock = System.Windows.Forms.DockStyle.Left;
             this.groupMiddle.Text = "折扣";
             // 
-            // KyZLUSZT6G
+            // gridLeft
             // 
-            this.KyZLUSZT6G.MainView = this.R7pL4newy9;
-            this.KyZLUSZT6G.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] { this.R7pL4newy9 });
-            this.KyZLUSZT6G.Name = "KyZLUSZT6G";
-            this.KyZLUSZT6G.ContextMenuStrip = this.SYNL0ODupI;
-            this.KyZLUSZT6G.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.gridLeft.MainView = this.viewLeft;
+            this.gridLeft.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] { this.viewLeft });
+            this.gridLeft.Name = "KyZLUSZT6G";
+            this.gridLeft.ContextMenuStrip = this.menuGrid;
+            this.gridLeft.Dock = System.Windows.Forms.DockStyle.Fill;
             // 
             // panelLeftTop
             // 
@@ -177,13 +177,13 @@ namespace obriTro.Member
             this.labelControl1.Size = new System.Drawing.Size(40, 14);
             this.labelControl1.Text = "名称:";
             // 
-            // y91LdxhpFQ
+            // txtFilterLeft
             // 
-            this.y91LdxhpFQ.Location = new System.Drawing.Point(46, 6);
-            this.y91LdxhpFQ.Name = "y91LdxhpFQ";
-            this.y91LdxhpFQ.Size = new System.Drawing.Size(120, 21);
-            this.y91LdxhpFQ.EditValueChanged += new System.EventHandler(this.Filter);
-            this.y91LdxhpFQ.Enter += new System.EventHandler(this.SearchLeftGotFocus);
+            this.txtFilterLeft.Location = new System.Drawing.Point(46, 6);
+            this.txtFilterLeft.Name = "y91LdxhpFQ";
+            this.txtFilterLeft.Size = new System.Drawing.Size(120, 21);
+            this.txtFilterLeft.EditValueChanged += new System.EventHandler(this.Filter);
+            this.txtFilterLeft.Enter += new System.EventHandler(this.SearchLeftGotFocus);
             // 
             // labelControl2
             // 
@@ -192,20 +192,20 @@ namespace obriTro.Member
             this.labelControl2.Size = new System.Drawing.Size(60, 14);
             this.labelControl2.Text = "会员类型:";
             // 
-            // jxhl2FcuHV
+            // cbTypeLeft
             // 
-            this.jxhl2FcuHV.Location = new System.Drawing.Point(236, 6);
-            this.jxhl2FcuHV.Name = "jxhl2FcuHV";
-            this.jxhl2FcuHV.Size = new System.Drawing.Size(100, 21);
-            this.jxhl2FcuHV.SelectedIndexChanged += new System.EventHandler(this.LeftTypeChanged);
+            this.cbTypeLeft.Location = new System.Drawing.Point(236, 6);
+            this.cbTypeLeft.Name = "jxhl2FcuHV";
+            this.cbTypeLeft.Size = new System.Drawing.Size(100, 21);
+            this.cbTypeLeft.SelectedIndexChanged += new System.EventHandler(this.LeftTypeChanged);
             // 
-            // j2RLqSM6KG
+            // chkAllLeft
             // 
-            this.j2RLqSM6KG.Location = new System.Drawing.Point(6, 32);
-            this.j2RLqSM6KG.Name = "j2RLqSM6KG";
-            this.j2RLqSM6KG.Size = new System.Drawing.Size(80, 19);
-            this.j2RLqSM6KG.Properties.Caption = "全选";
-            this.j2RLqSM6KG.CheckedChanged += new System.EventHandler(this.SelectAllLeftChanged);
+            this.chkAllLeft.Location = new System.Drawing.Point(6, 32);
+            this.chkAllLeft.Name = "j2RLqSM6KG";
+            this.chkAllLeft.Size = new System.Drawing.Size(80, 19);
+            this.chkAllLeft.Properties.Caption = "全选";
+            this.chkAllLeft.CheckedChanged += new System.EventHandler(this.SelectAllLeftChanged);
             // 
             // labelControl3
             // 
@@ -214,13 +214,13 @@ namespace obriTro.Member
             this.labelControl3.Size = new System.Drawing.Size(40, 14);
             this.labelControl3.Text = "名称:";
             // 
-            // XQLlkTgAOj
+            // txtFilterRight
             // 
-            this.XQLlkTgAOj.Location = new System.Drawing.Point(46, 6);
-            this.XQLlkTgAOj.Name = "XQLlkTgAOj";
-            this.XQLlkTgAOj.Size = new System.Drawing.Size(120, 21);
-            this.XQLlkTgAOj.EditValueChanged += new System.EventHandler(this.FilterRight);
-            this.XQLlkTgAOj.Enter += new System.EventHandler(this.SearchRightGotFocus);
+            this.txtFilterRight.Location = new System.Drawing.Point(46, 6);
+            this.txtFilterRight.Name = "XQLlkTgAOj";
+            this.txtFilterRight.Size = new System.Drawing.Size(120, 21);
+            this.txtFilterRight.EditValueChanged += new System.EventHandler(this.FilterRight);
+            this.txtFilterRight.Enter += new System.EventHandler(this.SearchRightGotFocus);
             // 
             // labelControl4
             // 
@@ -229,12 +229,12 @@ namespace obriTro.Member
             this.labelControl4.Size = new System.Drawing.Size(60, 14);
             this.labelControl4.Text = "会员类型:";
             // 
-            // oI3liL9aGy
+            // cbTypeRight
             // 
-            this.oI3liL9aGy.Location = new System.Drawing.Point(236, 6);
-            this.oI3liL9aGy.Name = "oI3liL9aGy";
-            this.oI3liL9aGy.Size = new System.Drawing.Size(100, 21);
-            this.oI3liL9aGy.SelectedIndexChanged += new System.EventHandler(this.RightTypeChanged);
+            this.cbTypeRight.Location = new System.Drawing.Point(236, 6);
+            this.cbTypeRight.Name = "oI3liL9aGy";
+            this.cbTypeRight.Size = new System.Drawing.Size(100, 21);
+            this.cbTypeRight.SelectedIndexChanged += new System.EventHandler(this.RightTypeChanged);
             // 
             // chkAll
             // 
@@ -244,28 +244,28 @@ namespace obriTro.Member
             this.chkAll.Properties.Caption = "全选";
             this.chkAll.CheckedChanged += new System.EventHandler(this.chkAll_CheckedChanged);
             // 
-            // vj8lldOPxA
+            // chkDiscount
             // 
-            this.vj8lldOPxA.Location = new System.Drawing.Point(10, 40);
-            this.vj8lldOPxA.Name = "vj8lldOPxA";
-            this.vj8lldOPxA.Size = new System.Drawing.Size(110, 19);
-            this.vj8lldOPxA.Properties.Caption = "使用折扣率";
-            this.vj8lldOPxA.CheckedChanged += new System.EventHandler(this.chkZk_CheckedChanged);
+            this.chkDiscount.Location = new System.Drawing.Point(10, 40);
+            this.chkDiscount.Name = "vj8lldOPxA";
+            this.chkDiscount.Size = new System.Drawing.Size(110, 19);
+            this.chkDiscount.Properties.Caption = "使用折扣率";
+            this.chkDiscount.CheckedChanged += new System.EventHandler(this.chkZk_CheckedChanged);
             // 
-            // KQoLvydkPi
+            // calcDiscount
             // 
-            this.KQoLvydkPi.Location = new System.Drawing.Point(10, 64);
-            this.KQoLvydkPi.Name = "KQoLvydkPi";
-            this.KQoLvydkPi.Size = new System.Drawing.Size(110, 21);
-            this.KQoLvydkPi.EditValue = new decimal(100);
-            this.KQoLvydkPi.Enabled = false;
+            this.calcDiscount.Location = new System.Drawing.Point(10, 64);
+            this.calcDiscount.Name = "KQoLvydkPi";
+            this.calcDiscount.Size = new System.Drawing.Size(110, 21);
+            this.calcDiscount.EditValue = new decimal(100);
+            this.calcDiscount.Enabled = false;
             // 
-            // MaSlLEl2dI
+            // chkNone
             // 
-            this.MaSlLEl2dI.Location = new System.Drawing.Point(10, 92);
-            this.MaSlLEl2dI.Name = "MaSlLEl2dI";
-            this.MaSlLEl2dI.Size = new System.Drawing.Size(110, 19);
-            this.MaSlLEl2dI.Properties.Caption = "全无";
+            this.chkNone.Location = new System.Drawing.Point(10, 92);
+            this.chkNone.Name = "MaSlLEl2dI";
+            this.chkNone.Size = new System.Drawing.Size(110, 19);
+            this.chkNone.Properties.Caption = "全无";
             // 
             // btnToRight
             // 
@@ -291,29 +291,29 @@ namespace obriTro.Member
             this.btnBatchSet.Text = "保存(&S)";
             this.btnBatchSet.Click += new System.EventHandler(this.btnBatchSet_Click);
             // 
-            // PiyLVy51VX
+            // btnHelp
             // 
-            this.PiyLVy51VX.Location = new System.Drawing.Point(840, 8);
-            this.PiyLVy51VX.Name = "PiyLVy51VX";
-            this.PiyLVy51VX.Size = new System.Drawing.Size(75, 23);
-            this.PiyLVy51VX.Text = "帮助";
+            this.btnHelp.Location = new System.Drawing.Point(840, 8);
+            this.btnHelp.Name = "PiyLVy51VX";
+            this.btnHelp.Size = new System.Drawing.Size(75, 23);
+            this.btnHelp.Text = "帮助";
             // 
-            // rUbLmUE4PE
+            // lblHelp
             // 
-            this.rUbLmUE4PE.Location = new System.Drawing.Point(10, 13);
-            this.rUbLmUE4PE.Name = "rUbLmUE4PE";
-            this.rUbLmUE4PE.Size = new System.Drawing.Size(40, 14);
-            this.rUbLmUE4PE.Text = "帮助";
+            this.lblHelp.Location = new System.Drawing.Point(10, 13);
+            this.lblHelp.Name = "rUbLmUE4PE";
+            this.lblHelp.Size = new System.Drawing.Size(40, 14);
+            this.lblHelp.Text = "帮助";
             // 
-            // R7pL4newy9
+            // viewLeft
             // 
-            this.R7pL4newy9.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {
+            this.viewLeft.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {
             this.colL0, this.colL1, this.colL2, this.colL3, this.colL4, this.colL5});
-            this.R7pL4newy9.GridControl = this.KyZLUSZT6G;
-            this.R7pL4newy9.Name = "R7pL4newy9";
-            this.R7pL4newy9.OptionsSelection.MultiSelect = true;
-            this.R7pL4newy9.OptionsView.ShowGroupPanel = false;
-            this.R7pL4newy9.DoubleClick += new System.EventHandler(this.LeftGridDoubleClick);
+            this.viewLeft.GridControl = this.gridLeft;
+            this.viewLeft.Name = "R7pL4newy9";
+            this.viewLeft.OptionsSelection.MultiSelect = true;
+            this.viewLeft.OptionsView.ShowGroupPanel = false;
+            this.viewLeft.DoubleClick += new System.EventHandler(this.LeftGridDoubleClick);
             // 
             // colL0
             // 
@@ -363,16 +363,16 @@ namespace obriTro.Member
             this.colL5.Visible = true;
             this.colL5.VisibleIndex = 5;
             // 
-            // M8tlOO9MZL
+            // viewRight
             // 
-            this.M8tlOO9MZL.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {
+            this.viewRight.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {
             this.colR0, this.colR1, this.colR2, this.colR3, this.colR4, this.colR5});
-            this.M8tlOO9MZL.GridControl = this.kQLlQrXwLx;
-            this.M8tlOO9MZL.Name = "M8tlOO9MZL";
-            this.M8tlOO9MZL.OptionsSelection.MultiSelect = true;
-            this.M8tlOO9MZL.OptionsView.ShowGroupPanel = false;
-            this.M8tlOO9MZL.DoubleClick += new System.EventHandler(this.RightGridDoubleClick);
-            this.M8tlOO9MZL.CellValueChanged += new DevExpress.XtraGrid.Views.Base.CellValueChangedEventHandler(this.gridView_CellValueChanged);
+            this.viewRight.GridControl = this.gridRight;
+            this.viewRight.Name = "M8tlOO9MZL";
+            this.viewRight.OptionsSelection.MultiSelect = true;
+            this.viewRight.OptionsView.ShowGroupPanel = false;
+            this.viewRight.DoubleClick += new System.EventHandler(this.RightGridDoubleClick);
+            this.viewRight.CellValueChanged += new DevExpress.XtraGrid.Views.Base.CellValueChangedEventHandler(this.gridView_CellValueChanged);
             // 
             // colR0
             // 
@@ -422,9 +422,9 @@ namespace obriTro.Member
             this.colR5.Visible = true;
             this.colR5.VisibleIndex = 5;
             // 
-            // SYNL0ODupI
+            // menuGrid
             // 
-            this.SYNL0ODupI.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.menuGrid.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.menuSelectAll, this.menuUnSelectAll});
             // 
             // menuSelectAll
@@ -445,32 +445,32 @@ namespace obriTro.Member
             this.Name = "dlgMemberDiscountSetup";
             this.Text = "会员折扣设置";
             this.Load += new System.EventHandler(this.dlgMemberDiscountSetup_Load);
-            this.groupRight.Controls.Add(this.kQLlQrXwLx);
+            this.groupRight.Controls.Add(this.gridRight);
             this.Controls.Add(this.groupRight);
             this.Controls.Add(this.groupMiddle);
-            this.groupLeft.Controls.Add(this.KyZLUSZT6G);
+            this.groupLeft.Controls.Add(this.gridLeft);
             this.groupLeft.Controls.Add(this.panelLeftTop);
             this.Controls.Add(this.groupLeft);
             this.groupRight.Controls.Add(this.panelRightTop);
             this.Controls.Add(this.panelBottom);
             this.panelLeftTop.Controls.Add(this.labelControl1);
-            this.panelLeftTop.Controls.Add(this.y91LdxhpFQ);
+            this.panelLeftTop.Controls.Add(this.txtFilterLeft);
             this.panelLeftTop.Controls.Add(this.labelControl2);
-            this.panelLeftTop.Controls.Add(this.jxhl2FcuHV);
-            this.panelLeftTop.Controls.Add(this.j2RLqSM6KG);
+            this.panelLeftTop.Controls.Add(this.cbTypeLeft);
+            this.panelLeftTop.Controls.Add(this.chkAllLeft);
             this.panelRightTop.Controls.Add(this.labelControl3);
-            this.panelRightTop.Controls.Add(this.XQLlkTgAOj);
+            this.panelRightTop.Controls.Add(this.txtFilterRight);
             this.panelRightTop.Controls.Add(this.labelControl4);
-            this.panelRightTop.Controls.Add(this.oI3liL9aGy);
+            this.panelRightTop.Controls.Add(this.cbTypeRight);
             this.panelRightTop.Controls.Add(this.chkAll);
-            this.groupMiddle.Controls.Add(this.vj8lldOPxA);
-            this.groupMiddle.Controls.Add(this.KQoLvydkPi);
-            this.groupMiddle.Controls.Add(this.MaSlLEl2dI);
+            this.groupMiddle.Controls.Add(this.chkDiscount);
+            this.groupMiddle.Controls.Add(this.calcDiscount);
+            this.groupMiddle.Controls.Add(this.chkNone);
             this.groupMiddle.Controls.Add(this.btnToRight);
             this.groupMiddle.Controls.Add(this.btnToLeft);
             this.panelBottom.Controls.Add(this.btnBatchSet);
-            this.panelBottom.Controls.Add(this.PiyLVy51VX);
-            this.panelBottom.Controls.Add(this.rUbLmUE4PE);
+            this.panelBottom.Controls.Add(this.btnHelp);
+            this.panelBottom.Controls.Add(this.lblHelp);
             this.groupRight.ResumeLayout(false);
             this.groupRight.PerformLayout();
             this.groupMiddle.ResumeLayout(false);
@@ -483,7 +483,7 @@ namespace obriTro.Member
             this.panelRightTop.PerformLayout();
             this.panelBottom.ResumeLayout(false);
             this.panelBottom.PerformLayout();
-            this.SYNL0ODupI.ResumeLayout(false);
+            this.menuGrid.ResumeLayout(false);
             this.ResumeLayout(false);
         }
     }

@@ -23,7 +23,7 @@ namespace obriTro.Member
         /// </summary>
 		private void chkAll_CheckedChanged(object sender, EventArgs e)
         {
-            DataTable dt = this.kQLlQrXwLx.DataSource as DataTable;
+            DataTable dt = this.gridRight.DataSource as DataTable;
             // Walks the table's default view, so rows hidden by its RowFilter keep their tick.
             foreach (DataRowView row in dt.DefaultView)
             {
@@ -43,7 +43,7 @@ namespace obriTro.Member
                 return;
             }
             dataChangeFlag = true;
-            DataRow dr = this.M8tlOO9MZL.GetDataRow(e.RowHandle);
+            DataRow dr = this.viewRight.GetDataRow(e.RowHandle);
             double newValue = 0;
             if (e.Column.FieldName == ProJxc_xyf7.XF_ZK && e.Value is double)
             {
@@ -59,7 +59,7 @@ namespace obriTro.Member
                     dr[ProJxc_xyf7.XF_ZK] = Math.Round(newValue);
                 }
             }
-            M8tlOO9MZL.UpdateCurrentRow();
+            viewRight.UpdateCurrentRow();
             dataChangeFlag = false;
         }
 
@@ -68,7 +68,7 @@ namespace obriTro.Member
         /// </summary>
 		private void btnBatchSet_Click(object sender, EventArgs e)
         {
-            DataTable dt = this.kQLlQrXwLx.DataSource as DataTable;
+            DataTable dt = this.gridRight.DataSource as DataTable;
 
             // With no products, warn and return before a transaction is opened.
             if (dt.Rows.Count == 0)
@@ -111,7 +111,7 @@ namespace obriTro.Member
         /// </summary>
 		private void chkZk_CheckedChanged(object sender, EventArgs e)
         {
-            SetEnabled(this.KQoLvydkPi, this.vj8lldOPxA.Checked);
+            SetEnabled(this.calcDiscount, this.chkDiscount.Checked);
         }
     }
 }

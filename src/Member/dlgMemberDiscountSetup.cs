@@ -16,52 +16,52 @@ namespace obriTro.Member
 
         private void dlgMemberDiscountSetup_Load(object sender, EventArgs e)
         {
-            InitGrid(R7pL4newy9, new GridColumn[0]);
-            SetEditable(GetOptionsBehavior(R7pL4newy9), false);
-            R7pL4newy9.OptionsSelection.MultiSelect = true;
-            InitGrid(M8tlOO9MZL, new GridColumn[0]);
-            SetEditable(GetOptionsBehavior(M8tlOO9MZL), false);
-            M8tlOO9MZL.OptionsSelection.MultiSelect = true;
+            InitGrid(viewLeft, new GridColumn[0]);
+            SetEditable(GetOptionsBehavior(viewLeft), false);
+            viewLeft.OptionsSelection.MultiSelect = true;
+            InitGrid(viewRight, new GridColumn[0]);
+            SetEditable(GetOptionsBehavior(viewRight), false);
+            viewRight.OptionsSelection.MultiSelect = true;
             InitUI();
-            InitMemberType(jxhl2FcuHV);
-            InitMemberType(oI3liL9aGy);
+            InitMemberType(cbTypeLeft);
+            InitMemberType(cbTypeRight);
             // Refresh and both filters return early until this flag is set, so events raised while
             // the lists are being filled do nothing.
-            PfulW7Fo8f = true;
+            m_bLoaded = true;
             RefreshTheData(null, EventArgs.Empty);
         }
 
         private void InitUI()
         {
             AddHelp(GetHelpManager(), this, HelpType.会员折扣设置);
-            AddHelpClick(GetHelpManager(), rUbLmUE4PE, HelpType.会员折扣设置);
-            AddHelpClick(GetHelpManager(), PiyLVy51VX, HelpType.会员折扣设置);
+            AddHelpClick(GetHelpManager(), lblHelp, HelpType.会员折扣设置);
+            AddHelpClick(GetHelpManager(), btnHelp, HelpType.会员折扣设置);
         }
 
         // 载入数据
         public void RefreshTheData(object sender, EventArgs e)
         {
-            if (!PfulW7Fo8f)
+            if (!m_bLoaded)
                 return;
             string strSQL = (string)sESkYBEWshntw7Yheu.pjDmcmepljerU57wPe.Fc58WKhcMqM(75285);
             DataTable table = (DataTable)ExecuteForTable(GetDataManager(), strSQL);
-            KyZLUSZT6G.DataSource = table;
+            gridLeft.DataSource = table;
             // The right table is built from the left table's columns, so ImportRow between the two
             // keeps every column.
-            kQLlQrXwLx.DataSource = CloneTable(table);
+            gridRight.DataSource = CloneTable(table);
             Filter();
         }
 
         // 功能描述:左侧界面过滤
         protected void Filter()
         {
-            if (!PfulW7Fo8f)
+            if (!m_bLoaded)
                 return;
             string strFilter = "";
-            if (y91LdxhpFQ.EditValue != null && y91LdxhpFQ.Text.Trim() != "")
-                strFilter = strFilter + "and 商品名称 like '%" + y91LdxhpFQ.Text.Trim() + "%'";
-            if (jxhl2FcuHV.Text != "")
-                strFilter = strFilter + "and 会员类型 like '%" + jxhl2FcuHV.Text.Trim() + "%'";
+            if (txtFilterLeft.EditValue != null && txtFilterLeft.Text.Trim() != "")
+                strFilter = strFilter + "and 商品名称 like '%" + txtFilterLeft.Text.Trim() + "%'";
+            if (cbTypeLeft.Text != "")
+                strFilter = strFilter + "and 会员类型 like '%" + cbTypeLeft.Text.Trim() + "%'";
             // Every clause starts with "and"; dropping the first three characters removes the
             // leading one, e.g. "and 商品名称 like '%x%'" becomes "商品名称 like '%x%'". An empty filter
             // shows all rows.
@@ -69,7 +69,7 @@ namespace obriTro.Member
                 strFilter = strFilter.Substring(3);
             try
             {
-                ((DataTable)KyZLUSZT6G.DataSource).DefaultView.RowFilter = strFilter;
+                ((DataTable)gridLeft.DataSource).DefaultView.RowFilter = strFilter;
             }
             catch (Exception ex)
             {
@@ -80,19 +80,19 @@ namespace obriTro.Member
         // 功能描述:右侧界面过滤
         protected void FilterRight()
         {
-            if (!PfulW7Fo8f)
+            if (!m_bLoaded)
                 return;
             string strFilter = "";
-            if (XQLlkTgAOj.EditValue != null && XQLlkTgAOj.Text.Trim() != "")
-                strFilter = strFilter + "and 商品名称 like '%" + XQLlkTgAOj.Text.Trim() + "%'";
-            if (oI3liL9aGy.Text != "")
-                strFilter = strFilter + "and 会员类型 like '%" + oI3liL9aGy.Text.Trim() + "%'";
+            if (txtFilterRight.EditValue != null && txtFilterRight.Text.Trim() != "")
+                strFilter = strFilter + "and 商品名称 like '%" + txtFilterRight.Text.Trim() + "%'";
+            if (cbTypeRight.Text != "")
+                strFilter = strFilter + "and 会员类型 like '%" + cbTypeRight.Text.Trim() + "%'";
             // Same as the left filter: strips the leading "and" of the first clause.
             if (strFilter.Length > 0)
                 strFilter = strFilter.Substring(3);
             try
             {
-                ((DataTable)kQLlQrXwLx.DataSource).DefaultView.RowFilter = strFilter;
+                ((DataTable)gridRight.DataSource).DefaultView.RowFilter = strFilter;
             }
             catch (Exception ex)
             {
@@ -107,7 +107,7 @@ namespace obriTro.Member
 
         private void SearchLeftGotFocus(object sender, EventArgs e)
         {
-            y91LdxhpFQ.SelectAll();
+            txtFilterLeft.SelectAll();
         }
 
         private void FilterRight(object sender, EventArgs e)
@@ -117,7 +117,7 @@ namespace obriTro.Member
 
         private void SearchRightGotFocus(object sender, EventArgs e)
         {
-            XQLlkTgAOj.SelectAll();
+            txtFilterRight.SelectAll();
         }
 
         private void LeftTypeChanged(object sender, EventArgs e)
@@ -134,20 +134,20 @@ namespace obriTro.Member
         {
             // Without the custom discount option the discount stays at 100.
             double m = 100;
-            bool bNone = MaSlLEl2dI.Checked;
-            if (vj8lldOPxA.Checked)
+            bool bNone = chkNone.Checked;
+            if (chkDiscount.Checked)
             {
-                m = double.Parse(KQoLvydkPi.EditValue.ToString());
+                m = double.Parse(calcDiscount.EditValue.ToString());
                 if (m < 0)
                 {
-                    KQoLvydkPi.ErrorText = "折扣不能小于0";
+                    calcDiscount.ErrorText = "折扣不能小于0";
                     return;
                 }
             }
             // Clears the focused row before ticked rows are removed from the grid's table.
-            R7pL4newy9.FocusedRowHandle = -1;
-            DataTable dt = KyZLUSZT6G.DataSource as DataTable;
-            DataTable dtRight = kQLlQrXwLx.DataSource as DataTable;
+            viewLeft.FocusedRowHandle = -1;
+            DataTable dt = gridLeft.DataSource as DataTable;
+            DataTable dtRight = gridRight.DataSource as DataTable;
             bool bMoved = false;
             // Walks the rows backwards because each moved row is removed from the table, which
             // would shift the indexes of rows not yet visited.
@@ -178,9 +178,9 @@ namespace obriTro.Member
         private void CopyFromRightToLeft(object sender, EventArgs e)
         {
             // Clears the focused row before ticked rows are removed from the grid's table.
-            M8tlOO9MZL.FocusedRowHandle = -1;
-            DataTable dt = KyZLUSZT6G.DataSource as DataTable;
-            DataTable dtRight = kQLlQrXwLx.DataSource as DataTable;
+            viewRight.FocusedRowHandle = -1;
+            DataTable dt = gridLeft.DataSource as DataTable;
+            DataTable dtRight = gridRight.DataSource as DataTable;
             bool bMoved = false;
             // Backwards for the same reason as the left-to-right move.
             for (int j = dtRight.Rows.Count - 1; j >= 0; j--)
@@ -201,19 +201,19 @@ namespace obriTro.Member
         private void SelectAll(object sender, EventArgs e)
         {
             // The context menu is shared; its source control tells which grid it was opened on.
-            bool flag = SYNL0ODupI.SourceControl == KyZLUSZT6G;
+            bool flag = menuGrid.SourceControl == gridLeft;
             SelectCheckBox(true, flag);
         }
 
         private void UnSelectAll(object sender, EventArgs e)
         {
-            bool flag = SYNL0ODupI.SourceControl == KyZLUSZT6G;
+            bool flag = menuGrid.SourceControl == gridLeft;
             SelectCheckBox(false, flag);
         }
 
         private void SelectCheckBox(bool flag, bool bLeft)
         {
-            GridView gridView = bLeft ? R7pL4newy9 : M8tlOO9MZL;
+            GridView gridView = bLeft ? viewLeft : viewRight;
             // Acts on the highlighted rows, not the ticked ones; nothing happens but a message
             // when none are highlighted.
             int[] all = gridView.GetSelectedRows();
@@ -232,7 +232,7 @@ namespace obriTro.Member
 
         private void LeftGridDoubleClick(object sender, EventArgs e)
         {
-            DataRow dr = R7pL4newy9.GetFocusedDataRow();
+            DataRow dr = viewLeft.GetFocusedDataRow();
             if (dr == null)
                 return;
             // The 选择 column must hold a bool; the cast fails on a null value.
@@ -242,7 +242,7 @@ namespace obriTro.Member
 
         private void RightGridDoubleClick(object sender, EventArgs e)
         {
-            DataRow dr = M8tlOO9MZL.GetFocusedDataRow();
+            DataRow dr = viewRight.GetFocusedDataRow();
             if (dr == null)
                 return;
             bool bSelected = (bool)dr["选择"];
@@ -251,12 +251,12 @@ namespace obriTro.Member
 
         private void SelectAllLeftChanged(object sender, EventArgs e)
         {
-            DataTable dt = KyZLUSZT6G.DataSource as DataTable;
+            DataTable dt = gridLeft.DataSource as DataTable;
             // Goes through the DefaultView, so only the rows that pass the current left filter are
             // ticked or unticked.
             foreach (DataRowView drv in dt.DefaultView)
             {
-                drv["选择"] = j2RLqSM6KG.Checked;
+                drv["选择"] = chkAllLeft.Checked;
             }
         }
     }

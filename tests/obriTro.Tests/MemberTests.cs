@@ -173,7 +173,7 @@ namespace obriTro.Tests
             DataTable right = new DataTable();
             right.Columns.Add("卡号"); right.Columns.Add("折扣", typeof(double)); right.Columns.Add("全无", typeof(bool)); right.Columns.Add("选择", typeof(bool));
             right.Rows.Add("7001", 85.0, false, false);
-            Get<DevExpress.XtraGrid.GridControl>(dlg, "kQLlQrXwLx").DataSource = right;
+            Get<DevExpress.XtraGrid.GridControl>(dlg, "gridRight").DataSource = right;
             Click(dlg, "btnBatchSet_Click");
             dlg.Dispose();
 
