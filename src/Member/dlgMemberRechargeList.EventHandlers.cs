@@ -29,11 +29,11 @@ namespace obriTro.Member
                 m_bShowUserSelect  = false;
             }
             // ------------------------------------------------
-            string e0  = (string)kcvlRIPb8yQVoM3Ioalp(cboPeriod) ;
-            // If the range text is null or not in the lookup, c stays 0 but the switch is skipped,
+            string sPeriod  = (string)GetControlText(cboPeriod) ;
+            // If the range text is null or not in the lookup, iIndex stays 0 but the switch is skipped,
             // so both dates keep their current values.
-            int c=0;
-            if ( e0  != null )
+            int iIndex=0;
+            if ( sPeriod  != null )
             {
                 if (a.ag  == null  )
                 {
@@ -52,24 +52,24 @@ namespace obriTro.Member
                     a.ag = ranges;
                 }
                 // ------------------------------------------------
-                if( a.ag .TryGetValue  ( e0 , out c ) )
+                if( a.ag .TryGetValue  ( sPeriod , out iIndex ) )
                 {
-                    switch ( c )
+                    switch ( iIndex )
                     {
                         case 0:
                         {
                             // Both ends get the same value, so the range is a single day.
-                            object oNow  = (object)lEhfkUPb36HjpaQANcLw() ;
-                            Cy0S3lPbZMCq8u9muxXn(dtEndDate, oNow);
-                            Cy0S3lPbZMCq8u9muxXn(dtBeginDate, oNow);
+                            object oNow  = (object)GetNow() ;
+                            SetEditValue(dtEndDate, oNow);
+                            SetEditValue(dtBeginDate, oNow);
                         }
                         break; 
                         case 1:
                         {
                             // Start is 30 days before the current value and end is the current
                             // value, so the range covers 31 calendar days.
-                            Cy0S3lPbZMCq8u9muxXn(dtBeginDate, (object)lEhfkUPb36HjpaQANcLw().AddDays(-30d));
-                            Cy0S3lPbZMCq8u9muxXn(dtEndDate, (object)lEhfkUPb36HjpaQANcLw());
+                            SetEditValue(dtBeginDate, (object)GetNow().AddDays(-30d));
+                            SetEditValue(dtEndDate, (object)GetNow());
                         }
                         break; 
                         case 2: 
@@ -77,8 +77,8 @@ namespace obriTro.Member
                             // The end is computed from the start read back from the control, so
                             // the start must be set first. A start on the 1st of a 31-day month
                             // gives an end on the 31st.
-                            Cy0S3lPbZMCq8u9muxXn(dtBeginDate, (object)UIPkdpPbAKUIx1mL1pVL(lEhfkUPb36HjpaQANcLw().ToString((string)CiTBtwPbc1Wy7Wr3kr4g(20926))));
-                            Cy0S3lPbZMCq8u9muxXn(dtEndDate, (object)((DateTime)QGUjm1PbCRfLTVFXFXU8(dtBeginDate)).AddMonths(1).AddDays(-1d));
+                            SetEditValue(dtBeginDate, (object)ParseDate(GetNow().ToString((string)CiTBtwPbc1Wy7Wr3kr4g(20926))));
+                            SetEditValue(dtEndDate, (object)((DateTime)GetEditValue(dtBeginDate)).AddMonths(1).AddDays(-1d));
                         }
                         break; 
                         case 3:
@@ -86,40 +86,40 @@ namespace obriTro.Member
                             // This is the same as the case above, but one month earlier. AddMonths
                             // clamps the day, so taking a month off the 31st of a month lands on
                             // the last day of the shorter month.
-                            Cy0S3lPbZMCq8u9muxXn(dtBeginDate, (object)UIPkdpPbAKUIx1mL1pVL(lEhfkUPb36HjpaQANcLw().AddMonths(-1).ToString((string)CiTBtwPbc1Wy7Wr3kr4g(20926))));
-                            Cy0S3lPbZMCq8u9muxXn(dtEndDate, (object)((DateTime)QGUjm1PbCRfLTVFXFXU8(dtBeginDate)).AddMonths(1).AddDays(-1d));
+                            SetEditValue(dtBeginDate, (object)ParseDate(GetNow().AddMonths(-1).ToString((string)CiTBtwPbc1Wy7Wr3kr4g(20926))));
+                            SetEditValue(dtEndDate, (object)((DateTime)GetEditValue(dtBeginDate)).AddMonths(1).AddDays(-1d));
                         }
                         break; 
                         case 4:
                         {
-                            System.DateTime dtNow  = lEhfkUPb36HjpaQANcLw() ;
+                            System.DateTime dtNow  = GetNow() ;
                             // This gives the first month of the current quarter. Months 1–3 give
                             // 1, 4–6 give 4, 7–9 give 7 and 10–12 give 10. For example, month 8
                             // gives (7/3)*3+1 = 7.
                             int iQuarter  = (dtNow.Month  - 1)/3*3+1 ;
                             // The quarter's first month is put into the formatted date text before
                             // it is parsed back into the start date.
-                            string sQuarterStart  = (string)NxhyY2PbHTREWDNposbs(lEhfkUPb36HjpaQANcLw().ToString((string)CiTBtwPbc1Wy7Wr3kr4g(20950)), CiTBtwPbc1Wy7Wr3kr4g(20974), iQuarter.ToString ( ));
-                            Cy0S3lPbZMCq8u9muxXn(dtBeginDate, (object)UIPkdpPbAKUIx1mL1pVL(sQuarterStart));
+                            string sQuarterStart  = (string)ReplaceText(GetNow().ToString((string)CiTBtwPbc1Wy7Wr3kr4g(20950)), CiTBtwPbc1Wy7Wr3kr4g(20974), iQuarter.ToString ( ));
+                            SetEditValue(dtBeginDate, (object)ParseDate(sQuarterStart));
                             // Three months from the quarter start, minus one day. A start in month
                             // 7 ends on the last day of month 9.
-                            Cy0S3lPbZMCq8u9muxXn(dtEndDate, (object)((DateTime)QGUjm1PbCRfLTVFXFXU8(dtBeginDate)).AddMonths(3).AddDays(-1d));
+                            SetEditValue(dtEndDate, (object)((DateTime)GetEditValue(dtBeginDate)).AddMonths(3).AddDays(-1d));
                         }
                         break; 
                         case 5:
                         {
                             // The end is one year after the start minus a day, again read back
                             // from the start control.
-                            Cy0S3lPbZMCq8u9muxXn(dtBeginDate, (object)UIPkdpPbAKUIx1mL1pVL(lEhfkUPb36HjpaQANcLw().ToString((string)CiTBtwPbc1Wy7Wr3kr4g(20982))));
-                            Cy0S3lPbZMCq8u9muxXn(dtEndDate, (object)((DateTime)QGUjm1PbCRfLTVFXFXU8(dtBeginDate)).AddYears(1).AddDays(-1d));
+                            SetEditValue(dtBeginDate, (object)ParseDate(GetNow().ToString((string)CiTBtwPbc1Wy7Wr3kr4g(20982))));
+                            SetEditValue(dtEndDate, (object)((DateTime)GetEditValue(dtBeginDate)).AddYears(1).AddDays(-1d));
                         }
                         break; 
                     }
                 }
             }
             // -----------------------------
-            zl0kGHPbxbNUynTb1Oct(dtBeginDate, qNwqJYPbOWbb4OfHC3sR(kcvlRIPb8yQVoM3Ioalp(cboPeriod), CiTBtwPbc1Wy7Wr3kr4g(11352)));
-            zl0kGHPbxbNUynTb1Oct(dtEndDate, qNwqJYPbOWbb4OfHC3sR(kcvlRIPb8yQVoM3Ioalp(cboPeriod), CiTBtwPbc1Wy7Wr3kr4g(11352)));
+            SetEnabled(dtBeginDate, TextNotEqual(GetControlText(cboPeriod), CiTBtwPbc1Wy7Wr3kr4g(11352)));
+            SetEnabled(dtEndDate, TextNotEqual(GetControlText(cboPeriod), CiTBtwPbc1Wy7Wr3kr4g(11352)));
             if ( bForMinControl )
             {
                 m_bShowUserSelect  = true;
@@ -144,15 +144,15 @@ namespace obriTro.Member
             // Unlike the range handler, the flag is set back to true at the end whatever it was
             // before.
             m_bShowUserSelect  = false;
-            laHDFYPpMZgbO43pgoFj(cboCreateUser, "");
-            laHDFYPpMZgbO43pgoFj(txtCardNo, "");
-            Cy0S3lPbZMCq8u9muxXn(textEdit1, null);
-            hXwr2wPb9iDRjYfbNUC5(cboCompare, 0);
-            jcmRQRPbdCIZ6HKhQZN6(calcAmount, new decimal(0));
-            laHDFYPpMZgbO43pgoFj(textEdit2, "");
+            SetControlText(cboCreateUser, "");
+            SetControlText(txtCardNo, "");
+            SetEditValue(textEdit1, null);
+            SetSelectedIndex(cboCompare, 0);
+            SetCalcValue(calcAmount, new decimal(0));
+            SetControlText(textEdit2, "");
             // The range text is reset to the seventh lookup entry, which leaves the dates as they
             // are.
-            GKsrvhPbFXlAdxGLPbFP(cboPeriod, CiTBtwPbc1Wy7Wr3kr4g(11352));
+            SetSelectedItem(cboPeriod, CiTBtwPbc1Wy7Wr3kr4g(11352));
             m_bShowUserSelect  = true;
             RefreshTheData(null, EventArgs.Empty);
         }
@@ -163,11 +163,11 @@ namespace obriTro.Member
         private void tsmiEdit_Click(object e,EventArgs f)
         {
             // The rights check comes first, so a user without the right gets no further prompts.
-            if ( !WabKYUPbm2xL7RB6Yp0l(obriTro.Data.PowerType.会员管理_修改充值) )
+            if ( !HasPowerWithMsg(obriTro.Data.PowerType.会员管理_修改充值) )
             {
                 return;
             }
-            DataRow drRow  = (DataRow ) NSDMqRPbU2dFKYFHgCfw(gridView1) ;
+            DataRow drRow  = (DataRow ) GetFocusedRow(gridView1) ;
             if ( drRow  == null )
             {
                 return;
@@ -178,9 +178,9 @@ namespace obriTro.Member
             }
             // Edit passes the record id with 0 as the second argument, while New passes 0 with the
             // member id. The argument order selects the mode.
-            long lID  = (long ) wFY0hWPbopcbTlLtYG91(drRow  , CiTBtwPbc1Wy7Wr3kr4g(21388) ) ;
+            long lID  = (long ) GetRowValue(drRow  , CiTBtwPbc1Wy7Wr3kr4g(21388) ) ;
             // The list is reloaded only when the dialog call reports true.
-            if ( FXU3NsPbQl7FY5jH3T7K(lID, 0L) )
+            if ( ShowRechargeDialog(lID, 0L) )
             {
                 RefreshTheData(null, EventArgs.Empty);
             }
@@ -191,20 +191,20 @@ namespace obriTro.Member
         /// </summary>
         private void tsmiNew_Click(object e,EventArgs f)
         {
-            if ( !WabKYUPbm2xL7RB6Yp0l(obriTro.Data.PowerType.会员管理_会员充值) )
+            if ( !HasPowerWithMsg(obriTro.Data.PowerType.会员管理_会员充值) )
             {
                 return;
             }
-            DataRow drRow  = (DataRow ) NSDMqRPbU2dFKYFHgCfw(gridView1) ;
+            DataRow drRow  = (DataRow ) GetFocusedRow(gridView1) ;
             if ( drRow  == null )
             {
                 // A new top-up needs a focused row to take the member id from. Without one, the
                 // user gets a message and nothing else happens.
-                XUlKRgPbLC5QWsjl1KgE ( CiTBtwPbc1Wy7Wr3kr4g (119358 ) )        ;
+                ShowError ( CiTBtwPbc1Wy7Wr3kr4g (119358 ) )        ;
                 return;
             }
-            long lMemberID  = (long ) wFY0hWPbopcbTlLtYG91(drRow  , CiTBtwPbc1Wy7Wr3kr4g(119386) ) ;
-            if ( FXU3NsPbQl7FY5jH3T7K(0L, lMemberID) )
+            long lMemberID  = (long ) GetRowValue(drRow  , CiTBtwPbc1Wy7Wr3kr4g(119386) ) ;
+            if ( ShowRechargeDialog(0L, lMemberID) )
             {
                 RefreshTheData(null, EventArgs.Empty);
             }
@@ -215,38 +215,38 @@ namespace obriTro.Member
         /// </summary>
         private void tsmiDelete_Click(object e, EventArgs f)
         {
-            if ( !WabKYUPbm2xL7RB6Yp0l(obriTro.Data.PowerType.会员管理_删除充值) )
+            if ( !HasPowerWithMsg(obriTro.Data.PowerType.会员管理_删除充值) )
             {
                 return;
             }
-            if ( BE7jlcPbhFAJ0W2OKRTJ(gridView1) == 0 )
+            if ( GetSelectedRowsCount(gridView1) == 0 )
             {
-                XUlKRgPbLC5QWsjl1KgE ( CiTBtwPbc1Wy7Wr3kr4g (121100 ) )        ;
+                ShowError ( CiTBtwPbc1Wy7Wr3kr4g (121100 ) )        ;
                 return ;
             }
             if ( !cU4qJcPbYufyugy3BT7e(Fi3HFCPbnYMVISfqyCjt()) )
             {
                 return;
             }
-            if ( !GeykrcPbyPLYW9irZZHF(CiTBtwPbc1Wy7Wr3kr4g(121138)) )
+            if ( !AskQuestion(CiTBtwPbc1Wy7Wr3kr4g(121138)) )
             {
                 return;
             }
             bool bOk  = true;
             // The first selected handle is captured before any deletion, because deleting shifts
             // the handles.
-            int[] pp  = (int[])EvyOqHPblxPPdH4lS1ij(gridView1) ;
-            int iFirstHandle  = pp[0] ;
+            int[] selectedHandles  = (int[])GetSelectedRows(gridView1) ;
+            int iFirstHandle  = selectedHandles[0] ;
             // Every deletion runs inside one transaction on this connection.
-            Ob1Ya5PbM8j4fixX9Wrl(NyZZlDPbWuClBsDrhK20());
-            for ( int i  = 0 ; i < pp.Length ; i ++ )
+            BeginTrans(GetDataMgr());
+            for ( int i  = 0 ; i < selectedHandles.Length ; i ++ )
             {
-                DataRow drRow  = (DataRow)yGLmygPb4EMuDrKos29h(gridView1, pp[i]) ;
-                long lID  = (long ) wFY0hWPbopcbTlLtYG91(drRow , CiTBtwPbc1Wy7Wr3kr4g(21388));
+                DataRow drRow  = (DataRow)GetDataRow(gridView1, selectedHandles[i]) ;
+                long lID  = (long ) GetRowValue(drRow , CiTBtwPbc1Wy7Wr3kr4g(21388));
 
                 // The loop stops at the first failed deletion, and the rows before it are undone
                 // together with it.
-                bOk  = rtBrScPbvHb2rIOTBIKY(lID) ;
+                bOk  = DeleteRecharge(lID) ;
                 if ( !bOk )
                 {
                     break ;
@@ -256,22 +256,22 @@ namespace obriTro.Member
             if ( !bOk )
             {
                 // On failure the transaction is rolled back and the grid is left unchanged.
-                e80l5dPAtXhQgyIrJeNy(NyZZlDPbWuClBsDrhK20());
-                XUlKRgPbLC5QWsjl1KgE ( CiTBtwPbc1Wy7Wr3kr4g (21410 ) )        ;
+                Rollback(GetDataMgr());
+                ShowError ( CiTBtwPbc1Wy7Wr3kr4g (21410 ) )        ;
                 return ;
             }
             // Commit happens only after every selected row was deleted.
-            DGjXEwPbzODPhueBZWZT(NyZZlDPbWuClBsDrhK20());
-            uP1BdIPAIN9FQQe6FgYf(Fi3HFCPbnYMVISfqyCjt());
+            Commit(GetDataMgr());
+            RefreshAllForms(Fi3HFCPbnYMVISfqyCjt());
             // Focus moves to the row just above the first deleted one.
-            YOuDlpPAPm4so6Yn1Wht(gridView1, iFirstHandle - 1);
-            UX2KOjPA1ZFML5NRQWkX(CiTBtwPbc1Wy7Wr3kr4g(21396));
+            SetFocusedRowHandle(gridView1, iFirstHandle - 1);
+            ShowSuccess(CiTBtwPbc1Wy7Wr3kr4g(21396));
         }
         //  ------------------------------------------------------------------------------------------
         // 导出
         public void Export()
         {
-            fEUQPfPA7UlUb1Mx7ot1(gridControl1, kcvlRIPb8yQVoM3Ioalp(this));
+            ExportGrid(gridControl1, GetControlText(this));
         }
         //  ------------------------------------------------------------------------------------------
         // ---------------------------------------------------------------------------
@@ -284,7 +284,7 @@ namespace obriTro.Member
         // 打印
         public void Print(bool bPreview)
         {
-            qjlXB4PAEN59pcbVPmfP(gridControl1, kcvlRIPb8yQVoM3Ioalp(this));
+            PrintGrid(gridControl1, GetControlText(this));
         }
         //  ------------------------------------------------------------------------------------------
         // ---------------------------------------------------------------------------
@@ -298,61 +298,61 @@ namespace obriTro.Member
         public void InitPopMenu()
         {
             // 新增
-            yrtbjYPAc5Be8Zbrqk7u(toolStripMenuItem1, new EventHandler(tsmiNew_Click));
+            AddItemClick(toolStripMenuItem1, new EventHandler(tsmiNew_Click));
             // 修改
-            yrtbjYPAc5Be8Zbrqk7u(toolStripMenuItem2, new EventHandler(tsmiEdit_Click));
+            AddItemClick(toolStripMenuItem2, new EventHandler(tsmiEdit_Click));
             // 删除
-            yrtbjYPAc5Be8Zbrqk7u(toolStripMenuItem3, new EventHandler(tsmiDelete_Click));
+            AddItemClick(toolStripMenuItem3, new EventHandler(tsmiDelete_Click));
             // 预览
-            yrtbjYPAc5Be8Zbrqk7u(toolStripMenuItem4, new EventHandler(tsmiPreview_Click));
+            AddItemClick(toolStripMenuItem4, new EventHandler(tsmiPreview_Click));
             // 导出
-            yrtbjYPAc5Be8Zbrqk7u(toolStripMenuItem5, new EventHandler(tsmiExportToExcel_Click));
-            yrtbjYPAc5Be8Zbrqk7u(toolStripMenuItem6, new EventHandler(tsmiGridView_Click));
-            yrtbjYPAc5Be8Zbrqk7u(toolStripMenuItem7, new EventHandler(tsmiRecord_Click));
+            AddItemClick(toolStripMenuItem5, new EventHandler(tsmiExportToExcel_Click));
+            AddItemClick(toolStripMenuItem6, new EventHandler(tsmiGridView_Click));
+            AddItemClick(toolStripMenuItem7, new EventHandler(tsmiRecord_Click));
         }
         //  ------------------------------------------------------------------------------------------
         private void tsmiGridView_Click(object sender, EventArgs e)
         {
-            fp88CgPAK1Z4MP3cZUWw(gridView1);
+            BestFitColumns(gridView1);
         }
         //  ------------------------------------------------------------------------------------------
         private void tsmiRecord_Click(object sender, EventArgs e)
         {
-            DataRow drRow  = (DataRow ) NSDMqRPbU2dFKYFHgCfw(gridView1) ;
+            DataRow drRow  = (DataRow ) GetFocusedRow(gridView1) ;
             if ( drRow  == null )
             {
                 return;
             }
-            long lID  = (long ) wFY0hWPbopcbTlLtYG91(drRow , CiTBtwPbc1Wy7Wr3kr4g(21388));
-            yrkTKlPADbZYkHJ5NgDv(lID);
+            long lID  = (long ) GetRowValue(drRow , CiTBtwPbc1Wy7Wr3kr4g(21388));
+            PrintRecharge(lID);
         }
         //  ------------------------------------------------------------------------------------------
         private void tsmiBlank_Click(object sender, EventArgs e)
         {
-            DataRow drRow  = (DataRow ) NSDMqRPbU2dFKYFHgCfw(gridView1) ;
+            DataRow drRow  = (DataRow ) GetFocusedRow(gridView1) ;
             if ( drRow  == null )
             {
                 return;
             }
-            string sValue  = wFY0hWPbopcbTlLtYG91 (drRow , CiTBtwPbc1Wy7Wr3kr4g(62362) ).ToString ();
-            VkSvaDPAa2gGDZeaTA5m( sValue ) ;
+            string sValue  = GetRowValue (drRow , CiTBtwPbc1Wy7Wr3kr4g(62362) ).ToString ();
+            CopyText( sValue ) ;
         }
         private void tsmiDownloadFile_Click(object sender, EventArgs e)
         {
-            DataRow drRow  = (DataRow ) NSDMqRPbU2dFKYFHgCfw(gridView1) ;
+            DataRow drRow  = (DataRow ) GetFocusedRow(gridView1) ;
             if ( drRow  == null )
             {
                 return;
             }
-            string sValue  = wFY0hWPbopcbTlLtYG91 (drRow , CiTBtwPbc1Wy7Wr3kr4g(62362) ).ToString ();
-            BThp9DPA9dcm0HbOj9jQ( sValue ) ;
+            string sValue  = GetRowValue (drRow , CiTBtwPbc1Wy7Wr3kr4g(62362) ).ToString ();
+            ExecFile( sValue ) ;
         }
         //  ------------------------------------------------------------------------------------------
         private void gridView_DoubleClick(object sender, EventArgs e)
         {
             // A double-click goes through the edit menu item, so the edit rights check still
             // applies.
-            bLLAetPAqJu3O0mZ8dXt(toolStripMenuItem2);
+            PerformClick(toolStripMenuItem2);
         }
         //  ------------------------------------------------------------------------------------------
         protected override void Dispose(bool disposing)
