@@ -6,9 +6,9 @@ namespace obriTro.Member
     /// The look-up tables of the period lists (dlgMemberRechargeList, dlgMemberHistory), built on
     /// first use: period text to its place in the list.
     /// </summary>
-    internal static class a
+    internal static class PeriodLookups
     {
-        internal static Dictionary<string, int> ag;
-        internal static Dictionary<string, int> ah;
+        internal static Dictionary<string, int> RechargeListPeriods;
+        internal static Dictionary<string, int> HistoryPeriods;
     }
 }

@@ -159,8 +159,8 @@ namespace obriTro.Member
             string period = cbDateType.Text;
             if (period != null)
             {
-                // Built once and kept in a.ah, keyed by the displayed period text.
-                if (a.ah == null)
+                // Built once and kept in PeriodLookups.HistoryPeriods, keyed by the displayed period text.
+                if (PeriodLookups.HistoryPeriods == null)
                 {
                     Dictionary<string, int> d = new Dictionary<string, int>(7);
                     d.Add(Resources.StrJintian, 0);
@@ -170,10 +170,10 @@ namespace obriTro.Member
                     d.Add(Resources.StrBenjidu, 4);
                     d.Add(Resources.StrBennian, 5);
                     d.Add(Resources.StrQuanbu, 6);
-                    a.ah = d;
+                    PeriodLookups.HistoryPeriods = d;
                 }
                 int s;
-                if (a.ah.TryGetValue(period, out s))
+                if (PeriodLookups.HistoryPeriods.TryGetValue(period, out s))
                 {
                     switch (s)
                     {

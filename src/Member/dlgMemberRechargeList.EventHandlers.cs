@@ -35,7 +35,7 @@ namespace obriTro.Member
             int iIndex=0;
             if ( sPeriod  != null )
             {
-                if (a.ag  == null  )
+                if (PeriodLookups.RechargeListPeriods  == null  )
                 {
                     // Seven entries, built on first use and reused on later calls. The seventh
                     // entry (index 6) has no case below and leaves the dates untouched. It is the
@@ -49,10 +49,10 @@ namespace obriTro.Member
                     ranges.Add((string)CiTBtwPbc1Wy7Wr3kr4g(20910),4);
                     ranges.Add((string)CiTBtwPbc1Wy7Wr3kr4g(20918),5);
                     ranges.Add((string)CiTBtwPbc1Wy7Wr3kr4g(11352),6);
-                    a.ag = ranges;
+                    PeriodLookups.RechargeListPeriods = ranges;
                 }
                 // ------------------------------------------------
-                if( a.ag .TryGetValue  ( sPeriod , out iIndex ) )
+                if( PeriodLookups.RechargeListPeriods .TryGetValue  ( sPeriod , out iIndex ) )
                 {
                     switch ( iIndex )
                     {
