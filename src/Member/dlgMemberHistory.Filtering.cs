@@ -162,20 +162,20 @@ namespace obriTro.Member
                 // Built once and kept in PeriodLookups.HistoryPeriods, keyed by the displayed period text.
                 if (PeriodLookups.HistoryPeriods == null)
                 {
-                    Dictionary<string, int> d = new Dictionary<string, int>(7);
-                    d.Add(Resources.StrJintian, 0);
-                    d.Add(Resources.StrTheLast30Days, 1);
-                    d.Add(Resources.StrBenyue, 2);
-                    d.Add(Resources.StrShangyue, 3);
-                    d.Add(Resources.StrBenjidu, 4);
-                    d.Add(Resources.StrBennian, 5);
-                    d.Add(Resources.StrQuanbu, 6);
-                    PeriodLookups.HistoryPeriods = d;
+                    Dictionary<string, int> periods = new Dictionary<string, int>(7);
+                    periods.Add(Resources.StrJintian, 0);
+                    periods.Add(Resources.StrTheLast30Days, 1);
+                    periods.Add(Resources.StrBenyue, 2);
+                    periods.Add(Resources.StrShangyue, 3);
+                    periods.Add(Resources.StrBenjidu, 4);
+                    periods.Add(Resources.StrBennian, 5);
+                    periods.Add(Resources.StrQuanbu, 6);
+                    PeriodLookups.HistoryPeriods = periods;
                 }
-                int s;
-                if (PeriodLookups.HistoryPeriods.TryGetValue(period, out s))
+                int index;
+                if (PeriodLookups.HistoryPeriods.TryGetValue(period, out index))
                 {
-                    switch (s)
+                    switch (index)
                     {
                         case 0:
                             dtFrom.EditValue = DateTime.Now.Date;
@@ -197,9 +197,9 @@ namespace obriTro.Member
                             break;
                         case 4:
                             // First month of the current quarter, e.g. August: (8-1)/3*3+1 = 7.
-                            int m = (DateTime.Now.Month - 1) / 3 * 3 + 1;
-                            string y = DateTime.Now.ToString(Resources.StrYearFormat) + Resources.StrDateSeparator + m.ToString();
-                            dtFrom.EditValue = Convert.ToDateTime(y);
+                            int quarterMonth = (DateTime.Now.Month - 1) / 3 * 3 + 1;
+                            string quarterStart = DateTime.Now.ToString(Resources.StrYearFormat) + Resources.StrDateSeparator + quarterMonth.ToString();
+                            dtFrom.EditValue = Convert.ToDateTime(quarterStart);
                             dtTo.EditValue = ((DateTime)dtFrom.EditValue).AddMonths(3).AddSeconds(-1);
                             break;
                         case 5:
