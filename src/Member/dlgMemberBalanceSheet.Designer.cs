@@ -148,7 +148,7 @@ namespace obriTro.Member
             this.txtKeyword.Location = new System.Drawing.Point(60, 58);
             this.txtKeyword.Name = "txtKeyword";
             this.txtKeyword.Size = new System.Drawing.Size(140, 21);
-            this.txtKeyword.EditValueChanged += new System.EventHandler(this.pme_SelectedPageChanged);
+            this.txtKeyword.EditValueChanged += new System.EventHandler(this.FilterChanged);
             // 
             // labelControl4
             // 
@@ -162,14 +162,14 @@ namespace obriTro.Member
             this.cbCondition.Location = new System.Drawing.Point(250, 58);
             this.cbCondition.Name = "cbCondition";
             this.cbCondition.Size = new System.Drawing.Size(60, 21);
-            this.cbCondition.EditValueChanged += new System.EventHandler(this.pme_SelectedPageChanged);
+            this.cbCondition.EditValueChanged += new System.EventHandler(this.FilterChanged);
             // 
             // calcAmount
             // 
             this.calcAmount.Location = new System.Drawing.Point(316, 58);
             this.calcAmount.Name = "calcAmount";
             this.calcAmount.Size = new System.Drawing.Size(90, 21);
-            this.calcAmount.EditValueChanged += new System.EventHandler(this.pme_SelectedPageChanged);
+            this.calcAmount.EditValueChanged += new System.EventHandler(this.FilterChanged);
             // 
             // simpleButton1
             // 
@@ -177,7 +177,7 @@ namespace obriTro.Member
             this.simpleButton1.Name = "simpleButton1";
             this.simpleButton1.Size = new System.Drawing.Size(75, 23);
             this.simpleButton1.Text = "查询(&F)";
-            this.simpleButton1.Click += new System.EventHandler(this.pme_SelectedPageChanged);
+            this.simpleButton1.Click += new System.EventHandler(this.FilterChanged);
             // 
             // simpleButton2
             // 
@@ -193,7 +193,7 @@ namespace obriTro.Member
             this.simpleButton3.Name = "simpleButton3";
             this.simpleButton3.Size = new System.Drawing.Size(75, 23);
             this.simpleButton3.Text = "充值";
-            this.simpleButton3.Click += new System.EventHandler(this.dei2_Click);
+            this.simpleButton3.Click += new System.EventHandler(this.Recharge_Click);
             // 
             // simpleButton4
             // 
@@ -404,6 +404,6 @@ namespace obriTro.Member
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] internal static void PrintGrid(object e, object f) { obriTro.Data.ThisPublic.Print((DevExpress.XtraGrid.GridControl)e, (string)f); }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] internal static void ExportGrid(object e, object f) { obriTro.Data.ThisPublic.Export((DevExpress.XtraGrid.GridControl)e, (string)f); }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] internal static void SetupView(object e) { ((DevExpress.XtraGrid.Views.Grid.GridView)e).BestFitColumns(); }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] internal static void oolQvGP6G1Z5ZXET9hgd(object e, object f) { ((System.Windows.Forms.ToolStripItem)e).Click += (System.EventHandler)f; }
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] internal static void AddItemClick(object item, object handler) { ((System.Windows.Forms.ToolStripItem)item).Click += (System.EventHandler)handler; }
     }
 }

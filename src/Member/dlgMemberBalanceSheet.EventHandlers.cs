@@ -77,7 +77,7 @@ namespace obriTro.Member
             RefreshTheData(null, System.EventArgs.Empty);
         }
 
-        private void pme_SelectedPageChanged(object e, System.EventArgs f)
+        private void FilterChanged(object e, System.EventArgs f)
         {
             Filter();
         }
@@ -118,7 +118,7 @@ namespace obriTro.Member
             }
         }
 
-        private void dei_Click(object e, System.EventArgs f)
+        private void EditRecharge_Click(object e, System.EventArgs f)
         {
             if (!HasPower(PowerType.会员管理_修改充值))
             {
@@ -148,7 +148,7 @@ namespace obriTro.Member
             }
         }
 
-        private void dei2_Click(object e, System.EventArgs f)
+        private void Recharge_Click(object e, System.EventArgs f)
         {
             if (!HasPower(PowerType.会员管理_会员充值))
             {
@@ -189,11 +189,11 @@ namespace obriTro.Member
 
         public void InitPopMenu()
         {
-            oolQvGP6G1Z5ZXET9hgd(toolStripMenuItem1, new System.EventHandler(dei2_Click));
-            oolQvGP6G1Z5ZXET9hgd(toolStripMenuItem2, new System.EventHandler(dei_Click));
-            oolQvGP6G1Z5ZXET9hgd(toolStripMenuItem3, new System.EventHandler(pmprint_Click));
-            oolQvGP6G1Z5ZXET9hgd(toolStripMenuItem4, new System.EventHandler(pmexport_Click));
-            oolQvGP6G1Z5ZXET9hgd(toolStripMenuItem5, new System.EventHandler(pmview_Click));
+            AddItemClick(toolStripMenuItem1, new System.EventHandler(Recharge_Click));
+            AddItemClick(toolStripMenuItem2, new System.EventHandler(EditRecharge_Click));
+            AddItemClick(toolStripMenuItem3, new System.EventHandler(pmprint_Click));
+            AddItemClick(toolStripMenuItem4, new System.EventHandler(pmexport_Click));
+            AddItemClick(toolStripMenuItem5, new System.EventHandler(pmview_Click));
         }
 
         private void pmview_Click(object e, System.EventArgs f)
