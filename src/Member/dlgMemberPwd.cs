@@ -38,7 +38,7 @@ namespace obriTro.Member {
 
 		// Stands for the base constructor call of the obfuscated build; ": base()" already makes it.
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		private static void pQSVicqDZrymSIRA8E4(object form) {
+		private static void CallBaseConstructor(object form) {
 		}
 		private static string GetString(int id) {
 			return (string)sESkYBEWshntw7Yheu.pjDmcmepljerU57wPe.Fc58WKhcMqM(id);
@@ -221,7 +221,7 @@ namespace obriTro.Member {
 
 		public dlgMemberPwd() : base() {
 			pgRiG4LbW8VDZKE3Xj.wISB4duN2ZdnRwv79n.lB6ZVhczR6msm();
-			pQSVicqDZrymSIRA8E4(this);
+			CallBaseConstructor(this);
 			InitializeComponent();
 		}
 
