@@ -37,13 +37,13 @@ namespace obriTro.Member
             info.初始余额 = (double)ceQianKuan.Value;
             // For a new member the balance and points start at their opening values.
             info.账户余额 = info.初始余额;
-            info.初始积分 = (double)ceJJJ.Value;
+            info.初始积分 = (double)ceInitPoints.Value;
             info.积分 = info.初始积分;
             info.使用会员价 = ceNotUsed.Checked ? 1 : 0;
             info.使用折扣率 = ceIsBadMember.Checked ? 1 : 0;
             // Without the discount option the rate is stored as 100.
             info.会员折扣 = info.使用折扣率 == 1 ? (double)ceChengLv.Value : 100;
-            info.密码 = teC2L.Text.Trim();
+            info.密码 = tePassword.Text.Trim();
             info.备注 = meBeiZhu.Text.Trim();
             // Single quotes in the note are swapped for the full-width quote before saving.
             info.备注 = info.备注.Replace("'", "＇");
@@ -84,12 +84,12 @@ namespace obriTro.Member
         void calcPoints_EditValueChanged(object e,
             EventArgs f)
         {
-            decimal points = ceJJJ.Value;
+            decimal points = ceInitPoints.Value;
             //积分编辑框控件规则
             points = RoundDecimal(points);
-            if (points != ceJJJ.Value)
+            if (points != ceInitPoints.Value)
             {
-                ceJJJ.Value = points;
+                ceInitPoints.Value = points;
                 // Setting the value raises this handler again, so the display is updated on that
                 // second pass with the adjusted value.
                 return;

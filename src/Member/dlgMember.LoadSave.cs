@@ -64,15 +64,15 @@ namespace obriTro.Member
 				this.meBeiZhu.Text = this.cloneModel.备注;
 				this.ceNei.Checked = this.cloneModel.GetMemberStatus() == MemberStatus.正常;
 				this.ceWai.Checked = this.cloneModel.GetMemberStatus() == MemberStatus.停用;
-				this.ceJJJ.Value = (decimal)this.cloneModel.初始积分;
+				this.ceInitPoints.Value = (decimal)this.cloneModel.初始积分;
 				this.lblHuoKuan.Text = this.cloneModel.积分.ToString("0.000");
 				this.ceQianKuan.Value = (decimal)this.cloneModel.初始余额;
 				this.lblYuE.Text = this.cloneModel.账户余额.ToString("N");
 				this.ceChengLv.Value = (decimal)this.cloneModel.会员折扣;
 				this.ceIsBadMember.Checked = this.cloneModel.使用折扣率 == 1L;
 				this.ceNotUsed.Checked = this.cloneModel.使用会员价 == 1L;
-				this.teC2L.Text = this.cloneModel.密码;
-				this.teMBJ.Text = this.cloneModel.密码;
+				this.tePassword.Text = this.cloneModel.密码;
+				this.tePasswordConfirm.Text = this.cloneModel.密码;
 			}
 			// Subscribed after the fields are filled so loading the stored initial balance does
 			// not overwrite the stored account balance.
@@ -126,8 +126,8 @@ namespace obriTro.Member
 			this.teMemberName.Text = "";
 			this.teMemberAddress.Text = "";
 			this.meBeiZhu.Text = "";
-			this.teC2L.Text = "";
-			this.teMBJ.Text = "";
+			this.tePassword.Text = "";
+			this.tePasswordConfirm.Text = "";
 		}
 
 		protected override bool Add()
@@ -192,9 +192,9 @@ namespace obriTro.Member
 				return false;
 			}
 			// Both password fields are compared after trimming, so surrounding spaces are ignored.
-			if (this.teC2L.Text.Trim() != this.teMBJ.Text.Trim())
+			if (this.tePassword.Text.Trim() != this.tePasswordConfirm.Text.Trim())
 			{
-				this.teC2L.ErrorText = "两次输入的密码不一致！";
+				this.tePassword.ErrorText = "两次输入的密码不一致！";
 				return false;
 			}
 			// The selected index is cast to the enum, so the combo items must stay in enum

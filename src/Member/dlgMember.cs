@@ -45,7 +45,7 @@ namespace obriTro.Member
         private DevExpress.XtraEditors.TextEdit teMemberName;
         private DevExpress.XtraEditors.LabelControl lblMemberMobile;
         private DevExpress.XtraEditors.LabelControl lblMemberWeixin;
-        private DevExpress.XtraEditors.CalcEdit ceJJJ;
+        private DevExpress.XtraEditors.CalcEdit ceInitPoints;
         private DevExpress.XtraEditors.LabelControl lblJingBanJinE;
         private DevExpress.XtraEditors.CalcEdit ceQianKuan;
         private DevExpress.XtraEditors.LabelControl lblQianKuan;
@@ -55,9 +55,9 @@ namespace obriTro.Member
         private DevExpress.XtraEditors.LabelControl lblCreateDate;
         private DevExpress.XtraEditors.LabelControl lblCreator;
         private DevExpress.XtraEditors.LabelControl lblModifier;
-        private DevExpress.XtraEditors.TextEdit teC2L;
+        private DevExpress.XtraEditors.TextEdit tePassword;
         private DevExpress.XtraEditors.LabelControl lblC2L;
-        private DevExpress.XtraEditors.TextEdit teMBJ;
+        private DevExpress.XtraEditors.TextEdit tePasswordConfirm;
         private DevExpress.XtraEditors.CheckEdit ceNotUsed;
         private DevExpress.XtraEditors.CheckEdit ceIsBadMember;
         private DevExpress.XtraEditors.CalcEdit ceChengLv;
@@ -122,7 +122,7 @@ namespace obriTro.Member
             this.lblQianDan = new DevExpress.XtraEditors.LabelControl();
             this.teQianDan = new DevExpress.XtraEditors.TextEdit();
             this.lblJingBanJinE = new DevExpress.XtraEditors.LabelControl();
-            this.ceJJJ = new DevExpress.XtraEditors.CalcEdit();
+            this.ceInitPoints = new DevExpress.XtraEditors.CalcEdit();
             this.lblModifyDate = new DevExpress.XtraEditors.LabelControl();
             this.lblHuoKuan = new DevExpress.XtraEditors.LabelControl();
             this.lblQianKuan = new DevExpress.XtraEditors.LabelControl();
@@ -130,9 +130,9 @@ namespace obriTro.Member
             this.lblMoney = new DevExpress.XtraEditors.LabelControl();
             this.lblYuE = new DevExpress.XtraEditors.LabelControl();
             this.lblC2L = new DevExpress.XtraEditors.LabelControl();
-            this.teC2L = new DevExpress.XtraEditors.TextEdit();
+            this.tePassword = new DevExpress.XtraEditors.TextEdit();
             this.lblMemberHuDong = new DevExpress.XtraEditors.LabelControl();
-            this.teMBJ = new DevExpress.XtraEditors.TextEdit();
+            this.tePasswordConfirm = new DevExpress.XtraEditors.TextEdit();
             this.ceIsBadMember = new DevExpress.XtraEditors.CheckEdit();
             this.lblChengLv = new DevExpress.XtraEditors.LabelControl();
             this.ceChengLv = new DevExpress.XtraEditors.CalcEdit();
@@ -307,12 +307,12 @@ namespace obriTro.Member
             this.lblJingBanJinE.Size = new System.Drawing.Size(70, 14);
             this.lblJingBanJinE.Text = "初始积分:";
             // 
-            // ceJJJ
+            // ceInitPoints
             // 
-            this.ceJJJ.Location = new System.Drawing.Point(94, 198);
-            this.ceJJJ.Name = "ceJJJ";
-            this.ceJJJ.Size = new System.Drawing.Size(150, 21);
-            this.ceJJJ.EditValueChanged += new System.EventHandler(this.calcPoints_EditValueChanged);
+            this.ceInitPoints.Location = new System.Drawing.Point(94, 198);
+            this.ceInitPoints.Name = "ceJJJ";
+            this.ceInitPoints.Size = new System.Drawing.Size(150, 21);
+            this.ceInitPoints.EditValueChanged += new System.EventHandler(this.calcPoints_EditValueChanged);
             // 
             // lblModifyDate
             // 
@@ -362,12 +362,12 @@ namespace obriTro.Member
             this.lblC2L.Size = new System.Drawing.Size(70, 14);
             this.lblC2L.Text = "密码:";
             // 
-            // teC2L
+            // tePassword
             // 
-            this.teC2L.Location = new System.Drawing.Point(94, 282);
-            this.teC2L.Name = "teC2L";
-            this.teC2L.Size = new System.Drawing.Size(150, 21);
-            this.teC2L.Properties.PasswordChar = '*';
+            this.tePassword.Location = new System.Drawing.Point(94, 282);
+            this.tePassword.Name = "teC2L";
+            this.tePassword.Size = new System.Drawing.Size(150, 21);
+            this.tePassword.Properties.PasswordChar = '*';
             // 
             // lblMemberHuDong
             // 
@@ -376,12 +376,12 @@ namespace obriTro.Member
             this.lblMemberHuDong.Size = new System.Drawing.Size(70, 14);
             this.lblMemberHuDong.Text = "确认密码:";
             // 
-            // teMBJ
+            // tePasswordConfirm
             // 
-            this.teMBJ.Location = new System.Drawing.Point(344, 282);
-            this.teMBJ.Name = "teMBJ";
-            this.teMBJ.Size = new System.Drawing.Size(150, 21);
-            this.teMBJ.Properties.PasswordChar = '*';
+            this.tePasswordConfirm.Location = new System.Drawing.Point(344, 282);
+            this.tePasswordConfirm.Name = "teMBJ";
+            this.tePasswordConfirm.Size = new System.Drawing.Size(150, 21);
+            this.tePasswordConfirm.Properties.PasswordChar = '*';
             // 
             // ceIsBadMember
             // 
@@ -505,7 +505,7 @@ namespace obriTro.Member
             this.gvMemberInfo.Controls.Add(this.lblQianDan);
             this.gvMemberInfo.Controls.Add(this.teQianDan);
             this.gvMemberInfo.Controls.Add(this.lblJingBanJinE);
-            this.gvMemberInfo.Controls.Add(this.ceJJJ);
+            this.gvMemberInfo.Controls.Add(this.ceInitPoints);
             this.gvMemberInfo.Controls.Add(this.lblModifyDate);
             this.gvMemberInfo.Controls.Add(this.lblHuoKuan);
             this.gvMemberInfo.Controls.Add(this.lblQianKuan);
@@ -513,9 +513,9 @@ namespace obriTro.Member
             this.gvMemberInfo.Controls.Add(this.lblMoney);
             this.gvMemberInfo.Controls.Add(this.lblYuE);
             this.gvMemberInfo.Controls.Add(this.lblC2L);
-            this.gvMemberInfo.Controls.Add(this.teC2L);
+            this.gvMemberInfo.Controls.Add(this.tePassword);
             this.gvMemberInfo.Controls.Add(this.lblMemberHuDong);
-            this.gvMemberInfo.Controls.Add(this.teMBJ);
+            this.gvMemberInfo.Controls.Add(this.tePasswordConfirm);
             this.gvMemberInfo.Controls.Add(this.ceIsBadMember);
             this.gvMemberInfo.Controls.Add(this.lblChengLv);
             this.gvMemberInfo.Controls.Add(this.ceChengLv);

@@ -35,7 +35,7 @@ namespace obriTro.Tests
             Get<TextEdit>(dlg, "teCode").Text = "2001";
             Get<TextEdit>(dlg, "teMemberName").Text = "王一";
             Get<CalcEdit>(dlg, "ceQianKuan").Value = 100;
-            Get<CalcEdit>(dlg, "ceJJJ").Value = 10;
+            Get<CalcEdit>(dlg, "ceInitPoints").Value = 10;
             Click(dlg, "btnOK_Click");
             dlg.Close();
 
