@@ -473,14 +473,14 @@ namespace obriTro.Member
         /// <summary>
         /// Every text id used in this form is looked up through this method.
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] internal static void SetEditValue(object e, object f) { ((DevExpress.XtraEditors.BaseEdit)e).EditValue = f; }
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] internal static void SetEditValue(object edit, object value) { ((DevExpress.XtraEditors.BaseEdit)edit).EditValue = value; }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] internal static System.DateTime GetNow() { return System.DateTime.Now; }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] internal static object GetControlText(object e) { return ((System.Windows.Forms.Control)e).Text; }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] internal static object GetEditValue(object e) { return ((DevExpress.XtraEditors.BaseEdit)e).EditValue; }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] internal static bool IsChecked(object e) { return ((DevExpress.XtraEditors.CheckEdit)e).Checked; }
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] internal static object GetControlText(object control) { return ((System.Windows.Forms.Control)control).Text; }
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] internal static object GetEditValue(object edit) { return ((DevExpress.XtraEditors.BaseEdit)edit).EditValue; }
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] internal static bool IsChecked(object check) { return ((DevExpress.XtraEditors.CheckEdit)check).Checked; }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] internal static object GetMainForm() { return obriTro.Main.Instance; }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] internal static void SetControlText(object e, object f) { ((System.Windows.Forms.Control)e).Text = (string)f; }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] internal static bool TextNotEqual(object e, object f) { return (string)e != (string)f; }
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] internal static void SetControlText(object control, object text) { ((System.Windows.Forms.Control)control).Text = (string)text; }
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] internal static bool TextNotEqual(object left, object right) { return (string)left != (string)right; }
 
         internal static object GetString(int id)
         {
