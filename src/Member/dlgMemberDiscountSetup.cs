@@ -133,12 +133,12 @@ namespace obriTro.Member
         private void CopyFromLeftToRight(object sender, EventArgs e)
         {
             // Without the custom discount option the discount stays at 100.
-            double m = 100;
+            double discount = 100;
             bool bNone = chkNone.Checked;
             if (chkDiscount.Checked)
             {
-                m = double.Parse(calcDiscount.EditValue.ToString());
-                if (m < 0)
+                discount = double.Parse(calcDiscount.EditValue.ToString());
+                if (discount < 0)
                 {
                     calcDiscount.ErrorText = "折扣不能小于0";
                     return;
@@ -162,7 +162,7 @@ namespace obriTro.Member
                 drowRow["选择"] = false;
                 // The discount and the 全无 flag are written into the row itself so they travel with
                 // it to the right table.
-                drowRow["折扣"] = m;
+                drowRow["折扣"] = discount;
                 drowRow["全无"] = bNone;
                 // The row is imported into the right table before it is removed here, so its
                 // values, including the discount just set, are copied while the row is still
