@@ -41,8 +41,8 @@ namespace obriTro.Member
 			BirthdayInformType[] array = (BirthdayInformType[])Enum.GetValues(typeof(BirthdayInformType));
 			for (int i = 0; i < array.Length; i++)
 			{
-				BirthdayInformType o = array[i];
-				this.cboxMemberDiQu.Properties.Items.Add(o);
+				BirthdayInformType informType = array[i];
+				this.cboxMemberDiQu.Properties.Items.Add(informType);
 			}
 			this.cboxMemberDiQu.SelectedIndex = 0;
 			if (this.m_bIsEdit)
