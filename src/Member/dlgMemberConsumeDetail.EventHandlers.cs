@@ -210,7 +210,7 @@ namespace obriTro.Member
         //复制当前记录
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void CopyRow(object sender, EventArgs e)
+        private void InStoreMenu_Click(object sender, EventArgs e)
 
         {
             string memo;
@@ -232,7 +232,7 @@ namespace obriTro.Member
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void RefreshMenu_Click(object sender, EventArgs e)
+        private void CashierMenu_Click(object sender, EventArgs e)
 
         {
 
@@ -260,22 +260,22 @@ namespace obriTro.Member
         public void InitPopMenu()
 
         {
-            AddItemClick(menuCashier,new System.EventHandler(RefreshMenu_Click));
+            AddItemClick(menuCashier,new System.EventHandler(CashierMenu_Click));
 
-            AddItemClick(menuInStore,new System.EventHandler(CopyRow));
+            AddItemClick(menuInStore,new System.EventHandler(InStoreMenu_Click));
 
             AddItemClick(menuPrint,new System.EventHandler(PrintMenu_Click));
 
             AddItemClick(menuExport,new System.EventHandler(ExportMenu_Click));
 
-            AddItemClick(menuCopy,new System.EventHandler(DefaultColumnsMenu_Click));
+            AddItemClick(menuCopy,new System.EventHandler(CopyMenu_Click));
 
         }
 
         #endregion
         #region 菜单响应
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void DefaultColumnsMenu_Click(object sender, EventArgs e)
+        private void CopyMenu_Click(object sender, EventArgs e)
 
         {
 
