@@ -29,25 +29,25 @@ namespace obriTro.Member
             info.开卡日期 = deOpenTime.DateTime;
             info.地址 = teMemberAddress.Text.Trim();
             info.电话 = teZuoJi.Text.Trim();
-            info.QQ = teQianDan.Text.Trim();
+            info.QQ = teQQ.Text.Trim();
             info.邮箱 = teMemberWeixin.Text.Trim();
             info.生日 = deShengRi.DateTime;
             info.证件号码 = terenWuYuanMa.Text.Trim();
-            SetBirthdayInform(info, (BirthdayInformType)cboxMemberDiQu.SelectedIndex);
-            info.初始余额 = (double)ceQianKuan.Value;
+            SetBirthdayInform(info, (BirthdayInformType)cboxBirthdayInform.SelectedIndex);
+            info.初始余额 = (double)ceInitBalance.Value;
             // For a new member the balance and points start at their opening values.
             info.账户余额 = info.初始余额;
             info.初始积分 = (double)ceInitPoints.Value;
             info.积分 = info.初始积分;
-            info.使用会员价 = ceNotUsed.Checked ? 1 : 0;
-            info.使用折扣率 = ceIsBadMember.Checked ? 1 : 0;
+            info.使用会员价 = ceUseMemberPrice.Checked ? 1 : 0;
+            info.使用折扣率 = ceUseDiscountRate.Checked ? 1 : 0;
             // Without the discount option the rate is stored as 100.
             info.会员折扣 = info.使用折扣率 == 1 ? (double)ceChengLv.Value : 100;
             info.密码 = tePassword.Text.Trim();
             info.备注 = meBeiZhu.Text.Trim();
             // Single quotes in the note are swapped for the full-width quote before saving.
             info.备注 = info.备注.Replace("'", "＇");
-            info.状态 = (ceNei.Checked) ? 0 : 1;
+            info.状态 = (ceStatusNormal.Checked) ? 0 : 1;
 
             if (m_bIsEdit)
             {
@@ -59,7 +59,7 @@ namespace obriTro.Member
                 // The balance follows the same rule: movements since creation are kept on top of
                 // the new opening balance. Example: stored opening 50, stored balance 80, new
                 // opening 60 gives 80 - 50 + 60 = 90.
-                info.账户余额 = cloneModel.账户余额 - cloneModel.初始余额 + (double)ceQianKuan.Value;
+                info.账户余额 = cloneModel.账户余额 - cloneModel.初始余额 + (double)ceInitBalance.Value;
             }
 
             return info;
@@ -101,7 +101,7 @@ namespace obriTro.Member
                 points += (decimal)(cloneModel.积分 - cloneModel.初始积分);
             }
 
-            lblHuoKuan.Text = points.ToString((string)pjDmcmepljerU57wPe.Fc58WKhcMqM(8552));
+            lblPoints.Text = points.ToString((string)pjDmcmepljerU57wPe.Fc58WKhcMqM(8552));
         }
 
         /// <summary>

@@ -42,9 +42,9 @@ namespace obriTro.Member
 			for (int i = 0; i < array.Length; i++)
 			{
 				BirthdayInformType informType = array[i];
-				this.cboxMemberDiQu.Properties.Items.Add(informType);
+				this.cboxBirthdayInform.Properties.Items.Add(informType);
 			}
-			this.cboxMemberDiQu.SelectedIndex = 0;
+			this.cboxBirthdayInform.SelectedIndex = 0;
 			if (this.m_bIsEdit)
 			{
 				this.cloneModel = DataCRUD.GetMemberInfo(this.m_nEditID, new string[0]);
@@ -53,49 +53,49 @@ namespace obriTro.Member
 				this.teMemberName.Text = this.cloneModel.姓名;
 				this.teZuoJi.Text = this.cloneModel.电话;
 				this.deShengRi.EditValue = this.cloneModel.生日;
-				this.cboxMemberDiQu.SelectedItem = this.cloneModel.GetBirthdayInformType();
+				this.cboxBirthdayInform.SelectedItem = this.cloneModel.GetBirthdayInformType();
 				this.terenWuYuanMa.Text = this.cloneModel.证件号码;
 				this.teMemberName.Text = this.cloneModel.姓名;
 				this.teZuoJi.Text = this.cloneModel.电话;
 				this.cboxLeiXing.Text = this.cloneModel.类型;
 				this.teMemberAddress.Text = this.cloneModel.地址;
 				this.teMemberWeixin.Text = this.cloneModel.邮箱;
-				this.teQianDan.Text = this.cloneModel.QQ;
+				this.teQQ.Text = this.cloneModel.QQ;
 				this.meBeiZhu.Text = this.cloneModel.备注;
-				this.ceNei.Checked = this.cloneModel.GetMemberStatus() == MemberStatus.正常;
-				this.ceWai.Checked = this.cloneModel.GetMemberStatus() == MemberStatus.停用;
+				this.ceStatusNormal.Checked = this.cloneModel.GetMemberStatus() == MemberStatus.正常;
+				this.ceStatusDisabled.Checked = this.cloneModel.GetMemberStatus() == MemberStatus.停用;
 				this.ceInitPoints.Value = (decimal)this.cloneModel.初始积分;
-				this.lblHuoKuan.Text = this.cloneModel.积分.ToString("0.000");
-				this.ceQianKuan.Value = (decimal)this.cloneModel.初始余额;
+				this.lblPoints.Text = this.cloneModel.积分.ToString("0.000");
+				this.ceInitBalance.Value = (decimal)this.cloneModel.初始余额;
 				this.lblYuE.Text = this.cloneModel.账户余额.ToString("N");
 				this.ceChengLv.Value = (decimal)this.cloneModel.会员折扣;
-				this.ceIsBadMember.Checked = this.cloneModel.使用折扣率 == 1L;
-				this.ceNotUsed.Checked = this.cloneModel.使用会员价 == 1L;
+				this.ceUseDiscountRate.Checked = this.cloneModel.使用折扣率 == 1L;
+				this.ceUseMemberPrice.Checked = this.cloneModel.使用会员价 == 1L;
 				this.tePassword.Text = this.cloneModel.密码;
 				this.tePasswordConfirm.Text = this.cloneModel.密码;
 			}
 			// Subscribed after the fields are filled so loading the stored initial balance does
 			// not overwrite the stored account balance.
-			this.ceQianKuan.EditValueChanged += new EventHandler(this.InitBalance_Changed);
+			this.ceInitBalance.EditValueChanged += new EventHandler(this.InitBalance_Changed);
 			this.teCode.Focus();
 		}
 
 		private void InitBalance_Changed(object e, EventArgs f)
 		{
 			// Only user edits recompute the balance; programmatic value changes are skipped.
-			if (!this.ceQianKuan.IsModified)
+			if (!this.ceInitBalance.IsModified)
 			{
 				return;
 			}
 			if (!this.m_bIsEdit)
 			{
-				this.lblYuE.Text = this.ceQianKuan.Value.ToString("N");
+				this.lblYuE.Text = this.ceInitBalance.Value.ToString("N");
 				return;
 			}
 			// When editing, the shown balance keeps the activity since opening: stored balance
 			// minus stored initial balance plus the new initial balance. Example: stored balance
 			// 150, stored initial 100, new initial 120 gives 170.
-			this.lblYuE.Text = (this.cloneModel.账户余额 - this.cloneModel.初始余额 + (double)decimal.ToDouble(this.ceQianKuan.Value)).ToString("N");
+			this.lblYuE.Text = (this.cloneModel.账户余额 - this.cloneModel.初始余额 + (double)decimal.ToDouble(this.ceInitBalance.Value)).ToString("N");
 		}
 
 		private void InitHelp()
@@ -117,9 +117,9 @@ namespace obriTro.Member
 		private void ClearInput()
 		{
 			this.lblYuE.Text = "0.000";
-			this.lblHuoKuan.Text = "0.000";
+			this.lblPoints.Text = "0.000";
 			this.teZuoJi.Text = "";
-			this.teQianDan.Text = "";
+			this.teQQ.Text = "";
 			this.teMemberWeixin.Text = "";
 			this.terenWuYuanMa.Text = "";
 			this.teCode.Text = "";
@@ -199,7 +199,7 @@ namespace obriTro.Member
 			}
 			// The selected index is cast to the enum, so the combo items must stay in enum
 			// declaration order as added in Load.
-			if ((BirthdayInformType)this.cboxMemberDiQu.SelectedIndex == BirthdayInformType.农历)
+			if ((BirthdayInformType)this.cboxBirthdayInform.SelectedIndex == BirthdayInformType.农历)
 			{
 				ChineseLunisolarCalendar chineseLunisolarCalendar = new ChineseLunisolarCalendar();
 				// Assumes the birthday editor holds a DateTime; an empty value would fail this

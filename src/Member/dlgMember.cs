@@ -29,28 +29,28 @@ namespace obriTro.Member
         private DevExpress.XtraEditors.LabelControl lblManager;
         private DevExpress.XtraEditors.LabelControl lblDate;
         private DevExpress.XtraEditors.LabelControl lblYuE;
-        private DevExpress.XtraEditors.LabelControl lblHuoKuan;
+        private DevExpress.XtraEditors.LabelControl lblPoints;
         private DevExpress.XtraEditors.LabelControl lblMoney;
         private DevExpress.XtraEditors.DateEdit deOpenTime;
         private DevExpress.XtraEditors.TextEdit teMemberWeixin;
         private DevExpress.XtraEditors.LabelControl lblAddress;
         private DevExpress.XtraEditors.TextEdit teMemberAddress;
         private DevExpress.XtraEditors.LabelControl lblMemberHuDong;
-        private DevExpress.XtraEditors.TextEdit teQianDan;
+        private DevExpress.XtraEditors.TextEdit teQQ;
         private DevExpress.XtraEditors.LabelControl lblQianDan;
         private DevExpress.XtraEditors.LabelControl lblNeiWai;
-        private DevExpress.XtraEditors.CheckEdit ceNei;
-        private DevExpress.XtraEditors.CheckEdit ceWai;
+        private DevExpress.XtraEditors.CheckEdit ceStatusNormal;
+        private DevExpress.XtraEditors.CheckEdit ceStatusDisabled;
         private DevExpress.XtraEditors.LabelControl lblMemberName;
         private DevExpress.XtraEditors.TextEdit teMemberName;
         private DevExpress.XtraEditors.LabelControl lblMemberMobile;
         private DevExpress.XtraEditors.LabelControl lblMemberWeixin;
         private DevExpress.XtraEditors.CalcEdit ceInitPoints;
         private DevExpress.XtraEditors.LabelControl lblJingBanJinE;
-        private DevExpress.XtraEditors.CalcEdit ceQianKuan;
+        private DevExpress.XtraEditors.CalcEdit ceInitBalance;
         private DevExpress.XtraEditors.LabelControl lblQianKuan;
         private DevExpress.XtraEditors.LabelControl lblMemberDiQu;
-        private DevExpress.XtraEditors.ComboBoxEdit cboxMemberDiQu;
+        private DevExpress.XtraEditors.ComboBoxEdit cboxBirthdayInform;
         private DevExpress.XtraEditors.LabelControl lblModifyDate;
         private DevExpress.XtraEditors.LabelControl lblCreateDate;
         private DevExpress.XtraEditors.LabelControl lblCreator;
@@ -58,8 +58,8 @@ namespace obriTro.Member
         private DevExpress.XtraEditors.TextEdit tePassword;
         private DevExpress.XtraEditors.LabelControl lblC2L;
         private DevExpress.XtraEditors.TextEdit tePasswordConfirm;
-        private DevExpress.XtraEditors.CheckEdit ceNotUsed;
-        private DevExpress.XtraEditors.CheckEdit ceIsBadMember;
+        private DevExpress.XtraEditors.CheckEdit ceUseMemberPrice;
+        private DevExpress.XtraEditors.CheckEdit ceUseDiscountRate;
         private DevExpress.XtraEditors.CalcEdit ceChengLv;
         private DevExpress.XtraEditors.LabelControl lblChengLv;
         private obriTro.Data.Model.MemberInfo cloneModel;
@@ -114,32 +114,32 @@ namespace obriTro.Member
             this.lblShengRi = new DevExpress.XtraEditors.LabelControl();
             this.deShengRi = new DevExpress.XtraEditors.DateEdit();
             this.lblMemberDiQu = new DevExpress.XtraEditors.LabelControl();
-            this.cboxMemberDiQu = new DevExpress.XtraEditors.ComboBoxEdit();
+            this.cboxBirthdayInform = new DevExpress.XtraEditors.ComboBoxEdit();
             this.lblAddress = new DevExpress.XtraEditors.LabelControl();
             this.teMemberAddress = new DevExpress.XtraEditors.TextEdit();
             this.lblMemberWeixin = new DevExpress.XtraEditors.LabelControl();
             this.teMemberWeixin = new DevExpress.XtraEditors.TextEdit();
             this.lblQianDan = new DevExpress.XtraEditors.LabelControl();
-            this.teQianDan = new DevExpress.XtraEditors.TextEdit();
+            this.teQQ = new DevExpress.XtraEditors.TextEdit();
             this.lblJingBanJinE = new DevExpress.XtraEditors.LabelControl();
             this.ceInitPoints = new DevExpress.XtraEditors.CalcEdit();
             this.lblModifyDate = new DevExpress.XtraEditors.LabelControl();
-            this.lblHuoKuan = new DevExpress.XtraEditors.LabelControl();
+            this.lblPoints = new DevExpress.XtraEditors.LabelControl();
             this.lblQianKuan = new DevExpress.XtraEditors.LabelControl();
-            this.ceQianKuan = new DevExpress.XtraEditors.CalcEdit();
+            this.ceInitBalance = new DevExpress.XtraEditors.CalcEdit();
             this.lblMoney = new DevExpress.XtraEditors.LabelControl();
             this.lblYuE = new DevExpress.XtraEditors.LabelControl();
             this.lblC2L = new DevExpress.XtraEditors.LabelControl();
             this.tePassword = new DevExpress.XtraEditors.TextEdit();
             this.lblMemberHuDong = new DevExpress.XtraEditors.LabelControl();
             this.tePasswordConfirm = new DevExpress.XtraEditors.TextEdit();
-            this.ceIsBadMember = new DevExpress.XtraEditors.CheckEdit();
+            this.ceUseDiscountRate = new DevExpress.XtraEditors.CheckEdit();
             this.lblChengLv = new DevExpress.XtraEditors.LabelControl();
             this.ceChengLv = new DevExpress.XtraEditors.CalcEdit();
-            this.ceNotUsed = new DevExpress.XtraEditors.CheckEdit();
+            this.ceUseMemberPrice = new DevExpress.XtraEditors.CheckEdit();
             this.lblKeHuZhuangTai = new DevExpress.XtraEditors.LabelControl();
-            this.ceNei = new DevExpress.XtraEditors.CheckEdit();
-            this.ceWai = new DevExpress.XtraEditors.CheckEdit();
+            this.ceStatusNormal = new DevExpress.XtraEditors.CheckEdit();
+            this.ceStatusDisabled = new DevExpress.XtraEditors.CheckEdit();
             this.lblBeiZhu = new DevExpress.XtraEditors.LabelControl();
             this.meBeiZhu = new DevExpress.XtraEditors.MemoEdit();
             this.lblManager = new DevExpress.XtraEditors.LabelControl();
@@ -255,11 +255,11 @@ namespace obriTro.Member
             this.lblMemberDiQu.Size = new System.Drawing.Size(70, 14);
             this.lblMemberDiQu.Text = "生日提醒:";
             // 
-            // cboxMemberDiQu
+            // cboxBirthdayInform
             // 
-            this.cboxMemberDiQu.Location = new System.Drawing.Point(344, 114);
-            this.cboxMemberDiQu.Name = "cboxMemberDiQu";
-            this.cboxMemberDiQu.Size = new System.Drawing.Size(150, 21);
+            this.cboxBirthdayInform.Location = new System.Drawing.Point(344, 114);
+            this.cboxBirthdayInform.Name = "cboxMemberDiQu";
+            this.cboxBirthdayInform.Size = new System.Drawing.Size(150, 21);
             // 
             // lblAddress
             // 
@@ -294,11 +294,11 @@ namespace obriTro.Member
             this.lblQianDan.Size = new System.Drawing.Size(70, 14);
             this.lblQianDan.Text = "QQ:";
             // 
-            // teQianDan
+            // teQQ
             // 
-            this.teQianDan.Location = new System.Drawing.Point(344, 170);
-            this.teQianDan.Name = "teQianDan";
-            this.teQianDan.Size = new System.Drawing.Size(150, 21);
+            this.teQQ.Location = new System.Drawing.Point(344, 170);
+            this.teQQ.Name = "teQianDan";
+            this.teQQ.Size = new System.Drawing.Size(150, 21);
             // 
             // lblJingBanJinE
             // 
@@ -321,12 +321,12 @@ namespace obriTro.Member
             this.lblModifyDate.Size = new System.Drawing.Size(70, 14);
             this.lblModifyDate.Text = "当前积分:";
             // 
-            // lblHuoKuan
+            // lblPoints
             // 
-            this.lblHuoKuan.Location = new System.Drawing.Point(344, 201);
-            this.lblHuoKuan.Name = "lblHuoKuan";
-            this.lblHuoKuan.Size = new System.Drawing.Size(100, 14);
-            this.lblHuoKuan.Text = "0.000";
+            this.lblPoints.Location = new System.Drawing.Point(344, 201);
+            this.lblPoints.Name = "lblHuoKuan";
+            this.lblPoints.Size = new System.Drawing.Size(100, 14);
+            this.lblPoints.Text = "0.000";
             // 
             // lblQianKuan
             // 
@@ -335,11 +335,11 @@ namespace obriTro.Member
             this.lblQianKuan.Size = new System.Drawing.Size(70, 14);
             this.lblQianKuan.Text = "初始余额:";
             // 
-            // ceQianKuan
+            // ceInitBalance
             // 
-            this.ceQianKuan.Location = new System.Drawing.Point(94, 226);
-            this.ceQianKuan.Name = "ceQianKuan";
-            this.ceQianKuan.Size = new System.Drawing.Size(150, 21);
+            this.ceInitBalance.Location = new System.Drawing.Point(94, 226);
+            this.ceInitBalance.Name = "ceQianKuan";
+            this.ceInitBalance.Size = new System.Drawing.Size(150, 21);
             // 
             // lblMoney
             // 
@@ -383,12 +383,12 @@ namespace obriTro.Member
             this.tePasswordConfirm.Size = new System.Drawing.Size(150, 21);
             this.tePasswordConfirm.Properties.PasswordChar = '*';
             // 
-            // ceIsBadMember
+            // ceUseDiscountRate
             // 
-            this.ceIsBadMember.Location = new System.Drawing.Point(92, 254);
-            this.ceIsBadMember.Name = "ceIsBadMember";
-            this.ceIsBadMember.Size = new System.Drawing.Size(90, 19);
-            this.ceIsBadMember.Properties.Caption = "使用折扣率";
+            this.ceUseDiscountRate.Location = new System.Drawing.Point(92, 254);
+            this.ceUseDiscountRate.Name = "ceIsBadMember";
+            this.ceUseDiscountRate.Size = new System.Drawing.Size(90, 19);
+            this.ceUseDiscountRate.Properties.Caption = "使用折扣率";
             // 
             // lblChengLv
             // 
@@ -404,12 +404,12 @@ namespace obriTro.Member
             this.ceChengLv.Size = new System.Drawing.Size(70, 21);
             this.ceChengLv.EditValueChanged += new System.EventHandler(this.calcDiscount_EditValueChanged);
             // 
-            // ceNotUsed
+            // ceUseMemberPrice
             // 
-            this.ceNotUsed.Location = new System.Drawing.Point(342, 254);
-            this.ceNotUsed.Name = "ceNotUsed";
-            this.ceNotUsed.Size = new System.Drawing.Size(90, 19);
-            this.ceNotUsed.Properties.Caption = "使用会员价";
+            this.ceUseMemberPrice.Location = new System.Drawing.Point(342, 254);
+            this.ceUseMemberPrice.Name = "ceNotUsed";
+            this.ceUseMemberPrice.Size = new System.Drawing.Size(90, 19);
+            this.ceUseMemberPrice.Properties.Caption = "使用会员价";
             // 
             // lblKeHuZhuangTai
             // 
@@ -418,20 +418,20 @@ namespace obriTro.Member
             this.lblKeHuZhuangTai.Size = new System.Drawing.Size(70, 14);
             this.lblKeHuZhuangTai.Text = "状态:";
             // 
-            // ceNei
+            // ceStatusNormal
             // 
-            this.ceNei.Location = new System.Drawing.Point(92, 310);
-            this.ceNei.Name = "ceNei";
-            this.ceNei.Size = new System.Drawing.Size(60, 19);
-            this.ceNei.Properties.Caption = "正常";
-            this.ceNei.Checked = true;
+            this.ceStatusNormal.Location = new System.Drawing.Point(92, 310);
+            this.ceStatusNormal.Name = "ceNei";
+            this.ceStatusNormal.Size = new System.Drawing.Size(60, 19);
+            this.ceStatusNormal.Properties.Caption = "正常";
+            this.ceStatusNormal.Checked = true;
             // 
-            // ceWai
+            // ceStatusDisabled
             // 
-            this.ceWai.Location = new System.Drawing.Point(160, 310);
-            this.ceWai.Name = "ceWai";
-            this.ceWai.Size = new System.Drawing.Size(60, 19);
-            this.ceWai.Properties.Caption = "停用";
+            this.ceStatusDisabled.Location = new System.Drawing.Point(160, 310);
+            this.ceStatusDisabled.Name = "ceWai";
+            this.ceStatusDisabled.Size = new System.Drawing.Size(60, 19);
+            this.ceStatusDisabled.Properties.Caption = "停用";
             // 
             // lblBeiZhu
             // 
@@ -497,32 +497,32 @@ namespace obriTro.Member
             this.gvMemberInfo.Controls.Add(this.lblShengRi);
             this.gvMemberInfo.Controls.Add(this.deShengRi);
             this.gvMemberInfo.Controls.Add(this.lblMemberDiQu);
-            this.gvMemberInfo.Controls.Add(this.cboxMemberDiQu);
+            this.gvMemberInfo.Controls.Add(this.cboxBirthdayInform);
             this.gvMemberInfo.Controls.Add(this.lblAddress);
             this.gvMemberInfo.Controls.Add(this.teMemberAddress);
             this.gvMemberInfo.Controls.Add(this.lblMemberWeixin);
             this.gvMemberInfo.Controls.Add(this.teMemberWeixin);
             this.gvMemberInfo.Controls.Add(this.lblQianDan);
-            this.gvMemberInfo.Controls.Add(this.teQianDan);
+            this.gvMemberInfo.Controls.Add(this.teQQ);
             this.gvMemberInfo.Controls.Add(this.lblJingBanJinE);
             this.gvMemberInfo.Controls.Add(this.ceInitPoints);
             this.gvMemberInfo.Controls.Add(this.lblModifyDate);
-            this.gvMemberInfo.Controls.Add(this.lblHuoKuan);
+            this.gvMemberInfo.Controls.Add(this.lblPoints);
             this.gvMemberInfo.Controls.Add(this.lblQianKuan);
-            this.gvMemberInfo.Controls.Add(this.ceQianKuan);
+            this.gvMemberInfo.Controls.Add(this.ceInitBalance);
             this.gvMemberInfo.Controls.Add(this.lblMoney);
             this.gvMemberInfo.Controls.Add(this.lblYuE);
             this.gvMemberInfo.Controls.Add(this.lblC2L);
             this.gvMemberInfo.Controls.Add(this.tePassword);
             this.gvMemberInfo.Controls.Add(this.lblMemberHuDong);
             this.gvMemberInfo.Controls.Add(this.tePasswordConfirm);
-            this.gvMemberInfo.Controls.Add(this.ceIsBadMember);
+            this.gvMemberInfo.Controls.Add(this.ceUseDiscountRate);
             this.gvMemberInfo.Controls.Add(this.lblChengLv);
             this.gvMemberInfo.Controls.Add(this.ceChengLv);
-            this.gvMemberInfo.Controls.Add(this.ceNotUsed);
+            this.gvMemberInfo.Controls.Add(this.ceUseMemberPrice);
             this.gvMemberInfo.Controls.Add(this.lblKeHuZhuangTai);
-            this.gvMemberInfo.Controls.Add(this.ceNei);
-            this.gvMemberInfo.Controls.Add(this.ceWai);
+            this.gvMemberInfo.Controls.Add(this.ceStatusNormal);
+            this.gvMemberInfo.Controls.Add(this.ceStatusDisabled);
             this.gvMemberInfo.Controls.Add(this.lblBeiZhu);
             this.gvMemberInfo.Controls.Add(this.meBeiZhu);
             this.Controls.Add(this.lblManager);

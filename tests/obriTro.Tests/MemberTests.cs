@@ -34,7 +34,7 @@ namespace obriTro.Tests
             dlg.Show();
             Get<TextEdit>(dlg, "teCode").Text = "2001";
             Get<TextEdit>(dlg, "teMemberName").Text = "王一";
-            Get<CalcEdit>(dlg, "ceQianKuan").Value = 100;
+            Get<CalcEdit>(dlg, "ceInitBalance").Value = 100;
             Get<CalcEdit>(dlg, "ceInitPoints").Value = 10;
             Click(dlg, "btnOK_Click");
             dlg.Close();
