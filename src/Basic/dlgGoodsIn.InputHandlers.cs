@@ -233,6 +233,10 @@ namespace obriTro.Basic
             // handler again for the other editor, so the flag stays false until all three agree.
             if (!this._DoSelected)
                 return;
+            // An emptied date editor holds no DateTime: nothing is derived from it until a date is
+            // picked again, and the flag stays set.
+            if (this.dte_ProduceDate.EditValue == null || (sender == this.dte_ValidDate && this.dte_ValidDate.EditValue == null))
+                return;
             this._DoSelected = false;
 
             if (sender == this.dte_ProduceDate || sender == this.spin_ShelfLife)
