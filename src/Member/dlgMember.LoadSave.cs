@@ -202,9 +202,9 @@ namespace obriTro.Member
 			if ((BirthdayInformType)this.cboxBirthdayInform.SelectedIndex == BirthdayInformType.农历)
 			{
 				ChineseLunisolarCalendar chineseLunisolarCalendar = new ChineseLunisolarCalendar();
-				// Assumes the birthday editor holds a DateTime; an empty value would fail this
-				// cast.
-				DateTime dateTime = (DateTime)this.deShengRi.EditValue;
+				// An empty birthday reads as DateTime.MinValue, which lies outside the lunar
+				// calendar's range and is refused below as an invalid date.
+				DateTime dateTime = this.deShengRi.DateTime;
 				try
 				{
 					// The picked year, month and day are read as a lunar date; the call throws
