@@ -198,7 +198,8 @@ namespace obriTro.POS
         private PosInfo CreateXmlSale()
         {
             DataTable dt = this.gridMain.DataSource as DataTable;
-            Convert.ToDouble(this.txtAmount2.Text.Trim());
+            // The cash box is empty when a bank card pays on its own, so its text is only tried.
+            double.TryParse(this.txtAmount2.Text.Trim(), out _);
             PosInfo xmlSale = new PosInfo();
             xmlSale.流水号 = this.lblTop1.Text;
             xmlSale.收银员 = DataUser.CurrentUser.姓名;
