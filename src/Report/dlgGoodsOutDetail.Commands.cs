@@ -26,19 +26,19 @@ namespace obriTro.Report
 					// whole day: for 2024-03-15 it ends at 2024-03-15 23:59:59.
 					dateEdit1.EditValue = DateTime.Now.Date.AddDays(1).AddSeconds(-1);
 					break;
-				case "本月":
+				case "近30天":
 					dateEdit2.EditValue = DateTime.Now.AddDays(-30).Date;
 					dateEdit1.EditValue = DateTime.Now.Date.AddDays(1).AddSeconds(-1);
 					break;
-				case "本季度":
+				case "本月":
 					dateEdit2.EditValue = Convert.ToDateTime(DateTime.Now.ToString("yyyy-MM-01")).Date;
 					dateEdit1.EditValue = ((DateTime)dateEdit2.EditValue).AddMonths(1).AddSeconds(-1);
 					break;
-				case "本年":
+				case "上月":
 					dateEdit2.EditValue = Convert.ToDateTime(DateTime.Now.AddMonths(-1).ToString("yyyy-MM-01"));
 					dateEdit1.EditValue = ((DateTime)dateEdit2.EditValue).AddMonths(1).AddSeconds(-1);
 					break;
-				case "上月":
+				case "本季度":
 					// Gives the first month of the current quarter: month 8 gives (7 / 3) * 3 + 1
 					// = 7.
 					int 节 = (DateTime.Now.Month - 1) / 3 * 3 + 1;
@@ -46,7 +46,7 @@ namespace obriTro.Report
 					dateEdit2.EditValue = Convert.ToDateTime(Date.ToString("yyyy") + "-" + 节.ToString());
 					dateEdit1.EditValue = ((DateTime)dateEdit2.EditValue).AddMonths(3).AddSeconds(-1);
 					break;
-				case "上季度":
+				case "本年":
 					dateEdit2.EditValue = Convert.ToDateTime(DateTime.Now.ToString("yyyy-01-01"));
 					dateEdit1.EditValue = ((DateTime)dateEdit2.EditValue).AddYears(1).AddSeconds(-1);
 					break;
