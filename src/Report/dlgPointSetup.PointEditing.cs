@@ -33,8 +33,14 @@ namespace obriTro.Report
         {
             DataTable table = gridRight.DataSource as DataTable;
 
+            // Setting the cells here raises no cell edit, so a ticked row without a quantity gets
+            // the default 1 here, as PointView_CellValueChanged gives it.
             foreach (DataRowView rowView in table.DefaultView)
+            {
                 rowView["Selected"] = chkAllRight.Checked;
+                if (chkAllRight.Checked && rowView["Qty"] == DBNull.Value)
+                    rowView["Qty"] = 1d;
+            }
         }
 
 
