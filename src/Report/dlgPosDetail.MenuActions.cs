@@ -191,7 +191,7 @@ namespace obriTro.Report
         {
             string FileName = "";
             // The export right is checked (with its message) by ThisPublic.Export below.
-            FileName = GetWhere();
+            FileName = this.Text;
             // A blank or whitespace-only name falls back to the default.
             if (FileName.Trim() == "") FileName = "销售明细.xls";
             // A name "A" becomes "A" + yyyy-MM-dd-HH-mm + ".xls".
