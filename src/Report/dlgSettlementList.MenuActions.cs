@@ -19,7 +19,8 @@ namespace obriTro.Report
             if (!CheckPower(PowerType.系统管理_交班结算删除))
                 return;
 
-            if (bandedGridView.RowCount == 0)
+            // With no row selected there is nothing to delete either.
+            if (bandedGridView.RowCount == 0 || bandedGridView.GetSelectedRows().Length == 0)
             {
                 ShowWarning(@"不能删除交班结算。");
                 return;
