@@ -87,7 +87,7 @@ namespace obriTro.SysManage
             checkDisablePointDecimal.Checked        = SysCfg.m_bIgnorePointDecimal;
             
             //POS启用会员
-            cbUseMemberInPos.Checked                = !SysCfg.m_bUseMemberInPos;
+            cbUseMemberInPos.Checked                = SysCfg.m_bUseMemberInPos;
 
             //多次兑换递加积分
             ckChangePlusPoint.Checked               = SysCfg.m_bPlusPointWhenExchange;
@@ -122,7 +122,7 @@ namespace obriTro.SysManage
         private void btnOK_Click(object sender, EventArgs e)
         {
             //POS启用会员
-            SysCfg.m_bUseMemberInPos                    = !cbUseMemberInPos.Checked;
+            SysCfg.m_bUseMemberInPos                    = cbUseMemberInPos.Checked;
             //会员价格策略
             SysCfg.m_nMemberPriceStratage               = (int)rgPriceStratage.EditValue;
             //忽略积分小数
@@ -145,9 +145,7 @@ namespace obriTro.SysManage
             SysCfg.m_bPlusPointWhenExchange             = ckChangePlusPoint.Checked;
             //可编辑充值日期
             SysCfg.m_bCanEditRechargeDate               = cbCanEditRechargeDate.Checked;
-            // All fields are copied before this one save. The POS member checkbox holds the
-            // inverse of m_bUseMemberInPos, and Load inverts it too, so change both places
-            // together.
+            // All fields are copied before this one save.
             SysCfg.SaveDbConfig();
         }
 
