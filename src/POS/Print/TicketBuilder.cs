@@ -332,6 +332,11 @@ namespace obriTro.POS.Print
         return tPOS.Ticket();
 
       tPOS.m_dbCurrentPoint = pos.积分;
+      // The member block needs the card number and the points total; a sale without a member
+      // leaves the number empty and the block out.
+      string strName = "";
+      double dbBalance = 0;
+      DataCRUD.GetMemberPoint(pos.ID, ref tPOS.m_strMemberNo, ref strName, ref tPOS.m_dbTotalPoint, ref dbBalance);
 
       return tPOS.Ticket();
     }
