@@ -141,9 +141,13 @@ namespace obriTro.POS
                     }
                     else
                     {//用金额和零售价计算重量
-                        // Here the divisor is the retail price, and no zero check guards it as in
-                        // the other branches. A zero retail price makes this a division by zero in
-                        // double, which gives infinity or NaN, not an exception.
+                        // Here the divisor is the retail price; a zero price drops the scan, as in
+                        // the branch with a scanned price.
+                        if (dPrice == 0)
+                        {
+                            buttonEditTop.Text = "";
+                            return null;
+                        }
                         dNum = Math.Round(dMoney / dPrice, 3);
                         discountType = DiscountType.dtMoney;
                     }
