@@ -135,16 +135,15 @@ namespace obriTro.Report
                 return;
             }
 
-            // Both editors must still hold a DateTime under "全部", since these casts run before
-            // that check.
-            dateStart = ((DateTime)dtStart.EditValue).Date;
+            // An emptied editor reads as DateTime.MinValue.
+            dateStart = dtStart.DateTime.Date;
             // The range ends at the last second of the end day, e.g. 23:59:59.
-            dateEnd = ((DateTime)dtEnd.EditValue).Date.AddDays(1).AddSeconds(-1);
+            dateEnd = dtEnd.DateTime.Date.AddDays(1).AddSeconds(-1);
 
             if (cboDateRange.Text == "全部")
             {
-                // Under "全部" only the start is opened up; the end still comes from the disabled
-                // editor.
+                // Under "全部" the start is opened up; with no start, the detail takes no end
+                // either.
                 dateStart = DateTime.MinValue;
             }
 
