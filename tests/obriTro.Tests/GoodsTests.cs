@@ -38,6 +38,12 @@ namespace obriTro.Tests
             Click(dlg, "btnSave_Click");
             Assert.Equal(3d, Convert.ToDouble(Scalar("select 积分价格 from T_Goods where 编号='A1'")));
             Assert.Equal(0d, Convert.ToDouble(Scalar("select 积分价格 from T_Goods where 编号='B1'")));
+
+            // Select all ticks a row without a quantity with the quantity 1.
+            dt.Rows.RemoveAt(0);
+            Get<DevExpress.XtraEditors.CheckEdit>(dlg, "chkAllRight").Checked = true;
+            Click(dlg, "btnSave_Click");
+            Assert.Equal(1d, Convert.ToDouble(Scalar("select 积分价格 from T_Goods where 编号='B1'")));
         }
 
         [Fact]

@@ -54,6 +54,10 @@ namespace obriTro.Tests
             Answering(() => Assert.False((bool)Call(dlg, "CheckInput")));
             Get<TextEdit>(dlg, "teMemberName").Text = "王二";
             Answering(() => Assert.True((bool)Call(dlg, "CheckInput")));
+            // A lunar birthday reminder with no birthday is refused as an invalid date.
+            Get<ComboBoxEdit>(dlg, "cboxBirthdayInform").SelectedIndex = (int)BirthdayInformType.农历;
+            Get<DateEdit>(dlg, "deShengRi").EditValue = null;
+            Answering(() => Assert.False((bool)Call(dlg, "CheckInput")));
             dlg.Close();
         }
 
@@ -208,11 +212,16 @@ namespace obriTro.Tests
             dlg.Show();
             Get<CheckEdit>(dlg, "cbUseMemberPwd").Checked = !SysCfg.m_bUseMemberPwd;
             bool expected = Get<CheckEdit>(dlg, "cbUseMemberPwd").Checked;
+            // POS启用会员 shows and saves whether the till takes members.
+            Assert.Equal(SysCfg.m_bUseMemberInPos, Get<CheckEdit>(dlg, "cbUseMemberInPos").Checked);
+            Get<CheckEdit>(dlg, "cbUseMemberInPos").Checked = false;
             Call(dlg, "btnOK_Click", null, EventArgs.Empty);
             dlg.Close();
             SysCfg.m_bUseMemberPwd = !expected;
+            SysCfg.m_bUseMemberInPos = true;
             SysCfg.LoadDbConfig();
             Assert.Equal(expected, SysCfg.m_bUseMemberPwd);
+            Assert.False(SysCfg.m_bUseMemberInPos);
         }
 
         [Fact]

@@ -122,6 +122,11 @@ namespace obriTro.Tests
             Assert.Equal(20m, rows[0]["总金额"]);
             Assert.Equal(12m, rows[0]["利润"]);
             Assert.Equal("饮料", rows[0]["类别"]);
+
+            // The export offers the window's title with the time as the file name, whatever the filters.
+            Get<ComboBoxEdit>(detail, "cmbGoodsType").Text = "饮料";
+            string strOffered = Answering(() => Call(detail, "OnExportExcelClick", null, EventArgs.Empty), null, DialogResult.Cancel).Single();
+            Assert.Contains("销售明细" + DateTime.Now.ToString("yyyy-MM-dd"), strOffered);
         }
 
         [Fact]

@@ -59,6 +59,12 @@ namespace obriTro.Tests
             Get<TextEdit>(dlg, "txt_GoodsCode").Text = "G2";
             Get<TextEdit>(dlg, "txt_GoodsName").Text = "";
             Answering(() => Assert.False((bool)Call(dlg, "CheckInput")));
+
+            // An emptied production date derives nothing; once one is picked the expiry follows it again.
+            Get<DateEdit>(dlg, "dte_ProduceDate").EditValue = null;
+            Get<CalcEdit>(dlg, "spin_ShelfLife").Value = 30;
+            Get<DateEdit>(dlg, "dte_ProduceDate").EditValue = new DateTime(2026, 1, 1);
+            Assert.Equal(new DateTime(2026, 1, 31), Get<DateEdit>(dlg, "dte_ValidDate").EditValue);
             dlg.Close();
         }
 
@@ -113,6 +119,14 @@ namespace obriTro.Tests
             // The issue list's query is a decoder string; its delete works on the rows it is given.
             dlgGoodsOutDetail list = new dlgGoodsOutDetail();
             list.Show();
+            // Each period shortcut sets the period it names.
+            DateTime now = DateTime.Now;
+            Get<ComboBoxEdit>(list, "comboBoxEdit1").Text = "本季度";
+            Call(list, "快捷日期选择_SelectedIndexChanged", null, EventArgs.Empty);
+            Assert.Equal(new DateTime(now.Year, (now.Month - 1) / 3 * 3 + 1, 1), Get<DateEdit>(list, "dateEdit2").EditValue);
+            Get<ComboBoxEdit>(list, "comboBoxEdit1").Text = "上月";
+            Call(list, "快捷日期选择_SelectedIndexChanged", null, EventArgs.Empty);
+            Assert.Equal(new DateTime(now.Year, now.Month, 1).AddMonths(-1), Get<DateEdit>(list, "dateEdit2").EditValue);
             Get<GridControl>(list, "gridControl1").DataSource = DataMgr.Instance.ExecuteForTable("select ID from tb_GoodsOutDetail");
             GridView view = Get<GridView>(list, "gridView1");
             view.FocusedRowHandle = 0;

@@ -93,6 +93,11 @@ namespace obriTro.Tests
             TextEdit paid = Get<TextEdit>(m_pos, "txtAmount2");
             paid.EditValueChanging -= (ChangingEventHandler)Delegate.CreateDelegate(typeof(ChangingEventHandler), m_pos, "comboBoxEdit1_EditValueChanging");
 
+            // A scale barcode holding only the money, for goods without a retail price, is dropped.
+            SysCfg.m_bUseScaleBar = SysCfg.m_bUseScaleBar_Money = true;
+            SysCfg.m_bUseScaleBar_Price = SysCfg.m_bUseScaleBar_Weight = false;
+            Assert.Null(Call(m_pos, "CreateRowGoodsSelected", "20001230000000599", new GoodsInfo { 编号 = "2000123" }));
+
             // Nothing to sell: refused before any payment.
             Click(m_pos, "btnCashPay_Click");
             Assert.Equal(0L, Scalar("select count(*) from tb_posinfo"));
@@ -118,6 +123,25 @@ namespace obriTro.Tests
             Assert.Equal(7d, Convert.ToDouble(Scalar("select 库存数量 from T_Goods where GoodsID = ?", nGoodsID)));
             // The till starts the next sale empty.
             Assert.Equal(0, table.Rows.Count);
+
+            // A bank card paying on its own leaves the cash box empty; the sale is still saved.
+            SysCfg.m_bUseUnionPay = true;
+            ZalneNex.Dev.DevForm.CustomPayConfig.m_sysConfig = ZalneNex.Dev.DevForm.CustomPayConfig.Parse(SysCfg.m_strCustomPay);
+            row = WaterLine(table, nGoodsID);
+            row["折扣"] = 100d;
+            table.Rows.Add(row);
+            Call(m_pos, "RecalcSaleTotals");
+            paid.Text = "";
+            Answering(() => Call(m_pos, "UnionPayIndependent"), f =>
+            {
+                f.BeginInvoke((Action)(() =>
+                {
+                    Get<CalcEdit>(f, "cashEdit").Value = 6;
+                    Call(f, "submitButton_Click", null, EventArgs.Empty);
+                }));
+                return true;
+            });
+            Assert.Equal(2L, Scalar("select count(*) from tb_posinfo"));
         }
 
         [Fact]
