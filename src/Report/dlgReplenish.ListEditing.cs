@@ -146,7 +146,7 @@ namespace obriTro.Report
 
 		private void chkUseQuantity_CheckedChanged(object sender, EventArgs e)
 		{
-			calcEdit1.Enabled = !checkEdit1.Checked;
+			calcEdit1.Enabled = checkEdit1.Checked;
 		}
 
 		private void chkCheckAllSource_CheckedChanged(object sender, EventArgs e)
