@@ -40,18 +40,27 @@ namespace obriTro.Report
             // All deletions share one transaction, so a failure on any row rolls back the rows
             // already deleted in this batch.
             BeginTransaction(GetDatabase());
-            foreach (var rowHandle in intArray)
+            try
             {
-                var row = bandedGridView.GetDataRow(rowHandle);
-                // Unboxing throws unless the id column holds a long.
-                var id = (long) row["id"];
-                if (!DeleteSettlement(id))
+                foreach (var rowHandle in intArray)
                 {
-                    success = false;
-                    // Stop at the first failure, since the rollback discards everything deleted so
-                    // far.
-                    break;
+                    var row = bandedGridView.GetDataRow(rowHandle);
+                    // Unboxing throws unless the id column holds a long; the catch below then
+                    // rolls the batch back before the exception goes on.
+                    var id = (long) row["id"];
+                    if (!DeleteSettlement(id))
+                    {
+                        success = false;
+                        // Stop at the first failure, since the rollback discards everything deleted so
+                        // far.
+                        break;
+                    }
                 }
+            }
+            catch
+            {
+                RollbackTransaction(GetDatabase());
+                throw;
             }
 
             if (!success)
