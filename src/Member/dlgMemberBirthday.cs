@@ -122,12 +122,15 @@ namespace obriTro.Member
 
 			DevColumnConfig.Instance.InitGridColumnConfig(gridView, popMenu, this.Name, DataUser.HasPower(PowerType.其他功能_列配置), DataUser.HasPower(PowerType.其他功能_列配置));
 
-			// The saved setting overrides the designer default of 3 in both boxes.
+			// The saved settings override the designer defaults (3 days, alarm on), so closing
+			// saves back what the user saw.
 			calcAlarmDays.Value = SysCfg.m_nBirthdayDaysAlarm;
 			calcDays.Value = SysCfg.m_nBirthdayDaysAlarm;
+			chkUseBirthdayAlarm.Checked = SysCfg.m_bUseBirthdayAlarm;
 
 			// Setting calcDays above fires filter_EditValueChanged. Refresh and Filter return
-			// early until this flag is set, so nothing filters before the grid has a DataSource.
+			// early until this flag is set, so nothing filters before the grid has a DataSource,
+			// and loading the unticked alarm shows no message.
 			m_bUsed = true;
 
 			RefreshTheData(null, EventArgs.Empty);
@@ -434,9 +437,9 @@ namespace obriTro.Member
 		{
 			calcAlarmDays.Enabled = chkUseBirthdayAlarm.Checked;
 
-			// The message shows only when the alarm is turned off. Either way the value is saved
-			// on close.
-			if (chkUseBirthdayAlarm.Checked)
+			// The message shows only when the user turns the alarm off. Either way the value is
+			// saved on close.
+			if (chkUseBirthdayAlarm.Checked || !m_bUsed)
 			{
 				return;
 			}
