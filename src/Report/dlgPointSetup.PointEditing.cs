@@ -61,8 +61,8 @@ namespace obriTro.Report
 
             if (e.Column.FieldName == "Qty")
             {
-                // Editing Qty also ticks the row; a zero or negative quantity becomes 1, so a
-                // selected row never holds a quantity below or equal to zero.
+                // Editing Qty also ticks the row; a zero or negative quantity becomes 1, and a
+                // cleared one unticks the row, so a selected row always holds a quantity above zero.
                 if ((e.Value is double))
                 {
                     row["Selected"] = true;
@@ -75,6 +75,10 @@ namespace obriTro.Report
                     {
                         row["Qty"] = Convert.ToDouble(e.Value);
                     }
+                }
+                else
+                {
+                    row["Selected"] = false;
                 }
             }
             else if (e.Column.FieldName == "Selected")
