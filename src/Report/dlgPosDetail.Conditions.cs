@@ -178,6 +178,8 @@ namespace obriTro.Report
 			this.checkEdit1.Checked = true;
 			this.comboBoxEdit1.Text = "";
 			this.textEdit3.Text = "";
+			this.cmbSaleMan.Text = "";
+			this.textEdit5.Text = "";
 			this.m_IsLoaded = true;
 			this.RefreshTheData(null, EventArgs.Empty);
 		}
