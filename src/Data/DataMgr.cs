@@ -277,7 +277,7 @@ namespace obriTro.Data
 
                 if (bResult)
                 {
-                    DataTable dtbl = ExecuteForTable("select * from tblOutForGoods where outType < 800 limit 1");
+                    DataTable dtbl = ExecuteForTable("select * from tblOutForGoods where outType < 800");
                     string strCode = "outGoodsCode";
                     foreach (DataRow row in dtbl.Rows)
                     {
