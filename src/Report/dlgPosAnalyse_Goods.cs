@@ -119,9 +119,9 @@ namespace obriTro.Report
             }
             sql = "";
             dateCondition = "";
-            // When the category reads "自定义" no WHERE clause is added and every row of 销售明细 is
-            // summed.
-            if (cboDateCategory.Text != "自定义")
+            // The date range applies unless the category reads "全部", so under "自定义" the typed
+            // dates count too.
+            if (cboDateCategory.Text != "全部")
             {
                 dateCondition = string.Format(" WHERE 查询日期 {0}", DevDateEdit.FormatBetweenDateTime(dt1, dt2));
             }
