@@ -115,14 +115,14 @@ namespace obriTro.Report
             if (!m_bLoaded)
                 return;
             string whereSql = "";
-            // Each condition starts with "并且" so they can be joined. The first "并且" is then
+            // Each condition starts with " and " so they can be joined. The first " and " is then
             // removed, and a single quote is doubled so the value stays inside the filter string.
             if (cboFlowType.Text.Trim() != "")
-                whereSql = whereSql + string.Format("并且(操作员='{0}')", cboFlowType.Text.Trim().Replace("'", "''"));
+                whereSql = whereSql + string.Format(" and (操作员='{0}')", cboFlowType.Text.Trim().Replace("'", "''"));
             if (txtKeyword.Text.Trim() != "")
-                whereSql = whereSql + string.Format("并且(商品编码 = '{0}')", txtKeyword.Text.Trim().Replace("'", "''"));
+                whereSql = whereSql + string.Format(" and (商品编码 = '{0}')", txtKeyword.Text.Trim().Replace("'", "''"));
             if (whereSql.Length > 0)
-                whereSql = whereSql.Remove(0, "并且".Length);
+                whereSql = whereSql.Remove(0, " and ".Length);
             // A row filter that cannot be parsed is reported to the user, with the filter text as
             // the title, and the form does not fail.
             try
@@ -151,7 +151,7 @@ namespace obriTro.Report
                     dtpFrom.EditValue = dtpTo.EditValue = DateTime.Now;
                     break;
                 case "最近3年":
-                    dtpFrom.EditValue = DateTime.Now.AddDays(-30.0);
+                    dtpFrom.EditValue = DateTime.Now.AddYears(-3);
                     dtpTo.EditValue = DateTime.Now;
                     break;
                 case "本月":
