@@ -191,8 +191,11 @@ namespace obriTro.POS.Print
                 {
                     continue;
                 }
-                // A repeated 原文 makes Add throw, with the table already cleared and partly
-                // refilled. LoadConfig skips duplicates instead.
+                // A repeated 原文 keeps its first translation, as LoadConfig does.
+                if (m_dictLang.ContainsKey(strKey))
+                {
+                    continue;
+                }
                 m_dictLang.Add(strKey, strValue);
             }
         }
