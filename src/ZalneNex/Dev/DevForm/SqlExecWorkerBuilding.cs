@@ -120,6 +120,11 @@ namespace ZalneNex.Dev.DevForm
             {
                 parms[i] = new System.Data.SQLite.SQLiteParameter();
             }
+            // The statement's placeholders take the first values in the order they first appear.
+            parms[0].ParameterName = "@productguid";
+            parms[1].ParameterName = "@barcodes";
+            parms[2].ParameterName = "@lrsj";
+            parms[3].ParameterName = "@rkls";
             cmd.Parameters.AddRange(parms);
             int nCol;
 
