@@ -190,6 +190,20 @@ namespace obriTro.Tests
                 frm.Dispose();
             }
         }
+
+        [Fact]
+        public void TicketLanguageTakesTheTranslationsOfTheList()
+        {
+            LangManage lang = LangManage.TempInstance;
+            obriTro.SysManage.dlgLang dlg = new obriTro.SysManage.dlgLang(lang);
+            Call(dlg, "dlgLang_Load", null, EventArgs.Empty);
+            // A 原文 edited into a repeat of another keeps the first translation.
+            Get<System.Data.DataTable>(dlg, "m_dtLang").Rows.Add("Total", "合计");
+            Get<System.Data.DataTable>(dlg, "m_dtLang").Rows.Add("Total", "总计");
+            Call(dlg, "btnOK_Click", null, EventArgs.Empty);
+            Assert.Equal(DialogResult.OK, dlg.DialogResult);
+            Assert.Equal("合计", lang.m_dictLang["Total"]);
+        }
     }
 
     /// <summary>

@@ -39,6 +39,11 @@ namespace obriTro.Tests
             Assert.Equal(3d, Convert.ToDouble(Scalar("select 积分价格 from T_Goods where 编号='A1'")));
             Assert.Equal(0d, Convert.ToDouble(Scalar("select 积分价格 from T_Goods where 编号='B1'")));
 
+            // Clearing a ticked row's quantity unticks it.
+            Get<DevExpress.XtraGrid.Views.Grid.GridView>(dlg, "viewRight").SetRowCellValue(0, "Qty", DBNull.Value);
+            Click(dlg, "btnSave_Click");
+            Assert.Equal(0d, Convert.ToDouble(Scalar("select 积分价格 from T_Goods where 编号='A1'")));
+
             // Select all ticks a row without a quantity with the quantity 1.
             dt.Rows.RemoveAt(0);
             Get<DevExpress.XtraEditors.CheckEdit>(dlg, "chkAllRight").Checked = true;

@@ -203,6 +203,12 @@ namespace obriTro.Tests
             Assert.True(dlgMemberBirthday.NeedToShow());
             SysCfg.m_bUseBirthdayAlarm = false;
             Assert.False(dlgMemberBirthday.NeedToShow());
+
+            // Opening and closing the list keeps the alarm off.
+            dlgMemberBirthday dlg = new dlgMemberBirthday();
+            Assert.Empty(Answering(() => Call(dlg, "dlgMemberBirthday_Load", null, EventArgs.Empty)));
+            Call(dlg, "dlgMemberBirthday_FormClosing", null, new FormClosingEventArgs(CloseReason.UserClosing, false));
+            Assert.False(SysCfg.m_bUseBirthdayAlarm);
         }
 
         [Fact]

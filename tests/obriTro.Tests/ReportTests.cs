@@ -127,6 +127,13 @@ namespace obriTro.Tests
             Get<ComboBoxEdit>(detail, "cmbGoodsType").Text = "饮料";
             string strOffered = Answering(() => Call(detail, "OnExportExcelClick", null, EventArgs.Empty), null, DialogResult.Cancel).Single();
             Assert.Contains("销售明细" + DateTime.Now.ToString("yyyy-MM-dd"), strOffered);
+
+            // 重置 clears the customer filter too.
+            Get<TextEdit>(detail, "textEdit5").Text = "nobody";
+            Call(detail, "grdv_EditorKeyUp", null, EventArgs.Empty);
+            Assert.Equal(0, Rows(detail, "gridControl1").Count);
+            Call(detail, "kbtReset_Click", null, EventArgs.Empty);
+            Assert.Equal(2, Rows(detail, "gridControl1").Count);
         }
 
         [Fact]
@@ -197,11 +204,18 @@ namespace obriTro.Tests
             dlgPosAnalyse_Goods summary = new dlgPosAnalyse_Goods();
             Call(summary, "dlgPosAnalyse_Goods_Load", null, EventArgs.Empty);
             Get<ComboBoxEdit>(summary, "cboDateCategory").SelectedItem = "自定义";
+            Get<DateEdit>(summary, "dt1").DateTime = Day1.Date;
             summary.RefreshTheData(null, EventArgs.Empty);
             DataView goods = Rows(summary, "mGrid");
             goods.RowFilter = "编号='A1'";
             Assert.Equal(5.0, Convert.ToDouble(goods[0]["销售数量"]));
             Assert.Equal(25.0, Convert.ToDouble(goods[0]["销售金额"]));
+            // The typed dates bound the sum.
+            Get<DateEdit>(summary, "dt1").DateTime = Day2.Date;
+            summary.RefreshTheData(null, EventArgs.Empty);
+            goods = Rows(summary, "mGrid");
+            goods.RowFilter = "编号='A1'";
+            Assert.Equal(3.0, Convert.ToDouble(goods[0]["销售数量"]));
         }
 
         [Fact]
@@ -253,9 +267,14 @@ namespace obriTro.Tests
 
             dlgSettlementList list = new dlgSettlementList();
             Call(list, "dlgSettlementList_Load", null, EventArgs.Empty);
+            Assert.Equal(DateTime.Today.AddYears(-3), Get<DateEdit>(list, "dtpFrom").DateTime.Date);
             DataView rows = Rows(list, "gridControl");
             Assert.Equal(1, rows.Count);
             Assert.Equal(25.0, Convert.ToDouble(rows[0]["销售_实收金额"]));
+            // The operator and the code filter together.
+            Assert.Empty(Answering(() => Get<TextEdit>(list, "txtKeyword").Text = "6901"));
+            Assert.Equal(0, Rows(list, "gridControl").Count);
+            Get<TextEdit>(list, "txtKeyword").Text = "";
             // Each figure shows its own value.
             DataGridView pane = Get<GridControl>(list, "gridControl").Controls.OfType<DataGridView>().Single();
             Assert.Equal("2.00", pane.Rows[0].Cells.Cast<DataGridViewCell>().Single(c => c.OwningColumn.DataPropertyName == "销售_小票数量").FormattedValue);

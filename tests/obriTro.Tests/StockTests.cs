@@ -168,6 +168,9 @@ namespace obriTro.Tests
             Receive("G1", 1, 2);
             dlgReplenish dlg = new dlgReplenish();
             dlg.Show();
+            // Ticking 指定数量 opens its quantity box.
+            Get<CheckEdit>(dlg, "checkEdit1").Checked = true;
+            Assert.True(Get<CalcEdit>(dlg, "calcEdit1").Enabled);
             DataTable goods = (DataTable)Get<GridControl>(dlg, "gridControlLeft").DataSource;
             DataTable list = (DataTable)Get<GridControl>(dlg, "gridControlRight").DataSource;
             list.ImportRow(goods.Select("商品条码 = 'G1'")[0]);
