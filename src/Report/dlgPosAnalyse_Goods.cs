@@ -119,8 +119,9 @@ namespace obriTro.Report
             }
             sql = "";
             dateCondition = "";
-            // The date range applies unless the category reads "全部", so under "自定义" the typed
-            // dates count too.
+            // The date range applies unless the category reads "全部", as in dlgGoodsInDetail.
+            // DevDateEdit.SetDateCombo offers no "全部", so here the dates always count, the typed
+            // ones under "自定义" too.
             if (cboDateCategory.Text != "全部")
             {
                 dateCondition = string.Format(" WHERE 查询日期 {0}", DevDateEdit.FormatBetweenDateTime(dt1, dt2));
